@@ -1,0 +1,40 @@
+/*
+ * Saves global and user data to disk and flushes PlayerPrefs when the application quits, and
+ * defines the login providers the game distinguishes.
+ */
+using Ws3 = Melvania;
+using Bs = Melvania;
+using Utl = Utl;
+using T = T;
+using Api = Api;
+using E = E;
+using InG = InGame;
+
+namespace Api
+{
+    public sealed class Game
+    {
+
+        public static void OnApplicationQuite()
+        {
+            Utl.BsData.SaveAllGlobalAtDisk();
+            Utl.BsData.SaveAllUserDataAtDisk();
+            UnityEngine.PlayerPrefs.Save();
+        }
+
+
+
+
+        public enum LogInType
+        {
+            None,
+            FaceBook,
+            Google,
+            Guest,
+
+            GameCenter,
+
+            Twitter,
+        }
+    }
+}

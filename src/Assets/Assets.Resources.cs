@@ -1,0 +1,15 @@
+namespace Assets
+{
+    public sealed partial class Resources
+    {
+        public sealed partial class Sprites
+        {
+
+        }
+
+        public sealed partial class Textures
+        {
+
+        }
+    }
+}

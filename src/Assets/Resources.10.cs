@@ -1,0 +1,21 @@
+namespace Assets
+{
+    using UnityEngine;
+
+    public sealed partial class Resources
+    {
+        public sealed partial class Textures
+        {
+            public sealed partial class Unit
+            {
+                /// <summary>
+                /// 마스터몹의 3종류 보스 구별없음
+                /// </summary>
+                public sealed class Master__N2__N2__N1_ : ResourcePathType
+                {
+
+                }
+            }
+        }
+    }
+}

@@ -1,0 +1,32 @@
+/*
+ * Decides which server-reported user states count as a caution state.
+ */
+using T = P.Protocol;
+
+namespace Melvania
+{
+    public sealed partial class Ask
+    {
+        public sealed partial class User
+        {
+            public User()
+            {
+
+            }
+
+            /// <summary>
+            /// True only for None and NotRegisteRanking; every other state returns false.
+            /// </summary>
+            public static bool IsChangeToCautionStateUser(T.Server.UserState state)
+            {
+                if(state == T.Server.UserState.None ||
+                    state == T.Server.UserState.NotRegisteRanking)
+                {
+                    return true;
+                }
+
+                return false;
+            }
+        }
+    }
+}

@@ -1,0 +1,9 @@
+/*
+ * Memberless, unsealed base class that every nested marker type derives from.
+ */
+using Newtonsoft.Json;
+
+
+public class ResourcePathType
+{
+}

@@ -1,0 +1,9 @@
+namespace System.ComponentModel.DataAnnotations
+{
+  public class Key : Attribute
+  {
+    public Key()
+    {
+    }
+  }
+}

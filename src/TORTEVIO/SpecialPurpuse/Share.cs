@@ -1,0 +1,9 @@
+namespace TORTEVIO.SpecialPurpuse
+{
+  public class Share
+  {
+    public Share()
+    {
+    }
+  }
+}

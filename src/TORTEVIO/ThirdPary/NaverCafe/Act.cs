@@ -1,0 +1,36 @@
+/*
+ * Static entry points to the Naver Cafe SDK's GLink singleton: setting the channel code, and
+ * opening the cafe home, an article by number, or a post composer with an image path. Each opening
+ * call runs GameManager.DelayPauseWindowThreeMinute first.
+ */
+using UnityEngine;
+using TORTEVIO.Json;
+
+namespace TORTEVIO.ThirdPary.NaverCafe
+{
+	public sealed class Act
+	{
+		public static void SetChannelCode()
+		{
+			GLink.sharedInstance().setChannelCode("en");
+		}
+
+		public static void ExecuteHome()
+		{
+			GameManager.DelayPauseWindowThreeMinute();
+			GLink.sharedInstance().executeHome();
+		}
+
+		public static void ExecuteArticle(int pageNumber)
+		{
+			GameManager.DelayPauseWindowThreeMinute();
+			GLink.sharedInstance().executeArticle(pageNumber);
+		}
+
+		public static void ExecuteArticlePostWithImage(string path)
+		{
+			GameManager.DelayPauseWindowThreeMinute();
+			GLink.sharedInstance().executeArticlePostWithImage(path);
+		}
+	}
+}

@@ -1,0 +1,11 @@
+/*
+ * UseGage is 0 and the default; UseAnotherMomentum is 1.
+ */
+namespace UI
+{
+    public enum AwakenType
+    {
+        UseGage,
+        UseAnotherMomentum
+    }
+}
