@@ -7,7 +7,7 @@
  */
 using UnityEngine;
 using UnityEngine.UI;
-using T.SubId;
+using static T.SubId;
 
 public class AniversityWindow : LanveVio.PopupWindow
 {

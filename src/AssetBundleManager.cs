@@ -1045,7 +1045,7 @@ public class AssetBundleManager : MonoBehaviour
 	/// </summary>
 	public static void UnloadAssets(UnloadType type)
 	{
-		if (Starter.GetStartStep() < Starter.Step.가디언_캐시_완료)
+		if (Starter.GetStartStep() < StartStep.가디언_캐시_완료)
 		{
 			return;
 		}

@@ -7,7 +7,7 @@
  */
 using UnityEngine;
 using UnityEngine.UI;
-using T.Unity;
+using static T.Unity;
 
 public class DropObject : MonoBehaviour
 {

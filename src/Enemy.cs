@@ -11,14 +11,9 @@ using UnityEngine;
 using System.Collections;
 using Melvania.Game;
 using T;
-using A3Quest = E.Achieve.A3.Quest;
 using System.Collections.Generic;
-using T.Unity;
-using T.UserData;
-using G.E.Achieve.A1;
-using G.V;
-using G.E.Achieve.A1.Model;
-using G.C.Log;
+using static T.Unity;
+using Global = T.Global;
 
 public class Enemy : MonoBehaviour
 {

@@ -5,8 +5,6 @@
 using UnityEngine;
 using Melvania;
 using Utl;
-using R = Rfs;
-using S = Sbs;
 
 
 
@@ -53,15 +51,15 @@ public class ExtendSprite : MonoBehaviour, R.SpriteContainer
 	{
 		if (!_isSorted)
 		{
-			Unity.SortByName(SpriteBuffer);
+			Utl.Unity.SortByName(SpriteBuffer);
 			_isSorted = true;
 		}
 
-		return Unity.BinarySearchByName(SpriteBuffer, spriteName);
+		return Utl.Unity.BinarySearchByName(SpriteBuffer, spriteName);
 	}
 
 	public string[] AllSpriteNames()
 	{
-		return SpriteBuffer.ExtractAllName();
+		return Utl.Unity.ExtractAllName(SpriteBuffer);
 	}
 }

@@ -41,4 +41,53 @@ public class G
     /// One flag per master skill slot, six slots, all usable at start.
     /// </summary>
     public static bool[] CanUseMasterSkill = new bool[]{true, true, true, true, true, true};
+
+    public static string IdToken = string.Empty;
+    public static string EMail = string.Empty;
+    public static bool IsDoneDownLoad = false;
+    public static bool IsLobbyOpen = false;
+    public static bool IsRebirth = false;
+
+    /// <summary>
+    /// Game settings the server sends at login. The multipliers scale prices, gold and chances
+    /// and are 1 until then.
+    /// </summary>
+    public static float MultipleRebirth = 1;
+    public static float MultipleCostumeBg = 1;
+    public static float MultipleLoginAwakenGauge = 1;
+    public static float MultipleConvertCount = 1;
+    public static float MultipleMimicAppearence = 1;
+    public static float MultipleBossGold = 1;
+    public static float MultipleMimicGold = 1;
+    public static float MultipleMonsterGold = 1;
+    public static float Multiple1400Package = 1;
+    public static int RaidPrice = 1;
+    public static int ReturnPrice = 1;
+    public static int MiniGamePrice = 1;
+    public static int AdventureAddPercent = 0;
+    public static bool EventButtonView = false;
+    public static bool RubyPackage = false;
+    public static bool PackagePopup = false;
+    public static bool EventPackagePopup = false;
+    public static bool EventInfoPopup = false;
+    public static bool EventAttend = false;
+    public static bool LimitPackagePopup = false;
+    public static bool ReturnSpecialGuardianGacha = false;
+    public static bool CanRewardMonthlyRuby = false;
+    /// <summary>
+    /// Offline gold granted at login, paid out once and then set back to 0.
+    /// </summary>
+    public static long RewardGold = 0;
+
+    /// <summary>
+    /// The replay dungeon run in progress: its key from the server (season × 100 + level), and
+    /// the season and level.
+    /// </summary>
+    public sealed class ReprintDungeonInfo
+    {
+        public int Key;
+        public int Season;
+        public int Level;
+    }
+    public static ReprintDungeonInfo ReprintDungeon = new ReprintDungeonInfo();
 }

@@ -109,8 +109,7 @@ public class GameEventWindow : LanveVio.PopupWindow
     /// </summary>
     public void OpenEventPage()
     {
-        var art = TORTEVIO.ThirdPary.NaverCafe.Act;
-        art.ExecuteArticle(UI.G.EventPage);
+        TORTEVIO.ThirdPary.NaverCafe.Act.ExecuteArticle(UI.G.EventPage);
     }
 
     public void ResetEventCount()

@@ -97,8 +97,7 @@ public class GameEventWindow2 : LanveVio.PopupWindow
 
     public void OpenEventPage()
     {
-        var art = TORTEVIO.ThirdPary.NaverCafe.Act;
-        art.ExecuteArticle(UI.G.EventPage);
+        TORTEVIO.ThirdPary.NaverCafe.Act.ExecuteArticle(UI.G.EventPage);
     }
 
     public void ResetEventCount()

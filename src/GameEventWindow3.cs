@@ -10,16 +10,10 @@
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
-using T = TileData;
-using R = Resource;
-using D = DataBase;
-using E = Define.Event;
-using F = Finder;
-using S = Storage;
-using Bs = Base;
-using Gd = GameData;
+using TileData = T;
+using Bs = Melvania;
 using LanveVio;
-using SubId = TileData.SubId;
+using SubId = T.SubId;
 using UnityEngine.UI;
 using Newtonsoft.Json.Linq;
 
@@ -160,7 +154,7 @@ public class GameEventWindow3 : PopupWindow
     private void OpenMenu(int index)
     {
         bool isDif = false;
-        Utl.Common.IsDifference(_index, index, out isDif);
+        Utl.Common.IsDifference(_index, index, ref isDif);
         if (isDif == false) return;
         var pLen = _panels.Length;
         for (int i = 0; i < pLen; i++)
@@ -354,7 +348,7 @@ public class GameEventWindow3 : PopupWindow
             T.Guardian.GuardianType gType;
             int costumeIndex;
             Api.Id.FromId(_eventAlbumIds[i], out subType, out gType, out costumeIndex);
-            Bs.Game.F.SetAlbumDetail(T.Unit.Type.가디언, (int)gType, costumeIndex, out rank, out name, out detail, out story);
+            Bs.Game.F.SetAlbumDetail(T.Unit.Type.가디언, (int)gType, costumeIndex, ref rank, ref name, ref detail, ref story);
             _bgNames[i].text = string.Format(R.Lang.Text(T.Lang.UI.Common.전용_배경), name);
         }
 
@@ -396,7 +390,7 @@ public class GameEventWindow3 : PopupWindow
         // The focus gacha type is set before the count window is requested, so it is set when the
         // window opens.
         UI.G.FocusGachaType = TileData.Server.GachaType.EventGacha;
-        Api.Events.AddEvent(E.ButtonClick.GetFromPool(Define.ButtonClickType.EnableButton));
+        Api.Events.AddEvent(E.ButtonClick.GetFromPool(ButtonClickType.EnableButton));
         Api.Events.AddEvent(E.PopupUIRequest.GetFromPool(E.WindowType.GachaCountWindow, E.PopupUIRequest.OpenType.AddPopup));
     }
 }

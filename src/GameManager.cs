@@ -963,7 +963,7 @@ public class GameManager : MonoBehaviour
         var serverPacket = Server.Instance;
 
         // 인덱스로 가이드를 이미 읽었으면 가이드만 읽에 함.
-        if(type == P.GuideUpdate.UpdateType.Update && Melvania.Ask.User.GetGuideRead(UserData.Instance.ServerValue, guideIndex))
+        if(type == P.GuideUpdate.UpdateType.Read && Melvania.Ask.User.GetGuideRead(UserData.Instance.ServerValue, guideIndex))
         {
             GuideView(guideIndex);
             return;
@@ -984,7 +984,7 @@ public class GameManager : MonoBehaviour
             {
                 case T.Server.Err.Success:
                     Api.Events.AddEvent(E.UpdateServerConnectUI.GetFromPool(res.Packet));
-                    if(type == P.GuideUpdate.UpdateType.Update)
+                    if(type == P.GuideUpdate.UpdateType.Read)
                     {
                         StartCoroutine(GuideViewDelay(guideIndex));
                     }

@@ -7,9 +7,6 @@
  * and releases itself when its time runs out; the mesh is then re-uploaded.
  */
 using UnityEngine;
-using T = Bs.T;
-using E = Bs.EventTypes;
-using S = Sbs;
 using Melvania.Game;
 using Melvania;
 

@@ -3,7 +3,6 @@
  * negative so that it turns clockwise on screen.
  */
 using Bs = Melvania;
-using T = T;
 using UnityEngine;
 
 public class LoadingIcon : MonoBehaviour

@@ -10,8 +10,6 @@ using UnityEngine;
 using GameLobby;
 using UnityEngine.UI;
 
-using P = Protocols;
-using T = TheTable;
 
 public class LobbyBanner : MonoBehaviour
 {

@@ -4,12 +4,10 @@
  * SetOption event with it and redraws the button. The value is read from Api.Query only once, in
  * Start.
  */
-using Il;
+using Option = T.Option;
 using T;
 using UnityEngine;
 using UnityEngine.UI;
-using Utl = Bs.Utl;
-using GameEvent.UserClick;
 
 public class OptionOnOffBtn : MonoBehaviour
 {

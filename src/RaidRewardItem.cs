@@ -164,7 +164,7 @@ public class RaidRewardItem : MonoBehaviour
             return;
         }
         // A disabled row still plays the not-allowed click before returning.
-        Api.Events.AddEvent(E.ButtonClick.GetFromPool(_interactable ? ButtonClickType.IsButton : ButtonClickType.NotBuyButton));
+        Api.Events.AddEvent(E.ButtonClick.GetFromPool(_interactable ? ButtonClickType.EnableButton : ButtonClickType.DisableButton));
 
         if (_interactable == false)
             return;

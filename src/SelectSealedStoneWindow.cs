@@ -5,7 +5,6 @@
  */
 using LanveVio;
 using UnityEngine;
-using E = Project.Event;
 
 public class SelectSealedStoneWindow : PopupWindow
 {

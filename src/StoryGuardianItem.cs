@@ -102,7 +102,7 @@ public class StoryGuardianItem : MonoBehaviour
     /// </summary>
     public void ButtonClick()
     {
-        Api.Events.AddEvent(E.ButtonClick.GetFromPool(_interactable ? ButtonClickType.EnableButton : ButtonClickType.UnenableButton));
+        Api.Events.AddEvent(E.ButtonClick.GetFromPool(_interactable ? ButtonClickType.EnableButton : ButtonClickType.DisableButton));
         UI.G.FocusUnitId = _data.UnitId();
         Api.Events.AddEvent(E.PopupUIRequest.GetFromPool(E.WindowType.SubStoryWindow, E.PopupUIRequest.OpenType.AddPopup));
     }

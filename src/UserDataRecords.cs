@@ -12,8 +12,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
-using T = Bs.Type;
-using E = Bs.Evt;
 
 /// <summary>
 /// Meant to exist once per scene: Awake stores it in gInstance and Instance hands it out.
@@ -80,7 +78,7 @@ public sealed class UserDataRecords : MonoBehaviour {
 	/// </summary>
 	private IEnumerator RegisteGameObejctEvent() {
 		for ( ; ; ) {
-			if ((int)Melvania.Starter.GetStartStep() >= (int)Melvania.Starter.Step.InitializeManagers) {
+			if ((int)Melvania.Starter.GetStartStep() >= (int)Melvania.StartStep.InitializeManagers) {
 				break;
 			}
 			yield return null;

@@ -9,15 +9,8 @@
  */
 using System;
 using UnityEngine;
-using D = Gd.Download;
 using Bs = Melvania;
-using T = T;
-using E = E;
-using DataBase = Gd.DataBase;
-using Utl = Utl;
-using Api = Api;
 using S = S;
-using Bd = Bd;
 
 namespace Api
 {

@@ -23,7 +23,7 @@ namespace Api
             return PlayerPrefs.HasKey(key);
         }
 
-        public static string GetString(string key, string defaultValue)
+        public static string GetString(string key, string defaultValue = "")
         {
             return PlayerPrefs.GetString(key, defaultValue);
         }

@@ -12,7 +12,6 @@ using Telranor.Achievement;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Utl;
-using TORTEVIO.Json;
 using UI;
 using UnityEngine;
 using Facebook.Unity;
@@ -87,7 +86,7 @@ namespace Api
 		{
 			if (!string.IsNullOrEmpty(result.RawResult))
 			{
-				Result userData = result.RawResult.ToObject<Result>();
+				Result userData = Melvania.Json.ToObject<Result>(result.RawResult);
 				
 				Disk.SetString("Email", userData.email);
 				PlayerPrefs.Save();

@@ -22,6 +22,7 @@ using UnityEngine;
 using UnityEngine.SocialPlatforms;
 using Utl;
 using TORTEVIO;
+using App = TORTEVIO.App;
 
 namespace Api
 {

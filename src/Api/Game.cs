@@ -4,11 +4,9 @@
  */
 using Ws3 = Melvania;
 using Bs = Melvania;
-using Utl = Utl;
 using T = T;
 using Api = Api;
 using E = E;
-using InG = InGame;
 
 namespace Api
 {

@@ -8,7 +8,6 @@ using UnityEngine;
 
 using T;
 using T.Db;
-using T.Db.Shaft;
 using T.Storage;
 using Newtonsoft.Json;
 

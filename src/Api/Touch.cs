@@ -7,8 +7,6 @@
  */
 using UnityEngine;
 using U = Utl;
-using Data = Root.Data;
-using F = Root.F;
 
 namespace Api
 {

@@ -5,18 +5,13 @@
  * EnemyDbToUnitInfo is independent of those tables and draws on guardian state, stage state and
  * publisher settings instead.
  */
-using Bs.Ask;
 using UnityEngine;
 using Utl;
 using T;
-using T.Shop;
 using System;
 using T.Unit;
-using VV.Lan.Game;
-using VV.Lan.Main;
 using Random = UnityEngine.Random;
 using Type = T.Unit.Type;
-using Tb.Query;
 
 namespace Api
 {
@@ -280,7 +275,7 @@ namespace Api
 
         public static T.Unit.IUnit GetById(int id)
         {
-            Id.FromId(id, out var type, out var index);
+            Id.FromId(id, out T.Unit.Type type, out var index);
             return Get(type, index);
         }
 
@@ -293,7 +288,7 @@ namespace Api
             if (id == 0)
                 return false;
 
-            Id.FromId(id, out var type, out var index);
+            Id.FromId(id, out T.Unit.Type type, out var index);
             if (type == T.Unit.Type.무효)
                 return false;
 

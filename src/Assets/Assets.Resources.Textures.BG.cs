@@ -10,7 +10,7 @@ namespace Assets
     {
         public sealed partial class Textures
         {
-            public sealed class BG
+            public sealed partial class BG
             {
                 public sealed class Bg__N2__N3_ : ResourcePathType
                 {

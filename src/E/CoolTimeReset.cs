@@ -1,5 +1,5 @@
 using UnityEngine;
-using Inside;
+using Events = Inside.Events;
 
 namespace E {
     /// <summary>
@@ -17,11 +17,30 @@ namespace E {
         }
         public EventType Type;
 
+        public enum ResetType {
+            All = 0,
+            Each = 1
+        }
+        public T.Master.SkillKind SType;
+        public ResetType RType;
+
         public static CoolTimeReset GetFromPool(
             EventType type = EventType.Request
         ) {
             var res = Events.Pool.GetFromPool<CoolTimeReset>(E.Header.CoolTimeReset);
             res.Type = type;
+            return res;
+        }
+
+        /// <summary>
+        /// rType is required. sType defaults to SkillKind.None, so a call for ResetType.All can
+        /// leave it out, and eType defaults to Request.
+        /// </summary>
+        public static CoolTimeReset GetFromPool(ResetType rType, T.Master.SkillKind sType = T.Master.SkillKind.None, EventType eType = EventType.Request) {
+            var res = Events.Pool.GetFromPool<CoolTimeReset>(E.Header.CoolTimeReset);
+            res.SType = sType;
+            res.RType = rType;
+            res.Type = eType;
             return res;
         }
     }

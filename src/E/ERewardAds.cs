@@ -1,6 +1,5 @@
 using Inside.Events;
 using UnityEngine;
-using UnityEngine.Advertisements;
 
 namespace E {
     /// <summary>

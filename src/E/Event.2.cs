@@ -9,7 +9,6 @@
  * can serve both directions, while other pairs are split into two classes with the same payload.
  */
 using UnityEngine;
-using Gpm.Ui;
 
 using E;
 using T;

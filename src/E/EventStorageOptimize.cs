@@ -6,7 +6,6 @@
  * inventory messages. Each GetFromPool fetches an instance keyed by the class's Header, sets the
  * fields named by its parameters and returns it.
  */
-using T.Skill;
 using T.SkillStorage;
 
 namespace E

@@ -1,5 +1,5 @@
 using UnityEngine;
-using Inside;
+using Events = Inside.Events;
 
 namespace E {
     /// <summary>
@@ -15,9 +15,11 @@ namespace E {
             ChallengeBoss,
         }
         public RequestKind Kind;
-        public static ForceAreaMoveRequest GetFromPool(RequestKind kind) {
+        public bool Automatics;      //true 보스이벤트 쌓일때 광고보고 30s쿠폰 획득, false 보스이벤트 상관없이 수락시 보스도전
+        public static ForceAreaMoveRequest GetFromPool(RequestKind kind, bool automatic = true) {
             var res = Events.Pool.GetFromPool<ForceAreaMoveRequest>(E.Header.ForceAreaMoveRequest);
             res.Kind = kind;
+            res.Automatics = automatic;
             return res;
         }
     }

@@ -1,5 +1,5 @@
 using UnityEngine;
-using Inside;
+using Events = Inside.Events;
 
 namespace E {
     /// <summary>

@@ -1,6 +1,6 @@
 using System;
 using UnityEngine;
-using Inside;
+using Events = Inside.Events;
 
 namespace E {
     /// <summary>
@@ -12,12 +12,25 @@ namespace E {
         public enum Type{
             Clear,
             TimeOut,
+            GiveUp,
         }
         public Type PlayType;
+        public bool Minigame;
+        public int VoiceIndex;
 
-        public static PlayResult GetFromPool(Type playType) {
+        public static PlayResult GetFromPool(Type playType, bool minigame = false) {
             var res = Events.Pool.GetFromPool<PlayResult>(E.Header.PlayResult);
             res.PlayType = playType;
+            res.Minigame = minigame;
+            res.VoiceIndex = 0;
+            return res;
+        }
+
+        public static PlayResult GetFromPool(Type playType, int index) {
+            var res = Events.Pool.GetFromPool<PlayResult>(E.Header.PlayResult);
+            res.PlayType = playType;
+            res.Minigame = false;
+            res.VoiceIndex = index;
             return res;
         }
     }

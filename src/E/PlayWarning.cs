@@ -1,5 +1,5 @@
 using UnityEngine;
-using Inside;
+using Events = Inside.Events;
 
 namespace E {
     /// <summary>
@@ -9,10 +9,12 @@ namespace E {
         public PlayWarning() : base(E.Header.PlayWarning){ }
 
         public int EnemyId;
+        public bool IsWarp;
 
-        public static PlayWarning GetFromPool(int enemyId) {
+        public static PlayWarning GetFromPool(int enemyId, bool isWarp = false) {
             var res = Events.Pool.GetFromPool<PlayWarning>(E.Header.PlayWarning);
             res.EnemyId = enemyId;
+            res.IsWarp = isWarp;
             return res;
         }
     }

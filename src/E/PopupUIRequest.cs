@@ -1,6 +1,6 @@
 using System;
 using UnityEngine;
-using Inside;
+using Events = Inside.Events;
 
 namespace E {
     /// <summary>

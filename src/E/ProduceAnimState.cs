@@ -1,7 +1,7 @@
 using UnityEngine;
 using System;
 using S;
-using Inside;
+using Events = Inside.Events;
 
 namespace E {
     /// <summary>

@@ -1,4 +1,4 @@
-using Inside;
+using Events = Inside.Events;
 using P;
 
 namespace E {

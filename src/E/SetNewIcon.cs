@@ -1,5 +1,5 @@
 using UnityEngine;
-using Inside;
+using Events = Inside.Events;
 
 namespace E {
     /// <summary>
@@ -30,6 +30,15 @@ namespace E {
             DeathCount = 100,
             InventoryCount,
             MiniEx,
+            AlbumServant = 10,      //도감-사신부하
+            AlbumAwakenServant = 11,//도감-각성부하
+            EventAchievement = 12,  //이벤트 퀘스트 보상 존재함
+            MissionPoint = 13,      //출석 이벤트 보상 존재함
+            ZenDesk = 96,           //고객센터 답변
+            TutorialLock = 97,      //튜토리얼 잠긴 메뉴
+            ExplorEx = 103,         //탐사 EX
+            BuffEx = 104,           //버프 EX
+            SkillStoneDPS = 105,    //강화석 DPS 증가율
         }
         /// <summary>
         /// Set overwrites the badge state, while Or only adds a true View to it.

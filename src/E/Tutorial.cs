@@ -4,7 +4,6 @@
  * TutorialMessage carries a text message together with a flag saying whether to show it. The using
  * directive brings TutorialType into scope from VV.Tutorial.
  */
-using VV.Tutorial;
 
 namespace E
 {

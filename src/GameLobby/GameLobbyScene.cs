@@ -10,12 +10,10 @@
 namespace GameLobby
 {
     using Melvania;
-    using P = Protocols;
 
     using System.Collections;
     using UnityEngine;
 
-    using T = TheTable;
 
     #region Class
     // ■ Class

@@ -12,8 +12,6 @@ namespace GameLobby
     using UnityEngine;
     using UnityEngine.UI;
 
-    using P = Protocols;
-    using T = TheTable;
 
     #region Class
     // ■ Class

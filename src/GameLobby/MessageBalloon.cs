@@ -30,7 +30,7 @@ namespace GameLobby
         private void Start()
         {
             _gameObjectEvents = new T.GameObjectEvents(this)
-                .Registe<T.E.BalloonMessage>(e =>
+                .Registe<E.BalloonMessage>(e =>
                 {
                     if (e.View)
                         SetBalloonMessage(e);
@@ -51,7 +51,7 @@ namespace GameLobby
 
         #region Controller
 
-        private void SetBalloonMessage(T.E.BalloonMessage e)
+        private void SetBalloonMessage(E.BalloonMessage e)
         {
             // The same text goes into every entry of _messageTexts; HaveVoice picks the variant,
             // so exactly one of the two is active afterwards.

@@ -16,14 +16,21 @@ using UnityEngine;
 using UnityEngine.UI;
 using T;
 using TORTEVIO.App;
-using R = LanveVio.R;
 using TORTEVIO.Game;
+using Cash = T.Cash;
+using K = TORTEVIO.App.K;
+using Ud = T.Ud;
+using Unit = T.Unit;
 using Sid = T.SubId;
-using Ask = Bs.Ask;
+using Ask = Melvania.Ask;
 using App = TORTEVIO.App;
+using Achievement = T.Achievement;
+using Guardian = T.Guardian;
+using Db = T.Db;
 
 namespace LanveVio
 {
+    using Server = T.Server;
     public class AchievementItem : MonoBehaviour
     {
         /// <summary>

@@ -13,7 +13,6 @@ using GU = UI.G;
 using BK = T.Master.BuffKind;
 using L = R.Lang;
 
-using Utl = Melvania.Game.Utility;
 
 namespace LanveVio
 {

@@ -12,7 +12,6 @@ using UnityEngine.UI;
 
 using UI;
 
-using Utl = Melvania.Game.Utility;
 
 
 namespace LanveVio

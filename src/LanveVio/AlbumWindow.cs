@@ -9,13 +9,16 @@
  */
 using T.Unit;
 using T.Server;
+using Guardian = T.Guardian;
 using UnityEngine;
 using UnityEngine.UI;
-using E = XD.Event.Entity;
-using P = XD.Chunk.Packet;
-using Vt = VV.Tutorial.Tutorial;
-using G = LanveVio.Global;
-using N = LanveVio.Notification;
+using AlbumType = UI.AlbumType;
+using Common = Utl.Common;
+using Lang = T.Lang;
+using Map = T.Map;
+using Master = T.Master;
+using Story = T.Story;
+using SubId = T.SubId;
 
 namespace LanveVio
 {
@@ -90,7 +93,7 @@ namespace LanveVio
             // tapped after the first popup is dismissed.
             _gameObjectEvents.Registe<E.PopupWindowResponse>(e =>
                 {
-                    if (e.PopupWindowType != Name.Enum.WindowType.AlbumDetailWindow) return;
+                    if (e.PopupWindowType != E.WindowType.AlbumDetailWindow) return;
 
                     if (e.IsOpen == false)
                     {
@@ -494,7 +497,7 @@ namespace LanveVio
             // The tap lock stays set after this request until the detail popup reports that it has
             // closed.
             Api.Events.AddEvent(E.ButtonClick.GetFromPool(ButtonClickType.EnableButton));
-            Api.Events.AddEvent(E.PopupUIRequest.GetFromPool(Name.Enum.WindowType.AlbumDetailWindow, E.PopupUIRequest.OpenType.AddPopup));
+            Api.Events.AddEvent(E.PopupUIRequest.GetFromPool(E.WindowType.AlbumDetailWindow, E.PopupUIRequest.OpenType.AddPopup));
         }
     }
 }

@@ -14,12 +14,11 @@ using T.Server;
 using T.Storage;
 using UnityEngine;
 using UnityEngine.UI;
-using E = XD.Event.Entity;
-using P = XD.Chunk.Packet;
-using L = VV.Lobby.Contents;
-using Vt = VV.Tutorial.Tutorial;
-using G = LanveVio.Global;
-using N = LanveVio.Notification;
+using AlchemyMakeType = UI.AlchemyMakeType;
+using Common = Utl.Common;
+using Lang = T.Lang;
+using SubId = T.SubId;
+using Vt = TORTEVIO.Tutorial.Tutorial;
 
 namespace LanveVio
 {
@@ -266,14 +265,14 @@ namespace LanveVio
             // Sets the craft type before the request, because the make popup reads it from Global.
             G.FocusMakeType = AlchemyMakeType.NormalSealedStone;
             Api.Events.AddEvent(E.ButtonClick.GetFromPool(ButtonClickType.EnableButton));
-            Api.Events.AddEvent(E.PopupUIRequest.GetFromPool(Name.Enum.WindowType.MakeAlchemyWindow, E.PopupUIRequest.OpenType.AddPopup));
+            Api.Events.AddEvent(E.PopupUIRequest.GetFromPool(E.WindowType.MakeAlchemyWindow, E.PopupUIRequest.OpenType.AddPopup));
         }
 
         public void HighQualityBtn()
         {
             G.FocusMakeType = AlchemyMakeType.HighQualitySealedStone;
             Api.Events.AddEvent(E.ButtonClick.GetFromPool(ButtonClickType.EnableButton));
-            Api.Events.AddEvent(E.PopupUIRequest.GetFromPool(Name.Enum.WindowType.MakeAlchemyWindow, E.PopupUIRequest.OpenType.AddPopup));
+            Api.Events.AddEvent(E.PopupUIRequest.GetFromPool(E.WindowType.MakeAlchemyWindow, E.PopupUIRequest.OpenType.AddPopup));
         }
         
         private void SetButtonState()
@@ -308,7 +307,7 @@ namespace LanveVio
             if (_conversionInteractable)
             {
                 G.FocusConvertType = ConvertType.Yggdrasil;
-                Api.Events.AddEvent(E.PopupUIRequest.GetFromPool(Name.Enum.WindowType.ConversionGageWindow, E.PopupUIRequest.OpenType.AddPopup));
+                Api.Events.AddEvent(E.PopupUIRequest.GetFromPool(E.WindowType.ConversionGageWindow, E.PopupUIRequest.OpenType.AddPopup));
             }
             else
             {
@@ -316,11 +315,11 @@ namespace LanveVio
                 // otherwise the gauge was too low.
                 if (Melvania.Ask.User.GetConvertFruitCount(UserData.Instance.ServerValue) >= needToMax)
                 {
-                    Api.Events.AddEvent(E.ConfirmPopupRequest.GetFromPool(Name.Enum.ConfirmPopupType.ConversionCountOver));
+                    Api.Events.AddEvent(E.ConfirmPopupRequest.GetFromPool(E.ConfirmPopupType.ConversionCountOver));
                 }
                 else
                 {
-                    Api.Events.AddEvent(E.ConfirmPopupRequest.GetFromPool(Name.Enum.ConfirmPopupType.NotEnoughAwakenGage));
+                    Api.Events.AddEvent(E.ConfirmPopupRequest.GetFromPool(E.ConfirmPopupType.NotEnoughAwakenGage));
                 }
             }
 
@@ -335,17 +334,17 @@ namespace LanveVio
             if (_extractionInteractable)
             {
                 G.FocusConvertType = ConvertType.Cristal;
-                Api.Events.AddEvent(E.PopupUIRequest.GetFromPool(Name.Enum.WindowType.ConversionGageWindow, E.PopupUIRequest.OpenType.AddPopup));
+                Api.Events.AddEvent(E.PopupUIRequest.GetFromPool(E.WindowType.ConversionGageWindow, E.PopupUIRequest.OpenType.AddPopup));
             }
             else
             {
                 if (Melvania.Ask.User.GetExtractionCount(UserData.Instance.ServerValue) >= needToMax)
                 {
-                    Api.Events.AddEvent(E.ConfirmPopupRequest.GetFromPool(Name.Enum.ConfirmPopupType.ExtractionCountOver));
+                    Api.Events.AddEvent(E.ConfirmPopupRequest.GetFromPool(E.ConfirmPopupType.ExtractionCountOver));
                 }
                 else
                 {
-                    Api.Events.AddEvent(E.ConfirmPopupRequest.GetFromPool(Name.Enum.ConfirmPopupType.NotEnoughAwakenGage));
+                    Api.Events.AddEvent(E.ConfirmPopupRequest.GetFromPool(E.ConfirmPopupType.NotEnoughAwakenGage));
                 }
             }
 
@@ -360,17 +359,17 @@ namespace LanveVio
             if (_conversionsummonInteractable)
             {
                 G.FocusConvertType = ConvertType.StarPiece;
-                Api.Events.AddEvent(E.PopupUIRequest.GetFromPool(Name.Enum.WindowType.ConversionGageWindow, E.PopupUIRequest.OpenType.AddPopup));
+                Api.Events.AddEvent(E.PopupUIRequest.GetFromPool(E.WindowType.ConversionGageWindow, E.PopupUIRequest.OpenType.AddPopup));
             }
             else
             {
                 if (Melvania.Ask.User.GetConvertStarPieceCount(UserData.Instance.ServerValue) >= needToMax)
                 {
-                    Api.Events.AddEvent(E.ConfirmPopupRequest.GetFromPool(Name.Enum.ConfirmPopupType.ConversionCountOver));
+                    Api.Events.AddEvent(E.ConfirmPopupRequest.GetFromPool(E.ConfirmPopupType.ConversionCountOver));
                 }
                 else
                 {
-                    Api.Events.AddEvent(E.ConfirmPopupRequest.GetFromPool(Name.Enum.ConfirmPopupType.NotEnoughSummonGage));
+                    Api.Events.AddEvent(E.ConfirmPopupRequest.GetFromPool(E.ConfirmPopupType.NotEnoughSummonGage));
                 }
             }
 
@@ -383,11 +382,11 @@ namespace LanveVio
             if (_exchangesummonInteractable)
             {
                 G.FocusConvertType = ConvertType.CostumePiece;
-                Api.Events.AddEvent(E.PopupUIRequest.GetFromPool(Name.Enum.WindowType.ConversionGageWindow, E.PopupUIRequest.OpenType.AddPopup));
+                Api.Events.AddEvent(E.PopupUIRequest.GetFromPool(E.WindowType.ConversionGageWindow, E.PopupUIRequest.OpenType.AddPopup));
             }
             else
             {
-                Api.Events.AddEvent(E.ConfirmPopupRequest.GetFromPool(Name.Enum.ConfirmPopupType.NotEnoughSummonGage));
+                Api.Events.AddEvent(E.ConfirmPopupRequest.GetFromPool(E.ConfirmPopupType.NotEnoughSummonGage));
             }
 
             Api.Events.AddEvent(E.ButtonClick.GetFromPool(_exchangesummonInteractable ? ButtonClickType.EnableButton : ButtonClickType.DisableButton));
@@ -398,14 +397,14 @@ namespace LanveVio
             // Hands the preset summon-potion entry to the buy popup, which reads it from Global.
             G.FocusSubStoreItemInfo = _summonPotionInfo;
             Api.Events.AddEvent(E.ButtonClick.GetFromPool(ButtonClickType.EnableButton));
-            Api.Events.AddEvent(E.PopupUIRequest.GetFromPool(Name.Enum.WindowType.BuyMultipleWindow, E.PopupUIRequest.OpenType.AddPopup));
+            Api.Events.AddEvent(E.PopupUIRequest.GetFromPool(E.WindowType.BuyMultipleWindow, E.PopupUIRequest.OpenType.AddPopup));
         }
 
         public void ConvertYimir()
         {
             G.FocusSubStoreItemInfo = _convertYimirInfo;
             Api.Events.AddEvent(E.ButtonClick.GetFromPool(ButtonClickType.EnableButton));
-            Api.Events.AddEvent(E.PopupUIRequest.GetFromPool(Name.Enum.WindowType.BuyMultipleWindow, E.PopupUIRequest.OpenType.AddPopup));
+            Api.Events.AddEvent(E.PopupUIRequest.GetFromPool(E.WindowType.BuyMultipleWindow, E.PopupUIRequest.OpenType.AddPopup));
         }
     }
 }

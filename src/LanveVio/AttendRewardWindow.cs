@@ -8,7 +8,7 @@
 using UnityEngine;
 using UnityEngine.UI;
 using T.Bs;
-using T.SubId;
+using static T.SubId;
 
 namespace LanveVio
 {

@@ -11,8 +11,7 @@ using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
-using T.Bs.Type;
-using T.Map.Stage;
+using static T.Map.Stage;
 
 namespace LanveVio
 {

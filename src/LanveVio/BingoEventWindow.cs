@@ -7,9 +7,8 @@
  * the moment a confirm popup is asked for until the response or a cancel arrives. _playCheck
  * blocks the buttons and closing while the per-frame scale animation runs from Update.
  */
-using Bs.Extends;
-using Foremost;
 using T;
+using Option = T.Option;
 using UI;
 using UnityEngine;
 using UnityEngine.UI;

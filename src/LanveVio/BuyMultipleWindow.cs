@@ -6,16 +6,15 @@
  * buy or convert event once and closes. _info and _price are set on open and read by the other
  * methods, so they hold meaning only after the window has opened.
  */
-using Bs.Extends;
-using Foremost;
 using T;
 using UI;
-using UI.Function;
 using UnityEngine.UI;
 using Utl;
+using Storage = T.Storage;
 
 namespace LanveVio
 {
+    using Server = T.Server;
     public class BuyMultipleWindow : PopupWindow
     {
         /// <summary>

@@ -4,7 +4,7 @@
  * before/after labels, and swaps icons only when their ids change. OKBtn then sends at most one
  * convert request per opening and closes the window.
  */
-using Bs.Ask;
+using static Melvania.Ask;
 
 
 namespace LanveVio
@@ -74,9 +74,9 @@ namespace LanveVio
 				potionId = Api.Id.ToId(T.SubId.GetSpriteAtLanveVio.UIPanelList__IconBienes, 0);
 				iconId = Api.Id.ToId(T.SubId.GetSpriteAtLanveVio.UIPanelList__IconBienes, 4);
 				_message.text = Utl.Common.StringFormat(R.Lang.Text(T.Lang.UI.Common.각성_게이지를_이그드라실_열매로_변환하시겠습니까), percent / 10, percent % 10);
-				// Limit shown beside the available count: three times UI.G.MultipleConvertCount,
+				// Limit shown beside the available count: three times G.MultipleConvertCount,
 				// truncated, so a multiplier of 1.5 gives 4.
-				var value = (int)(3f * UI.G.MultipleConvertCount);
+				var value = (int)(3f * G.MultipleConvertCount);
 				_count.text = Utl.Common.StringFormat(R.Lang.Text(T.Lang.UI.Common.변환_가능_횟수), Melvania.Ask.User.GetConvertFruitCount(serverValue), value);
 
 				// Rich-text label: the number, then a small-size space, then the unit at a larger
@@ -90,7 +90,7 @@ namespace LanveVio
 				potionId = Api.Id.ToId(T.SubId.GetSpriteAtLanveVio.UIPanelList__IconBienes, 0);
 				iconId = Api.Id.ToId(T.SubId.GetSpriteAtLanveVio.UIPanelList__IconBienes, 5);
 				_message.text = Utl.Common.StringFormat(R.Lang.Text(T.Lang.UI.Common.각성_게이지에서_마력_결정을_추출하시겠습니까), percent / 10, percent % 10);
-				var extractionValue = (int)(3f * UI.G.MultipleConvertCount);
+				var extractionValue = (int)(3f * G.MultipleConvertCount);
 				_count.text = Utl.Common.StringFormat(R.Lang.Text(T.Lang.UI.Common.추출_가능_횟수), Melvania.Ask.User.GetExtractionCount(serverValue), extractionValue);
 
 				_beforeLevel.text = Utl.Common.StringFormat("{0}<color=#E0DD00FF><size=\"7\"> </size><size=\"20\">{1}</size></color>"
@@ -102,7 +102,7 @@ namespace LanveVio
 				potionId = Api.Id.ToId(T.SubId.GetSpriteAtLanveVio.UIPanelList__IconBienes, 13);
 				iconId = Api.Id.ToId(T.SubId.GetSpriteAtLanveVio.UIPanelList__IconBienes, 10);
 				_message.text = Utl.Common.StringFormat(R.Lang.Text(T.Lang.UI.Common.소환_게이지를_별의_조각으로_변환하시겠습니까), percent / 10, percent % 10);
-				var value2 = (int)(3f * UI.G.MultipleConvertCount);
+				var value2 = (int)(3f * G.MultipleConvertCount);
 				_count.text = Utl.Common.StringFormat(R.Lang.Text(T.Lang.UI.Common.변환_가능_횟수), Melvania.Ask.User.GetConvertStarPieceCount(serverValue), value2);
 				
 				_beforeLevel.text = Utl.Common.StringFormat("{0}<color=#E0DD00FF><size=\"7\"> </size><size=\"20\">{1}</size></color>"

@@ -7,11 +7,12 @@
 using Melvania.Game;
 using MainUI;
 using R;
-using T.Lang.UI;
+using static T.Lang.UI;
 using T.Option;
 using UnityEngine;
 using UnityEngine.UI;
 using TORTEVIO.App;
+using K = TORTEVIO.App.K;
 
 namespace LanveVio
 {

@@ -12,17 +12,18 @@ using E;
 using MainUI;
 using P;
 using R;
-using T.Lang.UI;
+using static T.Lang.UI;
 using T.Server;
 using UI;
 using UnityEngine;
 using UnityEngine.UI;
 using TORTEVIO.App;
-using Server = Bs.Ask.Server;
-using EventType = Bs.Ask.Server.EventType;
+using K = TORTEVIO.App.K;
+using EventType = Melvania.Ask.Server.EventType;
 
 namespace LanveVio
 {
+    using Server = Melvania.Ask.Server;
     public class EventListItem : MenuWindowItem
     {
         public Image _frame;

@@ -14,16 +14,18 @@ using UnityEngine;
 using UnityEngine.UI;
 using Utl;
 using T; /// types
-using C; /// const
+using static C; /// const
 using E; /// unityEvent
 using R;
+using InformationType = UI.InformationType;
 using static Utl.Common;
-using static Api.ApiControl;
-using static Api.UpdateZData;
+using AdventureInfo = Melvania.Ask.Adventure.AdventureInfo;
+using Ask = Melvania.Ask;
 using static UnityEngine.UI.Image;
 
 namespace LanveVio
 {
+    using Server = T.Server;
     /// <summary>
     /// Relies on _panels from PopupWindow: panel 0 is re-initialised after each slot change, and
     /// panel 1 is the one shown together with the sort button.

@@ -8,7 +8,7 @@ using System.Collections.Generic;
 using UnityEngine;
 using Utl;
 using T;
-using C;
+using static C;
 using E;
 using UnityEngine.UI;
 

@@ -8,15 +8,11 @@
  */
 using UnityEngine;
 using UnityEngine.UI;
-using Tx = TileData;
-using R = Resource;
+using Tx = T;
 using D = DataBase;
-using E = Define.Event;
-using Bs = Base;
-using Foremost;
-using Gd = GameData;
+using Bs = Melvania;
+using Gd = Telranor;
 using UI;
-using T = TileData;
 
 namespace LanveVio
 {

@@ -8,7 +8,7 @@
  * clicks.
  */
 using Melvania;
-using C;
+using static C;
 
 
 using UnityEngine;

@@ -5,7 +5,7 @@
  * button and image overrides do nothing here.
  */
 using Melvania;
-using C;
+using static C;
 using System;
 using UI;
 using UnityEngine;

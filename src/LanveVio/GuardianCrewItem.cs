@@ -7,7 +7,7 @@
  * empty slot or asks to remove the guardian shown.
  */
 using Melvania;
-using C;
+using static C;
 using System;
 using UI;
 using UnityEngine;

@@ -7,7 +7,7 @@
 using System.Collections;
 using System.Collections.Generic;
 using UI;
-using C;
+using static C;
 using Melvania;
 
 

@@ -8,7 +8,7 @@
  * change the equipment directly.
  */
 using Melvania;
-using C;
+using static C;
 using UI;
 using UnityEngine;
 using UnityEngine.UI;

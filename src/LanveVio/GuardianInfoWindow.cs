@@ -10,10 +10,8 @@
  * windows to read.
  */
 using Melvania;
-using Bs.Ask;
-using Bs.Data;
-using Bs.Event;
-using DataBase;
+using static Melvania.Ask;
+using static DataBase;
 using Telranor;
 using Telranor.Guardian;
 using Telranor.Storage;
@@ -24,11 +22,9 @@ using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using UnityEngine.UI;
-using E = Bs.Event.Res.Event;
-using S = Bs.Sng.Singleton;
-using T = DataBase.DB.Type;
 namespace LanveVio
 {
+    using DB = T;
     /// <summary>
     /// Popup whose menu panels come from the inherited _panels array. Each panel i is paired with
     /// _texts[i], _menuBtns[i] and the menu sprite states at index i, so these arrays must be kept
@@ -130,8 +126,8 @@ namespace LanveVio
         {
             _gameObjectEvents.Registe<E.EndSendPacket>((e) =>
             {
-                // Packets that arrive before this tutorial start step is reached refresh nothing.
-                if (Starter.GetStartStep() < DB.StartStepType.튜토리얼_스킵_옵션_생성_완료_2)
+                // Packets that arrive before the start sequence completes refresh nothing.
+                if (Starter.GetStartStep() < StartStep.Step11_CompleteAll)
                     return;
 
                 // A packet result with no Res is handled as a general refresh: the unit is
@@ -226,9 +222,9 @@ namespace LanveVio
                             int maxLevel = 0;
                             switch (type)
                             {
-                                case DB.Type.Storage.Equip.일반마석: maxLevel = 3000; break;
-                                case DB.Type.Storage.Equip.고급마석: maxLevel = 4500; break;
-                                case DB.Type.Storage.Equip.전설마석: maxLevel = 6000; break;
+                                case DB.Storage.Equip.일반마석: maxLevel = 3000; break;
+                                case DB.Storage.Equip.고급마석: maxLevel = 4500; break;
+                                case DB.Storage.Equip.전설마석: maxLevel = 6000; break;
                             }
 
                             if (level < maxLevel)
@@ -579,8 +575,8 @@ namespace LanveVio
             }
             else if (index == 2)
             {
-                // Opening menu 2 reports the popup-open step of the Guardian_SealedMenu tutorial.
-                Api.Events.AddEvent(E.TutorialAction.GetFromPool(DB.Type.TutorialType.Guardian_SealedMenu, (int)DB.DebugFlag.TutorialSuccessType.N01_PopupOpen));
+                // Opening menu 2 reports the popup-open action of the sealed stone tutorial (step 26).
+                Api.Events.AddEvent(E.TutorialAction.GetFromPool(26, 1));
             }
         }
 

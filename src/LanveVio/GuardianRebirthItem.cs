@@ -5,15 +5,12 @@
  * Guardian_ChangeRebirthLevel redraw the level and the bar. Both click handlers check level limits
  * before posting popup requests through Api.Events.
  */
-using Bs.Ask;
-using Bs.Event;
-using DataBase;
+using static Melvania.Ask;
+using static DataBase;
 using Telranor.Guardian;
 using System;
 using UnityEngine;
 using UnityEngine.UI;
-using E = Bs.Event.Res.Event;
-using T = DataBase.DB.Type;
 namespace LanveVio
 {
     public class GuardianRebirthItem : MainUI.MenuWindowItem

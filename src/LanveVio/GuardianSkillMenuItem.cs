@@ -8,12 +8,6 @@
  * slot through SetStateIndex. On skill rows, a burst of clicks or a long press reveals extra 10-
  * and 50-level buttons, timed in Update.
  */
-using R = Resource;
-using T = Types;
-using L = Localization;
-using UI = Types.UI;
-using U = UI.Usher;
-using UL = UI.Ledger;
 
 
 using UnityEngine;
@@ -24,23 +18,9 @@ namespace LanveVio
   using
     K = TORTEVIO.App.K;
   using
-    Utl = Util;
+    Gd = Telranor;
   using
-    C = Constant;
-  using
-    Gd = Gameplay.Db;
-  using
-    DB = Gameplay.DB;
-  using
-    Ud = Gameplay.Ud;
-  using
-    S = Storages;
-  using
-    E = EventsSystem.Events;
-  using
-    Bs = BattleSystem;
-  using
-    Api = BattleSystem.Api;
+    Bs = Melvania;
 
   public class GuardianSkillMenuItem : MainUI.MenuWindowItem
   {

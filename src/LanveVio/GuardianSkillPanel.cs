@@ -5,12 +5,6 @@
  * first Init binds children to rows, and later calls reuse _listItems and only re-feed data. A
  * cash listener clears IsInit when the rebirth level, sealed stone or promotion changes.
  */
-using R = Resource;
-using T = Types;
-using L = Localization;
-using UI = Types.UI;
-using U = UI.Usher;
-using UL = UI.Ledger;
 
 using System;
 using System.Collections;
@@ -22,19 +16,9 @@ using UnityEngine.UI;
 namespace LanveVio
 {
   using
-    Utl = Util;
+    Gd = Telranor;
   using
-    Gd = Gameplay.Db;
-  using
-    C = Constant;
-  using
-    Api = BattleSystem.Api;
-  using
-    Bs = BattleSystem;
-  using
-    DB = Gameplay.DB;
-  using
-    E = EventsSystem.Events;
+    Bs = Melvania;
   using
     K = TORTEVIO.App.K;
 

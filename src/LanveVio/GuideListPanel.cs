@@ -3,12 +3,6 @@
  * activating up to 41 of them as guide entries numbered from 1 and hiding the rest; later Inits
  * only refresh each entry's button. LanguageSetting clears each entry's language flag.
  */
-using R = Resource;
-using T = Types;
-using L = Localization;
-using UI = Types.UI;
-using U = UI.Usher;
-using UL = UI.Ledger;
 
 using System.Collections;
 using System.Collections.Generic;
@@ -16,7 +10,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
 
-using E = EventsSystem.Events;
 using K = TORTEVIO.App.K;
 
 namespace LanveVio

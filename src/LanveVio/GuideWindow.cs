@@ -5,15 +5,14 @@
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using UnityEngine.UI;
-using C;
+using static C;
 using E;
 using Telranor;
 using P;
 using R;
-using Bs.Utl;
 using static Api.Id;
 using T;
-using T.Lang.UI;
+using static T.Lang.UI;
 
 
 namespace LanveVio

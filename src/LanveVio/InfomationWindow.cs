@@ -11,16 +11,15 @@ using System;
 using System.Text;
 using UnityEngine;
 using UnityEngine.UI;
-using C;
+using static C;
 using E;
 using Telranor;
 using P;
 using R;
 using T;
-using Bs.Utl;
 using static Api.Id;
 using static Melvania.Game.F;
-using T.Lang.UI;
+using static T.Lang.UI;
 using UI;
 
 

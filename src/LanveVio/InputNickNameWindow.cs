@@ -12,7 +12,7 @@ using T;
 using E;
 using P;
 using static Api.Id;
-using T.Lang.UI;
+using static T.Lang.UI;
 
 
 namespace LanveVio

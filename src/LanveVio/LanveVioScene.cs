@@ -8,27 +8,14 @@
  * drives three timers: the 0.1 s popup throttle, the 1 s delay before the connecting panel shows,
  * and the 4 s timeout on the touch-blocking panel.
  */
-using Gpm.WebView;
 using System;
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
-using LanveVio.Popup;
-using S = Gs;
-using G = LanveVio.Define;
-using P = Protocol;
-using R = ElviNex.Message;
-using E = LanveVio.Event;
-using T = LanveVio.Type;
-using Bs = LanveVio.Base;
-using Utl = LanveVio.Util;
-using Gd = Gs.Data;
-using VV = ElviNex;
-using C = ElviNex.Constants;
-using Err = ElviNex.Error;
-using Td = ElviNex.Time;
-using Wait = ElviNex.Wait;
+using Bs = Melvania;
+using Gd = Telranor;
+using VV = TORTEVIO;
 
 namespace LanveVio
 {
@@ -598,9 +585,9 @@ namespace LanveVio
                     {
                         // A failed ranking request closes the top popup as if it had been
                         // dismissed from the UI.
-                        if (e.Res.Packet == Protocol.Packet.GetRanking)
+                        if (e.Res.Packet == P.Packet.GetRanking)
                         {
-                            if (e.Res.Result != Packet.Result.Success)
+                            if (e.Res.Result != T.Server.Err.Success)
                             {
                                 ClosePopup(E.PopupUIRequest.CloseType.PressUI);
                             }

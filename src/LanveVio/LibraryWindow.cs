@@ -5,14 +5,10 @@
  * turn on right after opening; Update then hides each arrow once its list scrolls past a
  * threshold. Button handlers only set focus values and queue events.
  */
-using R = R;
-using S = S;
-using T = T;
-using E = E;
-using UI = UI;
 using U = UserData;
 using E2 = TORTEVIO.App.K;
 using Bs = Melvania;
+using VV = TORTEVIO;
 using UnityEngine;
 using UnityEngine.UI;
 

@@ -7,13 +7,8 @@
  * dropdown. A confirmed additional download swaps the loading bar for a download bar until that
  * bar fills.
  */
-using R = R;
-using S = S;
-using T = T;
 using Bs = Melvania;
-using E = E;
-using C = C;
-using Utl = Utl;
+using VV = TORTEVIO;
 using System;
 using System.Collections;
 using System.Collections.Generic;

@@ -9,13 +9,9 @@
 using UnityEngine;
 using UnityEngine.UI;
 using UnityEngine.EventSystems;
-using T = Treasure;
-using UI = UIData;
-using Utl = Utility;
-using R = Resources;
-using Bs = BsAsk;
 using TORTEVIO.App;
 using Api;
+using K = TORTEVIO.App.K;
 
 namespace LanveVio
 {

@@ -11,12 +11,7 @@ using System;
 using UnityEngine;
 using UnityEngine.UI;
 using UnityEngine.EventSystems;
-using T = Treasure;
-using UI = UIData;
-using Utl = Utility;
-using R = Resources;
-using Gd = GameData;
-using Bs = BsAsk;
+using Bs = Melvania;
 using TORTEVIO.App;
 
 namespace LanveVio

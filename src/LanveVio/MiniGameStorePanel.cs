@@ -12,10 +12,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
 using UnityEngine.EventSystems;
-using T = Treasure;
-using UI = UIData;
-using R = Resources;
-using Bs = BsAsk;
 
 namespace LanveVio
 {

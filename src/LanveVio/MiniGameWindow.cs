@@ -10,12 +10,7 @@
 using UnityEngine;
 using UnityEngine.UI;
 using UnityEngine.EventSystems;
-using T = Treasure;
-using UI = UIData;
-using Utl = Utility;
-using R = Resources;
-using Gd = GameData;
-using Bs = BsAsk;
+using Bs = Melvania;
 using TORTEVIO.App;
 using Api;
 
@@ -231,7 +226,7 @@ namespace LanveVio
 
             // The cost is the table step times the base price. For example, count 2 with
             // MiniGameAccept[2] = 3 and MiniGamePrice 100 shows 300.
-            printRuby = C.MiniGame.MiniGameAccept[miniGameCount] * Gd.G.MiniGamePrice;
+            printRuby = C.MiniGame.MiniGameAccept[miniGameCount] * G.MiniGamePrice;
             _btnTexts[index].text = printRuby.ToString("n0");
             // The cost is negated because CanChangeRuby is given the change to the ruby balance.
             return SaveLoad.Storage.Instance.GameData.CanChangeRuby(-printRuby);

@@ -12,16 +12,9 @@ using System.Collections;
 using Telranor;
 using UnityEngine;
 using UnityEngine.UI;
-using P = Pk;
-using E = Il.E;
-using R = Il.R;
-using S = Il.S;
-using Utl = Bs.Utl;
 
 namespace LanveVio
 {
-    using DataBase = T.Db.DataBase;
-    using Data = T.Ud.Data;
     using LoadType = Utl.Resource.UnitLoadResource.LoadType;
 
     /// <summary>
@@ -128,7 +121,7 @@ namespace LanveVio
                     // country held in the server value.
                     if (e.PacketType == P.Packet.SelectCountry)
                     {
-                        var data = S.UserData.Instance.ServerValue;
+                        var data = UserData.Instance.ServerValue;
                         SetCountry(data.Country);
                     }
                 })
@@ -354,7 +347,7 @@ namespace LanveVio
         /// </summary>
         void SetComment()
         {
-            string comment = S.UserData.Instance.ServerValue.Comment;
+            string comment = UserData.Instance.ServerValue.Comment;
             if (comment == null || comment.Length == 0)
                 comment = R.Lang.Text(T.Lang.UI.Common.안녕하세요);
             _comment.text = comment;
@@ -531,7 +524,7 @@ namespace LanveVio
             _menuIndex = 0;
             OpenMenu(_menuIndex);
 
-            var server = S.UserData.Instance.ServerValue;
+            var server = UserData.Instance.ServerValue;
             SetCountry(server.Country);
             _nickName.text = server.NickName;
 

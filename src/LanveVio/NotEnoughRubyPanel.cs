@@ -8,7 +8,6 @@ using System.Collections.Generic;
 using Telranor;
 using UnityEngine;
 
-using S = Il.S;
 
 namespace LanveVio
 {

@@ -4,10 +4,6 @@ using UnityEngine;
 using UnityEngine.UI;
 using UnityEngine.EventSystems;
 using UnityEngine.SceneManagement;
-using R = Resource;
-using T = Define.Table;
-using S = Save.Disk;
-using Define;
 
 namespace LanveVio
 {

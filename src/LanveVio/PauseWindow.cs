@@ -5,9 +5,6 @@
 using System;
 using UnityEngine;
 using UnityEngine.UI;
-using R = Resource;
-using T = Define.Table;
-using Define;
 
 namespace LanveVio
 {

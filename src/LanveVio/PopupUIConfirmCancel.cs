@@ -84,7 +84,7 @@ namespace LanveVio
         /// </summary>
         System.Collections.IEnumerator Start()
         {
-            while (Starter.GetStartStep() < Starter.StartStep.SetMainUI)
+            while (Starter.GetStartStep() < StartStep.SetMainUI)
             {
                 yield return null;
             }
@@ -361,7 +361,7 @@ namespace LanveVio
                     {
                         // If the start sequence has not reached Login yet there is no session to
                         // recover, so the game exits.
-                        if (Starter.GetStartStep() < Starter.StartStep.Login)
+                        if (Starter.GetStartStep() < StartStep.Login)
                         {
                             Api.Events.AddEvent(ButtonClick.GetFromPool(ButtonClickType.EnableButton));
                             GameManager.ExitGame();
@@ -387,7 +387,7 @@ namespace LanveVio
                     {
                         // Before login, a clock error wipes local disk data and quits. After login
                         // it reconnects instead, like DisconnectServer.
-                        if (Starter.GetStartStep() < Starter.StartStep.Login)
+                        if (Starter.GetStartStep() < StartStep.Login)
                         {
                             Api.Disk.DeleteAll();
                             // Writes preferences to storage before Application.Quit, because
@@ -411,7 +411,7 @@ namespace LanveVio
                         // Before login, a rejected user id or token wipes local data and quits the
                         // same way as a clock error. After login it forces a logout with the flag
                         // true.
-                        if (Starter.GetStartStep() < Starter.StartStep.Login)
+                        if (Starter.GetStartStep() < StartStep.Login)
                         {
                             Api.Disk.DeleteAll();
                             PlayerPrefs.Save();
@@ -460,7 +460,7 @@ namespace LanveVio
                         // Before the town is shown, the popup is closed with ClosePopup.
                         // Afterwards the PressUI close request is used, matching how other in-game
                         // popups are dismissed.
-                        if (Starter.GetStartStep() < Starter.StartStep.ShowTown)
+                        if (Starter.GetStartStep() < StartStep.ShowTown)
                         {
                             Api.Events.AddEvent(ClosePopup.GetFromPool());
                         }

@@ -19,7 +19,6 @@ using LanveVio;
 
 using Gd = ForemostGameData;
 using Gdt = ForemostGameData.Shop;
-using Spine.Unity;
 
 namespace LanveVio
 {

@@ -8,16 +8,8 @@ namespace LanveVio
     using UnityEngine;
     using UnityEngine.UI;
 
-    using Gd = GameDatas;
-    using UI = Utl.UI;
-    using R = Utl.Resource;
-    using E = C.GameEvent;
-    using T = C.Types;
-    using Api = C.ClientApi;
-    using S = StorageReferrable;
     using U = UserData;
     using DB = DataBase;
-    using Ask = Bs.Ask;
 
     public class RebirthAskWindow : PopupWindow
     {

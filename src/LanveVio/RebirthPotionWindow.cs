@@ -14,16 +14,10 @@ namespace LanveVio
     using UnityEngine;
     using UnityEngine.UI;
 
-    using Gd = GameDatas;
-    using UI = Utl.UI;
-    using R = Utl.Resource;
-    using E = C.GameEvent;
-    using T = C.Types;
-    using Api = C.ClientApi;
-    using S = StorageReferrable;
+    using Gd = Telranor;
     using U = UserData;
     using DB = DataBase;
-    using Ask = Bs.Ask;
+    using Ask = Melvania.Ask;
 
 	public class RebirthPotionWindow : PopupWindow
 	{
@@ -431,10 +425,10 @@ namespace LanveVio
             _enableStates = new UnityEngine.UI.SpriteState[2];
             _disableStates = new UnityEngine.UI.SpriteState[2];
 
-            R.SetStateButton(T.SubId.GetSpriteAtMainUI.UIStateButton__ButtonUse, 0, _disableStates, _enableStates);
-            R.SetButton(T.SubId.GetSpriteAtMainUI.UIButton__ButtonUse, ref _enableStates[1]);
+            Utl.Resource.SetStateButton(T.SubId.GetSpriteAtMainUI.UIStateButton__ButtonUse, 0, _disableStates, _enableStates);
+            Utl.Resource.SetButton(T.SubId.GetSpriteAtMainUI.UIButton__ButtonUse, ref _enableStates[1]);
 
-            R.SetButton(T.SubId.GetSpriteAtLanveVio.UIButton__ButtonUnlock200, ref _disableStates[1]);
+            Utl.Resource.SetButton(T.SubId.GetSpriteAtLanveVio.UIButton__ButtonUnlock200, ref _disableStates[1]);
         }
 
         /// <summary>

@@ -4,14 +4,10 @@
  * only looks disabled: Upgrade checks the stored state to choose between sending the request and
  * opening the not-enough-ruby window.
  */
-using Bs.Ask;
 using Melvania.Game;
-using Ds.Query;
 using Telranor.Relic;
 using Telranor.Storage;
 using P;
-using S.Game;
-using Stores;
 using System;
 using UI;
 using UnityEngine.UI;

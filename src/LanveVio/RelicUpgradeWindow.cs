@@ -5,13 +5,10 @@
  * blessings, checks price and level cap before queuing the upgrade request.
  */
 using Melvania.Game;
-using C;
-using Ds.Query;
+using static C;
 using Telranor.Relic;
 using Telranor.Storage;
 using P;
-using S.Game;
-using Stores;
 using System;
 using UI;
 using UnityEngine;

@@ -10,6 +10,8 @@ using UnityEngine.UI;
 using T;
 using Melvania;
 using Api;
+using Guardian = T.Guardian;
+using Relic = T.Relic;
 
 namespace LanveVio
 {

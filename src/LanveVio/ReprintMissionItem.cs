@@ -13,6 +13,7 @@ using UnityEngine.UI;
 
 namespace LanveVio
 {
+    using Server = T.Server;
     public class ReprintMissionItem : MonoBehaviour
     {
         public Image _frame;

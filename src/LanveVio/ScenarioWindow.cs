@@ -3,9 +3,8 @@ using System.Collections;
 using UnityEngine;
 using UnityEngine.UI;
 using T;
-using R = Resource;
-using E = Event;
-using Utl = Utility;
+using Cash = T.Cash;
+using Ud = T.Ud;
 
 namespace LanveVio
 {

@@ -1,10 +1,8 @@
 using System;
 using UnityEngine;
 using UnityEngine.UI;
-using E = Event;
 using T;
-using R = Resource;
-using Utl = Utility;
+using Cash = T.Cash;
 
 namespace LanveVio
 {

@@ -4,9 +4,8 @@ using System.Collections;
 using UnityEngine;
 using UnityEngine.UI;
 using T;
-using R = Resource;
-using E = Event;
-using Utl = Utility;
+using Cash = T.Cash;
+using Guardian = T.Guardian;
 
 namespace LanveVio
 {

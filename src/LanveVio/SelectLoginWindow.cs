@@ -1,9 +1,6 @@
 using System;
 using UnityEngine;
 using UnityEngine.UI;
-using R = Resource;
-using E = Event;
-using Utl = Utility;
 using T;
 
 namespace LanveVio

@@ -11,11 +11,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
 using Telranor.Storage;
-using C = ConfigPack;
-using R = Project.Resource;
-using T = Project.Type;
-using Api = Project.Api;
-using Bs = Project.Bs;
 
 namespace LanveVio
 {

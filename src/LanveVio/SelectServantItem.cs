@@ -9,14 +9,8 @@ using LanveVio;
 using MainUI;
 using UnityEngine;
 using UnityEngine.UI;
-using C = ConfigPack;
-using R = Project.Resource;
-using T = Project.Type;
-using U = Project.Utl;
-using E = Project.Event;
-using Api = Project.Api;
-using Gd = Project.Gadget;
-using Bs = Project.Bs;
+using U = Utl;
+using Bs = Melvania;
 
 namespace LanveVio
 {
@@ -45,11 +39,11 @@ namespace LanveVio
 
         public override void ButtonClick()
         {
-            Project.Api.Events.AddEvent(E.ButtonClick.GetFromPool(ButtonClickType.EnableButton));
+            Api.Events.AddEvent(E.ButtonClick.GetFromPool(ButtonClickType.EnableButton));
             // Sends this servant id together with ExplorationWindow.ExplorationIndex; the list
             // panel listens for RequestServantSelect and rebuilds itself.
-            Project.Api.Events.AddEvent(E.RequestServantSelect.GetFromPool(_data, ExplorationWindow.ExplorationIndex));
-            Project.Api.Events.AddEvent(E.SelectMenu.GetFromPool(0));
+            Api.Events.AddEvent(E.RequestServantSelect.GetFromPool(_data, ExplorationWindow.ExplorationIndex));
+            Api.Events.AddEvent(E.SelectMenu.GetFromPool(0));
         }
 
         protected override void SetMenu()
@@ -80,15 +74,15 @@ namespace LanveVio
             T.Guardian.Grade grade = guardians.GetServantGrade(_data);
 
             int value = guardians.GetServantLevel(_data);
-            // Non-Normal grades use the guardian icon with the leader kind; Normal grade uses the
-            // monster icon with kind 0.
+            // Non-Normal grades use the high mid-boss icon with kind 1; Normal grade uses the
+            // mid-boss icon with kind 0.
             int type = grade != T.Guardian.Grade.Normal
-                ? (int)T.Unit.Type.Guardians
-                : (int)T.Unit.Type.Monster;
+                ? (int)T.Unit.Type.중간_보스_하이
+                : (int)T.Unit.Type.중간_보스;
             int id = _data;
-            int race = (int)T.Unit.Race.Normal;
+            int race = (int)T.Unit.Race.None;
             int kind = grade != T.Guardian.Grade.Normal
-                ? (int)T.Guardian.Kind.Leader : 0;
+                ? 1 : 0;
 
             Bs.Game.F.SetAlbumIcons((T.Unit.Type)type, id, (T.Unit.Race)race, kind, true, _image, _frame, null);
 
@@ -126,8 +120,8 @@ namespace LanveVio
                 return;
             UI.G.FocusUnitId = _data;
             UI.G.FocusInfoType = UI.InformationType.ServantInfo;
-            Project.Api.Events.AddEvent(E.ButtonClick.GetFromPool(ButtonClickType.EnableButton));
-            Project.Api.Events.AddEvent(E.PopupUIRequest.GetFromPool(E.WindowType.InfomationWindow, E.PopupUIRequest.OpenType.AddPopup));
+            Api.Events.AddEvent(E.ButtonClick.GetFromPool(ButtonClickType.EnableButton));
+            Api.Events.AddEvent(E.PopupUIRequest.GetFromPool(E.WindowType.InfomationWindow, E.PopupUIRequest.OpenType.AddPopup));
         }
 
         public void SetData(int data)

@@ -10,13 +10,7 @@ using System.Collections.Generic;
 using MainUI;
 using UnityEngine;
 using UnityEngine.UI;
-using C = ConfigPack;
-using T = Project.Type;
-using E = Project.Event;
-using Api = Project.Api;
-using Utl = Project.Utl;
-using Bs = Project.Bs;
-using R = Project.Resource;
+using Bs = Melvania;
 
 namespace LanveVio
 {

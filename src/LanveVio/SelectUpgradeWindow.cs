@@ -9,14 +9,6 @@
 using System;
 using UnityEngine;
 using UnityEngine.UI;
-using U = Project.Utl;
-using Utl = Project.Utl;
-using B = Project.Bs;
-using R = Project.Resource;
-using T = Project.Type;
-using C = ConfigPack;
-using Api = Project.Api;
-using E = Project.Event;
 
 namespace LanveVio
 {
@@ -99,7 +91,7 @@ namespace LanveVio
                     // Ruby gates both options: without it each button is disabled, and with it
                     // option 0 needs at least 1 rune and option 1 at least 500 star dust. Example:
                     // 3 runes, 200 star dust and enough ruby enable only button 0.
-                    bool hasRubyNeeded = Project.Api.Query.Storage.GetGameData().CanChangeRuby(-100);
+                    bool hasRubyNeeded = Api.Query.Storage.GetGameData().CanChangeRuby(-100);
 
                     SetButtonEnable((hasRubyNeeded == false) ? false : isEnablePrice1, 0);
                     SetButtonEnable((hasRubyNeeded == false) ? false : isEnablePrice2, 1);
@@ -190,21 +182,21 @@ namespace LanveVio
             {
                 case UI.ItemUpgradeType.Costume:
                     id = Api.Id.ToId(T.SubId.GetSpriteAtLanveVio.UIPanelList__IconResult, 4);
-                    _materialIcons[0].sprite = Project.Resource.UI.Sprite(id);
+                    _materialIcons[0].sprite = R.UI.Sprite(id);
                     id = Api.Id.ToId(T.SubId.GetSpriteAtLanveVio.UIPanelList__IconResult, 5);
-                    _materialIcons[1].sprite = Project.Resource.UI.Sprite(id);
+                    _materialIcons[1].sprite = R.UI.Sprite(id);
                     break;
                 case UI.ItemUpgradeType.NormalAwaken:
                     id = Api.Id.ToId(T.SubId.GetSpriteAtLanveVio.UIPanelList__IconResult, 8);
-                    _materialIcons[0].sprite = Project.Resource.UI.Sprite(id);
+                    _materialIcons[0].sprite = R.UI.Sprite(id);
                     id = Api.Id.ToId(T.SubId.GetSpriteAtLanveVio.UIPanelList__IconResult, 9);
-                    _materialIcons[1].sprite = Project.Resource.UI.Sprite(id);
+                    _materialIcons[1].sprite = R.UI.Sprite(id);
                     break;
                 case UI.ItemUpgradeType.SpecialAwaken:
                     id = Api.Id.ToId(T.SubId.GetSpriteAtLanveVio.UIPanelList__IconResult, 2);
-                    _materialIcons[0].sprite = Project.Resource.UI.Sprite(id);
+                    _materialIcons[0].sprite = R.UI.Sprite(id);
                     id = Api.Id.ToId(T.SubId.GetSpriteAtLanveVio.UIPanelList__IconResult, 9);
-                    _materialIcons[1].sprite = Project.Resource.UI.Sprite(id);
+                    _materialIcons[1].sprite = R.UI.Sprite(id);
                     break;
             }
         }
@@ -223,20 +215,20 @@ namespace LanveVio
                     // type-specific first icon and a shared second one.
                     for (int i = 0; i < _priceIcons.Length; ++i)
                     {
-                        _priceIcons[i].sprite = Project.Resource.UI.Sprite(id);
+                        _priceIcons[i].sprite = R.UI.Sprite(id);
                     }
                     break;
                 case UI.ItemUpgradeType.NormalAwaken:
                     id = Api.Id.ToId(T.SubId.GetSpriteAtExtend.UIPanelList__IconAwake, 1);
-                    _priceIcons[0].sprite = Project.Resource.UI.Sprite(id);
+                    _priceIcons[0].sprite = R.UI.Sprite(id);
                     id = Api.Id.ToId(T.SubId.GetSpriteAtExtend.UIPanelList__IconAwake, 3);
-                    _priceIcons[1].sprite = Project.Resource.UI.Sprite(id);
+                    _priceIcons[1].sprite = R.UI.Sprite(id);
                     break;
                 case UI.ItemUpgradeType.SpecialAwaken:
                     id = Api.Id.ToId(T.SubId.GetSpriteAtExtend.UIPanelList__IconAwake, 2);
-                    _priceIcons[0].sprite = Project.Resource.UI.Sprite(id);
+                    _priceIcons[0].sprite = R.UI.Sprite(id);
                     id = Api.Id.ToId(T.SubId.GetSpriteAtExtend.UIPanelList__IconAwake, 3);
-                    _priceIcons[1].sprite = Project.Resource.UI.Sprite(id);
+                    _priceIcons[1].sprite = R.UI.Sprite(id);
                     break;
             }
         }
@@ -300,7 +292,7 @@ namespace LanveVio
                 // Enum.Parse throws ArgumentException if type is not a MagicStoneUpgradeType name;
                 // for other upgrade types the call does nothing.
                 UI.MagicStoneUpgradeType magicType = (UI.MagicStoneUpgradeType)Enum.Parse(typeof(UI.MagicStoneUpgradeType), type);
-                Project.Api.Events.AddEvent(E.SelectMagicStoneUpgrade.GetFromPool(magicType));
+                Api.Events.AddEvent(E.SelectMagicStoneUpgrade.GetFromPool(magicType));
                 CloseBtn();
             }
         }
@@ -311,7 +303,7 @@ namespace LanveVio
             // open.
             if (_interactables[index] == false)
             {
-                Project.Api.Events.AddEvent(E.ButtonClick.GetFromPool(ButtonClickType.DisableButton));
+                Api.Events.AddEvent(E.ButtonClick.GetFromPool(ButtonClickType.DisableButton));
                 return;
             }
 
@@ -319,16 +311,16 @@ namespace LanveVio
             switch (type)
             {
                 case UI.ItemUpgradeType.Costume:
-                    T.Unit.IUnit unit = Project.Api.Unit.GetById(UI.G.FocusUnitId);
+                    T.Unit.IUnit unit = Api.Unit.GetById(UI.G.FocusUnitId);
                     // The button index goes straight into the costume upgrade event, so buttons 0
                     // and 1 map to the two costume options shown.
-                    Project.Api.Events.AddEvent(E.UpgradeCostume.GetFromPool((T.Guardian.GuardianType)unit.UnitIndex(), UI.G.FocusCostume, index));
+                    Api.Events.AddEvent(E.UpgradeCostume.GetFromPool((T.Guardian.GuardianType)unit.UnitIndex(), UI.G.FocusCostume, index));
                     break;
                 case UI.ItemUpgradeType.NormalAwaken:
                     // The button index is cast to UI.AwakenType, so the button order must follow
                     // that enum.
                     UI.AwakenType awakenType = (UI.AwakenType)index;
-                    Project.Api.Events.AddEvent(E.RankUpGuardianRequest.GetFromPool(T.Guardian.GuardianType.선택안함, awakenType));
+                    Api.Events.AddEvent(E.RankUpGuardianRequest.GetFromPool(T.Guardian.GuardianType.선택안함, awakenType));
                     break;
                 case UI.ItemUpgradeType.SpecialAwaken:
                     UI.AwakenType specialAwakenType = (UI.AwakenType)index;
@@ -337,7 +329,7 @@ namespace LanveVio
                     // momentum; both target UI.G.FocusSummonGuardian.
                     if (specialAwakenType == UI.AwakenType.Gage)
                     {
-                        Project.Api.Events.AddEvent(E.RequestGuardianUpgrade.GetFromPool(
+                        Api.Events.AddEvent(E.RequestGuardianUpgrade.GetFromPool(
                             E.RequestGuardianUpgrade.RequestKind.SpecialGuardianAwakenBySummonGage,
                             UI.G.FocusSummonGuardian,
                             0
@@ -345,7 +337,7 @@ namespace LanveVio
                     }
                     else
                     {
-                        Project.Api.Events.AddEvent(E.RequestGuardianUpgrade.GetFromPool(
+                        Api.Events.AddEvent(E.RequestGuardianUpgrade.GetFromPool(
                             E.RequestGuardianUpgrade.RequestKind.SpecialGuardianAwakenByAnotherMomentum,
                             UI.G.FocusSummonGuardian,
                             0

@@ -12,6 +12,7 @@ using T;
 
 namespace LanveVio
 {
+    using Server = T.Server;
     public class ServantRaidStoreComparer : IComparer<T.Bs.GameStoreInfo>
     {
         /// <summary>

@@ -13,6 +13,7 @@ using T;
 
 namespace LanveVio
 {
+    using Server = T.Server;
     public class ServantRaidStoreItem : MainUI.MenuWindowItem
     {
         public Image                _frame;

@@ -12,6 +12,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using T;
 using E;
+using Storage = T.Storage;
 
 namespace LanveVio
 {

@@ -12,6 +12,8 @@ using UnityEngine;
 using UnityEngine.UI;
 using T;
 using E;
+using Map = T.Map;
+using Storage = T.Storage;
 
 namespace LanveVio
 {

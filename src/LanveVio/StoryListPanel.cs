@@ -8,7 +8,6 @@
  */
 using System.Collections;
 using System.Collections.Generic;
-using Unity.Linq;
 using UnityEngine;
 
 namespace LanveVio

@@ -8,7 +8,6 @@
  */
 using UnityEngine;
 using UnityEngine.UI;
-using Unity.Linq;
 using TORTEVIO;
 
 namespace LanveVio

@@ -7,12 +7,20 @@
  * fading frame and on a language change. Tutorial toasts skip the timer and never hide themselves.
  */
 using T;
+using Master = T.Master;
+using Guardian = T.Guardian;
+using Db = T.Db;
 using System.Text;
 using System.Collections;
 using UnityEngine;
 using UnityEngine.UI;
+using Relic = T.Relic;
+using SkillStorage = T.SkillStorage;
+using Storage = T.Storage;
+using Ud = T.Ud;
 namespace LanveVio
 {
+    using Server = T.Server;
     public class ToastMessage : MonoBehaviour
     {
         public Text _message;

@@ -14,7 +14,8 @@ using System.Collections.Generic;
 namespace LanveVio
 {
 	using T;
-	using C;
+	using static C;
+	using Achievement = T.Achievement;
 	using R;
 	using E;
 	using Melvania;
@@ -22,6 +23,9 @@ namespace LanveVio
 	using UnityEngine;
 	using Server = T.Server;
 	using Utl;
+	using Bs = Melvania;
+	using Cash = T.Cash;
+	using SkillStorage = T.SkillStorage;
 
 	public class ToastPanel : MonoBehaviour
 	{

@@ -10,14 +10,10 @@
 using UnityEngine;
 using UnityEngine.UI;
 using System.Collections;
-using T = A.T;
-using R = A.R;
-using E = A.E;
-using SubId = A.T.SubId;
+using SubId = T.SubId;
 using Melvania;
 using Telranor;
 using Utl;
-using LobbyUI;
 using TORTEVIO.App;
 
 namespace LanveVio

@@ -5,16 +5,13 @@
  * name and menu when the language changes.
  */
 using System;
-using T = A.T;
-using SubId = A.T.SubId;
+using SubId = T.SubId;
 using Telranor;
-using Db;
+using T.Db;
 using Melvania;
 using static Utl.Resource.Icon.Master;
 using UnityEngine;
 using Utl;
-using LobbyUI;
-using R = A.R;
 
 namespace LanveVio
 {

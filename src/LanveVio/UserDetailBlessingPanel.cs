@@ -8,8 +8,6 @@
 using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
-using T = A.T;
-using R = A.R;
 
 namespace LanveVio
 {

@@ -8,14 +8,12 @@
  */
 using System;
 using Telranor;
-using Db;
+using T.Db;
 using UnityEngine;
 using UnityEngine.UI;
 using Utl;
 using Melvania;
-using T = A.T;
-using R = A.R;
-using SubId = A.T.SubId;
+using SubId = T.SubId;
 
 namespace LanveVio
 {

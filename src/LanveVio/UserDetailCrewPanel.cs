@@ -7,9 +7,6 @@
 using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
-using T = A.T;
-using R = A.R;
-using E = A.E;
 
 namespace LanveVio
 {

@@ -3,16 +3,12 @@
  * text. SetData maps the index to a kind through C.MagicStick.MagicStickTypes and picks the icon
  * by the same index. SetMagicStickMenu then fills the widgets, returning early for the None kind.
  */
-using T = A.T;
-using SubId = A.T.SubId;
+using SubId = T.SubId;
 using Telranor;
-using Db;
+using T.Db;
 using Melvania;
 using UnityEngine;
 using Utl;
-using LobbyUI;
-using R = A.R;
-using C = A.C;
 using static Utl.Resource.Icon.Master;
 
 namespace LanveVio

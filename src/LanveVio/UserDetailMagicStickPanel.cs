@@ -6,9 +6,7 @@
 using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
-using T = A.T;
-using R = A.R;
-using C = A.C;
+using Ask = Melvania.Ask;
 
 namespace LanveVio
 {

@@ -4,17 +4,13 @@
  * the frame grade from them. SetRelicMenu then draws everything through SetMenu and formats the
  * effect from the relic's value table.
  */
-using T = A.T;
-using SubId = A.T.SubId;
+using SubId = T.SubId;
 using Telranor;
-using Db;
+using T.Db;
 using Melvania;
 using UnityEngine;
 using UnityEngine.UI;
 using Utl;
-using LobbyUI;
-using R = A.R;
-using C = A.C;
 
 namespace LanveVio
 {

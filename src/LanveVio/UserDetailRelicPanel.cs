@@ -6,9 +6,6 @@
 using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
-using T = A.T;
-using R = A.R;
-using C = A.C;
 
 namespace LanveVio
 {

@@ -14,10 +14,14 @@ using T;
 using UI;
 using UnityEngine;
 using UnityEngine.UI;
+using Guardian = T.Guardian;
+using Option = T.Option;
+using Ud = T.Ud;
 using Lang = R.Lang;
 
 namespace LanveVio
 {
+    using Server = T.Server;
 	/// <summary>
 	/// One instance serves every popup kind. All per-kind state is rebuilt from _popupType each
 	/// time the window opens, so nothing from an earlier kind is kept except text that a branch
@@ -509,7 +513,7 @@ namespace LanveVio
 				// The same login-related kind shows one of two texts. Before the start sequence
 				// reaches StartStep.End it shows one text; at or after End it shows the
 				// account-linking text.
-				if (Melvania.Starter.GetStartStep() < StartStep.End)
+				if (Melvania.Starter.GetStartStep() < Melvania.StartStep.End)
 				{
 					this._message.text = Lang.Text(global::T.Lang.UI.AlertMessage.로그인을_다시_시도하십시오);
 				}

@@ -36,7 +36,7 @@ namespace MainUI
             _default = this.GetComponent<RectTransform>().anchoredPosition;
 
             _gameObjectEvents = new T.GameObjectEvents(this)
-                .Registe<T.E.UpdateSceneStart>(e =>
+                .Registe<E.UpdateSceneStart>(e =>
                 {
                     if (e.IsUpdateType && Melvania.Starter.GetStartStep() == Melvania.StartStep.Step10_WaitLoadingPanelToInGame)
                     {
@@ -50,7 +50,7 @@ namespace MainUI
                     }
 
                 })
-                .Registe<T.E.UpdateServerConnectUI>(e =>
+                .Registe<E.UpdateServerConnectUI>(e =>
                 {
                     // Refreshes after a RewardAds_v2 packet updates the server-connect UI.
                     if (_isInit && e.PacketType == P.Packet.RewardAds_v2)
@@ -61,7 +61,7 @@ namespace MainUI
                     }
 
                 })
-                .Registe<T.E.UpdateStorageStatus>(e =>
+                .Registe<E.UpdateStorageStatus>(e =>
                 {
                     // Only ruby changes whose ChangeKind is 15 trigger a refresh.
                     if (_isInit && e.Kind == T.Storage.UpdateStorageKind.ChangeRuby && e.ChangeKind == 15)
@@ -72,7 +72,7 @@ namespace MainUI
                     }
 
                 })
-                .Registe<T.E.ChangeAdsCount>(e =>
+                .Registe<E.ChangeAdsCount>(e =>
                 {
                     if (_isInit)
                     {
@@ -94,7 +94,7 @@ namespace MainUI
         // 광고 버튼 클릭.
         public void ButtonClick()
         {
-            Api.Events.AddEvent(T.E.ButtonClick.GetFromPool(ButtonClickType.EnableButton));
+            Api.Events.AddEvent(E.ButtonClick.GetFromPool(ButtonClickType.EnableButton));
 
             T.Ud.Server server = UserData.Instance.ServerValue;
 
@@ -104,7 +104,7 @@ namespace MainUI
             {
                 // FocusAdsType is set before the confirmation request in both paths that open it.
                 UI.G.FocusAdsType = T.Bs.AdsType.FreeAds;
-                Api.Events.AddEvent(T.E.ConfirmPopupRequest.GetFromPool(E.ConfirmPopupType.ViewUnityAds));
+                Api.Events.AddEvent(E.ConfirmPopupRequest.GetFromPool(E.ConfirmPopupType.ViewUnityAds));
             }
             else if (UserData.Server.GetAdsCount(T.Bs.AdsType.FreeAds) < 5)
             {
@@ -113,7 +113,7 @@ namespace MainUI
                 if (S.UnityAdsManager.GetAdsKindShowAds(S.UnityAdsManager.AdsKind.AdColony).IsValid)
                 {
                     UI.G.FocusAdsType = T.Bs.AdsType.FreeAds;
-                    Api.Events.AddEvent(T.E.ConfirmPopupRequest.GetFromPool(E.ConfirmPopupType.ViewUnityAds));
+                    Api.Events.AddEvent(E.ConfirmPopupRequest.GetFromPool(E.ConfirmPopupType.ViewUnityAds));
                 }
                 else
                 {

@@ -10,8 +10,6 @@
 using UnityEngine;
 using UnityEngine.UI;
 using TORTEVIO;
-using TORTEVIO.Cash.Store;
-using TORTEVIO.K.Game;
 namespace MainUI
 {
     public class CostumeShopItem : MenuWindowItem
@@ -107,7 +105,7 @@ namespace MainUI
 
             // The store item is fetched only while its Type is None, so later calls keep the first
             // result.
-            if (_storeItem.Type == TORTEVIO.K.Cash.Store.Type.None)
+            if (_storeItem.Type == T.Storage.StoreItemType.None)
             {
                 _storeItem = S.Storage.Instance.GameData.GetStoreItem(T.Storage.StoreItemType.ResaleCostume);
             }

@@ -13,14 +13,9 @@ namespace MainUI
     using UnityEngine;
     
     using Api;
-    using B;
-    using D;
-    using G;
-    using M;
+    using static G;
     using R;
     using S;
-    using W;
-    using Ud = S.Ud;
     using T;
 
     public class CostumeStoreComparer : IComparer<int>
@@ -70,7 +65,7 @@ namespace MainUI
         bool CanBuyItem(int costumeId)
         {
             // Purchase is checked by the costume's own id, not by the store id being sorted.
-            return UserData.Server.CanBuyCostume(Server.Msg.가디언_코스튬, costumeId);
+            return UserData.Server.CanBuyCostume(T.Server.Msg.가디언_코스튬, costumeId);
         }
     }
 }

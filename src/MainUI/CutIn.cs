@@ -350,7 +350,7 @@ namespace MainUI
         private IEnumerator SetAllUnitSprite()
         {
             int start = (int)T.Master.SkillKind.StrikeAttack;
-            int end = (int)T.Master.SkillKind.Max;
+            int end = (int)T.Master.SkillKind.End;
 
             // Each load finishes before the next starts, so every read of _tempImage.sprite
             // follows its own load.

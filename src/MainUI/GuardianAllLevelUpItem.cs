@@ -244,7 +244,7 @@ namespace MainUI
                         SetButtonEnable();
                     }
                 }
-                else if (e.Category == T.Cash.Category.None && e.Type == T.Cash.Type.Map_Rebirth)
+                else if (e.Category == T.Cash.Category.Map && e.Type == T.Cash.Type.Map_Rebirth)
                 {
                     _level = -1;
                     SetNameText();
@@ -299,7 +299,7 @@ namespace MainUI
         public override void ButtonClick()
         {
             // Click feedback is sent first: Deny when the level button is disabled.
-            Api.Events.AddEvent(E.ButtonClick.GetFromPool(!_interactable ? ButtonClickType.Deny : ButtonClickType.EnableButton));
+            Api.Events.AddEvent(E.ButtonClick.GetFromPool(!_interactable ? ButtonClickType.DisableButton : ButtonClickType.EnableButton));
 
             // A click that arrives while _pressed is still set only clears the flag and sends no
             // request.
@@ -321,7 +321,7 @@ namespace MainUI
 
         public void SkillButtonClick()
         {
-            Api.Events.AddEvent(E.ButtonClick.GetFromPool(!_skillInteractable ? ButtonClickType.Deny : ButtonClickType.EnableButton));
+            Api.Events.AddEvent(E.ButtonClick.GetFromPool(!_skillInteractable ? ButtonClickType.DisableButton : ButtonClickType.EnableButton));
             if (_skillInteractable == false)
                 return;
             Api.Events.AddEvent(E.AllGuardianLevelUpRequest.GetFromPool(0, E.AllGuardianLevelUpRequest.Type.SkillUp));

@@ -505,7 +505,7 @@ namespace MainUI
                 _interactable ? ButtonClickType.EnableButton : ButtonClickType.DisableButton));
             if (!_interactable) { return; }
             if (_pressed) { _pressed = false; return; }
-            Api.Events.AddEvent(E.GuardianUpgradeRequest.GetFromPool(_data.Type));
+            Api.Events.AddEvent(E.GuardianUpgradeRequest.GetFromPool(_data.Type, 1));
             _clickCount++;
             _time = 0;
         }
@@ -862,7 +862,7 @@ namespace MainUI
             Api.Events.AddEvent(E.ButtonClick.GetFromPool(ButtonClickType.EnableButton));
             UI.G.FocusUnitId = _data.UnitId();
             Api.Events.AddEvent(E.PopupUIRequest.GetFromPool(E.WindowType.GuardianInfoWindow, E.PopupUIRequest.OpenType.AddPopup));
-            Api.Events.AddEvent(E.MenuWindow.GetFromPool(0));
+            Api.Events.AddEvent(E.MenuWindow.GetFromPool(0, true));
         }
 
         /// <summary>

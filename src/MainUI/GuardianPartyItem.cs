@@ -10,25 +10,10 @@
 using UnityEngine;
 using UnityEngine.UI;
 using Melvania;
-using C = CDT;
-using Ch = Chapters;
-using D = Doublet;
-using Gd = GameDB;
-using L = Lua;
-using M = Mem;
+using Gd = Telranor;
 using Md = MainUI;
-using G = Global;
-using R = Resources;
-using S = Save;
-using T = Table;
-using U = Unit;
-using Ud = UserDatas;
-using UI = GameUI;
-using Utl = Utility;
-using W = WNDB;
 
 using System;
-using GameDB;
 
 
 #region MainUI
@@ -128,8 +113,8 @@ namespace MainUI
                 .Registe<E.EndSendPacket>(e =>
                 {
                     var step = Starter.GetStartStep();
-                    // Replies that arrive before the start sequence reaches FadeIn are ignored.
-                    if (T.Chapters.Step.FadeIn > step)
+                    // Replies that arrive before the start sequence reaches Step10 are ignored.
+                    if (StartStep.Step10_WaitLoadingPanelToInGame > step)
                     {
                         return;
                     }
@@ -394,7 +379,7 @@ namespace MainUI
                     // for example, a Super guardian loads GradeHero variant 15.
                     var subType = 5;
 
-                    if (_gScale >= T.Guardian.Scale.Super)
+                    if (_gScale >= T.Guardian.Scale.Myth)
                     {
                         subType += 10;
                     }

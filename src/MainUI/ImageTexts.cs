@@ -12,22 +12,8 @@ using UnityEngine;
 using UnityEngine.UI;
 
 using Melvania;
-using C = CDT;
-using Ch = Chapters;
-using D = Doublet;
-using Gd = GameDB;
-using L = Lua;
-using M = Mem;
+using Gd = Telranor;
 using Md = MainUI;
-using G = Global;
-using R = Resources;
-using S = Save;
-using T = Table;
-using U = Unit;
-using Ud = UserDatas;
-using UI = GameUI;
-using Utl = Utility;
-using W = WNDB;
 
 using MainUI;
 
@@ -90,7 +76,7 @@ namespace MainUI
                     }
 
                     _check = true;
-                    Timer.SetState(T.Timer.State.PlayingCompleteOrTimeoutAnim);
+                    Melvania.Timer.SetState(T.Timer.State.PlayingCompleteOrTimeoutAnim);
                 });
 
             // Registration is ended only after three seconds have passed since Start.
@@ -130,7 +116,7 @@ namespace MainUI
 
                 if (_isPlaying == false)
                 {
-                    Timer.SetState(T.Timer.State.Default);
+                    Melvania.Timer.SetState(T.Timer.State.Default);
                     Api.Process.SendSignal(stateName);
                     _check = false;
                 }

@@ -10,9 +10,6 @@ using UnityEngine;
 using UnityEngine.UI;
 
 using Melvania;
-using R = Resources;
-using Utl = Utility;
-using T = Table;
 
 
 namespace MainUI
@@ -49,7 +46,7 @@ namespace MainUI
                 .Registe<E.EndSendPacket>(e =>
                 {
                     var step = Starter.GetStartStep();
-                    if (T.Chapters.Step.FadeIn > step)
+                    if (StartStep.Step10_WaitLoadingPanelToInGame > step)
                     {
                         return;
                     }

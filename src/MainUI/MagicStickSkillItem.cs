@@ -11,11 +11,6 @@ using UnityEngine;
 using UnityEngine.UI;
 
 using Melvania;
-using C = CDT;
-using R = Resources;
-using Utl = Utility;
-using UI = GameUI;
-using T = Table;
 
 namespace MainUI
 {
@@ -94,7 +89,7 @@ namespace MainUI
                 .Registe<E.EndSendPacket>(e =>
                 {
                     var step = Starter.GetStartStep();
-                    if (T.Chapters.Step.FadeIn > step)
+                    if (StartStep.Step10_WaitLoadingPanelToInGame > step)
                     {
                         return;
                     }
@@ -312,7 +307,7 @@ namespace MainUI
 
         public void SetMagicStickMenu()
         {
-            if (_data == T.Master.MagicStickKind.선택안함)
+            if (_data == T.Master.MagicStickKind.None)
             {
                 return;
             }

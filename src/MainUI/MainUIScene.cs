@@ -70,12 +70,12 @@ namespace MainUI
                     SetChallengeButton(false, ChallengeButtonState.GiveUp);
             }).Registe((RaidAcceptRequest e) =>
             {
-                if (e.Kind == RequestKind.Request)
+                if (e.Kind == RaidAcceptRequest.RequestKind.AcceptRaid)
                     SetChallengeButton(false, ChallengeButtonState.GiveUp);
 
             }).Registe((ReprintAcceptRequest e) =>
             {
-                if (e.Kind == RequestKind.Request)
+                if (e.Kind == ReprintAcceptRequest.RequestKind.AcceptReprint)
                     SetChallengeButton(false, ChallengeButtonState.GiveUp);
 
             }).Registe((PlayResult e) =>

@@ -285,7 +285,7 @@ namespace MainUI
                         {
                             // The mail count is refreshed only after a successful UseMsg_v2
                             // response.
-                            if (e.Res != null && e.Res.Result == P.RESULT.OK && e.Res.Packet == P.Packet.UseMsg_v2)
+                            if (e.Res != null && e.Res.Result == T.Server.Err.Success && e.Res.Packet == P.Packet.UseMsg_v2)
                             {
                                 bool isDif = false;
                                 var freePostCount = UserData.Server.TotalMessageCount;

@@ -12,25 +12,20 @@ namespace MainUI
 {
     using Api;
     using Melvania;
-    using B;
-    using C;
-    using D;
     using E;
-    using G;
-    using M;
+    using static G;
     using P;
     using R;
     using S;
     using T;
-    using U;
 
     using UnityEngine;
-    using UnityEngine.Serialization;
     using UnityEngine.UI;
     using static UnityEngine.Application;
 
     using Cash = T.Cash;
     using Relic = T.Relic;
+    using Lang = R.Lang;
 
     /// <summary>
     /// 마스터 버튼

@@ -9,14 +9,13 @@ using UnityEngine;
 namespace MainUI
 {
     using Melvania;
-    using B;
-    using D;
     using E;
     using R;
     using S;
     using T;
-    using U;
-    using G;
+    using static G;
+    using Map = T.Map;
+    using Game = Melvania.Game;
 
     public class MenuBtnsView : MonoBehaviour
     {

@@ -15,18 +15,19 @@ namespace MainUI
 
     using Api;
     using Melvania;
-    using B;
-    using C;
-    using D;
     using E;
-    using G;
+    using static G;
     using R;
     using S;
     using T;
-    using U;
 
     using Relic = T.Relic;
     using Cash = T.Cash;
+    using Map = T.Map;
+    using Guardian = T.Guardian;
+    using Game = Melvania.Game;
+    using Achievement = T.Achievement;
+    using Lang = R.Lang;
 
     public class MenuInfo : MonoBehaviour
     {

@@ -197,13 +197,13 @@ namespace MainUI
 					                           {
 					// Sorts for other targets are ignored, so the party-select panel and this
 					// panel can react to the same event type without clashing.
-					if( e.Target != T.Guardian.SortTargetType.Temporary ) return ;
+					if( e.Target != T.Guardian.SortTargetType.Standard ) return ;
 					
 					// Walks the sort list up to the number of data entries (`Count` - 1), writing
 					// sort slot i into entry i + 1 past the header. `None` slots leave their entry
 					// unchanged.
 					for ( Int32 iLoop = this._menuItems.Count -1, iCnt = 0 ; iCnt < iLoop ; iCnt ++ ) {
-						if( e.SortList[ iCnt ] == T.Guardian.GuardianType.None ) continue ;
+						if( e.SortList[ iCnt ] == T.Guardian.GuardianType.선택안함 ) continue ;
 						
 						Telranor.Guardian.Guardian	guardian	= S.GameSystem.Guardian.Instance.GetGameData( e.SortList[ iCnt ] ) ;
 						GuardianMenuItem		menuItem	= ( GuardianMenuItem )this._menuItems[ iCnt + 1 ] ;
@@ -217,7 +217,7 @@ namespace MainUI
 					}
 					
 					// Sent after the entries are rewritten, with kind `None`.
-					Api.Events.AddEvent( E.UpdateStorageStatus.GetFromPool( T.Storage.UpdateStorageKind.None ) );
+					Api.Events.AddEvent( E.UpdateStorageStatus.GetFromPool( T.Storage.UpdateStorageKind.None, 0, 0 ) );
 				});
 				break ;
 			case MenuType.Master:
@@ -354,7 +354,7 @@ namespace MainUI
 					}
 				}).Registe<E.UpdateStoreHaveItem>( ( e ) =>
 				                                  {
-					if ( e.Kind == T.Storage.UpdateStoreItemKind.Refresh ) {
+					if ( e.Kind == T.Storage.UpdateStoreHaveItemKind.Sort ) {
 						this.SetShopPanel( ) ;
 					}
 				}).Registe<E.UpdateStorageStatus>( ( e ) =>
@@ -369,7 +369,7 @@ namespace MainUI
 				                                           {
 					// Rebuilds the post list after a successful message use or coupon reply;
 					// failed results are skipped.
-					if ( e.Res != null  && e.Res.Result == T.Error.Code.OK ) {
+					if ( e.Res != null  && e.Res.Result == T.Server.Err.Success ) {
 						if( e.Res.Packet == P.Packet.UseMsg_v2 || e.Res.Packet == P.Packet.UseCoupon ) {
 							this.RemakePost( ) ;
 						}
@@ -428,7 +428,7 @@ namespace MainUI
 							menuItem.SetServantMenu( ) ;
 						}
 						
-						Api.Events.AddEvent( E.UpdateStorageStatus.GetFromPool( T.Storage.UpdateStorageKind.None)) ;
+						Api.Events.AddEvent( E.UpdateStorageStatus.GetFromPool( T.Storage.UpdateStorageKind.None, 0, 0)) ;
 					}
 				}).Registe<E.BeginSendPacket>( ( e ) =>
 				                              {
@@ -586,7 +586,7 @@ namespace MainUI
 					// The header is reinitialised first; then sort slot i fills `SelectPartyItem`
 					// i + 1, skipping `None`.
 					for ( Int32 iLoop = this._menuItems.Count - 1, iCnt = 0 ; iCnt < iLoop ; iCnt ++ ) {
-						if( e.SortList[ iCnt ] == T.Guardian.GuardianType.None ) continue ;
+						if( e.SortList[ iCnt ] == T.Guardian.GuardianType.선택안함 ) continue ;
 						
 						Telranor.Guardian.Guardian	guardian	= S.GameSystem.Guardian.Instance.GetGameData( e.SortList[ iCnt ] ) ;
 						SelectPartyItem		menuItem	= ( SelectPartyItem )this._menuItems[ iCnt + 1 ];
@@ -599,7 +599,7 @@ namespace MainUI
 						menuItem.SetGuardianMenu( ) ;
 					}
 					
-					Api.Events.AddEvent( E.UpdateStorageStatus.GetFromPool( T.Storage.UpdateStorageKind.None)) ;
+					Api.Events.AddEvent( E.UpdateStorageStatus.GetFromPool( T.Storage.UpdateStorageKind.None, 0, 0)) ;
 				})
 .Registe<E.UpdateCash>( (e) =>
 				                                        {
@@ -643,7 +643,7 @@ namespace MainUI
 					                          {
 					// Ignores packets until sign-in is reached. A null response also rebuilds the
 					// inventory view, as does an `UpdateSkillStone` reply.
-					if( Melvania.Starter.GetStartStep( ) < Melvania.Starter.StartSteps.SignedIn ) return ;
+					if( Melvania.Starter.GetStartStep( ) < Melvania.StartStep.Step8_LoginBsServer ) return ;
 					
 					if( e.Res == null ) {
 						this.SetSkillInventory( ) ;

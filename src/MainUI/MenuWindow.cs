@@ -13,8 +13,6 @@ using UnityEngine;
 using UnityEngine.UI;
 using Melvania.Game;
 using Utl;
-using E = Api.Events;
-using T = Api.Types;
 
 namespace MainUI
 {
@@ -179,7 +177,7 @@ namespace MainUI
 			.Registe<E.MenuWindow>(e =>
 			{
 				// 레이드나 시험목, 튜토리얼 에서는 상점화면 못들어가게 막기
-				if (Api.Query.Stage.IsRaidStage || Api.Query.Stage.IsServantRaidStage || Api.Query.Stage.IsReprintStage || F.IsTutorialLock() )
+				if (Api.Query.Stage.IsRaidStage || Api.Query.Stage.IsServantRaidStage || Api.Query.Stage.IsReprintStage || Melvania.Game.F.IsTutorialLock() )
 				{
 					// 상점화면만 막아준다
 					if(e.Index == 3 ) 
@@ -209,7 +207,7 @@ namespace MainUI
 			})
 			.Registe<E.Rebirth>(e =>
 			{
-				if (e.EventType == E.Rebirth.Type.RebirthExit)
+				if (e.EventType == E.Rebirth.Type.Response)
 				{
 					_windowView = false;
 					// Leaving rebirth hides the window and closes every panel.
@@ -503,7 +501,7 @@ namespace MainUI
 				_magicStickBtn.SetActive(isMasterSub);
 
 				// Posted after every opening, but not when closing.
-				Api.Events.AddEvent(E.UpdateStorageStatus.GetFromPool());
+				Api.Events.AddEvent(E.UpdateStorageStatus.GetFromPool(T.Storage.UpdateStorageKind.None, 0, 0));
 			}
 		}
 		

@@ -10,10 +10,8 @@ using System;
 using UnityEngine;
 using UnityEngine.UI;
 using T;
-using C;
 using R;
 using P;
-using GameLogging;
 using Utl;
 
 namespace MainUI
@@ -86,7 +84,7 @@ namespace MainUI
 
 		protected virtual void Start()
 		{
-			_gameObjectEvents = new GameObjectEvents(this, GameEvents.Flags.Frame);
+			_gameObjectEvents = new GameObjectEvents(this, 0);
 
 			SetEventRegiste();
 

@@ -8,9 +8,9 @@ using UnityEngine;
 using R;
 using TORTEVIO;
 using TORTEVIO.App;
+using K = TORTEVIO.App.K;
 using UI;
 using Utl;
-using GameLogging;
 using UnityEngine.UI;
 using P;
 
@@ -37,7 +37,7 @@ namespace MainUI
 
         void Start()
         {
-            _gameObjectEvents = new T.GameObjectEvents(this, GameEvents.Flags.Frame).
+            _gameObjectEvents = new T.GameObjectEvents(this, 0).
 				Registe((E.UpdateAreaStatus e) =>
 				{
 					if (e.MoveAreaKind == T.Map.Stage.MoveAreaKind.GiveUpBossClear)
@@ -85,7 +85,7 @@ namespace MainUI
                 // _time counts up only while the bubble is visible and is reset to zero for each
                 // new line, so a fresh line always gets a full three seconds.
                 if (_time < MaxViewTime)
-                    _time += Time.deltaTime;
+                    _time += UnityEngine.Time.deltaTime;
                 else
                     SetInvisible();
             }

@@ -9,19 +9,27 @@
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
-using GameLogging;
 using MainUI;
 using T.Map;
 using System;
 using UI;
 using TORTEVIO;
 using TORTEVIO.App;
-using I2.Loc;
+using K = TORTEVIO.App.K;
 using T;
 using P;
 
 namespace MainUI
 {
+    using Cash = T.Cash;
+    using SkillStorage = T.SkillStorage;
+    using Storage = T.Storage;
+    using Achievement = T.Achievement;
+    using Server = T.Server;
+    using Master = T.Master;
+    using Stage = T.Map.Stage;
+    using G = UI.G;
+
     public class NewIcon : MonoBehaviour
     {
         [SerializeField]
@@ -57,7 +65,7 @@ namespace MainUI
             switch(_type)
             {
                 case E.SetNewIcon.TargetType.EventAchievement:
-                    _gameObjectEvents = new GameObjectEvents(this, GameEvents.Flags.Frame).
+                    _gameObjectEvents = new GameObjectEvents(this, 0).
                         Registe((E.SetNewIcon e) => {
                             // Each badge reacts only to SetNewIcon events carrying its own type.
                             if (e.NewType != _type)
@@ -65,12 +73,12 @@ namespace MainUI
 
                             var view = false;
 
-                            // With SpecialCondition.None the event sets the badge outright. Any
+                            // With SetType.Set the event sets the badge outright. Any
                             // other condition can only turn it on, so a visible badge receiving
                             // View false under a special condition stays visible.
                             switch(e.SType)
                             {
-                                case E.SpecialCondition.None:
+                                case E.SetNewIcon.SetType.Set:
                                     view = e.View;
                                     break;
 
@@ -145,7 +153,7 @@ namespace MainUI
                     break;
 
                 case E.SetNewIcon.TargetType.TutorialLock:
-                    _gameObjectEvents = new GameObjectEvents(this, GameEvents.Flags.Frame).
+                    _gameObjectEvents = new GameObjectEvents(this, 0).
                         Registe((E.EndTouch e) => {
                             // The tutorial-lock badge follows IsTutorialLock at the start step.
                             // After a stage clear it is rechecked only while still visible, so a
@@ -172,7 +180,7 @@ namespace MainUI
                     // cleared. On a stage clear or game start it follows the tutorial lock.
                     SetIcon(false);
 
-                    _gameObjectEvents = new GameObjectEvents(this, GameEvents.Flags.Frame).
+                    _gameObjectEvents = new GameObjectEvents(this, 0).
                         Registe((E.UpdateStageStatus e) => {
                             switch (e.RemakeStageKind)
                             {
@@ -204,7 +212,7 @@ namespace MainUI
                     break;
 
                 case E.SetNewIcon.TargetType.BuffEx:
-                    _gameObjectEvents = new GameObjectEvents(this, GameEvents.Flags.Frame).
+                    _gameObjectEvents = new GameObjectEvents(this, 0).
                         Registe((E.UpdateCash e) => {
                             // Only master-category cash changes matter; activating or deactivating
                             // a buff triggers a recount over all buff kinds.
@@ -222,7 +230,7 @@ namespace MainUI
                     break;
 
                 case E.SetNewIcon.TargetType.ExplorEx:
-                    _gameObjectEvents = new GameObjectEvents(this, GameEvents.Flags.Frame).
+                    _gameObjectEvents = new GameObjectEvents(this, 0).
                         Registe((E.EndTouch e) => {
                             // Checks once at the start step and starts the polling coroutine;
                             // adventure packets also trigger a check.
@@ -239,7 +247,7 @@ namespace MainUI
                     break;
 
                 case E.SetNewIcon.TargetType.MiniEx:
-                    _gameObjectEvents = new GameObjectEvents(this, GameEvents.Flags.Frame).
+                    _gameObjectEvents = new GameObjectEvents(this, 0).
                         Registe((E.EndTouch e) => {
                             // Rechecked at the start step and after each mini-game result packet.
                             if (Melvania.Starter.GetStartStep() == Melvania.StartStep.Step10_WaitLoadingPanelToInGame)
@@ -254,7 +262,7 @@ namespace MainUI
                     break;
 
                 case E.SetNewIcon.TargetType.RaidEx:
-                    _gameObjectEvents = new GameObjectEvents(this, GameEvents.Flags.Frame).
+                    _gameObjectEvents = new GameObjectEvents(this, 0).
                         Registe((E.EndTouch e) => {
                             if (Melvania.Starter.GetStartStep() == Melvania.StartStep.Step10_WaitLoadingPanelToInGame)
                             {
@@ -298,7 +306,7 @@ namespace MainUI
                     break;
 
                 case E.SetNewIcon.TargetType.SkillStoneDPS:
-                    _gameObjectEvents = new GameObjectEvents(this, GameEvents.Flags.Frame).
+                    _gameObjectEvents = new GameObjectEvents(this, 0).
                         Registe((E.UpdateCash e) => {
                             if (e.Category != Cash.Category.SkillStorage)
                                 return;
@@ -328,7 +336,7 @@ namespace MainUI
                     break;
 
                 case E.SetNewIcon.TargetType.DeathCount:
-                    _gameObjectEvents = new GameObjectEvents(this, GameEvents.Flags.Frame).
+                    _gameObjectEvents = new GameObjectEvents(this, 0).
                         Registe((E.SetNewIcon e) => {
                             if (e.NewType != _type)
                                 return;
@@ -339,7 +347,7 @@ namespace MainUI
                             // conditions can only add to it.
                             switch(e.SType)
                             {
-                                case E.SpecialCondition.None:
+                                case E.SetNewIcon.SetType.Set:
                                     view = e.View;
                                     break;
 
@@ -379,7 +387,7 @@ namespace MainUI
                     break;
 
                 case E.SetNewIcon.TargetType.InventoryCount:
-                    _gameObjectEvents = new GameObjectEvents(this, GameEvents.Flags.Frame).
+                    _gameObjectEvents = new GameObjectEvents(this, 0).
                         Registe((E.UpdateStorageStatus e) => {
                             // Recomputed when storage is initialised, after a rebirth response,
                             // and on every inventory update.
@@ -414,7 +422,7 @@ namespace MainUI
                     
                     SetIcon(_iconView);
                     
-                    _gameObjectEvents = new GameObjectEvents(this, GameEvents.Flags.Frame).
+                    _gameObjectEvents = new GameObjectEvents(this, 0).
                         Registe((E.SetNewIcon e) => 
                         {
                             if (e.NewType != _type)
@@ -426,7 +434,7 @@ namespace MainUI
                             // a visible badge. Unlike them, the change is also written to disk.
                             switch(e.SType)
                             {
-                                case E.SpecialCondition.None:
+                                case E.SetNewIcon.SetType.Set:
                                     view = e.View;
                                     break;
 
@@ -586,8 +594,8 @@ namespace MainUI
             bool achievement = false;
             bool transcendence = false;
 
-            int min = (int)Achievement.MissionType.Gold;
-            int max = (int)Achievement.MissionType.Rebirth;
+            int min = (int)Achievement.MissionType.탭_공격_횟수;
+            int max = (int)Achievement.MissionType.End;
 
             for (int i = min; i < max; i++)
             {
@@ -597,8 +605,8 @@ namespace MainUI
                     break;
             }
 
-            min = (int)Achievement.AchievementType.Gold;
-            max = (int)Achievement.AchievementType.AtkSkillRank;
+            min = (int)Achievement.AchievementType.골드_획득;
+            max = (int)Achievement.AchievementType.End;
 
             for (int i = min; i < max; i++)
             {
@@ -610,7 +618,7 @@ namespace MainUI
                     break;
             }
 
-            min = (int)Achievement.TranscendenceType.Gold;
+            min = 0;
             max = DataBase.Instance.AchievementsValue.Transcendences.Count;
 
             for (int i = min; i < max; i++)
@@ -636,7 +644,7 @@ namespace MainUI
         }
 
         /// <summary>
-        /// Visible when any adventure kind from Gold up to, but not including, End has an item to
+        /// Visible when any adventure kind from Level1 up to, but not including, End has an item to
         /// take.
         /// </summary>
         private void SetIconExploreComplete()
@@ -644,7 +652,7 @@ namespace MainUI
             T.Ud.Server server = UserData.Instance.ServerValue;
 
             bool view = false;
-            int idx = (int)Server.AdventureKind.Gold;
+            int idx = (int)Server.AdventureKind.Level1;
             int last = (int)Server.AdventureKind.End;
 
             for (int i = idx; i < last; i++)
@@ -659,14 +667,14 @@ namespace MainUI
         }
 
         /// <summary>
-        /// Visible while any buff kind from Gold up to, but not including, End is active.
+        /// Visible while any buff kind from BossHPDecrease up to, but not including, End is active.
         /// </summary>
         private void SetIconActiveBuff()
         {
             T.Ud.Server server = UserData.Instance.ServerValue;
 
             bool view = false;
-            int idx = (int)Master.BuffKind.Gold;
+            int idx = (int)Master.BuffKind.BossHPDecrease;
             int last = (int)Master.BuffKind.End;
 
             for (int i = idx; i < last; i++)
@@ -720,11 +728,10 @@ namespace MainUI
             {
                 case K.Publisher.CalmeRix:
                 case K.Publisher.Shark:
-                    // Walks event achievement types from Gold up to, but not including,
-                    // LabLession. A type is skipped while its day index is beyond the event day
+                    // Walks every event achievement type after None, up to End. A type is skipped while its day index is beyond the event day
                     // count, so a type with day index 3 is skipped while the count is 2.
-                    int start = (int)Achievement.EventAchievementType.Gold;
-                    int end = (int)Achievement.EventAchievementType.LabLession;
+                    int start = (int)Achievement.EventAchievementType.스테이지_50층_돌파;
+                    int end = (int)Achievement.EventAchievementType.End;
 
                     bool isLock = false;
                     // Read once before the loop and compared with each type's day index.
@@ -756,11 +763,10 @@ namespace MainUI
                 default:
                     T.Ud.Server ud = UserData.Instance.ServerValue;
                     
-                    // Other publishers show the badge when any server event type from
-                    // Achievement_Complete up to, but not including, Event_Reset has an item that
-                    // can be bought.
-                    start = (int)Melvania.Ask.Server.EventType.Achievement_Complete;
-                    end = (int)Melvania.Ask.Server.EventType.Event_Reset;
+                    // Other publishers show the badge when any server event type from the first
+                    // shop item up to, but not including, the reset (구매_초기화) can be bought.
+                    start = (int)Melvania.Ask.Server.EventType.코스튬_쿠폰;
+                    end = (int)Melvania.Ask.Server.EventType.구매_초기화;
 
                     for (int i = start; i < end; i++)
                     {

@@ -203,7 +203,7 @@ namespace MainUI
 
 		public override void ButtonClick()
 		{
-			Api.Events.AddEvent(E.ButtonClick.GetFromPool(_interactable ? ButtonClickType.Enable : ButtonClickType.None));
+			Api.Events.AddEvent(E.ButtonClick.GetFromPool(_interactable ? ButtonClickType.EnableButton : ButtonClickType.None));
 
 			var postValue = UserData.Instance.PostValue;
 			var msg = postValue.GetMsg (_data);

@@ -94,7 +94,7 @@ namespace MainUI
 			// Eligibility is read again at click time, not taken from the button state.
 			_interactable = Api.Query.Master.CanRebirth ();
 			
-			Api.Events.AddEvent (E.ButtonClick.GetFromPool (_interactable ? ButtonClickType.Enable : ButtonClickType.None));
+			Api.Events.AddEvent (E.ButtonClick.GetFromPool (_interactable ? ButtonClickType.EnableButton : ButtonClickType.None));
 			
 			if(!_interactable)
 				return;

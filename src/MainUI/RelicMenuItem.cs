@@ -14,8 +14,6 @@ namespace MainUI
     using UnityEngine.UI;
     using Utl;
     using Telranor;
-    using Talleza;
-    using P = Pk;
 
     public class RelicMenuItem : MenuWindowItem
     {
@@ -39,7 +37,7 @@ namespace MainUI
         /// change and loads the background sprite.
         /// </summary>
         private int _isRebirth;
-        private Relic.Relic _data;
+        private Telranor.Relic.Relic _data;
 
         protected override void SetEventRegiste()
         {
@@ -99,7 +97,7 @@ namespace MainUI
             _rebirthPrice.text = _textView ? _rebirthPriceStr : string.Empty;
         }
 
-        public void SetData(Relic.Relic relic)
+        public void SetData(Telranor.Relic.Relic relic)
         {
             _data = relic;
         }
@@ -124,7 +122,7 @@ namespace MainUI
         {
             // Picks the opposite of the current lock state, so the same handler both locks and
             // unlocks. The change itself is left to whoever handles RelicUpgradeRequest.
-            var v = !_data.IsLock ? P.UpdateRelic.UpdateKind.Relic_Lock : P.UpdateRelic.UpdateKind.Relic_UnLock;
+            var v = !_data.IsLock ? P.UpdateRelic.UpdateKind.Lock : P.UpdateRelic.UpdateKind.UnLock;
             Api.Events.AddEvent(E.ButtonClick.GetFromPool(ButtonClickType.EnableButton));
             Api.Events.AddEvent(E.RelicUpgradeRequest.GetFromPool(_data.Type, v));
         }
@@ -150,8 +148,8 @@ namespace MainUI
             var rebirthState = 0;
             var frameGrade = T.Guardian.Grade.None;
             // The master relic gets a Platinum frame and state 3. A reborn relic gets state 2,
-            // with Normal_Selected while Level ≤ Db.NonRebirthMaxLevel and Elite_Selected above
-            // it: for example, a limit of 50 and level 60 give Elite_Selected. Any other relic
+            // with Silver while Level ≤ Db.NonRebirthMaxLevel and Gold above
+            // it: for example, a limit of 50 and level 60 give Gold. Any other relic
             // gets state 1 and a Normal frame.
             if (_data.Type == T.Relic.RelicType.MasterRelic)
             {
@@ -161,7 +159,7 @@ namespace MainUI
             else if (_data.IsRebirth)
             {
                 rebirthState = 2;
-                frameGrade = _data.Level <= _data.Db.NonRebirthMaxLevel ? T.Guardian.Grade.Normal_Selected : T.Guardian.Grade.Elite_Selected;
+                frameGrade = _data.Level <= _data.Db.NonRebirthMaxLevel ? T.Guardian.Grade.Silver : T.Guardian.Grade.Gold;
             }
             else
             {

@@ -11,13 +11,7 @@
 namespace MainUI
 {
     using System;
-    using Talleza;
-    using T = Thor;
-    using S = Sci;
-    using Pk;
-    using P = Pk;
     using G = G;
-    using R = RCC;
     using Telranor;
     using UI;
     using UnityEngine;
@@ -40,7 +34,7 @@ namespace MainUI
         /// Holds the packet kind of an in-flight monthly reward request. Packet.End means nothing
         /// is pending, and the reply callback in GetReward resets it to that value.
         /// </summary>
-        private Packet _isConnecting = Packet.End;
+        private P.Packet _isConnecting = P.Packet.End;
 
         /// <summary>
         /// The gold offered by the last RewardGold event. RewardGold may pay out less when storage
@@ -196,11 +190,11 @@ namespace MainUI
                            if (e.NewType == E.SetNewIcon.TargetType.Post)
                            {
                                var isEnable = false;
-                               // With SwitchType.Off, the event's View replaces the state. With
+                               // With SetType.Set, the event's View replaces the state. With
                                // any other switch it can only turn the state on (_enable OR View).
-                               // For example, _enable true and an Off event with View false give
+                               // For example, _enable true and a Set event with View false give
                                // false, so the button hides.
-                               if (e.SType == E.SetNewIcon.SwitchType.Off)
+                               if (e.SType == E.SetNewIcon.SetType.Set)
                                {
                                    isEnable = e.View;
                                }
@@ -325,7 +319,7 @@ namespace MainUI
                     {
                         // While a monthly reward request is in flight, a second click only raises
                         // a DisableButton event, so no second request is sent.
-                        if (_isConnecting == Packet.SpecialPacket_v2)
+                        if (_isConnecting == P.Packet.SpecialPacket_v2)
                         {
                             Api.Events.AddEvent(E.ButtonClick.GetFromPool(ButtonClickType.DisableButton));
                         }
@@ -395,7 +389,7 @@ namespace MainUI
             // The user's server data is assigned into ud before the request is sent, so the
             // TooShortTime branch can compute the running day from that state.
             var ud = new T.Ud.Server();
-            ud.Assign(UserData.Instance.ServerValue, Thor.Bs.AssignPolicy.Full);
+            ud.Assign(UserData.Instance.ServerValue, T.Bs.AssignPolicy.Full);
 
             // AddPacket's return value stays in _isConnecting until the reply callback resets it.
             // That stored value is what blocks repeated clicks in ButtonClick.
@@ -460,7 +454,7 @@ namespace MainUI
                 // and the request is marked finished.
                 _enable = false;
                 _animator.SetBool(_valueName, true);
-                _isConnecting = Packet.End;
+                _isConnecting = P.Packet.End;
             }, 3, 4000);
 
         }

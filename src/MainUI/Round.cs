@@ -8,11 +8,7 @@ namespace MainUI
 {
     using E = E;
     using G = G;
-    using R = RCC;
-    using S = Sci;
-    using T = Thor;
     using Telranor;
-    using Pk;
     using UnityEngine.UI;
     using UnityEngine;
 
@@ -39,16 +35,16 @@ namespace MainUI
                   e.MoveAreaKind == T.Map.Stage.MoveAreaKind.AcceptServantRaid ||
                   e.MoveAreaKind == T.Map.Stage.MoveAreaKind.Warp)
                 {
-                    SetIconOn(e.CurrentArea.AreaToIconCount(), true);
+                    SetIconOn(Casting.AreaToIconCount(e.CurrentArea), true);
                 }
                 else if (e.MoveAreaKind == T.Map.Stage.MoveAreaKind.AcceptReprint ||
                  e.MoveAreaKind == T.Map.Stage.MoveAreaKind.NextAreaReprint)
                 {
-                    SetIconOn(Api.Query.Stage.ReprintArea.AreaToIconCount(), Api.Query.Stage.IsReprintBossRegion());
+                    SetIconOn(Casting.AreaToIconCount(Api.Query.Stage.ReprintArea), Api.Query.Stage.IsReprintBossRegion());
                 }
                 else
                 {
-                    SetIconOn(e.CurrentArea.AreaToIconCount(), Api.Query.Stage.IsBossRegion());
+                    SetIconOn(Casting.AreaToIconCount(e.CurrentArea), Api.Query.Stage.IsBossRegion());
                 }
             });
             _gameObjectEvents.EndRegiste();

@@ -13,10 +13,6 @@ namespace MainUI
     using UnityEngine.UI;
     using Utl;
     using Telranor;
-    using Talleza;
-    using T = Thor;
-    using Pk;
-    using Unit;
     using UnityEngine;
 
     public class SelectPartyItem : MenuWindowItem
@@ -29,7 +25,7 @@ namespace MainUI
         public Image _unitRace;
         public Image _scale;
 
-        private Guardian.Guardian _data;
+        private Telranor.Guardian.Guardian _data;
         /// <summary>
         /// Mirrors the DPS shown on the label. SetInfoText re-reads it from the label before
         /// comparing.

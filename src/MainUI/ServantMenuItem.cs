@@ -50,7 +50,7 @@ namespace MainUI
                 })
                 .Registe<E.EndSendPacket>(e =>
                 {
-                    if ((int)Melvania.Starter.GetStartStep() < (int)T.GameStep.Tutorial_Training_Start)
+                    if ((int)Melvania.Starter.GetStartStep() < (int)Melvania.StartStep.Step10_WaitLoadingPanelToInGame)
                         return;
 
                     var server = UserData.Instance.ServerValue;
@@ -199,9 +199,9 @@ namespace MainUI
             var master = UserData.Instance.MasterValue;
             var grade = guardians.GetServantGrade(_data);
             var level = guardians.GetServantLevel(_data);
-            var type = grade == T.Guardian.Grade.Normal ? T.Unit.Type.Battle : T.Unit.Type.GrowUp;
+            var type = grade == T.Guardian.Grade.Normal ? T.Unit.Type.중간_보스 : T.Unit.Type.중간_보스_하이;
             var j = _data;
-            var race = T.Unit.Race.Human;
+            var race = T.Unit.Race.None;
             var isNot = grade != T.Guardian.Grade.Normal;
             Melvania.Game.F.SetAlbumIcons(type, j, race, isNot ? 1 : 0, true, _image, _frame);
 
@@ -225,7 +225,7 @@ namespace MainUI
             }
 
             _isDiff = false;
-            var isMax = grade >= T.Guardian.Grade.Gold && grade >= T.Guardian.Grade.Transcendence;
+            var isMax = grade >= T.Guardian.Grade.Gold && grade >= T.Guardian.Grade.Platinum;
             var transActive = grade >= T.Guardian.Grade.Gold;
             if (_price == -1)
             {

@@ -41,7 +41,7 @@ namespace MainUI
                 })
                 .Registe<E.EndSendPacket>(e =>
                 {
-                    if ((int)Melvania.Starter.GetStartStep() < (int)T.GameStep.Tutorial_Training_Start)
+                    if ((int)Melvania.Starter.GetStartStep() < (int)Melvania.StartStep.Step10_WaitLoadingPanelToInGame)
                         return;
 
                     var server = UserData.Instance.ServerValue;
@@ -78,7 +78,7 @@ namespace MainUI
                     {
                         switch (e.Category)
                         {
-                            case T.Cash.Category.Map_UI:
+                            case T.Cash.Category.Map:
                             {
                                 if (e.Type == T.Cash.Type.Map_UpdateArea)
                                 {

@@ -8,19 +8,14 @@
  * skill, so the next Update reloads it and its sprite.
  */
 using System;
-using C = Data.Const;
-using Cash = Data.Cash;
-using E = Events;
-using G = UI.G;
-using P = Protocol.Packet;
-using T = Data.Type;
+using Cash = T.Cash;
 using UnityEngine;
 using UnityEngine.UI;
-using UU = UserData.UserData;
-using Utl = Utility;
+using UU = UserData;
 
 namespace MainUI
 {
+	using G = UI.G;
 	public class SkillBtn : MonoBehaviour
 	{
 		public Text[] _texts;
@@ -45,7 +40,7 @@ namespace MainUI
 
 		Telranor.Master.Skill _data;
 
-		protected Data.GameObjectEvents _gameObjectEvents;
+		protected T.GameObjectEvents _gameObjectEvents;
 
 		void Awake()
 		{
@@ -60,7 +55,7 @@ namespace MainUI
 			// skill is closed.
 			_button_interactable = !_isOpen;
 
-			_gameObjectEvents = new Data.GameObjectEvents(this, 0)
+			_gameObjectEvents = new T.GameObjectEvents(this, 0)
 			.Registe<E.UpdateCash>(e =>
 			{
 				if (e.Category != Cash.Category.Master)
@@ -288,7 +283,7 @@ namespace MainUI
 			if (Api.Query.Stage.IsServantRaidStage)
 				return;
 			
-			if (Melvania.Timer.GetState() != T.StateUpdateTimer.off || !Api.Query.CanEnemyDamege())
+			if (Melvania.Timer.GetState() != T.Timer.State.Default || !Api.Query.CanEnemyDamege())
 				return;
 
 			// A repeat tap within two seconds is dropped only while the panel flag is still set;
@@ -317,7 +312,7 @@ namespace MainUI
 			if (!Api.Query.CanEnemyDamege() && _kind == T.Master.SkillKind.StrikeAttack)
 				return;
 
-			if (!G.CanUseMasterSkill[(int)_kind])
+			if (!global::G.CanUseMasterSkill[(int)_kind])
 				return;
 
 			// The stamp and the flag are set only when a request is really sent, so blocked taps

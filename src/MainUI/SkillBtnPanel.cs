@@ -6,11 +6,6 @@
  * cleared here when a skill activation is reported.
  */
 using System;
-using C = Data.Const;
-using E = Events;
-using G = UI.G;
-using P = Protocol.Packet;
-using T = Data.Type;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -27,7 +22,7 @@ namespace MainUI
 		/// A thousand units to the right, which moves the panel out of view.
 		/// </summary>
 		Vector2 _hidePos = Vector2.right * 1000.0f;
-		Data.GameObjectEvents _gameObjectEvents;
+		T.GameObjectEvents _gameObjectEvents;
 
 		Animator _animator;
 		AnimatorStateInfo _aniStateInfo;
@@ -57,7 +52,7 @@ namespace MainUI
 		{
 			ViewBtns();
 
-			_gameObjectEvents = new Data.GameObjectEvents(this, 0)
+			_gameObjectEvents = new T.GameObjectEvents(this, 0)
 			.Registe<E.EndTouch>(e =>
 			{
 				// Ending a touch once in game collapses an open panel.
@@ -94,15 +89,15 @@ namespace MainUI
 			})
 			.Registe<E.UpdateCash>(e =>
 			{
-				if (e.Category != Data.Cash.Category.Master)
+				if (e.Category != T.Cash.Category.Master)
 					return;
 
 				switch (e.Type)
 				{
-				case Data.Cash.Type.Master_Init:
+				case T.Cash.Type.Master_Init:
 					SetSkillBtn(true);
 					break;
-				case Data.Cash.Type.Master_ActiveSkill:
+				case T.Cash.Type.Master_ActiveSkill:
 					SkillBtnClicked = false;
 					break;
 				}

@@ -7,22 +7,13 @@
  * are requested at most once per refresh, because only Init clears the guard.
  */
 using System;
-using Cash = Data.Cash;
+using Cash = T.Cash;
 using Sd = Telranor;
-using E = Events;
-using P = Protocol.Packet;
-using Equip = Data.Equip;
-using G = UI.G;
-using Ini = Gd.Total.Ini;
-using Name = Data.Name;
-using Lv = Data.Level;
-using T = Data.Type;
 using UnityEngine.UI;
-using Utl = Utility;
-using W = UI.Window;
 
 namespace MainUI
 {
+	using G = UI.G;
 	public class SkillEquipItem : MenuWindowItem
 	{
 		public Image _frame, _lock, _itemGrade, _engraveS, _bg;
@@ -31,7 +22,7 @@ namespace MainUI
 		int _index = -1;
 
 		bool _lockClick = false, _isLock = false;
-		int _skillId    = Data.Const.Storage.gNotHasEquipment.Id();
+		int _skillId    = C.Storage.gNotHasEquipment.Id();
 		int _engrave    = 0;
 
 		protected override void Awake()
@@ -126,7 +117,7 @@ namespace MainUI
 		{
 			// An invalid or empty stone id falls back to the not-has-equipment id, so the texts
 			// still describe an item.
-			int id = Data.Const.Storage.gNotHasEquipment.Id();
+			int id = C.Storage.gNotHasEquipment.Id();
 
 			bool isValidId = Melvania.Ask.Equip.IsValidEquipId(_skillId);
 			if (isValidId)
@@ -254,7 +245,7 @@ namespace MainUI
 			if (_isLock == false)
 				Api.Events.AddEvent(E.RequestUpdateEquipSkill.GetFromPool(G.FocusPartyIndex, E.RequestUpdateEquipSkill.Type.Lock));
 			else if (_isLock == true)
-				Api.Events.AddEvent(E.RequestUpdateEquipSkill.GetFromPool(G.FocusPartyIndex, E.RequestUpdateEquipSkill.Type.UnLock));
+				Api.Events.AddEvent(E.RequestUpdateEquipSkill.GetFromPool(G.FocusPartyIndex, E.RequestUpdateEquipSkill.Type.Unlock));
 		}
 
 		protected void SetImage()

@@ -7,17 +7,9 @@
  * picks which state applies, and UpdateMenu swaps the sprites only when that choice changes.
  */
 using System;
-using Cash = Data.Cash;
+using Cash = T.Cash;
 using Sd = Telranor;
-using E = Events;
-using G = UI.G;
-using Lvl = Data.Level;
-using Names = Data.Name;
-using T = Data.Type;
-using U = UserData;
 using UnityEngine.UI;
-using Utl = Utility;
-using Math = Utility.Math;
 
 namespace MainUI
 {
@@ -65,7 +57,7 @@ namespace MainUI
 		protected override void Start()
 		{
 			// Builds its own event holder and registers its handlers without calling base.Start.
-			_gameObjectEvents = new Data.GameObjectEvents(this, 0);
+			_gameObjectEvents = new T.GameObjectEvents(this, 0);
 			SetEventRegiste();
 		}
 
@@ -118,7 +110,7 @@ namespace MainUI
 					{
 						Telranor.Master.Skill skill = Api.Query.Master.GetMasterSkill(_data.Kind);
 						// Rebirth overwrites the fetched level with the level stored in user data.
-						skill.Level = U.UserData.Instance.MasterValue.GetSkillLevel(_data.Kind);
+						skill.Level = UserData.Instance.MasterValue.GetSkillLevel(_data.Kind);
 						_data = skill;
 
 						SetMenu();
@@ -180,13 +172,13 @@ namespace MainUI
 			SetMasterSkillMenu();
 
 			// Kept for SetPriceText, which shows this label instead of a price at max level.
-			_maxLevel = R.Lang.Text(Data.Type.Lang.UI.Common.최고_레벨);
+			_maxLevel = R.Lang.Text(T.Lang.UI.Common.최고_레벨);
 			_langSetting = true;
 		}
 
 		public override void SetNameText()
 		{
-			SetNameStr(R.Lang.Text(Data.Type.SubId.LangMaster.SkillName, (int)_data.Kind));
+			SetNameStr(R.Lang.Text(T.SubId.LangMaster.SkillName, (int)_data.Kind));
 		}
 
 		public override void ButtonClick()
@@ -216,7 +208,7 @@ namespace MainUI
 		{
 			if (_data.Kind == T.Master.SkillKind.StrikeAttack)
 			{
-				U.Ud.Master mud = U.UserData.Instance.MasterValue;
+				T.Ud.Master mud = UserData.Instance.MasterValue;
 				int idx = Melvania.Ask.MagicStick.GetMagicStickSelect(mud);
 				int spriteId = -1;
 				// idx는있으나, 혹시모를 이상상황 방지로 기존 없을때 코드를 진행 하도록 조건
@@ -261,7 +253,7 @@ namespace MainUI
 		{
 			// Enabled only when the gold can pay _price, which SetPriceText sets, and the skill
 			// isn't at max level.
-			SetButtonState((Sd.Storage.Instance.GameData.CanChangeGold(-_price) && !_isMax));
+			SetButtonState((S.Storage.Instance.GameData.CanChangeGold(-_price) && !_isMax));
 		}
 
 		protected override void SetButtonState(bool enable)
@@ -316,14 +308,14 @@ namespace MainUI
 
 		protected override void SetInfoText()
 		{			
-			string str = R.Lang.Text(Data.Type.SubId.LangMaster.SkillDetail, (int)_data.Kind);
+			string str = R.Lang.Text(T.SubId.LangMaster.SkillDetail, (int)_data.Kind);
 			string value = string.Empty;
 			double relicPercentValue = 0d;
 
 			switch (_data.Kind)
 			{
 			case T.Master.SkillKind.StrikeAttack:
-				U.Ud.Master mud = U.UserData.Instance.MasterValue;
+				T.Ud.Master mud = UserData.Instance.MasterValue;
 				// The basic attack adds the selected stick's bonus to its relic bonus.
 				relicPercentValue = Api.Query.Relic.GetRelicValue(T.Relic.RelicType.Skill1CountUp) +
 					Melvania.Ask.MagicStick.GetTotalValue(mud, T.Master.MagicStickKind.StrikeAttackUp);

@@ -137,7 +137,7 @@ namespace MainUI
                             else
                             {
                                 _isDiff = false;
-                                Utl.Common.IsDifference((int)gType, (int)_gTypes[pIndex], out _isDiff);
+                                Utl.Common.IsDifference((int)gType, (int)_gTypes[pIndex], ref _isDiff);
                                 if (_isDiff)
                                 {
                                     StartCoroutine(SetUnitSprite(g, pIndex));
@@ -236,7 +236,7 @@ namespace MainUI
         private void SetSkilType(T.SkillStorage.SkillType type)
         {
             _isDiff = false;
-            Utl.Common.IsDifference((int)_skillType, (int)type, out _isDiff);
+            Utl.Common.IsDifference((int)_skillType, (int)type, ref _isDiff);
             if (_isDiff)
             {
                 T.SkillStorage.SkillType prveType = _skillType;
@@ -337,7 +337,7 @@ namespace MainUI
         {
             _isDiff = false;
             _isState = _animator.GetCurrentAnimatorStateInfo(0).IsName(StateName);
-            Utl.Common.IsDifference(_isPlaying, _isState, out _isDiff);
+            Utl.Common.IsDifference(_isPlaying, _isState, ref _isDiff);
             if (_isDiff)
             {
                 _isPlaying = _isState;

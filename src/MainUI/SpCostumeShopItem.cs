@@ -203,7 +203,7 @@ namespace MainUI
             // The click event is queued even when the button is not interactable, as UnableClick,
             // before the early return.
             Api.Events.AddEvent(E.ButtonClick.GetFromPool(
-                _interactable ? ButtonClickType.Buy : ButtonClickType.UnableClick));
+                _interactable ? ButtonClickType.EnableButton : ButtonClickType.DisableButton));
 
             if (!_interactable)
             {

@@ -13,14 +13,9 @@ namespace MainUI
     using UnityEngine;
     
     using Api;
-    using B;
-    using D;
-    using G;
-    using M;
+    using static G;
     using R;
     using S;
-    using W;
-    using Ud = S.Ud;
     using T;
     
     public class SpCostumeStoreComparer : IComparer<T.Bs.GameStoreInfo>
@@ -74,7 +69,7 @@ namespace MainUI
         {
             // Entries of other message types never count as purchasable, so purchasable costumes
             // always sort before them.
-            if (info.MsgType != Server.Msg.가디언_코스튬)
+            if (info.MsgType != T.Server.Msg.가디언_코스튬)
                 return false;
 
             // The entry's Count is passed to the check as the costume id.

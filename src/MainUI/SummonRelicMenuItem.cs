@@ -93,7 +93,7 @@ namespace MainUI
         public override void ButtonClick()
         {
             Api.Events.AddEvent(E.ButtonClick.GetFromPool(
-                _interactable ? ButtonClickType.ItemAdd : ButtonClickType.UnableClick));
+                _interactable ? ButtonClickType.EnableButton : ButtonClickType.DisableButton));
 
             if (!_interactable)
             {
@@ -116,7 +116,7 @@ namespace MainUI
             _isDiff = false;
             int newBonus = Melvania.Ask.Relic.RelicBonus(UserData.Instance.RelicsValue, false);
             // The bonus is placed into the localized explain text as its first format argument.
-            Utl.Common.IsDifference(_bonus, newBonus, out _isDiff);
+            Utl.Common.IsDifference(_bonus, newBonus, ref _isDiff);
             if (_isDiff)
             {
                 SetInfoStr(Utl.Common.StringFormat(Melvania.Game.F.GetRelicText(T.SubId.LangRelic.Explain, T.Relic.RelicType.None),new object[] { newBonus }));
@@ -127,7 +127,7 @@ namespace MainUI
         protected override void SetLevelText()
         {
             _isDiff = false;
-            Utl.Common.IsDifference(_level, _openCount, out _isDiff);
+            Utl.Common.IsDifference(_level, _openCount, ref _isDiff);
             if (_isDiff)
             {
                 SetLevelStr(_openCount.ToString());
@@ -169,7 +169,7 @@ namespace MainUI
             }
 
             _isDiff = false;
-            Utl.Common.IsDifference(_price, _openCount, out _isDiff);
+            Utl.Common.IsDifference(_price, _openCount, ref _isDiff);
             if (_isDiff)
             {
                 SetPriceStr(DataBase.Relic.SummonPrice(_openCount + 1).ToString("n0"));

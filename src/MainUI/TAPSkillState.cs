@@ -152,7 +152,7 @@ namespace MainUI
             // changes.
             if(_autoResult != T.Result.Master.Fail_UsingAutoHunt)
             {
-                Utl.Common.IsDifference((int)_pushResult, (int)Api.Query.Master.CanUsePushBuff, out isDiff);
+                Utl.Common.IsDifference((int)_pushResult, (int)Api.Query.Master.CanUsePushBuff, ref isDiff);
                 if (isDiff)
                 {
                     _pushResult = Api.Query.Master.CanUsePushBuff;
@@ -163,7 +163,7 @@ namespace MainUI
             isDiff = false;
             if(_pushResult != T.Result.Master.Fail_UsingPushBuff)
             {
-                Utl.Common.IsDifference((int)_autoResult, (int)Api.Query.Master.CanUseAutoHunt, out isDiff);
+                Utl.Common.IsDifference((int)_autoResult, (int)Api.Query.Master.CanUseAutoHunt, ref isDiff);
                 if (isDiff)
                 {
                     _autoResult = Api.Query.Master.CanUseAutoHunt;

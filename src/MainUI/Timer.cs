@@ -127,7 +127,7 @@ namespace MainUI
                         // After leaving a raid or warp, the countdown restarts when the new area
                         // id is at or above this threshold and is hidden otherwise. For example,
                         // CurrentArea 10000005 restarts it and 42 disables it.
-                        ulong endAreaId = 10000000;
+                        long endAreaId = 10000000;
                         if (e.CurrentArea >= endAreaId)
                         {
                             SetTimerInit();
@@ -140,7 +140,7 @@ namespace MainUI
                     else if 
                        (e.MoveAreaKind == T.Map.Stage.MoveAreaKind.NextAreaReprint)
                     {
-                        ulong endAreaId = 10000000;
+                        long endAreaId = 10000000;
                         // Reprint moves test the stage query's ReprintArea, not the event's area,
                         // against the same threshold.
                         if (Api.Query.Stage.ReprintArea >= endAreaId)
@@ -155,7 +155,7 @@ namespace MainUI
                     else if 
                          (e.MoveAreaKind == T.Map.Stage.MoveAreaKind.NextArea)
                     {
-                        ulong endAreaId = 10000000;
+                        long endAreaId = 10000000;
                         if (e.CurrentArea >= endAreaId)
                         {
                             SetTimerInit();

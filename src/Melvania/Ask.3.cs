@@ -13,7 +13,6 @@ using System;
 using System.Linq;
 using System.Threading;
 
-using C = Melvania.Const;
 
 namespace Melvania
 {
@@ -393,7 +392,7 @@ namespace Melvania
                 // below never read relicIndex, so it may pass any index.
                 if (relicIndex <= 0 || relicIndex >= 43)
                 {
-                    if (kind != P.UpdateRelic.UpdateKind.Summon)
+                    if (kind != P.UpdateRelic.UpdateKind.RandomGet)
                     {
                         return false;
                     }
@@ -489,7 +488,7 @@ namespace Melvania
                 }
                 else
                 {
-                    if (kind == P.UpdateRelic.UpdateKind.Summon)
+                    if (kind == P.UpdateRelic.UpdateKind.RandomGet)
                     {
                         // Summon is refused once 41 relics are counted. Otherwise the price is
                         // looked up for the next ordinal, openCount + 1: with 7 owned,

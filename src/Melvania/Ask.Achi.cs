@@ -8,9 +8,7 @@
  * stage-floor achievements take their count from the current stage instead of storage.
  */
 using TORTEVIO.App;
-using VV.X;
-using U = Melvania.T.Ud;
-using T = Melvania.T;
+using U = T.Ud;
 
 namespace Melvania
 {

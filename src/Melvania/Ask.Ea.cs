@@ -4,10 +4,8 @@
  * player's current stage before the lookup. An ID of 0, or the ID of the no-equipment placeholder,
  * is treated as empty.
  */
-using T = Melvania.T;
-using U = Melvania.T.Ud;
+using U = T.Ud;
 using System;
-using VV.X;
 
 namespace Melvania
 {

@@ -7,8 +7,6 @@
  * stone as type, level and experience digits, so the helpers sharing a field must agree on its
  * layout.
  */
-using Utl = P.Utility;
-using T = P.Protocol;
 
 namespace Melvania
 {

@@ -7,8 +7,7 @@
  * season is owned. Several branches depend on Act.Publisher, which changes the range of seasons,
  * the costumes that belong to a season and the point tier of raid costumes before season 8.
  */
-using T = Melvania.T;
-using U = Melvania.T.Ud;
+using U = T.Ud;
 using System;
 using TORTEVIO.App;
 

@@ -9,9 +9,7 @@
  * or End instead of failing.
  */
 using System;
-using VV.X;
-using T = Melvania.T;
-using U = Melvania.T.Ud;
+using U = T.Ud;
 
 namespace Melvania
 {

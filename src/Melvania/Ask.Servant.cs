@@ -7,7 +7,6 @@ using System;
 using System.Linq;
 using System.CodeDom.Compiler;
 using T.Db;
-using T.Res;
 using T.Master;
 using T.Server;
 using T.Guardian;

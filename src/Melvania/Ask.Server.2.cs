@@ -11,10 +11,7 @@
  */
 using System;
 using UnityEngine;
-using Utl = P.Utility;
-using T = P.Protocol;
 using P;
-using P.Protocol;
 
 namespace Melvania
 {

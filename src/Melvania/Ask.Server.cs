@@ -9,7 +9,6 @@
  */
 using System.CodeDom.Compiler;
 using T.Db;
-using T.Res;
 using T.Master;
 using T.Server;
 using T.Guardian;
@@ -97,17 +96,17 @@ namespace Melvania
 				{
 					// Guardian arrays hold Count + 1 entries because guardians are numbered from
 					// 1; position 0 keeps its default.
-					serverSaveData.GuardiansRank = new int[T.C.Guardian.Count + 1];
-					serverSaveData.GuardiansMagicStoneId = new int[T.C.Guardian.Count + 1];
-					serverSaveData.GuardiansIsOpen = new bool[T.C.Guardian.Count + 1];
-					serverSaveData.GuardiansHaveCostume_1 = new int[T.C.Guardian.Count + 1];
-					serverSaveData.GuardiansHaveCostume_2 = new int[T.C.Guardian.Count + 1];
-					serverSaveData.GuardiansRebirthExp = new int[T.C.Guardian.Count + 1];
-					serverSaveData.GuardiansRebirthLevel = new int[T.C.Guardian.Count + 1];
-					serverSaveData.GuardiansTranscendenceGrade = new int[T.C.Guardian.Count + 1];
-					serverSaveData.GuardiansSubStoryRead = new int[T.C.Guardian.Count + 1];
-					serverSaveData.GuardiansBossKillCount = new int[T.C.Guardian.Count + 1];
-					for (int idx = 1; idx < T.C.Guardian.Count + 1; idx++)
+					serverSaveData.GuardiansRank = new int[C.Guardian.Count + 1];
+					serverSaveData.GuardiansMagicStoneId = new int[C.Guardian.Count + 1];
+					serverSaveData.GuardiansIsOpen = new bool[C.Guardian.Count + 1];
+					serverSaveData.GuardiansHaveCostume_1 = new int[C.Guardian.Count + 1];
+					serverSaveData.GuardiansHaveCostume_2 = new int[C.Guardian.Count + 1];
+					serverSaveData.GuardiansRebirthExp = new int[C.Guardian.Count + 1];
+					serverSaveData.GuardiansRebirthLevel = new int[C.Guardian.Count + 1];
+					serverSaveData.GuardiansTranscendenceGrade = new int[C.Guardian.Count + 1];
+					serverSaveData.GuardiansSubStoryRead = new int[C.Guardian.Count + 1];
+					serverSaveData.GuardiansBossKillCount = new int[C.Guardian.Count + 1];
+					for (int idx = 1; idx < C.Guardian.Count + 1; idx++)
 					{
 						// Rank is stored as the integer value of the grade and cast back to Grade
 						// on restore.
@@ -163,21 +162,21 @@ namespace Melvania
 					serverSaveData.StorageFruit = storageUd.Fruit;
 					
 					{
-						// Sizes come from the T.C.Inventory and T.C.Master constants, not from
+						// Sizes come from the C.Inventory and C.Master constants, not from
 						// CurrentInventorySize, so every slot up to the constant is saved.
-						serverSaveData.StorageInventory = new int[T.C.Inventory.InventoryCount];
+						serverSaveData.StorageInventory = new int[C.Inventory.InventoryCount];
 					    for (int idx = 0; idx < serverSaveData.StorageInventory.Length; idx++)
 					    {
 						    serverSaveData.StorageInventory[idx] = storageUd.GetInventory(idx);
 					    }
 
-					    serverSaveData.StorageSealedInventory = new int[T.C.Inventory.SealedInventoryCount];
+					    serverSaveData.StorageSealedInventory = new int[C.Inventory.SealedInventoryCount];
 					    for (int idx = 0; idx < serverSaveData.StorageSealedInventory.Length; idx++)
 					    {
 						    serverSaveData.StorageSealedInventory[idx] = storageUd.GetSealedInventory(idx);
 					    }
 
-					    serverSaveData.StorageOwnStoreItem = new int[T.C.Master.StoreOwnCount];
+					    serverSaveData.StorageOwnStoreItem = new int[C.Master.StoreOwnCount];
 					    for (int idx = 0; idx < serverSaveData.StorageOwnStoreItem.Length; idx++)
 					    {
 						    serverSaveData.StorageOwnStoreItem[idx] = storageUd.GetOwnStoreItem(idx);
@@ -189,19 +188,19 @@ namespace Melvania
 				{
 					// PartyMember and EquipSkillStone share PartyMemberCount: one equipped stone
 					// per party position.
-					serverSaveData.PartyMember = new GuardianType[T.C.SkillStone.PartyMemberCount];
+					serverSaveData.PartyMember = new GuardianType[C.SkillStone.PartyMemberCount];
 					for (int idx = 0; idx < serverSaveData.PartyMember.Length; idx++)
 					{
 						serverSaveData.PartyMember[idx] = skillStorageUd.GetPartyMember(idx);
 					}
 
-					serverSaveData.EquipSkillStone = new int[T.C.SkillStone.PartyMemberCount];
+					serverSaveData.EquipSkillStone = new int[C.SkillStone.PartyMemberCount];
 					for (int idx = 0; idx < serverSaveData.EquipSkillStone.Length; idx++)
 					{
 						serverSaveData.EquipSkillStone[idx] = skillStorageUd.GetEquipSkillStone(idx);
 					}
 
-					serverSaveData.SkillStorageInventory = new int[T.C.SkillStone.InventoryCount];
+					serverSaveData.SkillStorageInventory = new int[C.SkillStone.InventoryCount];
 					for (int idx = 0; idx < serverSaveData.SkillStorageInventory.Length; idx++)
 					{
 						serverSaveData.SkillStorageInventory[idx] = skillStorageUd.GetInventory(idx);
@@ -212,11 +211,11 @@ namespace Melvania
 				{
 					// Each guardian has three costume info longs, read by slot 0, 1 and 2 into
 					// three parallel arrays, plus one background value.
-					serverSaveData.CostumeInfo1 = new long[T.C.Guardian.Count + 1];
-					serverSaveData.CostumeInfo2 = new long[T.C.Guardian.Count + 1];
-					serverSaveData.CostumeInfo3 = new long[T.C.Guardian.Count + 1];
-					serverSaveData.CostumeBg = new int[T.C.Guardian.Count + 1];
-					for (int idx = 1; idx < T.C.Guardian.Count + 1; idx++)
+					serverSaveData.CostumeInfo1 = new long[C.Guardian.Count + 1];
+					serverSaveData.CostumeInfo2 = new long[C.Guardian.Count + 1];
+					serverSaveData.CostumeInfo3 = new long[C.Guardian.Count + 1];
+					serverSaveData.CostumeBg = new int[C.Guardian.Count + 1];
+					for (int idx = 1; idx < C.Guardian.Count + 1; idx++)
 					{
 						serverSaveData.CostumeInfo1[idx] = costumeStateUd.GetCostumeInfo(idx, 0);
 						serverSaveData.CostumeInfo2[idx] = costumeStateUd.GetCostumeInfo(idx, 1);
@@ -345,7 +344,7 @@ namespace Melvania
 				// array restores only the guardians it covers and the rest keep their values.
 				if (guardiansUd != null)
 				{
-					for(int idx = 1; idx < T.C.Guardian.Count + 1; idx++)
+					for(int idx = 1; idx < C.Guardian.Count + 1; idx++)
 					{
 						if(data.GuardiansRank != null && idx < data.GuardiansRank.Length)
 						{
@@ -524,7 +523,7 @@ namespace Melvania
 				if (costumeStateUd != null)
 				{
 					// Checked per guardian like the guardian arrays, so position 0 is never read.
-					for (int idx = 1; idx < T.C.Guardian.Count + 1; idx++)
+					for (int idx = 1; idx < C.Guardian.Count + 1; idx++)
 					{
 						if (data.CostumeInfo1 != null && idx < data.CostumeInfo1.Length)
 						{

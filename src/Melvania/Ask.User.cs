@@ -1,7 +1,6 @@
 /*
  * Decides which server-reported user states count as a caution state.
  */
-using T = P.Protocol;
 
 namespace Melvania
 {

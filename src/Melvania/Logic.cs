@@ -7,10 +7,6 @@ using UnityEngine;
 using T;
 using T.Storage;
 using T.Master;
-using T.Response.Type;
-using T.Request.Type;
-using T.Db.Character;
-using T.Db.Shaft;
 
 namespace Melvania
 {

@@ -3,7 +3,6 @@
  * shared by all callers. SetStartStep raises a scene-start event and records the step, and the
  * getters return the latest values.
  */
-using ClientCommon;
 using UnityEngine;
 
 namespace Melvania

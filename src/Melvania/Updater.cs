@@ -11,16 +11,13 @@ using T.Db.Equipment;
 using CodeStage.AntiCheat.ObscuredTypes;
 using System;
 using T;
-using T.Ad;
 using T.Bs;
 using T.Cash;
-using T.Db.Character;
 using T.Db.Guardian;
 using T.Db.Map;
 using T.Db.Master;
 using T.Db.Relic;
 using T.Guardian;
-using T.Iap;
 using T.Map;
 using T.Master;
 using T.Ud;
@@ -33,6 +30,7 @@ using Random = UnityEngine.Random;
 
 namespace Melvania
 {
+    using Stage = T.Db.Map.Stage;
     /// <summary>
     /// Stateless holder of static calculators. Every result is written into the cache objects or
     /// the user-data objects passed in, or returned through out parameters and return values.
@@ -59,7 +57,7 @@ namespace Melvania
             //초기화
 
             // guardiansCash
-            T.Db.Guardian.Guardians guardianDb = Melvania.DataBase.Instance.GuardiansValue;
+            T.Db.Guardian.Guardians guardianDb = DataBase.Instance.GuardiansValue;
             {
                 // The caches are newly built, but these accumulators are zeroed anyway because the
                 // loop below only adds to them.
@@ -476,7 +474,7 @@ namespace Melvania
             // With 크리티컬_퍼뎀 at 150, 1620 becomes 1620 + 2430 = 4050.
             masterCash.총_데미지_크리티컬_적용 = totalDmg + totalDmg * s_크리티컬_퍼뎀 / 100;
             int tSkillKind = (int)SkillKind.CountinuousAttack;
-            Skill db = Melvania.DataBase.Instance.MasterValue.Skills.SkillList[tSkillKind];
+            Skill db = DataBase.Instance.MasterValue.Skills.SkillList[tSkillKind];
             int skillLevel = masterUd.GetSkillLevel(SkillKind.CountinuousAttack);
             // Hits per second are read from the CountinuousAttack skill table at the current skill
             // level. A level past the end of Values would throw.
@@ -519,22 +517,22 @@ namespace Melvania
                 // Warp stages use the boss region of the next multiple of ten. Stage 23 gives n1x
                 // 7 and looks up stage 30. Stage 30 gives n1x 10 and looks up stage 40.
                 int n1x = 10 - currentStage % 10;
-                Stage stageDb = Melvania.Ask.Map.GetStageDb(Melvania.DataBase.Instance.MapValue, currentStage + n1x);
+                Stage stageDb = Melvania.Ask.Map.GetStageDb(DataBase.Instance.MapValue, currentStage + n1x);
                 Region regionDb = Melvania.Ask.Map.GetRegionDb(stageDb, 10000001);
 
                 mapCash.적_최대_HP = regionDb.MaxEnemyHp;
                 // The boss HP reduction percent is the relic value, plus the buff value when buff
                 // 1 is active.
-                int decreaseBossHP = (int)Ask.Relic.GetValue(RelicType.DecreaseBossHP, Melvania.DataBase.Instance.RelicsValue, relicsUd);
+                int decreaseBossHP = (int)Ask.Relic.GetValue(RelicType.DecreaseBossHP, DataBase.Instance.RelicsValue, relicsUd);
                 if (isActiveBuff_1)
                 {
                     decreaseBossHP += Ask.Buff.GetValue(BuffKind.BossHPDecrease);
                 }
-                var guardians = Melvania.DataBase.Instance.GuardiansValue;
+                var guardians = DataBase.Instance.GuardiansValue;
                 var miho = guardians.GuardianInfo[37];
                 // This reads the 미호 skill from the UserData singleton, not from any parameter.
                 // 영혼_흡수 removes a further percentage of the unreduced HP.
-                var mihoUlt = Ask.Guardian.GetSkillValue(GuardianSkillType.영혼_흡수, GuardianType.미호, Melvania.UserData.Instance.GuardiansValue, miho);
+                var mihoUlt = Ask.Guardian.GetSkillValue(GuardianSkillType.영혼_흡수, GuardianType.미호, UserData.Instance.GuardiansValue, miho);
                 long addHP = 0;
                 if (mihoUlt > 0)
                 {
@@ -545,7 +543,7 @@ namespace Melvania
                 // below.
                 mapCash.적_최대_HP = mapCash.적_최대_HP - (mapCash.적_최대_HP * decreaseBossHP / 100) - addHP;
                 // Boss time is 30 seconds plus the BossClearTimeUp relic, cast to int.
-                mapCash.보스_클리어_시간 = 30f + (int)Ask.Relic.GetValue(RelicType.BossClearTimeUp, Melvania.DataBase.Instance.RelicsValue, relicsUd);
+                mapCash.보스_클리어_시간 = 30f + (int)Ask.Relic.GetValue(RelicType.BossClearTimeUp, DataBase.Instance.RelicsValue, relicsUd);
             }
             else if (isReprintStage)
             {
@@ -579,7 +577,7 @@ namespace Melvania
                     stage = C.ReprintDungeon.MonsterHpStage[lv];
                 }
 
-                Stage stageDb = Melvania.Ask.Map.GetStageDb(Melvania.DataBase.Instance.MapValue, stage);
+                Stage stageDb = Melvania.Ask.Map.GetStageDb(DataBase.Instance.MapValue, stage);
                 Region regionDb = Melvania.Ask.Map.GetRegionDb(stageDb, 10000001);
 
                 mapCash.적_최대_HP = regionDb.MaxEnemyHp;
@@ -589,7 +587,7 @@ namespace Melvania
             {
                 int currentStage = mapUd.CurrentStage;
                 int currentArea = mapUd.CurrentArea;
-                Stage stageDb = Melvania.Ask.Map.GetStageDb(Melvania.DataBase.Instance.MapValue, currentStage);
+                Stage stageDb = Melvania.Ask.Map.GetStageDb(DataBase.Instance.MapValue, currentStage);
                 Region regionDb = Melvania.Ask.Map.GetRegionDb(stageDb, currentArea);
 
                 mapCash.적_최대_HP = regionDb.MaxEnemyHp;
@@ -599,14 +597,14 @@ namespace Melvania
                 // to match that region.
                 if (Api.Query.Stage.CurrentArea >= 10000000)
                 {
-                    int decreaseBossHP = (int)Ask.Relic.GetValue(RelicType.DecreaseBossHP, Melvania.DataBase.Instance.RelicsValue, relicsUd);
+                    int decreaseBossHP = (int)Ask.Relic.GetValue(RelicType.DecreaseBossHP, DataBase.Instance.RelicsValue, relicsUd);
                     if (isActiveBuff_1)
                     {
                         decreaseBossHP += Ask.Buff.GetValue(BuffKind.BossHPDecrease);
                     }
-                    var guardians = Melvania.DataBase.Instance.GuardiansValue;
+                    var guardians = DataBase.Instance.GuardiansValue;
                     var miho = guardians.GuardianInfo[37];
-                    var mihoUlt = Ask.Guardian.GetSkillValue(GuardianSkillType.영혼_흡수, GuardianType.미호, Melvania.UserData.Instance.GuardiansValue, miho);
+                    var mihoUlt = Ask.Guardian.GetSkillValue(GuardianSkillType.영혼_흡수, GuardianType.미호, UserData.Instance.GuardiansValue, miho);
                     long addHP = 0;
                     if (mihoUlt > 0)
                     {
@@ -618,9 +616,9 @@ namespace Melvania
                 {
                     // Normal enemies get only the DecreaseEnemyHP relic percent. HP 50000 at 10
                     // percent gives 45000.
-                    mapCash.적_최대_HP = mapCash.적_최대_HP - (mapCash.적_최대_HP * (int)Ask.Relic.GetValue(RelicType.DecreaseEnemyHP, Melvania.DataBase.Instance.RelicsValue, relicsUd) / 100);
+                    mapCash.적_최대_HP = mapCash.적_최대_HP - (mapCash.적_최대_HP * (int)Ask.Relic.GetValue(RelicType.DecreaseEnemyHP, DataBase.Instance.RelicsValue, relicsUd) / 100);
                 }
-                mapCash.보스_클리어_시간 = 30f + (int)Ask.Relic.GetValue(RelicType.BossClearTimeUp, Melvania.DataBase.Instance.RelicsValue, relicsUd);
+                mapCash.보스_클리어_시간 = 30f + (int)Ask.Relic.GetValue(RelicType.BossClearTimeUp, DataBase.Instance.RelicsValue, relicsUd);
 
             }
         }
@@ -676,12 +674,12 @@ namespace Melvania
                                   CashingAllGuardian guardiansCash, CashMap mapCash, CashMaster masterCash)
         {
             // User and database data come from the singletons, not from parameters.
-            T.Ud.Map mapUd = Melvania.UserData.Instance.MapValue;
-            T.Db.Guardian.Guardians guardianDb = Melvania.DataBase.Instance.GuardiansValue;
-            T.Ud.Guardians guardiansUd = Melvania.UserData.Instance.GuardiansValue;
-            T.Ud.Master masterUd = Melvania.UserData.Instance.MasterValue;
-            T.Ud.Relics relicsUd = Melvania.UserData.Instance.RelicsValue;
-            CostumeState costumestateUd = Melvania.UserData.Instance.CostumeStateValue;
+            T.Ud.Map mapUd = UserData.Instance.MapValue;
+            T.Db.Guardian.Guardians guardianDb = DataBase.Instance.GuardiansValue;
+            T.Ud.Guardians guardiansUd = UserData.Instance.GuardiansValue;
+            T.Ud.Master masterUd = UserData.Instance.MasterValue;
+            T.Ud.Relics relicsUd = UserData.Instance.RelicsValue;
+            CostumeState costumestateUd = UserData.Instance.CostumeStateValue;
             T.Db.Relic.Relics relicsDb = DataBase.Instance.RelicsValue;
 
             CashMap사신적용안함(isRaidStage, isWarpStage, isServantRaidStage, isReprintStage, gameInfoCash.IsActiveBuff_1, mapUd, relicsUd, mapCash, guardiansCash);
@@ -1050,7 +1048,7 @@ namespace Melvania
             masterCash.추가_데미지 = guardiansCash.마스터의_공격력_증가;
             masterCash.추가_데미지 += (long)Ask.Relic.GetValue(RelicType.MasterDamageUp, relicsDb, relicsUd) * masterUd.Level;
 
-            T.Global.Client client = BsData.Get(IBsData.Kind.Global_Client) as T.Global.Client;
+            T.Global.Client client = T.BsData.Get(IBsData.Kind.Global_Client) as T.Global.Client;
             // Critical chance starts from the global client setting, then adds the guardian candy,
             // the CriticalRateUp relic and the active CriticalBuff skill. It is clamped to 0..100,
             // so extra chance past 100 is lost.
@@ -1477,7 +1475,7 @@ namespace Melvania
 
                             // The needed EXP comes from MaxRebirthExp at the current level. This
                             // table must hold at least limitRebirthLevel entries.
-                            long needExp = Melvania.DataBase.Instance.GuardiansValue.MaxRebirthExp[rebirthLevel];
+                            long needExp = DataBase.Instance.GuardiansValue.MaxRebirthExp[rebirthLevel];
                             long curExp = rebirthExp + addVenus;
 
                             // 넘치지 않는다.
@@ -1517,7 +1515,7 @@ namespace Melvania
                     {
                         // 가디언은 보유 중이나 레벨과 환생 레벨을 둘 다 0으로 초기화 해야 된다. 룬 감옥이 열리는 최초 레벨이 0이기 때문
                         int magicStoneId = guardiansUd.GetMagicStoneId(guardianType);
-                        Equipment magicStoneDb = Melvania.DataBase.Instance.EquipmentsValue.GetEquipment(magicStoneId);
+                        Equipment magicStoneDb = DataBase.Instance.EquipmentsValue.GetEquipment(magicStoneId);
 
                         if (guardiansUd.GetIsOpen(guardianType))
                         {

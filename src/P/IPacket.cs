@@ -10,7 +10,7 @@ namespace P
         public IReq IReqData = null;
         public IRes IResData = null;
 
-        public abstract void WorkAtLocal(ResCallback callback);
+        public virtual void WorkAtLocal(ResCallback callback) { }
 
         public IPacket(Packet type)
         {

@@ -13,6 +13,10 @@ namespace P
         /// Server-side save changes, applied on the client. It may be null.
         /// </summary>
         public JObject ServerUd; // Server에 갱신된 내용 전달.
+        /// <summary>
+        /// Mailbox changes, applied on the client. It may be null.
+        /// </summary>
+        public JObject PostUd;
 
         public IRes(Packet packet, JObject serverUd)
         {
@@ -22,6 +26,11 @@ namespace P
             Result = Err.Success;
             Packet = packet;
             ServerUd = serverUd;
+        }
+
+        public IRes(Packet packet, JObject serverUd, JObject postUd) : this(packet, serverUd)
+        {
+            PostUd = postUd;
         }
     }
 }

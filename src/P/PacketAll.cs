@@ -1,7 +1,6 @@
 using System;
 using System.Timers;
 using UnityEngine;
-using UnityEngine.Networking;
 using T;
 using T.Game;
 using P.Ext;

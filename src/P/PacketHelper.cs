@@ -3,7 +3,6 @@ using Newtonsoft.Json.Linq;
 using System.Net.NetworkInformation;
 using UnityEngine;
 
-using BigInteger = T.Attribute.BigInteger;
 using T;
 
 
@@ -569,6 +568,8 @@ namespace P
             public T.Server.MiniGame MiniGameType = T.Server.MiniGame.Mine;
 
             public string DeviceId;
+            public T.Server.LoginPlatform LoginPlatform;
+            public string IdToken;
 
             public Req() : base(Packet.Login) { }
 
@@ -577,7 +578,8 @@ namespace P
             /// by the device value below. The order of these two steps matters.
             /// </summary>
             public static Req GetFromPool(string accessToken, bool isNeedAllUserData, int currentRebirthCount,
-                int currentStage, int currentArea, int addMiniGameTryCount, T.Server.MiniGame gameType, string deviceId)
+                int currentStage, int currentArea, int addMiniGameTryCount, T.Server.MiniGame gameType, string deviceId,
+                T.Server.LoginPlatform loginPlatform, string idToken)
             {
                 gReq.GPGSAccessToken = accessToken;
                 gReq.Country = ((T.Ud.Server)T.BsData.Get(T.IBsData.Kind.Ud_Server)).Country;
@@ -591,6 +593,8 @@ namespace P
                 gReq.MiniGameType = gameType;
 
                 gReq.DeviceId = deviceId;
+                gReq.LoginPlatform = loginPlatform;
+                gReq.IdToken = idToken;
                 string countryAlpha = string.Empty;
                 // Calls a static Java method on Android through Unity's AndroidJavaClass. Outside
                 // an Android player this call does not reach a Java class.
@@ -652,6 +656,40 @@ namespace P
 
             public UserRecord UserRecord;
             public int CurrentStage;
+
+            public float MultipleRebirth = 1;
+            public float MultipleCostumeBg = 1;
+            public float MultipleLoginAwakenGauge = 1;
+            public float MultipleConvertCount = 1;
+            public float MultipleMimicAppearence = 1;
+            public float MultipleBossGold = 1;
+            public float MultipleMimicGold = 1;
+            public float MultipleMonsterGold = 1;
+            public float Multiple1400Package = 1;
+            public int RaidPrice = 1;
+            public int ReturnPrice = 1;
+            public int MiniGamePrice = 1;
+            public int AdventureAddPercent;
+            public bool EventButtonView;
+            public bool RubyPackage;
+            public bool PackagePopup;
+            public bool EventPackagePopup;
+            public bool EventInfoPopup;
+            public bool EventAttend;
+            public bool LimitPackagePopup;
+            public bool ReturnSpecialGuardianGacha;
+            public bool CanRewardMonthlyRuby;
+            public int EventPage;
+            public int[] MiniGameArray;
+            public long[] ContentsGuideArray;
+            public long[] BannerLobbyArray;
+            public T.Server.ServerSaveData ServerSaveData;
+            public bool IsRegularSession;
+            public string ImageCDNId;
+            /// <summary>
+            /// Servant state per index; index 0 is not used.
+            /// </summary>
+            public int[] Servant = new int[0];
 
             public Res() : base(Packet.Login, null) { }
             public Res(JObject serverUd) : base(Packet.Login, serverUd)
@@ -1029,12 +1067,14 @@ namespace P
         public sealed class Req : IReq
         {
             public string ApkVersion;
+            public T.Server.LoginPlatform LoginPlatform;
 
             public Req() : base(Packet.VersionCheck) { }
 
-            public static Req GetFromPool(string apkVersion)
+            public static Req GetFromPool(string apkVersion, T.Server.LoginPlatform loginPlatform)
             {
                 gReq.ApkVersion = apkVersion;
+                gReq.LoginPlatform = loginPlatform;
                 return gReq;
             }
 
@@ -1112,6 +1152,10 @@ namespace P
         public sealed class Res : IRes
         {
             public T.Map.RaidInfo RaidInfo;
+            /// <summary>
+            /// Page of the raid notice, when the server names one.
+            /// </summary>
+            public string RaidURL;
 
             public Res() : base(Packet.RaidInfo, null) { }
             public Res(JObject serverUd) : base(Packet.RaidInfo, serverUd)

@@ -5,7 +5,7 @@
  */
 using System;
 using Melvania;
-using Bs.Ask.Server;
+using EventType = Melvania.Ask.Server.EventType;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 

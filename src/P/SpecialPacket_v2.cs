@@ -26,7 +26,7 @@ namespace P
         public sealed class Req :
             IReq
         {
-            public SpecialPacket SpecialPacket;
+            public T.Packet.SpecialPacket SpecialPacket;
 
             public int CurrentConvertFruitCount = -1;
 
@@ -53,7 +53,7 @@ namespace P
             /// with whatever an earlier overload wrote.
             /// </summary>
             public static Req GetFromPool(
-                SpecialPacket specialPacket,
+                T.Packet.SpecialPacket specialPacket,
                 long calculateDamage,
                 long realDamage)
             {
@@ -68,7 +68,7 @@ namespace P
             /// values and Now from earlier calls.
             /// </summary>
             public static Req GetFromPool(
-                SpecialPacket specialPacket,
+                T.Packet.SpecialPacket specialPacket,
                 int currentConvertFruitCount = -1)
             {
                 gReq.SpecialPacket = specialPacket;
@@ -82,7 +82,7 @@ namespace P
             /// never called.
             /// </summary>
             public static Req GetFromPool(
-                SpecialPacket specialPacket)
+                T.Packet.SpecialPacket specialPacket)
             {
                 gReq.SpecialPacket = specialPacket;
                 gReq.Now = DateTime.UtcNow;

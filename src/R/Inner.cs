@@ -13,7 +13,7 @@ using System.Text;
 using System.Text.RegularExpressions;
 using System.IO;
 using T.Option;
-using T.Id;
+using static T.Id;
 using T.Guardian;
 
 namespace R

@@ -15,9 +15,9 @@ using UnityEngine;
 using UnityEngine.UI;
 using T.Option;
 using T.Ld;
-using T.Id;
-using T.SubId;
-using T.Lang.UI;
+using static T.Id;
+using static T.SubId;
+using static T.Lang.UI;
 
 namespace R
 {
@@ -158,7 +158,7 @@ namespace R
                 Option ldOption = new Option();
                 // The saved string is deserialized into an Option, and only its SupportLanguge is
                 // used here.
-                ldOption = option.ToObject<Option>();
+                ldOption = Melvania.Json.ToObject<Option>(option);
                 useLanguageOption = ldOption.SupportLanguge;
             }
 

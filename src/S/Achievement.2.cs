@@ -1,7 +1,6 @@
 using Misc_;
 using System.Collections;
 using System.Collections.Generic;
-using UniRx;
 using UnityEngine;
 
 namespace S

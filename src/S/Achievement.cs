@@ -13,7 +13,6 @@
 using System.Collections;
 using UnityEngine;
 using P;
-using S.Map.Constant;
 using T;
 using T.Cash;
 using T.Storage;
@@ -24,6 +23,9 @@ using T.Achievement;
 
 namespace S
 {
+  using Stage = T.Map.Stage;
+  using Enemy = T.Map.Enemy;
+  using Type = T.Cash.Type;
   // ▨ 업적 객체
   public class Achievement : MonoBehaviour
   {
@@ -56,7 +58,7 @@ namespace S
     private GameObjectEvents _gameObjectEvents;
     /// <summary>
     /// Level amount from the latest guardian upgrade request, stored by the GuardianUpgradeRequest
-    /// or click-type AllGuardianLevelUpRequest handler and added to counts in the Guardian branch
+    /// or LevelUp-type AllGuardianLevelUpRequest handler and added to counts in the Guardian branch
     /// of UpdateCash. The request has to arrive before its cash update for the right amount to be
     /// counted.
     /// </summary>
@@ -254,7 +256,7 @@ namespace S
                   Api.Events.AddEvent(E.UpdateMission.GetFromPool(angelPigMission));
                   if (CanReward(angelPigMission.Type))
                   {
-                    Api.Events.AddEvent(E.SetNewIcon.GetFromPool(S.E.SetNewIcon.TargetType.Achievement, !angelPigMission.Complete, E.SetNewIcon.SetType.Or));
+                    Api.Events.AddEvent(E.SetNewIcon.GetFromPool(E.SetNewIcon.TargetType.Achievement, !angelPigMission.Complete, E.SetNewIcon.SetType.Or));
                   }
 
                   achievement = Achievements.GetAchievement(AchievementType.엔젤피그_보상_획득);
@@ -272,7 +274,7 @@ namespace S
                   Api.Events.AddEvent(E.UpdateMission.GetFromPool(angelPigMission));
                   if (CanReward(angelPigMission.Type))
                   {
-                    Api.Events.AddEvent(E.SetNewIcon.GetFromPool(S.E.SetNewIcon.TargetType.Achievement, !angelPigMission.Complete, E.SetNewIcon.SetType.Or));
+                    Api.Events.AddEvent(E.SetNewIcon.GetFromPool(E.SetNewIcon.TargetType.Achievement, !angelPigMission.Complete, E.SetNewIcon.SetType.Or));
                   }
 
                   achievement = Achievements.GetAchievement(AchievementType.엔젤피그_보상_획득);
@@ -287,7 +289,7 @@ namespace S
               Api.Events.AddEvent(E.UpdateAchievement.GetFromPool(achievement));
               if (CanReward(achievement.Type))
               {
-                Api.Events.AddEvent(E.SetNewIcon.GetFromPool(S.E.SetNewIcon.TargetType.Achievement, !achievement.IsMaxStep(), E.SetNewIcon.SetType.Or));
+                Api.Events.AddEvent(E.SetNewIcon.GetFromPool(E.SetNewIcon.TargetType.Achievement, !achievement.IsMaxStep(), E.SetNewIcon.SetType.Or));
               }
             }
           }
@@ -323,7 +325,7 @@ namespace S
             Api.Events.AddEvent(E.UpdateAchievement.GetFromPool(achievement));
             if (CanReward(achievement.Type))
             {
-              Api.Events.AddEvent(E.SetNewIcon.GetFromPool(S.E.SetNewIcon.TargetType.Achievement, !achievement.IsMaxStep(), E.SetNewIcon.SetType.Or));
+              Api.Events.AddEvent(E.SetNewIcon.GetFromPool(E.SetNewIcon.TargetType.Achievement, !achievement.IsMaxStep(), E.SetNewIcon.SetType.Or));
             }
           }
         })
@@ -344,7 +346,7 @@ namespace S
               Api.Events.AddEvent(E.UpdateAchievement.GetFromPool(achievement));
               if (CanReward(achievement.Type))
               {
-                Api.Events.AddEvent(E.SetNewIcon.GetFromPool(S.E.SetNewIcon.TargetType.Achievement, !achievement.IsMaxStep(), E.SetNewIcon.SetType.Or));
+                Api.Events.AddEvent(E.SetNewIcon.GetFromPool(E.SetNewIcon.TargetType.Achievement, !achievement.IsMaxStep(), E.SetNewIcon.SetType.Or));
               }
 
               // Only when VV.App.Act.Publisher matches this one publisher value, the stage event
@@ -387,7 +389,7 @@ namespace S
 
                 if ((CanReward(i) && !transcendence.Complete))
                 {
-                  Api.Events.AddEvent(E.SetNewIcon.GetFromPool(S.E.SetNewIcon.TargetType.Achievement, !transcendence.Complete, E.SetNewIcon.SetType.Or));
+                  Api.Events.AddEvent(E.SetNewIcon.GetFromPool(E.SetNewIcon.TargetType.Achievement, !transcendence.Complete, E.SetNewIcon.SetType.Or));
                   break;
                 }
               }
@@ -436,7 +438,7 @@ namespace S
             Api.Events.AddEvent(E.UpdateMission.GetFromPool(mission));
             if (CanReward(mission.Type))
             {
-              Api.Events.AddEvent(E.SetNewIcon.GetFromPool(S.E.SetNewIcon.TargetType.Achievement, !mission.Complete, E.SetNewIcon.SetType.Or));
+              Api.Events.AddEvent(E.SetNewIcon.GetFromPool(E.SetNewIcon.TargetType.Achievement, !mission.Complete, E.SetNewIcon.SetType.Or));
             }
           }
         })
@@ -462,12 +464,12 @@ namespace S
                   Api.Events.AddEvent(E.UpdateMission.GetFromPool(mission));
                   if (CanReward(mission.Type))
                   {
-                    Api.Events.AddEvent(E.SetNewIcon.GetFromPool(S.E.SetNewIcon.TargetType.Achievement, !mission.Complete, E.SetNewIcon.SetType.Or));
+                    Api.Events.AddEvent(E.SetNewIcon.GetFromPool(E.SetNewIcon.TargetType.Achievement, !mission.Complete, E.SetNewIcon.SetType.Or));
                   }
                   Api.Events.AddEvent(E.UpdateAchievement.GetFromPool(achievement));
                   if (CanReward(achievement.Type))
                   {
-                    Api.Events.AddEvent(E.SetNewIcon.GetFromPool(S.E.SetNewIcon.TargetType.Achievement, !achievement.IsMaxStep(), E.SetNewIcon.SetType.Or));
+                    Api.Events.AddEvent(E.SetNewIcon.GetFromPool(E.SetNewIcon.TargetType.Achievement, !achievement.IsMaxStep(), E.SetNewIcon.SetType.Or));
                   }
 
                   Api.Events.AddEvent(E.UpdateChallengeMission.GetFromPool(challengMission));
@@ -527,7 +529,7 @@ namespace S
                   mission.Count += 1;
                   if (CanReward(mission.Type))
                   {
-                    Api.Events.AddEvent(E.SetNewIcon.GetFromPool(S.E.SetNewIcon.TargetType.Achievement, !mission.Complete, E.SetNewIcon.SetType.Or));
+                    Api.Events.AddEvent(E.SetNewIcon.GetFromPool(E.SetNewIcon.TargetType.Achievement, !mission.Complete, E.SetNewIcon.SetType.Or));
                   }
                 }
                 break;
@@ -547,7 +549,7 @@ namespace S
                   Api.Events.AddEvent(E.UpdateAchievement.GetFromPool(achievement));
                   if (CanReward(achievement.Type))
                   {
-                    Api.Events.AddEvent(E.SetNewIcon.GetFromPool(S.E.SetNewIcon.TargetType.Achievement, !achievement.IsMaxStep(), E.SetNewIcon.SetType.Or));
+                    Api.Events.AddEvent(E.SetNewIcon.GetFromPool(E.SetNewIcon.TargetType.Achievement, !achievement.IsMaxStep(), E.SetNewIcon.SetType.Or));
                   }
 
                   Api.Events.AddEvent(E.UpdateChallengeMission.GetFromPool(challengMission));
@@ -567,7 +569,7 @@ namespace S
                     Api.Events.AddEvent(E.UpdateAchievement.GetFromPool(servant));
                     if (CanReward(servant.Type))
                     {
-                      Api.Events.AddEvent(E.SetNewIcon.GetFromPool(S.E.SetNewIcon.TargetType.Achievement, !servant.IsMaxStep(), E.SetNewIcon.SetType.Or));
+                      Api.Events.AddEvent(E.SetNewIcon.GetFromPool(E.SetNewIcon.TargetType.Achievement, !servant.IsMaxStep(), E.SetNewIcon.SetType.Or));
                     }
                   }
                 }
@@ -587,7 +589,7 @@ namespace S
             Api.Events.AddEvent(E.UpdateAchievement.GetFromPool(achievement));
             if (CanReward(achievement.Type))
             {
-              Api.Events.AddEvent(E.SetNewIcon.GetFromPool(S.E.SetNewIcon.TargetType.Achievement, !achievement.IsMaxStep(), E.SetNewIcon.SetType.Or));
+              Api.Events.AddEvent(E.SetNewIcon.GetFromPool(E.SetNewIcon.TargetType.Achievement, !achievement.IsMaxStep(), E.SetNewIcon.SetType.Or));
             }
           }
         })
@@ -603,11 +605,11 @@ namespace S
                 Telranor.Achievement.Achievement relic = Achievements.GetAchievement(AchievementType.성물_획득);
                 // The relic count is recomputed from the relics owned instead of incremented, so
                 // both Relic_Add and Relic_MsgAdd leave it equal to what the player holds.
-                relic.Count = S.Bs.Ask.Relic.HasCount(UserData.Instance.RelicsValue);
+                relic.Count = Melvania.Ask.Relic.HasCount(UserData.Instance.RelicsValue);
                 Api.Events.AddEvent(E.UpdateAchievement.GetFromPool(relic));
                 if (CanReward(relic.Type))
                 {
-                  Api.Events.AddEvent(E.SetNewIcon.GetFromPool(S.E.SetNewIcon.TargetType.Achievement, !relic.IsMaxStep(), E.SetNewIcon.SetType.Or));
+                  Api.Events.AddEvent(E.SetNewIcon.GetFromPool(E.SetNewIcon.TargetType.Achievement, !relic.IsMaxStep(), E.SetNewIcon.SetType.Or));
                 }
 
                 // For the same single publisher value as the stage milestones, the relic event
@@ -646,7 +648,7 @@ namespace S
                 Api.Events.AddEvent(E.UpdateMission.GetFromPool(mission));
                 if (CanReward(mission.Type))
                 {
-                  Api.Events.AddEvent(E.SetNewIcon.GetFromPool(S.E.SetNewIcon.TargetType.Achievement, !mission.Complete, E.SetNewIcon.SetType.Or));
+                  Api.Events.AddEvent(E.SetNewIcon.GetFromPool(E.SetNewIcon.TargetType.Achievement, !mission.Complete, E.SetNewIcon.SetType.Or));
                 }
 
                 if (TORTEVIO.App.Act.Publisher == TORTEVIO.App.K.Publisher.Shark)
@@ -670,7 +672,7 @@ namespace S
                   Api.Events.AddEvent(E.UpdateAchievement.GetFromPool(maxLevel));
                   if (CanReward(maxLevel.Type))
                   {
-                    Api.Events.AddEvent(E.SetNewIcon.GetFromPool(S.E.SetNewIcon.TargetType.Achievement, !maxLevel.IsMaxStep(), E.SetNewIcon.SetType.Or));
+                    Api.Events.AddEvent(E.SetNewIcon.GetFromPool(E.SetNewIcon.TargetType.Achievement, !maxLevel.IsMaxStep(), E.SetNewIcon.SetType.Or));
                   }
                 }
               }
@@ -678,12 +680,12 @@ namespace S
               {
                 Telranor.Achievement.Mission mission = Achievements.GetMission(MissionType.가디언_레벨업);
                 // Counted the same way as a single level-up, using the LevelUpCount stored from
-                // the click-type AllGuardianLevelUpRequest.
+                // the LevelUp-type AllGuardianLevelUpRequest.
                 mission.Count += _levelUpCount;
                 Api.Events.AddEvent(E.UpdateMission.GetFromPool(mission));
                 if (CanReward(mission.Type))
                 {
-                  Api.Events.AddEvent(E.SetNewIcon.GetFromPool(S.E.SetNewIcon.TargetType.Achievement, !mission.Complete, E.SetNewIcon.SetType.Or));
+                  Api.Events.AddEvent(E.SetNewIcon.GetFromPool(E.SetNewIcon.TargetType.Achievement, !mission.Complete, E.SetNewIcon.SetType.Or));
                 }
 
                 if (TORTEVIO.App.Act.Publisher == TORTEVIO.App.K.Publisher.Shark)
@@ -703,7 +705,7 @@ namespace S
                   Api.Events.AddEvent(E.UpdateAchievement.GetFromPool(maxLevel));
                   if (CanReward(maxLevel.Type))
                   {
-                    Api.Events.AddEvent(E.SetNewIcon.GetFromPool(S.E.SetNewIcon.TargetType.Achievement, !maxLevel.IsMaxStep(), E.SetNewIcon.SetType.Or));
+                    Api.Events.AddEvent(E.SetNewIcon.GetFromPool(E.SetNewIcon.TargetType.Achievement, !maxLevel.IsMaxStep(), E.SetNewIcon.SetType.Or));
                   }
                 }
               }
@@ -740,20 +742,20 @@ namespace S
                 Api.Events.AddEvent(E.UpdateAchievement.GetFromPool(achievement));
                 if (CanReward(achievement.Type))
                 {
-                  Api.Events.AddEvent(E.SetNewIcon.GetFromPool(S.E.SetNewIcon.TargetType.Achievement, !achievement.IsMaxStep(), E.SetNewIcon.SetType.Or));
+                  Api.Events.AddEvent(E.SetNewIcon.GetFromPool(E.SetNewIcon.TargetType.Achievement, !achievement.IsMaxStep(), E.SetNewIcon.SetType.Or));
                 }
               }
 
               // Runs on every Guardian-category cash update, whichever branch above ran, and only
               // ever raises the stored total level.
               Telranor.Achievement.Achievement totalLevelAchievement = Achievements.GetAchievement(AchievementType.가디언_총합_레벨_달성);
-              if (S.Api.Query.Guardian.GetTotalLevel() > totalLevelAchievement.Count)
+              if (Api.Query.Guardian.GetTotalLevel() > totalLevelAchievement.Count)
               {
-                totalLevelAchievement.Count = S.Api.Query.Guardian.GetTotalLevel();
+                totalLevelAchievement.Count = Api.Query.Guardian.GetTotalLevel();
                 Api.Events.AddEvent(E.UpdateAchievement.GetFromPool(totalLevelAchievement));
                 if (CanReward(totalLevelAchievement.Type))
                 {
-                  Api.Events.AddEvent(E.SetNewIcon.GetFromPool(S.E.SetNewIcon.TargetType.Achievement, !totalLevelAchievement.IsMaxStep(), E.SetNewIcon.SetType.Or));
+                  Api.Events.AddEvent(E.SetNewIcon.GetFromPool(E.SetNewIcon.TargetType.Achievement, !totalLevelAchievement.IsMaxStep(), E.SetNewIcon.SetType.Or));
                 }
               }
             }
@@ -769,7 +771,7 @@ namespace S
                   Api.Events.AddEvent(E.UpdateAchievement.GetFromPool(achievement));
                   if (CanReward(achievement.Type))
                   {
-                    Api.Events.AddEvent(E.SetNewIcon.GetFromPool(S.E.SetNewIcon.TargetType.Achievement, !achievement.IsMaxStep(), E.SetNewIcon.SetType.Or));
+                    Api.Events.AddEvent(E.SetNewIcon.GetFromPool(E.SetNewIcon.TargetType.Achievement, !achievement.IsMaxStep(), E.SetNewIcon.SetType.Or));
                   }
                 }
               }
@@ -789,7 +791,7 @@ namespace S
                 Api.Events.AddEvent(E.UpdateAchievement.GetFromPool(Max_TAPDmgValue));
                 if (CanReward(Max_TAPDmgValue.Type))
                 {
-                  Api.Events.AddEvent(E.SetNewIcon.GetFromPool(S.E.SetNewIcon.TargetType.Achievement, !Max_TAPDmgValue.IsMaxStep(), E.SetNewIcon.SetType.Or));
+                  Api.Events.AddEvent(E.SetNewIcon.GetFromPool(E.SetNewIcon.TargetType.Achievement, !Max_TAPDmgValue.IsMaxStep(), E.SetNewIcon.SetType.Or));
                 }
               }
             }
@@ -804,7 +806,7 @@ namespace S
               Api.Events.AddEvent(E.UpdateAchievement.GetFromPool(Max_GuardianDmgValue));
               if (CanReward(Max_GuardianDmgValue.Type))
               {
-                Api.Events.AddEvent(E.SetNewIcon.GetFromPool(S.E.SetNewIcon.TargetType.Achievement, !Max_GuardianDmgValue.IsMaxStep(), E.SetNewIcon.SetType.Or));
+                Api.Events.AddEvent(E.SetNewIcon.GetFromPool(E.SetNewIcon.TargetType.Achievement, !Max_GuardianDmgValue.IsMaxStep(), E.SetNewIcon.SetType.Or));
               }
             }
           }
@@ -817,9 +819,9 @@ namespace S
         })
         .Registe<E.AllGuardianLevelUpRequest>(e =>
         {
-          // Only the Click type updates _levelUpCount. Other level-up types leave the previously
+          // Only the LevelUp type updates _levelUpCount. Other level-up types leave the previously
           // stored value unchanged.
-          if (e.LevelUpType == E.AllGuardianLevelUp.ALL_Upgrade_Type.Click)
+          if (e.LevelUpType == E.AllGuardianLevelUpRequest.Type.LevelUp)
           {
             _levelUpCount = e.LevelUpCount;
           }
@@ -857,7 +859,7 @@ namespace S
               ChangeRubyKind changeRubyKind = Type == AchievementComplete.AchieveType.Achievement ? ChangeRubyKind.AchievementMissionRubyReward : ChangeRubyKind.DailyMissionRubyReward;
 
               if(res.CurrentFreeRuby != -1)
-                S.Bs.Ask.Storage.SetFreeRuby(UserData.Instance.StorageValue, changeRubyKind, res.CurrentFreeRuby, res.AddRuby);
+                Melvania.Ask.Storage.SetFreeRuby(UserData.Instance.StorageValue, changeRubyKind, res.CurrentFreeRuby, res.AddRuby);
 
               switch (Type)
               {
@@ -884,7 +886,7 @@ namespace S
                   }
                 case AchievementComplete.AchieveType.DailyMission:
                   {
-                    S.Gd.Achievement.Mission mission = Achievements.GetMission((T.Achievement.MissionType)achievemntIndex);
+                    Telranor.Achievement.Mission mission = Achievements.GetMission((T.Achievement.MissionType)achievemntIndex);
 
                     // Daily missions have no steps, so a successful claim only sets Complete, and
                     // CanReward callers then pass false as the icon flag.

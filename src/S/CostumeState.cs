@@ -7,21 +7,14 @@
  * buttons or error popups. GameData is assigned only on ReadyToPlay, so the replies rely on that
  * event having arrived first.
  */
-using ClientCommon;
 using Telranor.CostumeState;
 using System;
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
-using P = P;
 using Szxs = T.Server.Err;
-using Ws = Ws;
-using Gss = Ws;
 using Bs = Melvania;
 using Gd = Telranor;
-using T = T;
-using Api = Api;
-using E = E;
 using System.Security.Cryptography;
 using GameLobby;
 

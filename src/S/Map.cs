@@ -351,7 +351,7 @@ namespace S
                     // A warp ends either by giving up or by failing; both rebuild with a theme
                     // change.
                     T.Map.Stage.RemakeStageKind kind;
-                    if (e.Kind == E.WarpEndRequest.RequestKind.GiveUp)
+                    if (e.Kind == E.WarpEndRequest.RequestKind.GiveUpWarp)
                         kind = T.Map.Stage.RemakeStageKind.GiveUpWarp;
                     else
                         kind = T.Map.Stage.RemakeStageKind.FailedWarp;
@@ -456,7 +456,7 @@ namespace S
                     if (_isMovinAreaOrStage == true)
                         return;
 
-                    if (e.Kind == E.ForceStageAndAreaMoveRequest.RequestKind.DevMove)
+                    if (e.Kind == E.ForceStageAndAreaMoveRequest.RequestKind.Dev)
                         StartCoroutine(ReconstructionStage(T.Map.Stage.RemakeStageKind.ForceDevMove, Ud.CurrentStage, false));
                 })
                 .Registe<E.Rebirth>((e) =>
@@ -1441,13 +1441,13 @@ namespace S
                 }
                 else    // 기존 캐쉬 리셋
                 {
-                    // Only the venus buff flag depends on state, on whether BossHPDecrease is
-                    // active; the other bonus flags are passed as false.
+                    // Only the buff flag depends on state, on whether BossHPDecrease is
+                    // active; the stage flags are passed as false.
                     var bossHpDecrease = Melvania.Ask.Buff.IsBuffActive(UserData.Instance.ServerValue, T.Master.BuffKind.BossHPDecrease);
 
-                    Melvania.Updater.CashMap(isCashing_GoldBonus: false, isCashing_VenusBonus: false, isCashing_PartnerGolem: false, isCashing_VenusMonster: false,
-                        isCashing_VenusBuff: bossHpDecrease, mapUd: UserData.Instance.MapValue, relicsUd: UserData.Instance.RelicsValue, masterUd: UserData.Instance.MasterValue,
-                        mapCash: Api.Cash.Map, guardianCash: Api.Cash.Guardians);
+                    Melvania.Updater.CashMap(isRaidStage: false, isWarpStage: false, isServantRaidStage: false, isReprintStage: false,
+                        isActiveBuff_1: bossHpDecrease, mapUd: UserData.Instance.MapValue, relicsUd: UserData.Instance.RelicsValue, masterUd: UserData.Instance.MasterValue,
+                        mapCash: Api.Cash.Map, guardiansCash: Api.Cash.Guardians);
                 }
 
                 // Enemy Area Part

@@ -1105,7 +1105,7 @@ namespace S
 
             // The reset flags are sized by the number of skills in the data table and loaded from
             // their disk keys. A default of false means no pending reset.
-            _skillReset = new bool[DataBase.Instance.MasterValue.Skills.Length]; 
+            _skillReset = new bool[DataBase.Instance.MasterValue.Skills.SkillList.Count]; 
             for(int i = 0; i < _skillReset.Length; ++i)
                 _skillReset[i] = Api.Disk.GetBool( Utl.Common.StringFormat(MasterSkillKeyFormat, i), false);
 
@@ -1244,9 +1244,9 @@ namespace S
                                         Registe<RequestMasterCostume>((e) => {
                                             switch (e.Kind)
                                             {
-                                                case RequestMasterCostume.EventType.EquipCostume:
+                                                case RequestMasterCostume.RequestKind.Equip:
                                                 {
-                                                    // EquipCostume takes the index as given. Any other
+                                                    // Equip takes the index as given. Any other
                                                     // request kind adds the costume to the owned list
                                                     // and marks the album's new icon.
                                                     GameData.Ud.EquipCostume = e.CostumeIndex; // 가지고 있는 의상인지 유효성 체크는 서버에서. 

@@ -14,7 +14,7 @@ using Telranor.Relic;
 using UI;
 using UnityEngine;
 using UnityEngine.UI;
-using P.UpdateRelic;
+using static P.UpdateRelic;
 using T;
 
 namespace S

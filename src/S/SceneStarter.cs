@@ -13,7 +13,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Text;
 using T;
-using T.Unity;
+using static T.Unity;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using Utl;
@@ -21,6 +21,7 @@ using TORTEVIO;
 using TORTEVIO.App;
 using TORTEVIO.UI;
 using Scene = T.Scene;
+using Global = T.Global;
 
 namespace S
 {
@@ -244,7 +245,7 @@ namespace S
             // Ads and purchases go on their own roots instead of the shared singleton root.
             yield return StartCoroutine(InitSingleton<UnityAdsManager>(SpecialGameObject.UnityAdsGameObject));
             yield return StartCoroutine(InitSingleton<PurchaseManager>(T.Unity.SpecialGameObject.PurchaseManager));
-            yield return StartCoroutine(InitSingleton<S.UserDataRecords>(T.Unity.SpecialGameObject.SingletonGameObject));
+            yield return StartCoroutine(InitSingleton<UserDataRecords>(T.Unity.SpecialGameObject.SingletonGameObject));
             if (TORTEVIO.App.Act.IsUseService(TORTEVIO.App.K.UseService.GameCenter))
             {
                 yield return StartCoroutine(InitSingleton<KTGameCenter>(T.Unity.SpecialGameObject.SingletonGameObject));
@@ -364,7 +365,7 @@ namespace S
                     Utl.BsData.LoadUserRecord();
                     // 로컬 정보 체크
                     ValidTypes.Result valid=   Utl.BsData.VaildCheckAll();
-                    if (valid.ErrorCode != ValidTypes.Error.Success)
+                    if (valid.ErrorCode != ValidTypes.ErrorCode.Success)
                     {
                         Debug.LogError(valid.Reason);
                     }

@@ -54,7 +54,7 @@ namespace T
 
         #region 정적 멤버 변수
         /// <summary>
-        /// Indexed by (int)IBsData.Kind, with length Kind._Max. Each slot holds a reference
+        /// Indexed by (int)IBsData.Kind, with length Kind.End. Each slot holds a reference
         /// captured in the static constructor. Reassigning a public field later does not update its
         /// slot, and Set changes a slot without touching the field.
         /// </summary>
@@ -75,7 +75,7 @@ namespace T
         {
             // Slots for any kind not assigned below stay null, and the loops in Utl.BsData skip
             // null slots.
-            _bsDatas = new IBsData[(int)IBsData.Kind._Max];
+            _bsDatas = new IBsData[(int)IBsData.Kind.End];
             _typeToBsDataInfos = new TypeToBsDataInfo[]
             {
                 TypeToBsDataInfo.MakeData<Ud.Achievements>()
@@ -106,12 +106,12 @@ namespace T
             };
 
             // Db slots can be filled first because they do not depend on CreateDefaultBsUdData.
-            _bsDatas[(int)IBsData.Kind.Db_Achievements] = AchievementsDb;
+            _bsDatas[(int)IBsData.Kind.Db_Achievement] = AchievementsDb;
             _bsDatas[(int)IBsData.Kind.Db_Common] = CommonDb;
-            _bsDatas[(int)IBsData.Kind.Db_Guardians] = GuardiansDb;
+            _bsDatas[(int)IBsData.Kind.Db_Guardian] = GuardiansDb;
             _bsDatas[(int)IBsData.Kind.Db_Map] = MapDb;
             _bsDatas[(int)IBsData.Kind.Db_Master] = MasterDb;
-            _bsDatas[(int)IBsData.Kind.Db_Relics] = RelicsDb;
+            _bsDatas[(int)IBsData.Kind.Db_Relic] = RelicsDb;
             _bsDatas[(int)IBsData.Kind.Db_Storage] = StorageDb;
             _bsDatas[(int)IBsData.Kind.Db_Equipment] = EquipmentDb;
             _bsDatas[(int)IBsData.Kind.Db_Story] = StoryDb;
@@ -124,11 +124,11 @@ namespace T
             // initializer ones.
             CreateDefaultBsUdData();
 
-            _bsDatas[(int)IBsData.Kind.Ud_Achievements] = AchievementsValue;
-            _bsDatas[(int)IBsData.Kind.Ud_Guardians] = GuardiansValue;
+            _bsDatas[(int)IBsData.Kind.Ud_Achievement] = AchievementsValue;
+            _bsDatas[(int)IBsData.Kind.Ud_Guardian] = GuardiansValue;
             _bsDatas[(int)IBsData.Kind.Ud_Map] = MapValue;
             _bsDatas[(int)IBsData.Kind.Ud_Master] = MasterValue;
-            _bsDatas[(int)IBsData.Kind.Ud_Relics] = RelicsValue;
+            _bsDatas[(int)IBsData.Kind.Ud_Relic] = RelicsValue;
             _bsDatas[(int)IBsData.Kind.Ud_Storage] = StorageValue;
             // Global_Client gets the ClientValue built with InitType.SetByDefault by the call
             // above.
@@ -281,6 +281,10 @@ namespace T
         #endregion
     }
 
+    public delegate void JsonDataSet(IBsData instance, string jsonFormat);
+    public delegate ValidTypes.Result VaildCheckHelper(IBsData instance);
+    public delegate IBsData MakeJsonDataByJson(string jsonFormat);
+
     /// <summary>
     /// Per-type bundle of delegates created by MakeData, so callers can parse or check an IBsData
     /// without knowing its concrete type.
@@ -328,7 +332,7 @@ namespace T
             {
                 var ud = udRaw as Ty;
                 var js = info.MakeJsonDataByJson(jsonFormat);
-                ud.Assign(js, Melvania.AssignPolicy.Full);
+                ud.Assign(js, T.Bs.AssignPolicy.Full);
             };
             // Uses the type's simple name (for example "Map" for Ud.Map) as the label that
             // ValidChecker receives.
@@ -366,7 +370,7 @@ namespace Utl
         {
             // The range depends on enum order: a kind declared outside Ud_Achievements..Ud_Puzzle
             // is not loaded here.
-            for (int i = (int)T.IBsData.Kind.Ud_Achievements; i <= (int)T.IBsData.Kind.Ud_Puzzle; ++i)
+            for (int i = (int)T.IBsData.Kind.Ud_Achievement; i <= (int)T.IBsData.Kind.Ud_Puzzle; ++i)
             {
                 var bsData = T.BsData.Get((T.IBsData.Kind)i);
                 if (bsData == null)
@@ -396,7 +400,7 @@ namespace Utl
             if (G.IsLoginSuccess == false)
                 return;
 
-            if (kind >= T.IBsData.Kind.Ud_Achievements && kind <= T.IBsData.Kind.Ud_Puzzle)
+            if (kind >= T.IBsData.Kind.Ud_Achievement && kind <= T.IBsData.Kind.Ud_Puzzle)
                 T.BsData.SaveAtDisk(kind);
         }
         /// <summary>
@@ -408,7 +412,7 @@ namespace Utl
             if (G.IsLoginSuccess == false)
                 return;
 
-            for (int i = (int)T.IBsData.Kind.Ud_Achievements; i <= (int)T.IBsData.Kind.Ud_Puzzle; ++i)
+            for (int i = (int)T.IBsData.Kind.Ud_Achievement; i <= (int)T.IBsData.Kind.Ud_Puzzle; ++i)
             {
                 var kind = (T.IBsData.Kind)i;
                 T.BsData.SaveAtDisk(kind);
@@ -423,16 +427,16 @@ namespace Utl
         /// </summary>
         public static void SaveUserRecord()
         {
-            Api.Disk.SetString(typeof(Utl.UserRecord).ToString(), Melvania.Json.ToJson(UserDataRecords.gUserRecord));
+            Api.Disk.SetString(typeof(UserRecord).ToString(), Melvania.Json.ToJson(UserDataRecords.gUserRecord));
         }
         /// <summary>
         /// If nothing is stored, gUserRecord keeps whatever it held before.
         /// </summary>
         public static void LoadUserRecord()
         {
-            string jsonFormat = Api.Disk.GetString(typeof(Utl.UserRecord).ToString(), string.Empty);
+            string jsonFormat = Api.Disk.GetString(typeof(UserRecord).ToString(), string.Empty);
             if(jsonFormat != string.Empty)
-                UserDataRecords.gUserRecord = Melvania.Json.ToObject<Utl.UserRecord>(jsonFormat);
+                UserDataRecords.gUserRecord = Melvania.Json.ToObject<UserRecord>(jsonFormat);
         }
         /// <summary>
         /// Removes the stored JSON for every kind in the player range; the in-memory objects stay
@@ -440,7 +444,7 @@ namespace Utl
         /// </summary>
         public static void DeleteAllUserDataAtDisk()
         {
-            for (int i = (int)T.IBsData.Kind.Ud_Achievements; i <= (int)T.IBsData.Kind.Ud_Puzzle; ++i)
+            for (int i = (int)T.IBsData.Kind.Ud_Achievement; i <= (int)T.IBsData.Kind.Ud_Puzzle; ++i)
             {
                 var kind = (T.IBsData.Kind)i;
                 T.BsData.DeleteAtDisk(kind);
@@ -452,7 +456,7 @@ namespace Utl
         /// </summary>
         public static void DeleteAllDataBaseAtDisk()
         {
-            for (int i = (int)T.IBsData.Kind.Db_Achievements; i <= (int)T.IBsData.Kind.Db_Puzzle; ++i)
+            for (int i = (int)T.IBsData.Kind.Db_Achievement; i <= (int)T.IBsData.Kind.Db_Puzzle; ++i)
             {
                 var kind = (T.IBsData.Kind)i;
                 T.BsData.DeleteAtDisk(kind);
@@ -525,7 +529,7 @@ namespace Utl
         /// </summary>
         public static void LoadDataBaseFromDisk()
         {
-            for (int i = (int)T.IBsData.Kind.Db_Achievements; i <= (int)T.IBsData.Kind.Db_Puzzle; ++i)
+            for (int i = (int)T.IBsData.Kind.Db_Achievement; i <= (int)T.IBsData.Kind.Db_Puzzle; ++i)
             {
                 var bsData = T.BsData.Get((T.IBsData.Kind)i);
                 if (bsData == null)
@@ -569,7 +573,7 @@ namespace Utl
             // Collects warnings from every kind that passes.
             var warnings = new ValidTypes.Result();
 
-            for(int i = 0; i < (int)T.IBsData.Kind._Max; ++i)
+            for(int i = 0; i < (int)T.IBsData.Kind.End; ++i)
             {
                 // Walks every kind from 0 to _Max-1 and skips empty slots.
                 var bsData = T.BsData.Get((T.IBsData.Kind)i);
@@ -579,7 +583,7 @@ namespace Utl
                 var result = T.BsData.VaildCheck(bsData);
                 // The first kind with an error stops the scan. Its result comes back carrying the
                 // warnings gathered so far, and later kinds are not checked.
-                if (result.ErrorCode != ValidTypes.ErrorCode.None)
+                if (result.ErrorCode != ValidTypes.ErrorCode.Success)
                 {
                     result.AddWarnings(warnings.Warnings);
                     return result;

@@ -8,7 +8,6 @@
 using UnityEngine.SceneManagement;
 using T.Server;
 using T.Bs;
-using T.Sg;
 using T.Guardian;
 using Newtonsoft.Json;
 using Fake.DataAnnotations;

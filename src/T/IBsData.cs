@@ -97,6 +97,12 @@ namespace T
 			RankingPiece_End,
 
 			End,						// 66
+
+			// Other names of the bounds, used by UserDataRecords: the user kinds run from
+			// UserInventoryStart up to, not including, UserInventoryEnd.
+			UserInventoryStart = Ud_Achievement,
+			UserInventoryEnd = Ud_End,
+			Max = End,
         };
 
         protected Kind _kind;
@@ -144,7 +150,7 @@ namespace T
             return _isChanged;
         }
 
-        public virtual void Assign(IBsData rhs, Melvania.AssignPolicy policy = Melvania.AssignPolicy.Full)
+        public virtual void Assign(IBsData rhs, T.Bs.AssignPolicy policy = T.Bs.AssignPolicy.Full)
         {
             // The base copies only the kind and leaves the changed flag as it was.
             _kind = rhs.GetKind();

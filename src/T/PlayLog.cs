@@ -1038,12 +1038,12 @@ namespace T
                 switch ((Key)i)
                 {
                     case Key.환생_타입:
-                        Melvania.RebirthType t = (Melvania.RebirthType)(int)Datas[i];
+                        T.Bs.RebirthType t = (T.Bs.RebirthType)(int)Datas[i];
                         string str = string.Empty;
                         switch (t)
                         {
-                            case Melvania.RebirthType.Normal: str = "일반 환생"; break;
-                            case Melvania.RebirthType.Multiple: str = "초월 환생"; break;
+                            case T.Bs.RebirthType.Normal: str = "일반 환생"; break;
+                            case T.Bs.RebirthType.Multiple: str = "초월 환생"; break;
                         }
                         return str;
                     // The three crew slots share one rendering, as Guardian.GuardianType names.

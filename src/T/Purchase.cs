@@ -194,7 +194,7 @@ namespace T
 			/// </summary>
 			public Goods FindGoods(T.Storage.StoreItemType storeItemType, T.Storage.WeekGoods weekGoods)
 			{
-				if (storeItemType != Storage.StoreItemType.없음)
+				if (storeItemType != Storage.StoreItemType.None)
 				{
 					for (int i = 0; i < Goodses.Count; i++)
 					{
@@ -203,7 +203,7 @@ namespace T
 							return entry;
 					}
 				}
-				else if (weekGoods != Storage.WeekGoods.없음)
+				else if (weekGoods != Storage.WeekGoods.None)
 				{
 					for (int i = 0; i < Goodses.Count; i++)
 					{

@@ -45,7 +45,7 @@ namespace T { namespace Ranking {
 		/// Copies every field from rhsRaw after the base copy; rhsRaw must be a PuzzleRankingInfo,
 		/// otherwise the cast throws InvalidCastException.
 		/// </summary>
-		public override void Assign(IBsData rhsRaw, Melvania.AssignPolicy policy = Melvania.AssignPolicy.Full)
+		public override void Assign(IBsData rhsRaw, T.Bs.AssignPolicy policy = T.Bs.AssignPolicy.Full)
 		{
 			base.Assign(rhsRaw, policy);
 			var rhs = (PuzzleRankingInfo)rhsRaw;
@@ -123,11 +123,11 @@ namespace T { namespace Ranking {
 	    {
 	        // Only ClearStage and MissionPoint get their own kinds; every other type, including
 	        // NewRaid and ServantRaid, falls to RankingPiece_Raid.
-	        if (detail.RankingType == Melvania.RankingType.ClearStage)
+	        if (detail.RankingType == Bs.RankingType.Stage)
 	        {
 	            this._kind = Kind.RankingPiece_ClearStage;
 	        }
-	        else if (detail.RankingType == Melvania.RankingType.MissionPoint)
+	        else if (detail.RankingType == Bs.RankingType.MissionPoint)
 	        {
 	            this._kind = Kind.RankingPiece_Mission;
 	        }
@@ -291,7 +291,7 @@ namespace T { namespace Ranking {
 	    /// Decides which formula RankingPoint uses and which kind a RankingDataCommon built from
 	    /// this detail gets.
 	    /// </summary>
-	    public Melvania.RankingType RankingType { get; set; }
+	    public Bs.RankingType RankingType { get; set; }
 		public string Nickname { get; set; }
 	    public long TapDamage { get; set; }
 	    public long TotalDPS { get; set; }
@@ -414,9 +414,9 @@ namespace T { namespace Ranking {
 		/// InvalidCastException; relics and blessings go through the indexed accessors, so adding a
 		/// slot means changing the loop bound as well as the switch.
 		/// </summary>
-		public override void Assign(IBsData rhsRaw, Melvania.AssignPolicy policy = Melvania.AssignPolicy.Full)
+		public override void Assign(IBsData rhsRaw, T.Bs.AssignPolicy policy = T.Bs.AssignPolicy.Full)
 		{
-            base.Assign(rhsRaw, Melvania.AssignPolicy.Full);
+            base.Assign(rhsRaw, T.Bs.AssignPolicy.Full);
 			var rhs = (UserDetail)rhsRaw;
 			UserId = rhs.UserId;
 			RankingType = rhs.RankingType;
@@ -518,8 +518,8 @@ namespace T { namespace Ranking {
         /// 랭킹에 의해 정렬될 우선 순위 점수를 반환합니다.
         /// </summary>
 	    public Int64 RankingPoint() {
-	        if (RankingType == Melvania.RankingType.ClearStage ||
-	            RankingType == Melvania.RankingType.MissionPoint) {
+	        if (RankingType == Bs.RankingType.Stage ||
+	            RankingType == Bs.RankingType.MissionPoint) {
 
 	            // For the stage and mission boards, HighestStage 350 gives 350,000,000,000 +
 	            // subTime, so both boards are ordered by HighestStage, with the time value only
@@ -529,12 +529,12 @@ namespace T { namespace Ranking {
 	            // 점수 9000 0000 00(억) + 2차 정렬 99 9999 (초) 기준으로 int64 만들어서 보냄
 	            return (Int64)HighestStage * 1000000000L + subTime;
 	        }
-	        else if (RankingType == Melvania.RankingType.Raid ||
-	                 RankingType == Melvania.RankingType.NewRaid) {
+	        else if (RankingType == Bs.RankingType.Raid ||
+	                 RankingType == Bs.RankingType.NewRaid) {
 	            // Raid and NewRaid both use the season-raid boss HP.
 	            return ComputeRaidRankingPoint(RaidDamage, RaidClearTime, Server.RaidType.SeasonRaid);
 	        }
-            else if (RankingType == Melvania.RankingType.ServantRaid)
+            else if (RankingType == Bs.RankingType.ServantRaid)
             {
                  // Servant raids use the servant boss HP.
                  return ComputeRaidRankingPoint(RaidDamage, RaidClearTime, Server.RaidType.ServantRaid);

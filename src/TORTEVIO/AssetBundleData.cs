@@ -16,7 +16,7 @@ namespace TORTEVIO
         public string DownloadURLSuffx;
         public Publisher.E Publisher;
         public AssetBundleLoadStrategy.E LoadStrategy;
-        public AssetBundleR.E Kind;
+        public K.AssetBundleR.E Kind;
         public float FileByteSize;
 
         public bool IsCompleteLoad

@@ -272,7 +272,7 @@ namespace TORTEVIO
     /// Sprite version of the sound getters. The load asks the bundle for a Sprite under kind's
     /// name, and every failure path returns NotExistSprite instead of a clip placeholder.
     /// </summary>
-    public static Sprite GetSelectChapterRSprites(K.SelectChapterRSprites.E kind, int assetBundleIndex)
+    public static UnityEngine.Sprite GetSelectChapterRSprites(K.SelectChapterRSprites.E kind, int assetBundleIndex)
     {
       int index = K.SelectChapterRSprites.ToIndex(kind);
       if (index == -1)
@@ -289,7 +289,7 @@ namespace TORTEVIO
         {
           // The generic argument decides which asset type the bundle is asked for. Apart from the
           // placeholder, this is the only place where sprite getters differ from sound getters.
-          resource = assetBundleData.AssetBundle.LoadAsset<Sprite>(kind.ToString());
+          resource = assetBundleData.AssetBundle.LoadAsset<UnityEngine.Sprite>(kind.ToString());
           Instance.SelectChapterRSprites[index] = resource;
           
           if (resource == null)
@@ -365,7 +365,7 @@ namespace TORTEVIO
     /// write the ServantRaidRSprites array, so that array must have a slot for every index the
     /// lookup can return.
     /// </summary>
-    public static Sprite GetServantRaidRSprites(K.ServantRaidRSprites.E kind, int assetBundleIndex)
+    public static UnityEngine.Sprite GetServantRaidRSprites(K.ServantRaidRSprites.E kind, int assetBundleIndex)
     {
       int index = K.ServantRaidRSprites.ToIndex(kind);
       if (index == -1)
@@ -380,7 +380,7 @@ namespace TORTEVIO
         var assetBundleData = AssetBundleDatas[assetBundleIndex];
         if (AssetBundleDatas[assetBundleIndex].State == K.AssetBundleState.E.LoadComplete)
         {
-          resource = assetBundleData.AssetBundle.LoadAsset<Sprite>(kind.ToString());
+          resource = assetBundleData.AssetBundle.LoadAsset<UnityEngine.Sprite>(kind.ToString());
           Instance.ServantRaidRSprites[index] = resource;
           
           if (resource == null)
@@ -410,7 +410,7 @@ namespace TORTEVIO
     /// the resource first and includes the state, while the missing-asset warning names the bundle
     /// first and leaves the state out, since it is known to be LoadComplete.
     /// </summary>
-    public static Sprite GetShadowRSprites(K.ShadowRSprites.E kind, int assetBundleIndex)
+    public static UnityEngine.Sprite GetShadowRSprites(K.ShadowRSprites.E kind, int assetBundleIndex)
     {
       int index = K.ShadowRSprites.ToIndex(kind);
       if (index == -1)
@@ -425,7 +425,7 @@ namespace TORTEVIO
         var assetBundleData = AssetBundleDatas[assetBundleIndex];
         if (AssetBundleDatas[assetBundleIndex].State == K.AssetBundleState.E.LoadComplete)
         {
-          resource = assetBundleData.AssetBundle.LoadAsset<Sprite>(kind.ToString());
+          resource = assetBundleData.AssetBundle.LoadAsset<UnityEngine.Sprite>(kind.ToString());
           Instance.ShadowRSprites[index] = resource;
           
           if (resource == null)
@@ -455,7 +455,7 @@ namespace TORTEVIO
     /// parameter type and its own cache array, so a kind meant for one season cannot be passed to
     /// another season's getter.
     /// </summary>
-    public static Sprite GetShark_JP_Season000RSprites(K.Shark_JP_Season000RSprites.E kind, int assetBundleIndex)
+    public static UnityEngine.Sprite GetShark_JP_Season000RSprites(K.Shark_JP_Season000RSprites.E kind, int assetBundleIndex)
     {
       int index = K.Shark_JP_Season000RSprites.ToIndex(kind);
       if (index == -1)
@@ -470,7 +470,7 @@ namespace TORTEVIO
         var assetBundleData = AssetBundleDatas[assetBundleIndex];
         if (AssetBundleDatas[assetBundleIndex].State == K.AssetBundleState.E.LoadComplete)
         {
-          resource = assetBundleData.AssetBundle.LoadAsset<Sprite>(kind.ToString());
+          resource = assetBundleData.AssetBundle.LoadAsset<UnityEngine.Sprite>(kind.ToString());
           Instance.Shark_JP_Season000RSprites[index] = resource;
           
           if (resource == null)
@@ -500,7 +500,7 @@ namespace TORTEVIO
     /// the caller must pair each season getter with the bundle that actually holds that season's
     /// sprites, or every miss ends in NotExistSprite.
     /// </summary>
-    public static Sprite GetShark_JP_Season001RSprites(K.Shark_JP_Season001RSprites.E kind, int assetBundleIndex)
+    public static UnityEngine.Sprite GetShark_JP_Season001RSprites(K.Shark_JP_Season001RSprites.E kind, int assetBundleIndex)
     {
       int index = K.Shark_JP_Season001RSprites.ToIndex(kind);
       if (index == -1)
@@ -515,7 +515,7 @@ namespace TORTEVIO
         var assetBundleData = AssetBundleDatas[assetBundleIndex];
         if (AssetBundleDatas[assetBundleIndex].State == K.AssetBundleState.E.LoadComplete)
         {
-          resource = assetBundleData.AssetBundle.LoadAsset<Sprite>(kind.ToString());
+          resource = assetBundleData.AssetBundle.LoadAsset<UnityEngine.Sprite>(kind.ToString());
           Instance.Shark_JP_Season001RSprites[index] = resource;
           
           if (resource == null)
@@ -547,7 +547,7 @@ namespace TORTEVIO
     /// AssetBundleDatas is indexed, so even an invalid assetBundleIndex is not reached on that
     /// path.
     /// </summary>
-    public static Sprite GetShark_JP_Season002RSprites(K.Shark_JP_Season002RSprites.E kind, int assetBundleIndex)
+    public static UnityEngine.Sprite GetShark_JP_Season002RSprites(K.Shark_JP_Season002RSprites.E kind, int assetBundleIndex)
     {
       int index = K.Shark_JP_Season002RSprites.ToIndex(kind);
       if (index == -1)
@@ -562,7 +562,7 @@ namespace TORTEVIO
         var assetBundleData = AssetBundleDatas[assetBundleIndex];
         if (AssetBundleDatas[assetBundleIndex].State == K.AssetBundleState.E.LoadComplete)
         {
-          resource = assetBundleData.AssetBundle.LoadAsset<Sprite>(kind.ToString());
+          resource = assetBundleData.AssetBundle.LoadAsset<UnityEngine.Sprite>(kind.ToString());
           Instance.Shark_JP_Season002RSprites[index] = resource;
           
           if (resource == null)
@@ -592,7 +592,7 @@ namespace TORTEVIO
     /// costly step is the single LoadAsset call per kind, because the cached result short-circuits
     /// every later request.
     /// </summary>
-    public static Sprite GetShark_JP_Season003RSprites(K.Shark_JP_Season003RSprites.E kind, int assetBundleIndex)
+    public static UnityEngine.Sprite GetShark_JP_Season003RSprites(K.Shark_JP_Season003RSprites.E kind, int assetBundleIndex)
     {
       int index = K.Shark_JP_Season003RSprites.ToIndex(kind);
       if (index == -1)
@@ -607,7 +607,7 @@ namespace TORTEVIO
         var assetBundleData = AssetBundleDatas[assetBundleIndex];
         if (AssetBundleDatas[assetBundleIndex].State == K.AssetBundleState.E.LoadComplete)
         {
-          resource = assetBundleData.AssetBundle.LoadAsset<Sprite>(kind.ToString());
+          resource = assetBundleData.AssetBundle.LoadAsset<UnityEngine.Sprite>(kind.ToString());
           Instance.Shark_JP_Season003RSprites[index] = resource;
           
           if (resource == null)
@@ -636,7 +636,7 @@ namespace TORTEVIO
     /// Fetches Shark_JP_Season004RSprites sprites. The return value is never null on the paths
     /// shown: it is either a loaded sprite or NotExistSprite.
     /// </summary>
-    public static Sprite GetShark_JP_Season004RSprites(K.Shark_JP_Season004RSprites.E kind, int assetBundleIndex)
+    public static UnityEngine.Sprite GetShark_JP_Season004RSprites(K.Shark_JP_Season004RSprites.E kind, int assetBundleIndex)
     {
       int index = K.Shark_JP_Season004RSprites.ToIndex(kind);
       if (index == -1)
@@ -651,7 +651,7 @@ namespace TORTEVIO
         var assetBundleData = AssetBundleDatas[assetBundleIndex];
         if (AssetBundleDatas[assetBundleIndex].State == K.AssetBundleState.E.LoadComplete)
         {
-          resource = assetBundleData.AssetBundle.LoadAsset<Sprite>(kind.ToString());
+          resource = assetBundleData.AssetBundle.LoadAsset<UnityEngine.Sprite>(kind.ToString());
           Instance.Shark_JP_Season004RSprites[index] = resource;
           
           if (resource == null)
@@ -682,7 +682,7 @@ namespace TORTEVIO
     /// Serves Shark_JP_Season005RSprites sprites through the same cache-then-bundle order. Checking
     /// the cache before the state means no warning is logged for kinds already fetched.
     /// </summary>
-    public static Sprite GetShark_JP_Season005RSprites(K.Shark_JP_Season005RSprites.E kind, int assetBundleIndex)
+    public static UnityEngine.Sprite GetShark_JP_Season005RSprites(K.Shark_JP_Season005RSprites.E kind, int assetBundleIndex)
     {
       int index = K.Shark_JP_Season005RSprites.ToIndex(kind);
       if (index == -1)
@@ -697,7 +697,7 @@ namespace TORTEVIO
         var assetBundleData = AssetBundleDatas[assetBundleIndex];
         if (AssetBundleDatas[assetBundleIndex].State == K.AssetBundleState.E.LoadComplete)
         {
-          resource = assetBundleData.AssetBundle.LoadAsset<Sprite>(kind.ToString());
+          resource = assetBundleData.AssetBundle.LoadAsset<UnityEngine.Sprite>(kind.ToString());
           Instance.Shark_JP_Season005RSprites[index] = resource;
           
           if (resource == null)
@@ -726,7 +726,7 @@ namespace TORTEVIO
     /// Returns Shark_JP_Season006RSprites sprites. Slot contents persist on Instance across calls,
     /// so a sprite stays cached for as long as that cache array keeps it.
     /// </summary>
-    public static Sprite GetShark_JP_Season006RSprites(K.Shark_JP_Season006RSprites.E kind, int assetBundleIndex)
+    public static UnityEngine.Sprite GetShark_JP_Season006RSprites(K.Shark_JP_Season006RSprites.E kind, int assetBundleIndex)
     {
       int index = K.Shark_JP_Season006RSprites.ToIndex(kind);
       if (index == -1)
@@ -741,7 +741,7 @@ namespace TORTEVIO
         var assetBundleData = AssetBundleDatas[assetBundleIndex];
         if (AssetBundleDatas[assetBundleIndex].State == K.AssetBundleState.E.LoadComplete)
         {
-          resource = assetBundleData.AssetBundle.LoadAsset<Sprite>(kind.ToString());
+          resource = assetBundleData.AssetBundle.LoadAsset<UnityEngine.Sprite>(kind.ToString());
           Instance.Shark_JP_Season006RSprites[index] = resource;
           
           if (resource == null)
@@ -771,7 +771,7 @@ namespace TORTEVIO
     /// sequence: lookup, rejection on -1, cache hit, state gate, typed load, store, and placeholder
     /// on any miss.
     /// </summary>
-    public static Sprite GetShark_JP_Season007RSprites(K.Shark_JP_Season007RSprites.E kind, int assetBundleIndex)
+    public static UnityEngine.Sprite GetShark_JP_Season007RSprites(K.Shark_JP_Season007RSprites.E kind, int assetBundleIndex)
     {
       int index = K.Shark_JP_Season007RSprites.ToIndex(kind);
       if (index == -1)
@@ -786,7 +786,7 @@ namespace TORTEVIO
         var assetBundleData = AssetBundleDatas[assetBundleIndex];
         if (AssetBundleDatas[assetBundleIndex].State == K.AssetBundleState.E.LoadComplete)
         {
-          resource = assetBundleData.AssetBundle.LoadAsset<Sprite>(kind.ToString());
+          resource = assetBundleData.AssetBundle.LoadAsset<UnityEngine.Sprite>(kind.ToString());
           Instance.Shark_JP_Season007RSprites[index] = resource;
           
           if (resource == null)

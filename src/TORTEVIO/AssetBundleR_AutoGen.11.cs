@@ -21,7 +21,7 @@ namespace TORTEVIO
 		/// assetBundleIndex. The caller chooses the bundle, and the index is not range-checked
 		/// here, so it must address an entry in AssetBundleDatas.
 		/// </summary>
-		public static Sprite GetShark_JP_Season008RSprites(Shark_JP_Season008RSprites.E kind, int assetBundleIndex)
+		public static UnityEngine.Sprite GetShark_JP_Season008RSprites(Shark_JP_Season008RSprites.E kind, int assetBundleIndex)
 		{
 			// ToIndex yields -1 for a value outside the enum, such as a kind cast from an
 			// out-of-range int. That case warns with both the name and the raw int and returns the
@@ -34,7 +34,7 @@ namespace TORTEVIO
 			}
 			// A non-null slot means an earlier call already loaded this sprite, so the bundle
 			// state is not consulted again and repeated calls cost one array read.
-			Sprite ret = Instance.Shark_JP_Season008RSprites[index];
+			UnityEngine.Sprite ret = Instance.Shark_JP_Season008RSprites[index];
 			if (ret == null)
 			{
 				AssetBundleData assetBundleData = AssetBundleDatas[assetBundleIndex];
@@ -46,7 +46,7 @@ namespace TORTEVIO
 					// The asset is found by the enum member's name, so each sprite in the bundle
 					// must be named exactly like its member; renaming either side breaks the
 					// lookup.
-					ret = assetBundleData.AssetBundle.LoadAsset<Sprite>(kind.ToString());
+					ret = assetBundleData.AssetBundle.LoadAsset<UnityEngine.Sprite>(kind.ToString());
 					// The result is stored even when null, and a null slot counts as not yet
 					// loaded. A missing asset is therefore reloaded and re-logged on every call
 					// rather than cached as absent.
@@ -79,7 +79,7 @@ namespace TORTEVIO
 		/// Same flow as the Season008 getter, but with its own enum, index table and cache array on
 		/// Instance. A change to the lookup rules has to be repeated in every getter.
 		/// </summary>
-		public static Sprite GetShark_JP_Season009RSprites(Shark_JP_Season009RSprites.E kind, int assetBundleIndex)
+		public static UnityEngine.Sprite GetShark_JP_Season009RSprites(Shark_JP_Season009RSprites.E kind, int assetBundleIndex)
 		{
 			int index = K.Shark_JP_Season009RSprites.ToIndex(kind);
 			if (index == -1)
@@ -89,13 +89,13 @@ namespace TORTEVIO
 			}
 			// Slots are per enum, so the same index in the Season008 and Season009 arrays refers
 			// to different sprites.
-			Sprite ret = Instance.Shark_JP_Season009RSprites[index];
+			UnityEngine.Sprite ret = Instance.Shark_JP_Season009RSprites[index];
 			if (ret == null)
 			{
 				AssetBundleData assetBundleData = AssetBundleDatas[assetBundleIndex];
 				if (AssetBundleDatas[assetBundleIndex].State == AssetBundleState.E.LoadComplete)
 				{
-					ret = assetBundleData.AssetBundle.LoadAsset<Sprite>(kind.ToString());
+					ret = assetBundleData.AssetBundle.LoadAsset<UnityEngine.Sprite>(kind.ToString());
 					// Trace: the first call for a kind whose asset is absent from a loaded bundle
 					// stores null at that index, warns and returns NotExistSprite. A second call
 					// finds null again and repeats both the load and the warning.
@@ -124,7 +124,7 @@ namespace TORTEVIO
 		/// Keeps the same contract as the other sprite getters: a non-member kind or an unloaded
 		/// bundle yields NotExistSprite, never null.
 		/// </summary>
-		public static Sprite GetShark_JP_Season010RSprites(Shark_JP_Season010RSprites.E kind, int assetBundleIndex)
+		public static UnityEngine.Sprite GetShark_JP_Season010RSprites(Shark_JP_Season010RSprites.E kind, int assetBundleIndex)
 		{
 			int index = K.Shark_JP_Season010RSprites.ToIndex(kind);
 			if (index == -1)
@@ -132,13 +132,13 @@ namespace TORTEVIO
 				Dev.LogWarningFormat("{0}(int 값 = {1})은 Enum Shark_JP_Season010RSprites.{0}에 속해 있지 않는다.", kind, (int)kind);
 				return NotExistSprite;
 			}
-			Sprite ret = Instance.Shark_JP_Season010RSprites[index];
+			UnityEngine.Sprite ret = Instance.Shark_JP_Season010RSprites[index];
 			if (ret == null)
 			{
 				AssetBundleData assetBundleData = AssetBundleDatas[assetBundleIndex];
 				if (AssetBundleDatas[assetBundleIndex].State == AssetBundleState.E.LoadComplete)
 				{
-					ret = assetBundleData.AssetBundle.LoadAsset<Sprite>(kind.ToString());
+					ret = assetBundleData.AssetBundle.LoadAsset<UnityEngine.Sprite>(kind.ToString());
 					Instance.Shark_JP_Season010RSprites[index] = ret;
 					if (ret == null)
 					{
@@ -165,7 +165,7 @@ namespace TORTEVIO
 		/// makes the lookup search the wrong bundle, which ends in the warning that a loaded bundle
 		/// lacks the resource.
 		/// </summary>
-		public static Sprite GetShark_JP_Season011RSprites(Shark_JP_Season011RSprites.E kind, int assetBundleIndex)
+		public static UnityEngine.Sprite GetShark_JP_Season011RSprites(Shark_JP_Season011RSprites.E kind, int assetBundleIndex)
 		{
 			int index = K.Shark_JP_Season011RSprites.ToIndex(kind);
 			if (index == -1)
@@ -173,13 +173,13 @@ namespace TORTEVIO
 				Dev.LogWarningFormat("{0}(int 값 = {1})은 Enum Shark_JP_Season011RSprites.{0}에 속해 있지 않는다.", kind, (int)kind);
 				return NotExistSprite;
 			}
-			Sprite ret = Instance.Shark_JP_Season011RSprites[index];
+			UnityEngine.Sprite ret = Instance.Shark_JP_Season011RSprites[index];
 			if (ret == null)
 			{
 				AssetBundleData assetBundleData = AssetBundleDatas[assetBundleIndex];
 				if (AssetBundleDatas[assetBundleIndex].State == AssetBundleState.E.LoadComplete)
 				{
-					ret = assetBundleData.AssetBundle.LoadAsset<Sprite>(kind.ToString());
+					ret = assetBundleData.AssetBundle.LoadAsset<UnityEngine.Sprite>(kind.ToString());
 					Instance.Shark_JP_Season011RSprites[index] = ret;
 					if (ret == null)
 					{
@@ -203,7 +203,7 @@ namespace TORTEVIO
 			return ret;
 		}
 
-		public static Sprite GetShark_JP_Season012RSprites(Shark_JP_Season012RSprites.E kind, int assetBundleIndex)
+		public static UnityEngine.Sprite GetShark_JP_Season012RSprites(Shark_JP_Season012RSprites.E kind, int assetBundleIndex)
 		{
 			int index = K.Shark_JP_Season012RSprites.ToIndex(kind);
 			if (index == -1)
@@ -211,13 +211,13 @@ namespace TORTEVIO
 				Dev.LogWarningFormat("{0}(int 값 = {1})은 Enum Shark_JP_Season012RSprites.{0}에 속해 있지 않는다.", kind, (int)kind);
 				return NotExistSprite;
 			}
-			Sprite ret = Instance.Shark_JP_Season012RSprites[index];
+			UnityEngine.Sprite ret = Instance.Shark_JP_Season012RSprites[index];
 			if (ret == null)
 			{
 				AssetBundleData assetBundleData = AssetBundleDatas[assetBundleIndex];
 				if (AssetBundleDatas[assetBundleIndex].State == AssetBundleState.E.LoadComplete)
 				{
-					ret = assetBundleData.AssetBundle.LoadAsset<Sprite>(kind.ToString());
+					ret = assetBundleData.AssetBundle.LoadAsset<UnityEngine.Sprite>(kind.ToString());
 					// The slot is written whether or not the load succeeded; only the warning
 					// depends on success.
 					Instance.Shark_JP_Season012RSprites[index] = ret;
@@ -245,7 +245,7 @@ namespace TORTEVIO
 		/// The cache array must be long enough for every index ToIndex returns for this enum,
 		/// because the slot is read directly after the -1 check.
 		/// </summary>
-		public static Sprite GetShark_JP_Season013RSprites(Shark_JP_Season013RSprites.E kind, int assetBundleIndex)
+		public static UnityEngine.Sprite GetShark_JP_Season013RSprites(Shark_JP_Season013RSprites.E kind, int assetBundleIndex)
 		{
 			int index = K.Shark_JP_Season013RSprites.ToIndex(kind);
 			if (index == -1)
@@ -253,13 +253,13 @@ namespace TORTEVIO
 				Dev.LogWarningFormat("{0}(int 값 = {1})은 Enum Shark_JP_Season013RSprites.{0}에 속해 있지 않는다.", kind, (int)kind);
 				return NotExistSprite;
 			}
-			Sprite ret = Instance.Shark_JP_Season013RSprites[index];
+			UnityEngine.Sprite ret = Instance.Shark_JP_Season013RSprites[index];
 			if (ret == null)
 			{
 				AssetBundleData assetBundleData = AssetBundleDatas[assetBundleIndex];
 				if (AssetBundleDatas[assetBundleIndex].State == AssetBundleState.E.LoadComplete)
 				{
-					ret = assetBundleData.AssetBundle.LoadAsset<Sprite>(kind.ToString());
+					ret = assetBundleData.AssetBundle.LoadAsset<UnityEngine.Sprite>(kind.ToString());
 					Instance.Shark_JP_Season013RSprites[index] = ret;
 					if (ret == null)
 					{
@@ -367,9 +367,9 @@ namespace TORTEVIO
 		/// derives one from kind through ToAssetBundleRKind, and it caches in a dedicated field per
 		/// atlas instead of an array.
 		/// </summary>
-		public static SpriteAtlas GetSpriteAtlas(RSpriteAtlas.E kind)
+		public static UnityEngine.U2D.SpriteAtlas GetSpriteAtlas(RSpriteAtlas.E kind)
 		{
-			SpriteAtlas ret = null;
+			UnityEngine.U2D.SpriteAtlas ret = null;
 			// Only LobbyMainRSpriteAtlas has a cache field. Any other kind starts from null and
 			// always goes on to the bundle check.
 			switch(kind)
@@ -395,7 +395,7 @@ namespace TORTEVIO
 								// The chained assignment fills the cache field and the return
 								// value at once. If LoadAsset returns null, the field stays null,
 								// the next call retries, and nothing is logged on this path.
-								ret = Instance.LobbyMainRSpriteAtlas = assetBundleData.AssetBundle.LoadAsset<SpriteAtlas>(kind.ToString());
+								ret = Instance.LobbyMainRSpriteAtlas = assetBundleData.AssetBundle.LoadAsset<UnityEngine.U2D.SpriteAtlas>(kind.ToString());
 								break;
 							default:
 								// A kind with no case gets NotExistSpriteAtlas, but only once its
@@ -419,7 +419,7 @@ namespace TORTEVIO
 		/// Follows the shared rules: it returns NotExistSprite for a non-member kind, an unloaded
 		/// bundle or an asset missing from a loaded bundle.
 		/// </summary>
-		public static Sprite GetStageRSprites(StageRSprites.E kind, int assetBundleIndex)
+		public static UnityEngine.Sprite GetStageRSprites(StageRSprites.E kind, int assetBundleIndex)
 		{
 			int index = K.StageRSprites.ToIndex(kind);
 			if (index == -1)
@@ -427,13 +427,13 @@ namespace TORTEVIO
 				Dev.LogWarningFormat("{0}(int 값 = {1})은 Enum StageRSprites.{0}에 속해 있지 않는다.", kind, (int)kind);
 				return NotExistSprite;
 			}
-			Sprite ret = Instance.StageRSprites[index];
+			UnityEngine.Sprite ret = Instance.StageRSprites[index];
 			if (ret == null)
 			{
 				AssetBundleData assetBundleData = AssetBundleDatas[assetBundleIndex];
 				if (AssetBundleDatas[assetBundleIndex].State == AssetBundleState.E.LoadComplete)
 				{
-					ret = assetBundleData.AssetBundle.LoadAsset<Sprite>(kind.ToString());
+					ret = assetBundleData.AssetBundle.LoadAsset<UnityEngine.Sprite>(kind.ToString());
 					Instance.StageRSprites[index] = ret;
 					if (ret == null)
 					{
@@ -499,7 +499,7 @@ namespace TORTEVIO
 		/// Passing an assetBundleIndex whose bundle is not at LoadComplete yields the placeholder
 		/// and a warning naming the bundle and its state, and nothing is cached.
 		/// </summary>
-		public static Sprite GetStoreRSprites(StoreRSprites.E kind, int assetBundleIndex)
+		public static UnityEngine.Sprite GetStoreRSprites(StoreRSprites.E kind, int assetBundleIndex)
 		{
 			int index = K.StoreRSprites.ToIndex(kind);
 			if (index == -1)
@@ -507,13 +507,13 @@ namespace TORTEVIO
 				Dev.LogWarningFormat("{0}(int 값 = {1})은 Enum StoreRSprites.{0}에 속해 있지 않는다.", kind, (int)kind);
 				return NotExistSprite;
 			}
-			Sprite ret = Instance.StoreRSprites[index];
+			UnityEngine.Sprite ret = Instance.StoreRSprites[index];
 			if (ret == null)
 			{
 				AssetBundleData assetBundleData = AssetBundleDatas[assetBundleIndex];
 				if (AssetBundleDatas[assetBundleIndex].State == AssetBundleState.E.LoadComplete)
 				{
-					ret = assetBundleData.AssetBundle.LoadAsset<Sprite>(kind.ToString());
+					ret = assetBundleData.AssetBundle.LoadAsset<UnityEngine.Sprite>(kind.ToString());
 					Instance.StoreRSprites[index] = ret;
 					if (ret == null)
 					{
@@ -539,7 +539,7 @@ namespace TORTEVIO
 		/// The slot index comes from K.StoryImageRSprites.ToIndex rather than from casting kind to
 		/// int, so the cache array follows ToIndex's numbering.
 		/// </summary>
-		public static Sprite GetStoryImageRSprites(StoryImageRSprites.E kind, int assetBundleIndex)
+		public static UnityEngine.Sprite GetStoryImageRSprites(StoryImageRSprites.E kind, int assetBundleIndex)
 		{
 			int index = K.StoryImageRSprites.ToIndex(kind);
 			if (index == -1)
@@ -547,13 +547,13 @@ namespace TORTEVIO
 				Dev.LogWarningFormat("{0}(int 값 = {1})은 Enum StoryImageRSprites.{0}에 속해 있지 않는다.", kind, (int)kind);
 				return NotExistSprite;
 			}
-			Sprite ret = Instance.StoryImageRSprites[index];
+			UnityEngine.Sprite ret = Instance.StoryImageRSprites[index];
 			if (ret == null)
 			{
 				AssetBundleData assetBundleData = AssetBundleDatas[assetBundleIndex];
 				if (AssetBundleDatas[assetBundleIndex].State == AssetBundleState.E.LoadComplete)
 				{
-					ret = assetBundleData.AssetBundle.LoadAsset<Sprite>(kind.ToString());
+					ret = assetBundleData.AssetBundle.LoadAsset<UnityEngine.Sprite>(kind.ToString());
 					Instance.StoryImageRSprites[index] = ret;
 					if (ret == null)
 					{
@@ -579,7 +579,7 @@ namespace TORTEVIO
 		/// A kind rejected by ToIndex never reaches AssetBundleDatas, so assetBundleIndex goes
 		/// unused in that case.
 		/// </summary>
-		public static Sprite GetStoryUnitRSprites(StoryUnitRSprites.E kind, int assetBundleIndex)
+		public static UnityEngine.Sprite GetStoryUnitRSprites(StoryUnitRSprites.E kind, int assetBundleIndex)
 		{
 			int index = K.StoryUnitRSprites.ToIndex(kind);
 			if (index == -1)
@@ -587,13 +587,13 @@ namespace TORTEVIO
 				Dev.LogWarningFormat("{0}(int 값 = {1})은 Enum StoryUnitRSprites.{0}에 속해 있지 않는다.", kind, (int)kind);
 				return NotExistSprite;
 			}
-			Sprite ret = Instance.StoryUnitRSprites[index];
+			UnityEngine.Sprite ret = Instance.StoryUnitRSprites[index];
 			if (ret == null)
 			{
 				AssetBundleData assetBundleData = AssetBundleDatas[assetBundleIndex];
 				if (AssetBundleDatas[assetBundleIndex].State == AssetBundleState.E.LoadComplete)
 				{
-					ret = assetBundleData.AssetBundle.LoadAsset<Sprite>(kind.ToString());
+					ret = assetBundleData.AssetBundle.LoadAsset<UnityEngine.Sprite>(kind.ToString());
 					Instance.StoryUnitRSprites[index] = ret;
 					if (ret == null)
 					{

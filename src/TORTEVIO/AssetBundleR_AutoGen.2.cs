@@ -21,7 +21,7 @@ namespace TORTEVIO
 		/// and 7. What happens when resName is not in the chosen table depends on GetByName and the
 		/// getter, not on this switch.
 		/// </summary>
-		public static Sprite GetSprite(K.RSprites.E kind, string resName)
+		public static UnityEngine.Sprite GetSprite(K.RSprites.E kind, string resName)
 		{
 			// Case order does not affect the result, because each enum value has exactly one
 			// label. C# rejects a repeated label at compile time. A category added to K.RSprites.E

@@ -163,7 +163,7 @@ namespace TORTEVIO
 
             return ret;
         }
-        public static Sprite GetAlbumBgRSprites(K.AlbumBgRSprites.E kind, int assetBundleIndex)
+        public static UnityEngine.Sprite GetAlbumBgRSprites(K.AlbumBgRSprites.E kind, int assetBundleIndex)
         {
             int kindIndex = K.AlbumBgRSprites.ToIndex(kind);
             if (kindIndex == -1)
@@ -172,13 +172,13 @@ namespace TORTEVIO
                 return NotExistSprite;
             }
 
-            Sprite ret = Instance.AlbumBgRSprites[kindIndex];
+            UnityEngine.Sprite ret = Instance.AlbumBgRSprites[kindIndex];
             if (ret == null)
             {
                 AssetBundleData assetBundleData = AssetBundleDatas[assetBundleIndex];
                 if (AssetBundleDatas[assetBundleIndex].State == K.AssetBundleState.E.LoadComplete)
                 {
-                    ret = assetBundleData.AssetBundle.LoadAsset<Sprite>(kind.ToString());
+                    ret = assetBundleData.AssetBundle.LoadAsset<UnityEngine.Sprite>(kind.ToString());
                     Instance.AlbumBgRSprites[kindIndex] = ret;
                     if (ret == null)
                     {

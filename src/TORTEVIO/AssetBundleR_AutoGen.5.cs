@@ -32,7 +32,7 @@ namespace TORTEVIO
             // A non-null slot is a cache hit and is returned unchanged. Unity's overloaded == also
             // treats a destroyed sprite as null, so a destroyed entry goes through the load path
             // again.
-            Sprite result = Instance.BackgroundRSprites[i];
+            UnityEngine.Sprite result = Instance.BackgroundRSprites[i];
             if (result == null)
             {
                 // The bundle entry is read only on a miss, and an assetBundleIndex outside
@@ -94,7 +94,7 @@ namespace TORTEVIO
 
             // Once this slot is filled, later calls return it whatever assetBundleIndex they pass.
             // A wrong index therefore only shows up on the first, loading call.
-            Sprite result = Instance.BasicBGRSprites[i];
+            UnityEngine.Sprite result = Instance.BasicBGRSprites[i];
             if (result == null)
             {
                 AssetBundleData data = AssetBundleDatas[assetBundleIndex];
@@ -140,7 +140,7 @@ namespace TORTEVIO
                 return NotExistSprite;
             }
 
-            Sprite result = Instance.BasicMainCharaterRSprites[i];
+            UnityEngine.Sprite result = Instance.BasicMainCharaterRSprites[i];
             if (result == null)
             {
                 AssetBundleData data = AssetBundleDatas[assetBundleIndex];
@@ -231,7 +231,7 @@ namespace TORTEVIO
 
             // A cache hit returns before the bundle state is consulted. A season sprite therefore
             // stays available from the cache whatever state its bundle reports later.
-            Sprite result = Instance.BS_KR_Season001RSprites[i];
+            UnityEngine.Sprite result = Instance.BS_KR_Season001RSprites[i];
             if (result == null)
             {
                 AssetBundleData data = AssetBundleDatas[assetBundleIndex];
@@ -271,7 +271,7 @@ namespace TORTEVIO
                 return NotExistSprite;
             }
 
-            Sprite result = Instance.BS_KR_Season002RSprites[i];
+            UnityEngine.Sprite result = Instance.BS_KR_Season002RSprites[i];
             if (result == null)
             {
                 AssetBundleData data = AssetBundleDatas[assetBundleIndex];
@@ -313,7 +313,7 @@ namespace TORTEVIO
                 return NotExistSprite;
             }
 
-            Sprite result = Instance.BS_KR_Season003RSprites[i];
+            UnityEngine.Sprite result = Instance.BS_KR_Season003RSprites[i];
             if (result == null)
             {
                 AssetBundleData data = AssetBundleDatas[assetBundleIndex];
@@ -356,7 +356,7 @@ namespace TORTEVIO
                 return NotExistSprite;
             }
 
-            Sprite result = Instance.BS_KR_Season004RSprites[i];
+            UnityEngine.Sprite result = Instance.BS_KR_Season004RSprites[i];
             if (result == null)
             {
                 AssetBundleData data = AssetBundleDatas[assetBundleIndex];
@@ -400,7 +400,7 @@ namespace TORTEVIO
 
             // The array lives on the shared Instance, so a sprite loaded for one caller is
             // returned to every later caller of this getter.
-            Sprite result = Instance.BS_KR_Season005RSprites[i];
+            UnityEngine.Sprite result = Instance.BS_KR_Season005RSprites[i];
             if (result == null)
             {
                 AssetBundleData data = AssetBundleDatas[assetBundleIndex];
@@ -441,7 +441,7 @@ namespace TORTEVIO
                 return NotExistSprite;
             }
 
-            Sprite result = Instance.BS_KR_Season006RSprites[i];
+            UnityEngine.Sprite result = Instance.BS_KR_Season006RSprites[i];
             if (result == null)
             {
                 AssetBundleData data = AssetBundleDatas[assetBundleIndex];
@@ -481,7 +481,7 @@ namespace TORTEVIO
                 return NotExistSprite;
             }
 
-            Sprite result = Instance.BS_KR_Season007RSprites[i];
+            UnityEngine.Sprite result = Instance.BS_KR_Season007RSprites[i];
             if (result == null)
             {
                 AssetBundleData data = AssetBundleDatas[assetBundleIndex];
@@ -522,7 +522,7 @@ namespace TORTEVIO
                 return NotExistSprite;
             }
 
-            Sprite result = Instance.BS_KR_Season008RSprites[i];
+            UnityEngine.Sprite result = Instance.BS_KR_Season008RSprites[i];
             if (result == null)
             {
                 AssetBundleData data = AssetBundleDatas[assetBundleIndex];
@@ -564,7 +564,7 @@ namespace TORTEVIO
                 return NotExistSprite;
             }
 
-            Sprite result = Instance.BS_KR_Season009RSprites[i];
+            UnityEngine.Sprite result = Instance.BS_KR_Season009RSprites[i];
             if (result == null)
             {
                 AssetBundleData data = AssetBundleDatas[assetBundleIndex];
@@ -605,7 +605,7 @@ namespace TORTEVIO
                 return NotExistSprite;
             }
 
-            Sprite result = Instance.BS_KR_Season010RSprites[i];
+            UnityEngine.Sprite result = Instance.BS_KR_Season010RSprites[i];
             if (result == null)
             {
                 AssetBundleData data = AssetBundleDatas[assetBundleIndex];
@@ -648,7 +648,7 @@ namespace TORTEVIO
                 return NotExistSprite;
             }
 
-            Sprite result = Instance.BS_KR_Season011RSprites[i];
+            UnityEngine.Sprite result = Instance.BS_KR_Season011RSprites[i];
             if (result == null)
             {
                 AssetBundleData data = AssetBundleDatas[assetBundleIndex];
@@ -689,7 +689,7 @@ namespace TORTEVIO
                 return NotExistSprite;
             }
 
-            Sprite result = Instance.BS_KR_Season012RSprites[i];
+            UnityEngine.Sprite result = Instance.BS_KR_Season012RSprites[i];
             if (result == null)
             {
                 AssetBundleData data = AssetBundleDatas[assetBundleIndex];

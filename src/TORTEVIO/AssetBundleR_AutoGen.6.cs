@@ -22,7 +22,7 @@ namespace TORTEVIO
 		/// <summary>
 		/// 리소스를 Enum BS_KR_Season013RSprites을 통해서 가져온다.
 		/// </summary>
-		public static Sprite GetBS_KR_Season013RSprites(BS_KR_Season013RSprites.E kind, int assetBundleIndex)
+		public static UnityEngine.Sprite GetBS_KR_Season013RSprites(BS_KR_Season013RSprites.E kind, int assetBundleIndex)
 		{
 			// ToIndex gives a position in Instance.BS_KR_Season013RSprites. Only -1 is treated as
 			// failure, so any other result is used directly as an index into that array.
@@ -50,7 +50,7 @@ namespace TORTEVIO
 				{
 					// The asset name is the enum member's name, so each member name must match an
 					// asset name in the bundle exactly.
-					bS_KR_Season013RSprite = assetBundleData.AssetBundle.LoadAsset<Sprite>(kind.ToString());
+					bS_KR_Season013RSprite = assetBundleData.AssetBundle.LoadAsset<UnityEngine.Sprite>(kind.ToString());
 					// The result is stored even when it is null, which leaves the slot empty. A
 					// miss is therefore not remembered: the next call runs LoadAsset again and
 					// logs the warning again.
@@ -89,7 +89,7 @@ namespace TORTEVIO
 		/// <summary>
 		/// 리소스를 Enum BS_KR_Season014RSprites을 통해서 가져온다.
 		/// </summary>
-		public static Sprite GetBS_KR_Season014RSprites(BS_KR_Season014RSprites.E kind, int assetBundleIndex)
+		public static UnityEngine.Sprite GetBS_KR_Season014RSprites(BS_KR_Season014RSprites.E kind, int assetBundleIndex)
 		{
 			// Same lookup as the Season013 getter, but for the Season014 enum and array. ToIndex
 			// here must give positions inside BS_KR_Season014RSprites, or the read below throws.
@@ -109,7 +109,7 @@ namespace TORTEVIO
 					// If the bundle is complete but has no asset by this name, LoadAsset returns
 					// null. The slot then stays empty and the check further down returns the
 					// placeholder.
-					bS_KR_Season014RSprite = assetBundleData.AssetBundle.LoadAsset<Sprite>(kind.ToString());
+					bS_KR_Season014RSprite = assetBundleData.AssetBundle.LoadAsset<UnityEngine.Sprite>(kind.ToString());
 					Instance.BS_KR_Season014RSprites[index] = bS_KR_Season014RSprite;
 					if (bS_KR_Season014RSprite == null)
 					{
@@ -138,7 +138,7 @@ namespace TORTEVIO
 		/// <summary>
 		/// 리소스를 Enum BS_KR_Season015RSprites을 통해서 가져온다.
 		/// </summary>
-		public static Sprite GetBS_KR_Season015RSprites(BS_KR_Season015RSprites.E kind, int assetBundleIndex)
+		public static UnityEngine.Sprite GetBS_KR_Season015RSprites(BS_KR_Season015RSprites.E kind, int assetBundleIndex)
 		{
 			// Each set has its own enum type, so a Season014 value cannot be passed here without a
 			// cast. A cast value that ToIndex rejects ends at the -1 branch.
@@ -157,7 +157,7 @@ namespace TORTEVIO
 				var assetBundleData = AssetBundleDatas[assetBundleIndex];
 				if (AssetBundleDatas[assetBundleIndex].State == AssetBundleState.E.LoadComplete)
 				{
-					bS_KR_Season015RSprite = assetBundleData.AssetBundle.LoadAsset<Sprite>(kind.ToString());
+					bS_KR_Season015RSprite = assetBundleData.AssetBundle.LoadAsset<UnityEngine.Sprite>(kind.ToString());
 					Instance.BS_KR_Season015RSprites[index] = bS_KR_Season015RSprite;
 					if (bS_KR_Season015RSprite == null)
 					{
@@ -186,7 +186,7 @@ namespace TORTEVIO
 		/// <summary>
 		/// 리소스를 Enum BS_KR_Season016RSprites을 통해서 가져온다.
 		/// </summary>
-		public static Sprite GetBS_KR_Season016RSprites(BS_KR_Season016RSprites.E kind, int assetBundleIndex)
+		public static UnityEngine.Sprite GetBS_KR_Season016RSprites(BS_KR_Season016RSprites.E kind, int assetBundleIndex)
 		{
 			// The -1 check runs before AssetBundleDatas is touched, so an unknown kind never
 			// depends on the bundle's state.
@@ -205,7 +205,7 @@ namespace TORTEVIO
 				var assetBundleData = AssetBundleDatas[assetBundleIndex];
 				if (AssetBundleDatas[assetBundleIndex].State == AssetBundleState.E.LoadComplete)
 				{
-					bS_KR_Season016RSprite = assetBundleData.AssetBundle.LoadAsset<Sprite>(kind.ToString());
+					bS_KR_Season016RSprite = assetBundleData.AssetBundle.LoadAsset<UnityEngine.Sprite>(kind.ToString());
 					Instance.BS_KR_Season016RSprites[index] = bS_KR_Season016RSprite;
 					if (bS_KR_Season016RSprite == null)
 					{
@@ -234,7 +234,7 @@ namespace TORTEVIO
 		/// <summary>
 		/// 리소스를 Enum BS_KR_Season017RSprites을 통해서 가져온다.
 		/// </summary>
-		public static Sprite GetBS_KR_Season017RSprites(BS_KR_Season017RSprites.E kind, int assetBundleIndex)
+		public static UnityEngine.Sprite GetBS_KR_Season017RSprites(BS_KR_Season017RSprites.E kind, int assetBundleIndex)
 		{
 			// The Season017 getter keeps the same three exits: an unknown kind, a bundle not in
 			// LoadComplete, and a missing asset.
@@ -253,7 +253,7 @@ namespace TORTEVIO
 				var assetBundleData = AssetBundleDatas[assetBundleIndex];
 				if (AssetBundleDatas[assetBundleIndex].State == AssetBundleState.E.LoadComplete)
 				{
-					bS_KR_Season0017RSprite = assetBundleData.AssetBundle.LoadAsset<Sprite>(kind.ToString());
+					bS_KR_Season0017RSprite = assetBundleData.AssetBundle.LoadAsset<UnityEngine.Sprite>(kind.ToString());
 					Instance.BS_KR_Season017RSprites[index] = bS_KR_Season0017RSprite;
 					if (bS_KR_Season0017RSprite == null)
 					{
@@ -282,7 +282,7 @@ namespace TORTEVIO
 		/// <summary>
 		/// 리소스를 Enum BS_KR_Season018RSprites을 통해서 가져온다.
 		/// </summary>
-		public static Sprite GetBS_KR_Season018RSprites(BS_KR_Season018RSprites.E kind, int assetBundleIndex)
+		public static UnityEngine.Sprite GetBS_KR_Season018RSprites(BS_KR_Season018RSprites.E kind, int assetBundleIndex)
 		{
 			// All sixteen getters are static and share Instance, so they read and fill the same
 			// cache arrays whoever calls them.
@@ -302,7 +302,7 @@ namespace TORTEVIO
 					// kind.ToString() builds the name string on each load attempt. Because
 					// successful loads are cached, this happens once per sprite while the sprite
 					// stays alive, or again on every call while the asset is missing.
-					bS_KR_Season0018RSprite = assetBundleData.AssetBundle.LoadAsset<Sprite>(kind.ToString());
+					bS_KR_Season0018RSprite = assetBundleData.AssetBundle.LoadAsset<UnityEngine.Sprite>(kind.ToString());
 					Instance.BS_KR_Season018RSprites[index] = bS_KR_Season0018RSprite;
 					if (bS_KR_Season0018RSprite == null)
 					{
@@ -331,7 +331,7 @@ namespace TORTEVIO
 		/// <summary>
 		/// 리소스를 Enum BS_KR_Season019RSprites을 통해서 가져온다.
 		/// </summary>
-		public static Sprite GetBS_KR_Season019RSprites(BS_KR_Season019RSprites.E kind, int assetBundleIndex)
+		public static UnityEngine.Sprite GetBS_KR_Season019RSprites(BS_KR_Season019RSprites.E kind, int assetBundleIndex)
 		{
 			// Each getter is tied to one enum and one Instance array. Adding a member to
 			// BS_KR_Season019RSprites therefore needs a matching position from ToIndex and a
@@ -349,7 +349,7 @@ namespace TORTEVIO
 				var assetBundleData = AssetBundleDatas[assetBundleIndex];
 				if (AssetBundleDatas[assetBundleIndex].State == AssetBundleState.E.LoadComplete)
 				{
-					bS_KR_Season0019RSprite = assetBundleData.AssetBundle.LoadAsset<Sprite>(kind.ToString());
+					bS_KR_Season0019RSprite = assetBundleData.AssetBundle.LoadAsset<UnityEngine.Sprite>(kind.ToString());
 					// A null written here does not overwrite a valid sprite. This line is reached
 					// only when the slot was already empty.
 					Instance.BS_KR_Season019RSprites[index] = bS_KR_Season0019RSprite;
@@ -380,7 +380,7 @@ namespace TORTEVIO
 		/// <summary>
 		/// 리소스를 Enum BS_KR_Season020RSprites을 통해서 가져온다.
 		/// </summary>
-		public static Sprite GetBS_KR_Season020RSprites(BS_KR_Season020RSprites.E kind, int assetBundleIndex)
+		public static UnityEngine.Sprite GetBS_KR_Season020RSprites(BS_KR_Season020RSprites.E kind, int assetBundleIndex)
 		{
 			// The -1 branch returns before the cache is read, so an unknown kind never indexes
 			// BS_KR_Season020RSprites.
@@ -397,7 +397,7 @@ namespace TORTEVIO
 				var assetBundleData = AssetBundleDatas[assetBundleIndex];
 				if (AssetBundleDatas[assetBundleIndex].State == AssetBundleState.E.LoadComplete)
 				{
-					bS_KR_Season0020RSprite = assetBundleData.AssetBundle.LoadAsset<Sprite>(kind.ToString());
+					bS_KR_Season0020RSprite = assetBundleData.AssetBundle.LoadAsset<UnityEngine.Sprite>(kind.ToString());
 					// From this point on, calls for this kind are served from the slot alone while
 					// the sprite is alive.
 					Instance.BS_KR_Season020RSprites[index] = bS_KR_Season0020RSprite;
@@ -428,7 +428,7 @@ namespace TORTEVIO
 		/// <summary>
 		/// 리소스를 Enum BS_KR_Season021RSprites을 통해서 가져온다.
 		/// </summary>
-		public static Sprite GetBS_KR_Season021RSprites(BS_KR_Season021RSprites.E kind, int assetBundleIndex)
+		public static UnityEngine.Sprite GetBS_KR_Season021RSprites(BS_KR_Season021RSprites.E kind, int assetBundleIndex)
 		{
 			// For Season021, passing an index for a bundle that does not contain this set gives
 			// the "loaded but not found" warning, because LoadAsset searches only the bundle at
@@ -448,7 +448,7 @@ namespace TORTEVIO
 				{
 					// LoadAsset<Sprite> searches by name for an asset of type Sprite. An asset
 					// with that name but another type gives null here.
-					bS_KR_Season0021RSprite = assetBundleData.AssetBundle.LoadAsset<Sprite>(kind.ToString());
+					bS_KR_Season0021RSprite = assetBundleData.AssetBundle.LoadAsset<UnityEngine.Sprite>(kind.ToString());
 					Instance.BS_KR_Season021RSprites[index] = bS_KR_Season0021RSprite;
 					if (bS_KR_Season0021RSprite == null)
 					{
@@ -476,7 +476,7 @@ namespace TORTEVIO
 		/// <summary>
 		/// 리소스를 Enum BS_KR_Season022RSprites을 통해서 가져온다.
 		/// </summary>
-		public static Sprite GetBS_KR_Season022RSprites(BS_KR_Season022RSprites.E kind, int assetBundleIndex)
+		public static UnityEngine.Sprite GetBS_KR_Season022RSprites(BS_KR_Season022RSprites.E kind, int assetBundleIndex)
 		{
 			// The log text names the enum for this set, so a warning shows which of the sixteen
 			// getters produced it.
@@ -495,7 +495,7 @@ namespace TORTEVIO
 				{
 					// The sprite object comes from the loaded bundle. The cache holds a reference
 					// to it, not a copy.
-					bS_KR_Season0022RSprite = assetBundleData.AssetBundle.LoadAsset<Sprite>(kind.ToString());
+					bS_KR_Season0022RSprite = assetBundleData.AssetBundle.LoadAsset<UnityEngine.Sprite>(kind.ToString());
 					Instance.BS_KR_Season022RSprites[index] = bS_KR_Season0022RSprite;
 					if (bS_KR_Season0022RSprite == null)
 					{
@@ -524,7 +524,7 @@ namespace TORTEVIO
 		/// <summary>
 		/// 리소스를 Enum BS_KR_Season023RSprites을 통해서 가져온다.
 		/// </summary>
-		public static Sprite GetBS_KR_Season023RSprites(BS_KR_Season023RSprites.E kind, int assetBundleIndex)
+		public static UnityEngine.Sprite GetBS_KR_Season023RSprites(BS_KR_Season023RSprites.E kind, int assetBundleIndex)
 		{
 			// The index check, cache read and bundle load run in the same order as in every other
 			// set. That order lets a cached sprite skip the bundle check.
@@ -541,7 +541,7 @@ namespace TORTEVIO
 				var assetBundleData = AssetBundleDatas[assetBundleIndex];
 				if (AssetBundleDatas[assetBundleIndex].State == AssetBundleState.E.LoadComplete)
 				{
-					bS_KR_Season0023RSprite = assetBundleData.AssetBundle.LoadAsset<Sprite>(kind.ToString());
+					bS_KR_Season0023RSprite = assetBundleData.AssetBundle.LoadAsset<UnityEngine.Sprite>(kind.ToString());
 					// The slot is written before the null check, so the warning path and the
 					// success path store the same value.
 					Instance.BS_KR_Season023RSprites[index] = bS_KR_Season0023RSprite;
@@ -572,7 +572,7 @@ namespace TORTEVIO
 		/// <summary>
 		/// 리소스를 Enum BS_KR_Season024RSprites을 통해서 가져온다.
 		/// </summary>
-		public static Sprite GetBS_KR_Season024RSprites(BS_KR_Season024RSprites.E kind, int assetBundleIndex)
+		public static UnityEngine.Sprite GetBS_KR_Season024RSprites(BS_KR_Season024RSprites.E kind, int assetBundleIndex)
 		{
 			// For Season024 the steps are unchanged: map, read the cache, then load from the
 			// bundle only on a miss.
@@ -589,7 +589,7 @@ namespace TORTEVIO
 				var assetBundleData = AssetBundleDatas[assetBundleIndex];
 				if (AssetBundleDatas[assetBundleIndex].State == AssetBundleState.E.LoadComplete)
 				{
-					bS_KR_Season0024RSprite = assetBundleData.AssetBundle.LoadAsset<Sprite>(kind.ToString());
+					bS_KR_Season0024RSprite = assetBundleData.AssetBundle.LoadAsset<UnityEngine.Sprite>(kind.ToString());
 					// Whatever LoadAsset returned goes into the Season024 slot. A null result
 					// there means the next call tries to load again.
 					Instance.BS_KR_Season024RSprites[index] = bS_KR_Season0024RSprite;
@@ -620,7 +620,7 @@ namespace TORTEVIO
 		/// <summary>
 		/// 리소스를 Enum BS_KR_Season025RSprites을 통해서 가져온다.
 		/// </summary>
-		public static Sprite GetBS_KR_Season025RSprites(BS_KR_Season025RSprites.E kind, int assetBundleIndex)
+		public static UnityEngine.Sprite GetBS_KR_Season025RSprites(BS_KR_Season025RSprites.E kind, int assetBundleIndex)
 		{
 			// The Season025 enum maps to its own array, so indices from other sets must not be
 			// reused here.
@@ -637,7 +637,7 @@ namespace TORTEVIO
 				var assetBundleData = AssetBundleDatas[assetBundleIndex];
 				if (AssetBundleDatas[assetBundleIndex].State == AssetBundleState.E.LoadComplete)
 				{
-					bS_KR_Season0025RSprite = assetBundleData.AssetBundle.LoadAsset<Sprite>(kind.ToString());
+					bS_KR_Season0025RSprite = assetBundleData.AssetBundle.LoadAsset<UnityEngine.Sprite>(kind.ToString());
 					// The Season025 slot is filled here. If the asset was found, later calls
 					// return it without reading the bundle.
 					Instance.BS_KR_Season025RSprites[index] = bS_KR_Season0025RSprite;
@@ -668,7 +668,7 @@ namespace TORTEVIO
 		/// <summary>
 		/// 리소스를 Enum BS_KR_Season026RSprites을 통해서 가져온다.
 		/// </summary>
-		public static Sprite GetBS_KR_Season026RSprites(BS_KR_Season026RSprites.E kind, int assetBundleIndex)
+		public static UnityEngine.Sprite GetBS_KR_Season026RSprites(BS_KR_Season026RSprites.E kind, int assetBundleIndex)
 		{
 			// For Season026, an unknown kind is logged and the placeholder is returned before
 			// Instance is read.
@@ -685,7 +685,7 @@ namespace TORTEVIO
 				var assetBundleData = AssetBundleDatas[assetBundleIndex];
 				if (AssetBundleDatas[assetBundleIndex].State == AssetBundleState.E.LoadComplete)
 				{
-					bS_KR_Season0026RSprite = assetBundleData.AssetBundle.LoadAsset<Sprite>(kind.ToString());
+					bS_KR_Season0026RSprite = assetBundleData.AssetBundle.LoadAsset<UnityEngine.Sprite>(kind.ToString());
 					// This is the only write to BS_KR_Season026RSprites in the method. Each
 					// successful load fills one slot at a time.
 					Instance.BS_KR_Season026RSprites[index] = bS_KR_Season0026RSprite;
@@ -716,7 +716,7 @@ namespace TORTEVIO
 		/// <summary>
 		/// 리소스를 Enum BS_KR_Season027RSprites을 통해서 가져온다.
 		/// </summary>
-		public static Sprite GetBS_KR_Season027RSprites(BS_KR_Season027RSprites.E kind, int assetBundleIndex)
+		public static UnityEngine.Sprite GetBS_KR_Season027RSprites(BS_KR_Season027RSprites.E kind, int assetBundleIndex)
 		{
 			// The Season027 getter keeps the same exits and the same caching rule as the others.
 			var index = K.BS_KR_Season027RSprites.ToIndex(kind);
@@ -732,7 +732,7 @@ namespace TORTEVIO
 				var assetBundleData = AssetBundleDatas[assetBundleIndex];
 				if (AssetBundleDatas[assetBundleIndex].State == AssetBundleState.E.LoadComplete)
 				{
-					bS_KR_Season0027RSprite = assetBundleData.AssetBundle.LoadAsset<Sprite>(kind.ToString());
+					bS_KR_Season0027RSprite = assetBundleData.AssetBundle.LoadAsset<UnityEngine.Sprite>(kind.ToString());
 					// Slots for other kinds in the Season027 array are never touched, so each
 					// sprite is loaded on its own first request.
 					Instance.BS_KR_Season027RSprites[index] = bS_KR_Season0027RSprite;
@@ -763,7 +763,7 @@ namespace TORTEVIO
 		/// <summary>
 		/// 리소스를 Enum BS_KR_Season028RSprites을 통해서 가져온다.
 		/// </summary>
-		public static Sprite GetBS_KR_Season028RSprites(BS_KR_Season028RSprites.E kind, int assetBundleIndex)
+		public static UnityEngine.Sprite GetBS_KR_Season028RSprites(BS_KR_Season028RSprites.E kind, int assetBundleIndex)
 		{
 			// Season028 is the last set here, and its lookup matches the others step for step.
 			var index = K.BS_KR_Season028RSprites.ToIndex(kind);
@@ -779,7 +779,7 @@ namespace TORTEVIO
 				var assetBundleData = AssetBundleDatas[assetBundleIndex];
 				if (AssetBundleDatas[assetBundleIndex].State == AssetBundleState.E.LoadComplete)
 				{
-					bS_KR_Season0028RSprite = assetBundleData.AssetBundle.LoadAsset<Sprite>(kind.ToString());
+					bS_KR_Season0028RSprite = assetBundleData.AssetBundle.LoadAsset<UnityEngine.Sprite>(kind.ToString());
 					// The cache write for Season028 keeps the same rule: whatever LoadAsset
 					// returned is stored, null included.
 					Instance.BS_KR_Season028RSprites[index] = bS_KR_Season0028RSprite;

@@ -23,7 +23,7 @@ namespace TORTEVIO
         /// NotExistSprite on any of three failures: the kind is not in the set, the bundle is not
         /// loaded, or the asset is not found in the bundle.
         /// </summary>
-        public static Sprite GetBS_KR_Season029RSprites(K.BS_KR_Season029RSprites.E kind, int assetBundleIndex)
+        public static UnityEngine.Sprite GetBS_KR_Season029RSprites(K.BS_KR_Season029RSprites.E kind, int assetBundleIndex)
         {
             // ToIndex turns the enum value into a zero-based slot in the cache array. -1 is the
             // only value treated as failure, and it is checked before the array is touched, so a
@@ -39,7 +39,7 @@ namespace TORTEVIO
 
             // The cache lives on Instance rather than in a static field, so all static callers
             // share one array per sprite set for as long as that Instance exists.
-            Sprite sprite = Instance.BS_KR_Season029RSprites[kindInt];
+            UnityEngine.Sprite sprite = Instance.BS_KR_Season029RSprites[kindInt];
 
             // 리소르를 가져오지 않은 상태에서 실행하면
             if (sprite == null)
@@ -63,7 +63,7 @@ namespace TORTEVIO
                 // The asset name inside the bundle is the enum member's name from kind.ToString().
                 // A kind is found only if the bundle holds a sprite with exactly that name, and
                 // renaming either side sends the call into the not-found branch below.
-                sprite = ab.AssetBundle.LoadAsset<Sprite>(kind.ToString());
+                sprite = ab.AssetBundle.LoadAsset<UnityEngine.Sprite>(kind.ToString());
                 
                 // The result is stored before the null check, so a missing asset leaves null in
                 // the slot. The next call then sees a miss again and repeats the bundle lookup and
@@ -91,7 +91,7 @@ namespace TORTEVIO
         /// assetBundleIndex must refer to matching content, since nothing here checks that the
         /// bundle actually holds Season030 sprites.
         /// </summary>
-        public static Sprite GetBS_KR_Season030RSprites(K.BS_KR_Season030RSprites.E kind, int assetBundleIndex)
+        public static UnityEngine.Sprite GetBS_KR_Season030RSprites(K.BS_KR_Season030RSprites.E kind, int assetBundleIndex)
         {
             int kindInt = K.BS_KR_Season030RSprites.ToIndex(kind);
             if (kindInt == -1)
@@ -100,7 +100,7 @@ namespace TORTEVIO
                 return NotExistSprite;
             }
 
-            Sprite sprite = Instance.BS_KR_Season030RSprites[kindInt];
+            UnityEngine.Sprite sprite = Instance.BS_KR_Season030RSprites[kindInt];
 
             // 리소르를 가져오지 않은 상태에서 실행하면
             if (sprite == null)
@@ -113,7 +113,7 @@ namespace TORTEVIO
                     return NotExistSprite;
                 }
 
-                sprite = ab.AssetBundle.LoadAsset<Sprite>(kind.ToString());
+                sprite = ab.AssetBundle.LoadAsset<UnityEngine.Sprite>(kind.ToString());
                 
                 // Storing a loaded sprite here means only the first successful call for a kind
                 // pays for LoadAsset; later calls return at the cache check.
@@ -136,7 +136,7 @@ namespace TORTEVIO
         /// LoadComplete loads the sprite, caches it and returns it, and a third call returns the
         /// cached sprite directly.
         /// </summary>
-        public static Sprite GetBS_KR_Season031RSprites(K.BS_KR_Season031RSprites.E kind, int assetBundleIndex)
+        public static UnityEngine.Sprite GetBS_KR_Season031RSprites(K.BS_KR_Season031RSprites.E kind, int assetBundleIndex)
         {
             int kindInt = K.BS_KR_Season031RSprites.ToIndex(kind);
             if (kindInt == -1)
@@ -145,7 +145,7 @@ namespace TORTEVIO
                 return NotExistSprite;
             }
 
-            Sprite sprite = Instance.BS_KR_Season031RSprites[kindInt];
+            UnityEngine.Sprite sprite = Instance.BS_KR_Season031RSprites[kindInt];
 
             // 리소르를 가져오지 않은 상태에서 실행하면
             if (sprite == null)
@@ -160,7 +160,7 @@ namespace TORTEVIO
 
                 // AssetBundle.LoadAsset is the synchronous form, so the first request for each
                 // kind does its load on the calling thread before returning.
-                sprite = ab.AssetBundle.LoadAsset<Sprite>(kind.ToString());
+                sprite = ab.AssetBundle.LoadAsset<UnityEngine.Sprite>(kind.ToString());
                 
                 Instance.BS_KR_Season031RSprites[kindInt] = sprite;
 
@@ -179,7 +179,7 @@ namespace TORTEVIO
         /// Serves the Season032 set. The slot is chosen by ToIndex for this set, so the cache array
         /// on Instance must have at least as many slots as the largest index ToIndex returns.
         /// </summary>
-        public static Sprite GetBS_KR_Season032RSprites(K.BS_KR_Season032RSprites.E kind, int assetBundleIndex)
+        public static UnityEngine.Sprite GetBS_KR_Season032RSprites(K.BS_KR_Season032RSprites.E kind, int assetBundleIndex)
         {
             int kindInt = K.BS_KR_Season032RSprites.ToIndex(kind);
             if (kindInt == -1)
@@ -188,7 +188,7 @@ namespace TORTEVIO
                 return NotExistSprite;
             }
 
-            Sprite sprite = Instance.BS_KR_Season032RSprites[kindInt];
+            UnityEngine.Sprite sprite = Instance.BS_KR_Season032RSprites[kindInt];
 
             // 리소르를 가져오지 않은 상태에서 실행하면
             if (sprite == null)
@@ -201,7 +201,7 @@ namespace TORTEVIO
                     return NotExistSprite;
                 }
 
-                sprite = ab.AssetBundle.LoadAsset<Sprite>(kind.ToString());
+                sprite = ab.AssetBundle.LoadAsset<UnityEngine.Sprite>(kind.ToString());
                 
                 // The static method writes through Instance, so the write lands in whichever
                 // object Instance refers to at the moment of the call.
@@ -222,7 +222,7 @@ namespace TORTEVIO
         /// Serves the Season033 set. All three early returns give NotExistSprite, so a caller
         /// cannot tell from the result which step failed and has to read the logged warning.
         /// </summary>
-        public static Sprite GetBS_KR_Season033RSprites(K.BS_KR_Season033RSprites.E kind, int assetBundleIndex)
+        public static UnityEngine.Sprite GetBS_KR_Season033RSprites(K.BS_KR_Season033RSprites.E kind, int assetBundleIndex)
         {
             int kindInt = K.BS_KR_Season033RSprites.ToIndex(kind);
             if (kindInt == -1)
@@ -231,7 +231,7 @@ namespace TORTEVIO
                 return NotExistSprite;
             }
 
-            Sprite sprite = Instance.BS_KR_Season033RSprites[kindInt];
+            UnityEngine.Sprite sprite = Instance.BS_KR_Season033RSprites[kindInt];
 
             // 리소르를 가져오지 않은 상태에서 실행하면
             if (sprite == null)
@@ -246,7 +246,7 @@ namespace TORTEVIO
                     return NotExistSprite;
                 }
 
-                sprite = ab.AssetBundle.LoadAsset<Sprite>(kind.ToString());
+                sprite = ab.AssetBundle.LoadAsset<UnityEngine.Sprite>(kind.ToString());
                 
                 Instance.BS_KR_Season033RSprites[kindInt] = sprite;
 
@@ -266,7 +266,7 @@ namespace TORTEVIO
         /// already in its slot keeps being returned even if the bundle entry is no longer
         /// LoadComplete.
         /// </summary>
-        public static Sprite GetBS_KR_Season034RSprites(K.BS_KR_Season034RSprites.E kind, int assetBundleIndex)
+        public static UnityEngine.Sprite GetBS_KR_Season034RSprites(K.BS_KR_Season034RSprites.E kind, int assetBundleIndex)
         {
             int kindInt = K.BS_KR_Season034RSprites.ToIndex(kind);
             if (kindInt == -1)
@@ -275,7 +275,7 @@ namespace TORTEVIO
                 return NotExistSprite;
             }
 
-            Sprite sprite = Instance.BS_KR_Season034RSprites[kindInt];
+            UnityEngine.Sprite sprite = Instance.BS_KR_Season034RSprites[kindInt];
 
             // 리소르를 가져오지 않은 상태에서 실행하면
             if (sprite == null)
@@ -290,7 +290,7 @@ namespace TORTEVIO
 
                 // Enum ToString builds a new name string each time this line runs, which happens
                 // only on cache misses.
-                sprite = ab.AssetBundle.LoadAsset<Sprite>(kind.ToString());
+                sprite = ab.AssetBundle.LoadAsset<UnityEngine.Sprite>(kind.ToString());
                 
                 Instance.BS_KR_Season034RSprites[kindInt] = sprite;
 
@@ -309,7 +309,7 @@ namespace TORTEVIO
         /// Serves the Season035 set. Its warnings name the set in their text, so log lines from
         /// this getter can be told apart from those of the other seasons.
         /// </summary>
-        public static Sprite GetBS_KR_Season035RSprites(K.BS_KR_Season035RSprites.E kind, int assetBundleIndex)
+        public static UnityEngine.Sprite GetBS_KR_Season035RSprites(K.BS_KR_Season035RSprites.E kind, int assetBundleIndex)
         {
             int kindInt = K.BS_KR_Season035RSprites.ToIndex(kind);
             if (kindInt == -1)
@@ -318,7 +318,7 @@ namespace TORTEVIO
                 return NotExistSprite;
             }
 
-            Sprite sprite = Instance.BS_KR_Season035RSprites[kindInt];
+            UnityEngine.Sprite sprite = Instance.BS_KR_Season035RSprites[kindInt];
 
             // 리소르를 가져오지 않은 상태에서 실행하면
             if (sprite == null)
@@ -331,7 +331,7 @@ namespace TORTEVIO
                     return NotExistSprite;
                 }
 
-                sprite = ab.AssetBundle.LoadAsset<Sprite>(kind.ToString());
+                sprite = ab.AssetBundle.LoadAsset<UnityEngine.Sprite>(kind.ToString());
                 
                 Instance.BS_KR_Season035RSprites[kindInt] = sprite;
 
@@ -350,7 +350,7 @@ namespace TORTEVIO
         /// Serves the Season036 set. Because the getter is static and reads Instance, it works only
         /// once Instance refers to a live object whose Season036 array is set up.
         /// </summary>
-        public static Sprite GetBS_KR_Season036RSprites(K.BS_KR_Season036RSprites.E kind, int assetBundleIndex)
+        public static UnityEngine.Sprite GetBS_KR_Season036RSprites(K.BS_KR_Season036RSprites.E kind, int assetBundleIndex)
         {
             int kindInt = K.BS_KR_Season036RSprites.ToIndex(kind);
             if (kindInt == -1)
@@ -359,7 +359,7 @@ namespace TORTEVIO
                 return NotExistSprite;
             }
 
-            Sprite sprite = Instance.BS_KR_Season036RSprites[kindInt];
+            UnityEngine.Sprite sprite = Instance.BS_KR_Season036RSprites[kindInt];
 
             // 리소르를 가져오지 않은 상태에서 실행하면
             if (sprite == null)
@@ -372,7 +372,7 @@ namespace TORTEVIO
                     return NotExistSprite;
                 }
 
-                sprite = ab.AssetBundle.LoadAsset<Sprite>(kind.ToString());
+                sprite = ab.AssetBundle.LoadAsset<UnityEngine.Sprite>(kind.ToString());
                 
                 Instance.BS_KR_Season036RSprites[kindInt] = sprite;
 
@@ -392,7 +392,7 @@ namespace TORTEVIO
         /// K.AssetBundleR.GetByIndex, so a wrong index shows up in the log as the wrong bundle
         /// name.
         /// </summary>
-        public static Sprite GetBS_KR_Season037RSprites(K.BS_KR_Season037RSprites.E kind, int assetBundleIndex)
+        public static UnityEngine.Sprite GetBS_KR_Season037RSprites(K.BS_KR_Season037RSprites.E kind, int assetBundleIndex)
         {
             int kindInt = K.BS_KR_Season037RSprites.ToIndex(kind);
             if (kindInt == -1)
@@ -401,7 +401,7 @@ namespace TORTEVIO
                 return NotExistSprite;
             }
 
-            Sprite sprite = Instance.BS_KR_Season037RSprites[kindInt];
+            UnityEngine.Sprite sprite = Instance.BS_KR_Season037RSprites[kindInt];
 
             // 리소르를 가져오지 않은 상태에서 실행하면
             if (sprite == null)
@@ -414,7 +414,7 @@ namespace TORTEVIO
                     return NotExistSprite;
                 }
 
-                sprite = ab.AssetBundle.LoadAsset<Sprite>(kind.ToString());
+                sprite = ab.AssetBundle.LoadAsset<UnityEngine.Sprite>(kind.ToString());
                 
                 Instance.BS_KR_Season037RSprites[kindInt] = sprite;
 
@@ -433,7 +433,7 @@ namespace TORTEVIO
         /// Serves the Season038 set. Only the cache-miss path reads AssetBundleDatas, so an invalid
         /// assetBundleIndex goes unnoticed for as long as the slot already holds a sprite.
         /// </summary>
-        public static Sprite GetBS_KR_Season038RSprites(K.BS_KR_Season038RSprites.E kind, int assetBundleIndex)
+        public static UnityEngine.Sprite GetBS_KR_Season038RSprites(K.BS_KR_Season038RSprites.E kind, int assetBundleIndex)
         {
             int kindInt = K.BS_KR_Season038RSprites.ToIndex(kind);
             if (kindInt == -1)
@@ -442,7 +442,7 @@ namespace TORTEVIO
                 return NotExistSprite;
             }
 
-            Sprite sprite = Instance.BS_KR_Season038RSprites[kindInt];
+            UnityEngine.Sprite sprite = Instance.BS_KR_Season038RSprites[kindInt];
 
             // 리소르를 가져오지 않은 상태에서 실행하면
             if (sprite == null)
@@ -455,7 +455,7 @@ namespace TORTEVIO
                     return NotExistSprite;
                 }
 
-                sprite = ab.AssetBundle.LoadAsset<Sprite>(kind.ToString());
+                sprite = ab.AssetBundle.LoadAsset<UnityEngine.Sprite>(kind.ToString());
                 
                 Instance.BS_KR_Season038RSprites[kindInt] = sprite;
 
@@ -475,7 +475,7 @@ namespace TORTEVIO
         /// in a slot is destroyed, the next call reloads it from the bundle, provided the bundle is
         /// still LoadComplete.
         /// </summary>
-        public static Sprite GetBS_KR_Season039RSprites(K.BS_KR_Season039RSprites.E kind, int assetBundleIndex)
+        public static UnityEngine.Sprite GetBS_KR_Season039RSprites(K.BS_KR_Season039RSprites.E kind, int assetBundleIndex)
         {
             int kindInt = K.BS_KR_Season039RSprites.ToIndex(kind);
             if (kindInt == -1)
@@ -484,7 +484,7 @@ namespace TORTEVIO
                 return NotExistSprite;
             }
 
-            Sprite sprite = Instance.BS_KR_Season039RSprites[kindInt];
+            UnityEngine.Sprite sprite = Instance.BS_KR_Season039RSprites[kindInt];
 
             // 리소르를 가져오지 않은 상태에서 실행하면
             if (sprite == null)
@@ -497,7 +497,7 @@ namespace TORTEVIO
                     return NotExistSprite;
                 }
 
-                sprite = ab.AssetBundle.LoadAsset<Sprite>(kind.ToString());
+                sprite = ab.AssetBundle.LoadAsset<UnityEngine.Sprite>(kind.ToString());
                 
                 Instance.BS_KR_Season039RSprites[kindInt] = sprite;
 
@@ -517,7 +517,7 @@ namespace TORTEVIO
         /// no member matches. For example, a value 7 with no member prints as 7 in both the name
         /// position and the integer position of the warning.
         /// </summary>
-        public static Sprite GetBS_KR_Season040RSprites(K.BS_KR_Season040RSprites.E kind, int assetBundleIndex)
+        public static UnityEngine.Sprite GetBS_KR_Season040RSprites(K.BS_KR_Season040RSprites.E kind, int assetBundleIndex)
         {
             int kindInt = K.BS_KR_Season040RSprites.ToIndex(kind);
             if (kindInt == -1)
@@ -526,7 +526,7 @@ namespace TORTEVIO
                 return NotExistSprite;
             }
 
-            Sprite sprite = Instance.BS_KR_Season040RSprites[kindInt];
+            UnityEngine.Sprite sprite = Instance.BS_KR_Season040RSprites[kindInt];
 
             // 리소르를 가져오지 않은 상태에서 실행하면
             if (sprite == null)
@@ -539,7 +539,7 @@ namespace TORTEVIO
                     return NotExistSprite;
                 }
 
-                sprite = ab.AssetBundle.LoadAsset<Sprite>(kind.ToString());
+                sprite = ab.AssetBundle.LoadAsset<UnityEngine.Sprite>(kind.ToString());
                 
                 Instance.BS_KR_Season040RSprites[kindInt] = sprite;
 
@@ -559,7 +559,7 @@ namespace TORTEVIO
         /// while the asset stays missing, because the null written to the slot sends each call back
         /// through the load.
         /// </summary>
-        public static Sprite GetBS_KR_Season041RSprites(K.BS_KR_Season041RSprites.E kind, int assetBundleIndex)
+        public static UnityEngine.Sprite GetBS_KR_Season041RSprites(K.BS_KR_Season041RSprites.E kind, int assetBundleIndex)
         {
             int kindInt = K.BS_KR_Season041RSprites.ToIndex(kind);
             if (kindInt == -1)
@@ -568,7 +568,7 @@ namespace TORTEVIO
                 return NotExistSprite;
             }
 
-            Sprite sprite = Instance.BS_KR_Season041RSprites[kindInt];
+            UnityEngine.Sprite sprite = Instance.BS_KR_Season041RSprites[kindInt];
 
             // 리소르를 가져오지 않은 상태에서 실행하면
             if (sprite == null)
@@ -581,7 +581,7 @@ namespace TORTEVIO
                     return NotExistSprite;
                 }
 
-                sprite = ab.AssetBundle.LoadAsset<Sprite>(kind.ToString());
+                sprite = ab.AssetBundle.LoadAsset<UnityEngine.Sprite>(kind.ToString());
                 
                 Instance.BS_KR_Season041RSprites[kindInt] = sprite;
 
@@ -600,7 +600,7 @@ namespace TORTEVIO
         /// Serves the Season042 set. Calls for different kinds from the same bundle each perform
         /// their own LoadAsset, since the cache is filled one slot at a time.
         /// </summary>
-        public static Sprite GetBS_KR_Season042RSprites(K.BS_KR_Season042RSprites.E kind, int assetBundleIndex)
+        public static UnityEngine.Sprite GetBS_KR_Season042RSprites(K.BS_KR_Season042RSprites.E kind, int assetBundleIndex)
         {
             int kindInt = K.BS_KR_Season042RSprites.ToIndex(kind);
             if (kindInt == -1)
@@ -609,7 +609,7 @@ namespace TORTEVIO
                 return NotExistSprite;
             }
 
-            Sprite sprite = Instance.BS_KR_Season042RSprites[kindInt];
+            UnityEngine.Sprite sprite = Instance.BS_KR_Season042RSprites[kindInt];
 
             // 리소르를 가져오지 않은 상태에서 실행하면
             if (sprite == null)
@@ -622,7 +622,7 @@ namespace TORTEVIO
                     return NotExistSprite;
                 }
 
-                sprite = ab.AssetBundle.LoadAsset<Sprite>(kind.ToString());
+                sprite = ab.AssetBundle.LoadAsset<UnityEngine.Sprite>(kind.ToString());
                 
                 Instance.BS_KR_Season042RSprites[kindInt] = sprite;
 
@@ -641,7 +641,7 @@ namespace TORTEVIO
         /// Serves the Season043 set. The only side effects are filling this kind's own slot and
         /// logging, so a call for one kind never changes what another kind returns.
         /// </summary>
-        public static Sprite GetBS_KR_Season043RSprites(K.BS_KR_Season043RSprites.E kind, int assetBundleIndex)
+        public static UnityEngine.Sprite GetBS_KR_Season043RSprites(K.BS_KR_Season043RSprites.E kind, int assetBundleIndex)
         {
             int kindInt = K.BS_KR_Season043RSprites.ToIndex(kind);
             if (kindInt == -1)
@@ -650,7 +650,7 @@ namespace TORTEVIO
                 return NotExistSprite;
             }
 
-            Sprite sprite = Instance.BS_KR_Season043RSprites[kindInt];
+            UnityEngine.Sprite sprite = Instance.BS_KR_Season043RSprites[kindInt];
 
             // 리소르를 가져오지 않은 상태에서 실행하면
             if (sprite == null)
@@ -663,7 +663,7 @@ namespace TORTEVIO
                     return NotExistSprite;
                 }
 
-                sprite = ab.AssetBundle.LoadAsset<Sprite>(kind.ToString());
+                sprite = ab.AssetBundle.LoadAsset<UnityEngine.Sprite>(kind.ToString());
                 
                 Instance.BS_KR_Season043RSprites[kindInt] = sprite;
 
@@ -683,7 +683,7 @@ namespace TORTEVIO
         /// set: the enum with its ToIndex, the matching array on Instance, and a bundle whose
         /// sprites carry the enum member names.
         /// </summary>
-        public static Sprite GetBS_KR_Season044RSprites(K.BS_KR_Season044RSprites.E kind, int assetBundleIndex)
+        public static UnityEngine.Sprite GetBS_KR_Season044RSprites(K.BS_KR_Season044RSprites.E kind, int assetBundleIndex)
         {
             int kindInt = K.BS_KR_Season044RSprites.ToIndex(kind);
             if (kindInt == -1)
@@ -692,7 +692,7 @@ namespace TORTEVIO
                 return NotExistSprite;
             }
 
-            Sprite sprite = Instance.BS_KR_Season044RSprites[kindInt];
+            UnityEngine.Sprite sprite = Instance.BS_KR_Season044RSprites[kindInt];
 
             // 리소르를 가져오지 않은 상태에서 실행하면
             if (sprite == null)
@@ -705,7 +705,7 @@ namespace TORTEVIO
                     return NotExistSprite;
                 }
 
-                sprite = ab.AssetBundle.LoadAsset<Sprite>(kind.ToString());
+                sprite = ab.AssetBundle.LoadAsset<UnityEngine.Sprite>(kind.ToString());
                 
                 Instance.BS_KR_Season044RSprites[kindInt] = sprite;
 

@@ -27,7 +27,7 @@ namespace TORTEVIO
         /// the bundle at assetBundleIndex is checked, the sprite is loaded by name and stored in
         /// slot 3, and later calls return slot 3 directly.
         /// </summary>
-        public static Sprite GetBS_KR_Season045RSprites(BS_KR_Season045RSprites.E kind, int assetBundleIndex)
+        public static UnityEngine.Sprite GetBS_KR_Season045RSprites(BS_KR_Season045RSprites.E kind, int assetBundleIndex)
         {
             // A -1 means the table has no slot for this value, as with an int cast to the enum
             // that names no member. The warning prints the value both as kind and as its int, and
@@ -47,7 +47,7 @@ namespace TORTEVIO
                     // Lookup is by name: the enum member's ToString must match a sprite asset in
                     // the bundle exactly. Renaming either the member or the asset sends the call
                     // into the warning below.
-                    r = abd.AssetBundle.LoadAsset<Sprite>(kind.ToString());
+                    r = abd.AssetBundle.LoadAsset<UnityEngine.Sprite>(kind.ToString());
                     // The result is stored even when it is null. An empty slot is not a remembered
                     // miss, so every later call for this kind reaches LoadAsset again and logs the
                     // warning again.
@@ -80,7 +80,7 @@ namespace TORTEVIO
         /// ToIndex gives 0 and slot 0 is already filled, the sprite returns at once and neither the
         /// bundle state nor assetBundleIndex is consulted.
         /// </summary>
-        public static Sprite GetBS_KR_Season046RSprites(BS_KR_Season046RSprites.E kind, int assetBundleIndex)
+        public static UnityEngine.Sprite GetBS_KR_Season046RSprites(BS_KR_Season046RSprites.E kind, int assetBundleIndex)
         {
             // The enum, the K table and the Instance array all use the BS_KR_Season046RSprites
             // name, and the index from the table goes directly into the array, so the three must
@@ -92,7 +92,7 @@ namespace TORTEVIO
                 var abd = AssetBundleDatas[assetBundleIndex];
                 if(AssetBundleDatas[assetBundleIndex].State == AssetBundleState.E.LoadComplete)
                 {
-                    r = abd.AssetBundle.LoadAsset<Sprite>(kind.ToString());
+                    r = abd.AssetBundle.LoadAsset<UnityEngine.Sprite>(kind.ToString());
                     Instance.BS_KR_Season046RSprites[index] = r;
                     if(r == null)
                     {
@@ -115,7 +115,7 @@ namespace TORTEVIO
         /// array of that name as they stand. Only the enum member's name reaches the bundle, so the
         /// type's name has no effect on which asset is loaded.
         /// </summary>
-        public static Sprite GetBuyCharaterRSprites(BuyCharaterRSprites.E kind, int assetBundleIndex)
+        public static UnityEngine.Sprite GetBuyCharaterRSprites(BuyCharaterRSprites.E kind, int assetBundleIndex)
         {
             var index = K.BuyCharaterRSprites.ToIndex(kind); if(index == -1) { Dev.LogWarningFormat("{0}(int 값 = {1})은 Enum BuyCharaterRSprites.{0}에 속해 있지 않는다.", kind, (int)kind); return NotExistSprite; }
             var r     = Instance.BuyCharaterRSprites[index];
@@ -126,7 +126,7 @@ namespace TORTEVIO
                 var abd = AssetBundleDatas[assetBundleIndex];
                 if(AssetBundleDatas[assetBundleIndex].State == AssetBundleState.E.LoadComplete)
                 {
-                    r = abd.AssetBundle.LoadAsset<Sprite>(kind.ToString());
+                    r = abd.AssetBundle.LoadAsset<UnityEngine.Sprite>(kind.ToString());
                     Instance.BuyCharaterRSprites[index] = r;
                     if(r == null)
                     {
@@ -184,7 +184,7 @@ namespace TORTEVIO
         /// Story background sprites, with the same slot lookup, bundle state test, load by name and
         /// NotExistSprite fallback as the other sprite getters.
         /// </summary>
-        public static Sprite GetComicStoryBgRSprites(ComicStoryBgRSprites.E kind, int assetBundleIndex)
+        public static UnityEngine.Sprite GetComicStoryBgRSprites(ComicStoryBgRSprites.E kind, int assetBundleIndex)
         {
             var index = K.ComicStoryBgRSprites.ToIndex(kind); if(index == -1) { Dev.LogWarningFormat("{0}(int 값 = {1})은 Enum ComicStoryBgRSprites.{0}에 속해 있지 않는다.", kind, (int)kind); return NotExistSprite; }
             // Cached sprites are never cleared here, so a sprite stays in its slot for as long as
@@ -195,7 +195,7 @@ namespace TORTEVIO
                 var abd = AssetBundleDatas[assetBundleIndex];
                 if(AssetBundleDatas[assetBundleIndex].State == AssetBundleState.E.LoadComplete)
                 {
-                    r = abd.AssetBundle.LoadAsset<Sprite>(kind.ToString());
+                    r = abd.AssetBundle.LoadAsset<UnityEngine.Sprite>(kind.ToString());
                     Instance.ComicStoryBgRSprites[index] = r;
                     if(r == null)
                     {
@@ -217,7 +217,7 @@ namespace TORTEVIO
         /// Story face sprites, resolved like the other sprite getters; a face missing from a loaded
         /// bundle gives NotExistSprite and a warning on every call.
         /// </summary>
-        public static Sprite GetComicStoryFaceRSprites(ComicStoryFaceRSprites.E kind, int assetBundleIndex)
+        public static UnityEngine.Sprite GetComicStoryFaceRSprites(ComicStoryFaceRSprites.E kind, int assetBundleIndex)
         {
             var index = K.ComicStoryFaceRSprites.ToIndex(kind); if(index == -1) { Dev.LogWarningFormat("{0}(int 값 = {1})은 Enum ComicStoryFaceRSprites.{0}에 속해 있지 않는다.", kind, (int)kind); return NotExistSprite; }
             var r     = Instance.ComicStoryFaceRSprites[index];
@@ -226,7 +226,7 @@ namespace TORTEVIO
                 var abd = AssetBundleDatas[assetBundleIndex];
                 if(AssetBundleDatas[assetBundleIndex].State == AssetBundleState.E.LoadComplete)
                 {
-                    r = abd.AssetBundle.LoadAsset<Sprite>(kind.ToString());
+                    r = abd.AssetBundle.LoadAsset<UnityEngine.Sprite>(kind.ToString());
                     Instance.ComicStoryFaceRSprites[index] = r;
                     if(r == null)
                     {
@@ -247,7 +247,7 @@ namespace TORTEVIO
         /// <summary>
         /// Popup sprites, resolved like the other sprite getters from the bundle the caller names.
         /// </summary>
-        public static Sprite GetCommonPopupRSprites(CommonPopupRSprites.E kind, int assetBundleIndex)
+        public static UnityEngine.Sprite GetCommonPopupRSprites(CommonPopupRSprites.E kind, int assetBundleIndex)
         {
             var index = K.CommonPopupRSprites.ToIndex(kind); if(index == -1) { Dev.LogWarningFormat("{0}(int 값 = {1})은 Enum CommonPopupRSprites.{0}에 속해 있지 않는다.", kind, (int)kind); return NotExistSprite; }
             var r     = Instance.CommonPopupRSprites[index];
@@ -258,7 +258,7 @@ namespace TORTEVIO
                 var abd = AssetBundleDatas[assetBundleIndex];
                 if(AssetBundleDatas[assetBundleIndex].State == AssetBundleState.E.LoadComplete)
                 {
-                    r = abd.AssetBundle.LoadAsset<Sprite>(kind.ToString());
+                    r = abd.AssetBundle.LoadAsset<UnityEngine.Sprite>(kind.ToString());
                     Instance.CommonPopupRSprites[index] = r;
                     if(r == null)
                     {
@@ -580,7 +580,7 @@ namespace TORTEVIO
         /// <summary>
         /// GuardianRSprites sprites, resolved like the other sprite getters.
         /// </summary>
-        public static Sprite GetGuardianRSprites(GuardianRSprites.E kind, int assetBundleIndex)
+        public static UnityEngine.Sprite GetGuardianRSprites(GuardianRSprites.E kind, int assetBundleIndex)
         {
             var index = K.GuardianRSprites.ToIndex(kind); if(index == -1) { Dev.LogWarningFormat("{0}(int 값 = {1})은 Enum GuardianRSprites.{0}에 속해 있지 않는다.", kind, (int)kind); return NotExistSprite; }
             var r     = Instance.GuardianRSprites[index];
@@ -591,7 +591,7 @@ namespace TORTEVIO
                 {
                     // If no sprite has this name, null is stored and returned as NotExistSprite
                     // below, and the next call loads and warns again.
-                    r = abd.AssetBundle.LoadAsset<Sprite>(kind.ToString());
+                    r = abd.AssetBundle.LoadAsset<UnityEngine.Sprite>(kind.ToString());
                     Instance.GuardianRSprites[index] = r;
                     if(r == null)
                     {

@@ -10,7 +10,6 @@
 using UnityEngine;
 using TORTEVIO.K;
 using TORTEVIO;
-using UnityEngine.Networking;
 
 namespace TORTEVIO
 {
@@ -184,7 +183,7 @@ namespace TORTEVIO
 		/// Sprite version of the same lookup. It loads Sprite assets into LobbyBannerRSprites and
 		/// falls back to NotExistSprite instead of the sound placeholder.
 		/// </summary>
-		public static Sprite GetLobbyBannerRSprites(LobbyBannerRSprites.E kind, int assetBundleIndex)
+		public static UnityEngine.Sprite GetLobbyBannerRSprites(LobbyBannerRSprites.E kind, int assetBundleIndex)
 		{
 			int index = TORTEVIO.K.LobbyBannerRSprites.ToIndex(kind);
 			if (index == -1)
@@ -195,7 +194,7 @@ namespace TORTEVIO
 				return NotExistSprite;
 			}
 
-			Sprite r = Instance.LobbyBannerRSprites[index];
+			UnityEngine.Sprite r = Instance.LobbyBannerRSprites[index];
 			if (r == null)
 			{
 				AssetBundleData data = AssetBundleDatas[assetBundleIndex];
@@ -203,7 +202,7 @@ namespace TORTEVIO
 				{
 					// LoadAsset<Sprite> only matches an asset of Sprite type under this name. A
 					// texture with the same name and no sprite import would come back as null.
-					r = data.AssetBundle.LoadAsset<Sprite>(kind.ToString());
+					r = data.AssetBundle.LoadAsset<UnityEngine.Sprite>(kind.ToString());
 					Instance.LobbyBannerRSprites[index] = r;
 					if (r == null)
 					{
@@ -362,7 +361,7 @@ namespace TORTEVIO
 		/// Sprite lookup for MainTopRSprites. Its structure matches the sound getters, with
 		/// NotExistSprite as the fallback.
 		/// </summary>
-		public static Sprite GetMainTopRSprites(MainTopRSprites.E kind, int assetBundleIndex)
+		public static UnityEngine.Sprite GetMainTopRSprites(MainTopRSprites.E kind, int assetBundleIndex)
 		{
 			int index = TORTEVIO.K.MainTopRSprites.ToIndex(kind);
 			if (index == -1)
@@ -371,7 +370,7 @@ namespace TORTEVIO
 				return NotExistSprite;
 			}
 
-			Sprite r = Instance.MainTopRSprites[index];
+			UnityEngine.Sprite r = Instance.MainTopRSprites[index];
 			if (r == null)
 			{
 				AssetBundleData data = AssetBundleDatas[assetBundleIndex];
@@ -380,7 +379,7 @@ namespace TORTEVIO
 				// missing" warning.
 				if (AssetBundleDatas[assetBundleIndex].State == AssetBundleState.E.LoadComplete)
 				{
-					r = data.AssetBundle.LoadAsset<Sprite>(kind.ToString());
+					r = data.AssetBundle.LoadAsset<UnityEngine.Sprite>(kind.ToString());
 					Instance.MainTopRSprites[index] = r;
 					if (r == null)
 					{
@@ -408,7 +407,7 @@ namespace TORTEVIO
 		/// Sprite lookup for MBossHighRSprites. It has its own cache array, separate from
 		/// MBossRSprites, so the same name in both enums is cached twice.
 		/// </summary>
-		public static Sprite GetMBossHighRSprites(MBossHighRSprites.E kind, int assetBundleIndex)
+		public static UnityEngine.Sprite GetMBossHighRSprites(MBossHighRSprites.E kind, int assetBundleIndex)
 		{
 			int index = TORTEVIO.K.MBossHighRSprites.ToIndex(kind);
 			if (index == -1)
@@ -417,7 +416,7 @@ namespace TORTEVIO
 				return NotExistSprite;
 			}
 
-			Sprite r = Instance.MBossHighRSprites[index];
+			UnityEngine.Sprite r = Instance.MBossHighRSprites[index];
 			if (r == null)
 			{
 				AssetBundleData data = AssetBundleDatas[assetBundleIndex];
@@ -425,7 +424,7 @@ namespace TORTEVIO
 				{
 					// The bundle index chooses which bundle is searched. The same member name
 					// could resolve differently if a different index were passed.
-					r = data.AssetBundle.LoadAsset<Sprite>(kind.ToString());
+					r = data.AssetBundle.LoadAsset<UnityEngine.Sprite>(kind.ToString());
 					Instance.MBossHighRSprites[index] = r;
 					if (r == null)
 					{
@@ -452,7 +451,7 @@ namespace TORTEVIO
 		/// <summary>
 		/// Sprite lookup for MBossRSprites, returning NotExistSprite on every failure path.
 		/// </summary>
-		public static Sprite GetMBossRSprites(MBossRSprites.E kind, int assetBundleIndex)
+		public static UnityEngine.Sprite GetMBossRSprites(MBossRSprites.E kind, int assetBundleIndex)
 		{
 			int index = TORTEVIO.K.MBossRSprites.ToIndex(kind);
 			if (index == -1)
@@ -461,13 +460,13 @@ namespace TORTEVIO
 				return NotExistSprite;
 			}
 
-			Sprite r = Instance.MBossRSprites[index];
+			UnityEngine.Sprite r = Instance.MBossRSprites[index];
 			if (r == null)
 			{
 				AssetBundleData data = AssetBundleDatas[assetBundleIndex];
 				if (AssetBundleDatas[assetBundleIndex].State == AssetBundleState.E.LoadComplete)
 				{
-					r = data.AssetBundle.LoadAsset<Sprite>(kind.ToString());
+					r = data.AssetBundle.LoadAsset<UnityEngine.Sprite>(kind.ToString());
 					// A missing asset leaves null here, and each later request retries the load
 					// and logs again.
 					Instance.MBossRSprites[index] = r;
@@ -542,7 +541,7 @@ namespace TORTEVIO
 		/// Sprite lookup for MimicRSprites. It caches on first success and falls back to
 		/// NotExistSprite.
 		/// </summary>
-		public static Sprite GetMimicRSprites(MimicRSprites.E kind, int assetBundleIndex)
+		public static UnityEngine.Sprite GetMimicRSprites(MimicRSprites.E kind, int assetBundleIndex)
 		{
 			int index = TORTEVIO.K.MimicRSprites.ToIndex(kind);
 			if (index == -1)
@@ -553,13 +552,13 @@ namespace TORTEVIO
 
 			// Because the cache lives on the shared Instance, every caller of this getter receives
 			// the same Sprite object, so it should not be modified per caller.
-			Sprite r = Instance.MimicRSprites[index];
+			UnityEngine.Sprite r = Instance.MimicRSprites[index];
 			if (r == null)
 			{
 				AssetBundleData data = AssetBundleDatas[assetBundleIndex];
 				if (AssetBundleDatas[assetBundleIndex].State == AssetBundleState.E.LoadComplete)
 				{
-					r = data.AssetBundle.LoadAsset<Sprite>(kind.ToString());
+					r = data.AssetBundle.LoadAsset<UnityEngine.Sprite>(kind.ToString());
 					Instance.MimicRSprites[index] = r;
 					if (r == null)
 					{
@@ -586,7 +585,7 @@ namespace TORTEVIO
 		/// <summary>
 		/// Sprite lookup for MonsterRSprites. Its behaviour matches the other sprite getters.
 		/// </summary>
-		public static Sprite GetMonsterRSprites(MonsterRSprites.E kind, int assetBundleIndex)
+		public static UnityEngine.Sprite GetMonsterRSprites(MonsterRSprites.E kind, int assetBundleIndex)
 		{
 			int index = TORTEVIO.K.MonsterRSprites.ToIndex(kind);
 			if (index == -1)
@@ -595,13 +594,13 @@ namespace TORTEVIO
 				return NotExistSprite;
 			}
 
-			Sprite r = Instance.MonsterRSprites[index];
+			UnityEngine.Sprite r = Instance.MonsterRSprites[index];
 			if (r == null)
 			{
 				AssetBundleData data = AssetBundleDatas[assetBundleIndex];
 				if (AssetBundleDatas[assetBundleIndex].State == AssetBundleState.E.LoadComplete)
 				{
-					r = data.AssetBundle.LoadAsset<Sprite>(kind.ToString());
+					r = data.AssetBundle.LoadAsset<UnityEngine.Sprite>(kind.ToString());
 					// With Unity's null semantics, storing a null or a later-destroyed sprite both
 					// lead to a reload on the next call.
 					Instance.MonsterRSprites[index] = r;
@@ -675,7 +674,7 @@ namespace TORTEVIO
 		/// Sprite lookup for OptionRSprites, using the same cache-then-load path as the other
 		/// sprite getters.
 		/// </summary>
-		public static Sprite GetOptionRSprites(OptionRSprites.E kind, int assetBundleIndex)
+		public static UnityEngine.Sprite GetOptionRSprites(OptionRSprites.E kind, int assetBundleIndex)
 		{
 			int index = TORTEVIO.K.OptionRSprites.ToIndex(kind);
 			if (index == -1)
@@ -684,13 +683,13 @@ namespace TORTEVIO
 				return NotExistSprite;
 			}
 
-			Sprite r = Instance.OptionRSprites[index];
+			UnityEngine.Sprite r = Instance.OptionRSprites[index];
 			if (r == null)
 			{
 				AssetBundleData data = AssetBundleDatas[assetBundleIndex];
 				if (AssetBundleDatas[assetBundleIndex].State == AssetBundleState.E.LoadComplete)
 				{
-					r = data.AssetBundle.LoadAsset<Sprite>(kind.ToString());
+					r = data.AssetBundle.LoadAsset<UnityEngine.Sprite>(kind.ToString());
 					Instance.OptionRSprites[index] = r;
 					if (r == null)
 					{

@@ -86,7 +86,7 @@ namespace TORTEVIO
 
 				for(int i = 0; i < length; ++i)
 				{
-					int point = (int)Math.Pow(10, length - 1 - i);
+					int point = (int)System.Math.Pow(10, length - 1 - i);
 					int value = CharToInt(ori[startIndex + i]);
 					int v = value * point;
 

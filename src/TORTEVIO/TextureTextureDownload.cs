@@ -213,7 +213,7 @@ namespace TORTEVIO
             {
                 // The sprite covers the whole texture with its pivot at the center.
                 var rect = new Rect(0, 0, tex.width, tex.height);
-                image.sprite = Sprite.Create(tex, rect, new Vector2(0.5f, 0.5f));
+                image.sprite = UnityEngine.Sprite.Create(tex, rect, new Vector2(0.5f, 0.5f));
             }
         }
     }

@@ -135,9 +135,9 @@ namespace TORTEVIO
         /// </summary>
         public static float DeltaTime(TimeType type)
         {
-            // Only DependanceAnimation stops outside Running; every other type keeps getting
+            // Only DependanceAnimation stops outside Default; every other type keeps getting
             // Unity's frame time.
-            if (D.State != TimeState.Running && type == TimeType.DependanceAnimation)
+            if (D.State != TimeState.Default && type == TimeType.DependanceAnimation)
                 return 0.0f;
             return UnityEngine.Time.deltaTime;
         }

@@ -7,14 +7,9 @@
  * using the type's integer value as an array index.
  */
 using System;
-using GameDB;
-using Content.Local;
-using Content.Global;
-using Content.Global.Wallet;
 using Melvania;
 using T.Db.Achievement;
 using T.Achievement;
-using D;
 
 
 namespace Telranor

@@ -7,7 +7,7 @@ namespace UI
         /// <summary>
         /// A const, so switching package type needs a rebuild, not a runtime change.
         /// </summary>
-        public const T.Map.RegularType PakageType = T.Map.RegularType.Regular;
+        public static T.Map.RegularType PakageType = T.Map.RegularType.Regular;
 
 		public static Api.Game.LogInType LoginType = Api.Game.LogInType.None;
 
@@ -65,5 +65,13 @@ namespace UI
         /// Holds a texture across screens; whoever replaces it owns releasing the old one.
         /// </summary>
         public static Texture2D FocusScreenshot = null;
+
+        // Set from the Login reply.
+        public static bool IsGetDaliyReward = false;
+        public static int EventPage = 0;
+        public static T.Server.MiniGame[] MiniGameArray = null;
+        public static long[] ContentsGuide = null;
+        public static long[] BannerLobbyArray = new long[0];
+        public static double DownloadSize = 0;
     }
 }

@@ -2,8 +2,6 @@
  * Loads a file from the streaming assets folder synchronously and hands the finished request back
  * to the caller, who reads its data or error from it.
  */
-using Cysharp.Threading.Tasks;
-using UnityEngine.Networking;
 using UnityEngine;
 using System.Text;
 

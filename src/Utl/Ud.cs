@@ -79,16 +79,16 @@ namespace Utl
             return null;
         }
 
-        private static String MakeJsonFormatFromObject(System.Object obj)
+        private static string MakeJsonFormatFromObject(System.Object obj)
         {
-            String json = Melvania.Json.ToJson(obj);
+            string json = Melvania.Json.ToJson(obj);
             return json;
         }
 
         /// <summary>
         /// Json 파일로 서버의 데이터를 저장할 때 가공형태를 만들기 위해 쓰인다
         /// </summary>
-        public static String MakeJsonFormat<Ty>(Ty obj) where Ty : class
+        public static string MakeJsonFormat<Ty>(Ty obj) where Ty : class
         {
             // Nothing here is specific to the type. The generic parameter only limits obj to a
             // reference type, and the text can be read back with CreateFromJson for the same Ty.

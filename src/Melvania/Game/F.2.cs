@@ -6,13 +6,6 @@ namespace Melvania.Game
 {
 	public sealed partial class F
 	{
-		public enum RightBtnKind
-		{
-			GoogleBtn = 0,
-			NaverCafe = 1,
-			FreeAdsBtn = 2,
-		}
-
 		// 넘버값 -> 메인 우우측 버튼 배치 설정
 		// index : 버튼 우선 순위, isView : 보기여부 반환
 		public static int MainUIRightBtnViewAndPosition( RightBtnKind kind, ref bool isView )

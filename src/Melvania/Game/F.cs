@@ -9,21 +9,9 @@
  * timestamps.
  */
 using System;
-using T = Bs.Table;
 using System.Collections.Generic;
-using Bs.Gd;
-using Bs.Gd.Master;
-using Bs.Ld;
-using Bs.VV;
-using Bs.VV.Ask;
-using Bs.Res;
-using Bs.S;
-using Bs.Temp;
-using Bs.UI;
-using Api = Bs.Model.Api;
-using Bs.DataPacket;
-using Bs.Res.Utl;
 using UnityEngine;
+using App = TORTEVIO.App;
 using Environment = System.Environment;
 
 namespace Melvania.Game {
@@ -31,7 +19,7 @@ namespace Melvania.Game {
     /// Every method here is static. The static fields (unload time, GC timestamps and cached login
     /// types) keep their values for the whole app session.
     /// </summary>
-    public sealed class F {
+    public sealed partial class F {
         /// <summary>
         /// Chooses how GameDataBackUp builds and sends its payload. OnlyChange_Callback sends only
         /// the diffs against the Old* snapshots, and both PullBackUp values send full snapshots.
@@ -750,7 +738,7 @@ namespace Melvania.Game {
         /// which guardian arguments are not None. openGuardian must resolve to game data that has
         /// at least one skill.
         /// </summary>
-        public static void GuardianRankUpOrOpenOrRankUp(T.Guardian.GuardianType openGuardian, T.Guardian.GuardianType rankUpGuardian, T.Guardian.Grade grade, int addCostume, bool isRandomAwaken) {
+        public static void GuardianRankUpOrOpenOrRankUp(T.Guardian.GuardianType openGuardian, T.Guardian.GuardianType rankUpGuardian, T.Guardian.Grade grade, int addCostume, bool isRandomAwaken = false) {
             if (openGuardian != T.Guardian.GuardianType.None) {
                 var guardian = Api.Query.Guardian.GetGameData(openGuardian);
                 // An opened guardian starts at level 1 with its first skill at level 1. New-icon
@@ -997,17 +985,17 @@ namespace Melvania.Game {
             var isAccept = true;
             if (raidType == T.Server.RaidType.SeasonRaid)
             {
-                isAccept = Melvania.UserData.Server.IsGetRaidReward(type, raidType, (info != null ? info.SeasonInt : 0));
+                isAccept = UserData.Server.IsGetRaidReward(type, raidType, (info != null ? info.SeasonInt : 0));
             }
             else
             {
-                isAccept = Ask.User.GetServantRaidReward(Melvania.UserData.Instance.ServerValue, type);
+                isAccept = Ask.User.GetServantRaidReward(UserData.Instance.ServerValue, type);
             }
 
             var count = (long)0;
             var mission = (long)0;
 
-            count = Melvania.UserData.Server.RaidCount(type, raidType);
+            count = UserData.Server.RaidCount(type, raidType);
             mission = DataBase.Map.Raid.MissionCount(type, raidType);
 
             // Claimable when the reward is not yet accepted and the raid count has reached the

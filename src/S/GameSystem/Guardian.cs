@@ -222,7 +222,7 @@ namespace S.GameSystem
                     Telranor.Guardian.Guardian guardian = null;
                     long totalGold = 0;
 
-                    if (e.LevelUpType == E.AllGuardianLevelUpRequest.Type.UpgradeLevel)
+                    if (e.LevelUpType == E.AllGuardianLevelUpRequest.Type.LevelUp)
                     {
                         for (int i = start; i < end; i++)
                         {
@@ -335,7 +335,7 @@ namespace S.GameSystem
                     // Only one summary update is sent, and only if at least one guardian changed.
                     if(updated)
                     {
-                        if (e.LevelUpType == E.AllGuardianLevelUpRequest.Type.UpgradeLevel)
+                        if (e.LevelUpType == E.AllGuardianLevelUpRequest.Type.LevelUp)
                         {
                             Api.Cash.Update(T.Cash.Type.Guardian_AllLevelUp);
                         }
@@ -668,9 +668,9 @@ namespace S.GameSystem
                 .Registe<E.RequestGuardianCostume>(e => 
                 {
                     var guardian = this.GetGameData(e.GType);
-                    // Costume changes stay local, with no server request. Change selects a costume
+                    // Costume changes stay local, with no server request. Equip selects a costume
                     // index; any other kind adds the index to the guardian's owned costumes.
-                    if(e.Kind == E.RequestGuardianCostume.RequestKind.Change)
+                    if(e.Kind == E.RequestGuardianCostume.RequestKind.Equip)
                     {
                         guardian.SetCostume(e.CostumeIndex);
                         Api.Cash.Update(T.Cash.Type.Guardian_ChangeEquipCostume, e.GType);

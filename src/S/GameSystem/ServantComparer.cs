@@ -3,7 +3,6 @@
  * level or computed damage, as chosen in SetConfig. Each comparison and helper reads current
  * values from UserData on every call instead of keeping a snapshot.
  */
-using Bs.Ask;
 using System;
 using System.Collections.Generic;
 using T.Guardian;

@@ -79,7 +79,7 @@ namespace T.Cash
         /// <summary>
         /// 가디언 계산값
         /// </summary>
-        public CashGuardian[] CashingGuardians = new CashGuardian[(int)Guardian.GuardianType._Max];
+        public CashGuardian[] CashingGuardians = new CashGuardian[(int)Guardian.GuardianType.End];
 
         /// <summary>
         /// Fills every slot up front, so CashingGuardians[(int)type] is never null for any type

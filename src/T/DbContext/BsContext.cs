@@ -6,7 +6,6 @@ using T.Server;
 using static Api.Server.User;
 #endif
 using T;
-using T.Utl;
 using System.Linq.Expressions;
 
 #if SERVER

@@ -126,7 +126,7 @@ namespace T.Global
 					// The file is read into a sentinel-filled Client so that only keys present in
 					// this file replace values in result.
 					var data = global::Melvania.Json.ToObject<Client>(www.text);
-					result.Assign(data, Melvania.AssignPolicy.Full);
+					result.Assign(data, T.Bs.AssignPolicy.Full);
 				}
 			}
 
@@ -222,9 +222,9 @@ namespace T.Global
 		/// The policy argument is ignored and base always gets Full. raw must be a Client, because
 		/// the as-cast yields null for anything else and the first field read would then throw.
 		/// </summary>
-		public override void Assign(IBsData raw, Melvania.AssignPolicy policy = Melvania.AssignPolicy.Full)
+		public override void Assign(IBsData raw, T.Bs.AssignPolicy policy = T.Bs.AssignPolicy.Full)
 		{
-			base.Assign(raw, Melvania.AssignPolicy.Full);
+			base.Assign(raw, T.Bs.AssignPolicy.Full);
 
 			var rhs = raw as Client;
 

@@ -62,6 +62,7 @@ namespace T.Guardian
     public enum GuardianType
     {
         선택안함,
+        None = 선택안함,
         시그룬,
         루시드,
         루시퍼,

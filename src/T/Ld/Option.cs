@@ -1,4 +1,3 @@
-using T.Common;
 using T.Option;
 
 namespace T.Ld

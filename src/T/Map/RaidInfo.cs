@@ -3,9 +3,7 @@
  * Regular or Free type from where RaidSeasonType falls between marker values.
  */
 using System;
-using T.Battle;
 using T.Ranking;
-using T.Table;
 
 namespace T.Map
 {
@@ -20,21 +18,21 @@ namespace T.Map
 		
 		/// <summary>
 		/// Returns the offset from the enclosing start marker, strictly inside
-		/// SeasonStart..SeasonEnd or S1TestStart..S1TestEnd. Example: the member just after
-		/// SeasonStart gives 1. Markers themselves and values outside both ranges give 0.
+		/// Min_Regular..End_Regular or Min_Free..End_Free. Example: the member just after
+		/// Min_Regular gives 1. Markers themselves and values outside both ranges give 0.
 		/// </summary>
 		public int SeasonInt
 		{
 			get
 			{
 				int result = 0;
-				if((RaidSeasonType > RaidSeasonType.SeasonStart)&&(RaidSeasonType < RaidSeasonType.SeasonEnd))
+				if((RaidSeasonType > RaidSeasonType.Min_Regular)&&(RaidSeasonType < RaidSeasonType.End_Regular))
 				{
-					result = RaidSeasonType - RaidSeasonType.SeasonStart;
+					result = RaidSeasonType - RaidSeasonType.Min_Regular;
 				}
-				else if((RaidSeasonType > RaidSeasonType.S1TestStart)&&(RaidSeasonType < RaidSeasonType.S1TestEnd))
+				else if((RaidSeasonType > RaidSeasonType.Min_Free)&&(RaidSeasonType < RaidSeasonType.End_Free))
 				{
-					result = RaidSeasonType - RaidSeasonType.S1TestStart;
+					result = RaidSeasonType - RaidSeasonType.Min_Free;
 				}
 				return result;
 			}
@@ -48,7 +46,7 @@ namespace T.Map
 			get
 			{
 				RegularType result = RegularType.Free;
-				if((RaidSeasonType > RaidSeasonType.SeasonStart)&&(RaidSeasonType < RaidSeasonType.SeasonEnd))
+				if((RaidSeasonType > RaidSeasonType.Min_Regular)&&(RaidSeasonType < RaidSeasonType.End_Regular))
 				{
 					result = RegularType.Regular;
 				}

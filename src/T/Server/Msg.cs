@@ -112,11 +112,23 @@ namespace T.Server
         겨울의_정령_실피드 = 94,
         탐정_시그룬 = 95,
         괴도_루시퍼 = 96,
+        견습_산타_소냐 = 97,
+        꼬마_산타_소냐 = 98,
+        사서_세실리 = 99,
+        도서관_사서_세실리 = 100,
+        마법사_라엘 = 101,
+        대마법사_라엘 = 102,
+        담묵도포_오르페오 = 103,
+        지각생_에단 = 104,
+        밴드부_에단 = 105,
+        빨간망토_로이드 = 106,
+        피크닉_로이드 = 107,
+        까마귀_루시퍼 = 108,
         /// <summary>
-        /// End = 97 is one past the last kind, 괴도_루시퍼 = 96, so it can serve as an exclusive upper
+        /// End = 109 is one past the last kind, 까마귀_루시퍼 = 108, so it can serve as an exclusive upper
         /// bound.
         /// </summary>
-        End = 97,
+        End = 109,
     }
 
     /// <summary>

@@ -2253,15 +2253,15 @@ public sealed class Achievements : IBsData
 		// out-of-range index reaches the switch and falls through to the default return.
 		switch ((MissionType)index)
 		{
-			case MissionType.바위_판매:
+			case MissionType.탭_공격_횟수:
 				return MissionCount1;
-			case MissionType.조각_합성:
+			case MissionType.일반_몬스터_처치:
 				return MissionCount2;
-			case MissionType.식물_레이드_참가:
+			case MissionType.미믹_처치:
 				return MissionCount3;
-			case MissionType.상점_아이템_구매:
+			case MissionType.가디언_레벨업:
 				return MissionCount4;
-			case MissionType.식물_강화:
+			case MissionType.엔젤피그_보상_획득:
 				return MissionCount5;
 			case MissionType.일일_미션_완료:
 				return MissionCount6;
@@ -2281,19 +2281,19 @@ public sealed class Achievements : IBsData
 	{
 		switch ((MissionType)index)
 		{
-			case MissionType.바위_판매:
+			case MissionType.탭_공격_횟수:
 				MissionCount1 = value;
 				break;
-			case MissionType.조각_합성:
+			case MissionType.일반_몬스터_처치:
 				MissionCount2 = value;
 				break;
-			case MissionType.식물_레이드_참가:
+			case MissionType.미믹_처치:
 				MissionCount3 = value;
 				break;
-			case MissionType.상점_아이템_구매:
+			case MissionType.가디언_레벨업:
 				MissionCount4 = value;
 				break;
-			case MissionType.식물_강화:
+			case MissionType.엔젤피그_보상_획득:
 				MissionCount5 = value;
 				break;
 			case MissionType.일일_미션_완료:
@@ -2313,15 +2313,15 @@ public sealed class Achievements : IBsData
 	{
 		switch ((MissionType)index)
 		{
-			case MissionType.바위_판매:
+			case MissionType.탭_공격_횟수:
 				return MissionComplete1;
-			case MissionType.조각_합성:
+			case MissionType.일반_몬스터_처치:
 				return MissionComplete2;
-			case MissionType.식물_레이드_참가:
+			case MissionType.미믹_처치:
 				return MissionComplete3;
-			case MissionType.상점_아이템_구매:
+			case MissionType.가디언_레벨업:
 				return MissionComplete4;
-			case MissionType.식물_강화:
+			case MissionType.엔젤피그_보상_획득:
 				return MissionComplete5;
 			case MissionType.일일_미션_완료:
 				return MissionComplete6;
@@ -2339,19 +2339,19 @@ public sealed class Achievements : IBsData
 	{
 		switch ((MissionType)index)
 		{
-			case MissionType.바위_판매:
+			case MissionType.탭_공격_횟수:
 				MissionComplete1 = value;
 				break;
-			case MissionType.조각_합성:
+			case MissionType.일반_몬스터_처치:
 				MissionComplete2 = value;
 				break;
-			case MissionType.식물_레이드_참가:
+			case MissionType.미믹_처치:
 				MissionComplete3 = value;
 				break;
-			case MissionType.상점_아이템_구매:
+			case MissionType.가디언_레벨업:
 				MissionComplete4 = value;
 				break;
-			case MissionType.식물_강화:
+			case MissionType.엔젤피그_보상_획득:
 				MissionComplete5 = value;
 				break;
 			case MissionType.일일_미션_완료:
@@ -2372,47 +2372,47 @@ public sealed class Achievements : IBsData
 	{
 		switch ((AchievementType)index)
 		{
-			case AchievementType.바위_판매:
+			case AchievementType.골드_획득:
 				return AchievementCount1;
-			case AchievementType.조각_합성:
+			case AchievementType.루비_획득:
 				return AchievementCount2;
-			case AchievementType.식물_레이드_획득_점수:
+			case AchievementType.달빛상점_골드_구매:
 				return AchievementCount3;
-			case AchievementType.보유_식물_도감_강화:
+			case AchievementType.달빛상점_루비_구매:
 				return AchievementCount4;
-			case AchievementType.보유_식물_강화:
+			case AchievementType.달빛상점_각성_구매:
 				return AchievementCount5;
-			case AchievementType.식물_도감_카드_등급_수량_세어:
+			case AchievementType.엔젤피그_보상_획득:
 				return AchievementCount6;
-			case AchievementType.보유_식물_단계:
+			case AchievementType.일반_장비_획득:
 				return AchievementCount7;
-			case AchievementType.식물_레이드_참가:
+			case AchievementType.고급_장비_획득:
 				return AchievementCount8;
-			case AchievementType.보유_식물_공격력:
+			case AchievementType.전설_장비_획득:
 				return AchievementCount9;
-			case AchievementType.보유_식물_방어력:
+			case AchievementType.스테이지_레벨_달성:
 				return AchievementCount10;
-			case AchievementType.보유_식물_체력:
+			case AchievementType.일반_몬스터_처치:
 				return AchievementCount11;
-			case AchievementType.총_보유_식물:
+			case AchievementType.보스_몬스터_처치:
 				return AchievementCount12;
-			case AchievementType.바위_판매_재화:
+			case AchievementType.마스터_환생_횟수:
 				return AchievementCount13;
-			case AchievementType.보유_식물_드랍_증가:
+			case AchievementType.성물_획득:
 				return AchievementCount14;
-			case AchievementType.보유_식물_드랍_감소:
+			case AchievementType.가디언_각성_횟수:
 				return AchievementCount15;
-			case AchievementType.기본_보스_레이드_획득_점수:
+			case AchievementType.가디언_최고_레벨_달성:
 				return AchievementCount16;
-			case AchievementType.도전_보스_레이드_획득_점수:
+			case AchievementType.가디언_총합_레벨_달성:
 				return AchievementCount17;
-			case AchievementType.조각_합성_누적:
+			case AchievementType.가디언_DPS_최고_데미지:
 				return AchievementCount18;
-			case AchievementType.보석_구매_획득:
+			case AchievementType.마스터_최고_레벨_달성:
 				return AchievementCount19;
-			case AchievementType.도전_보스_스테이지_퍼펙트_횟수:
+			case AchievementType.마스터_TAP_최고_데미지:
 				return AchievementCount20;
-			case AchievementType.식물_강화_횟수:
+			case AchievementType.서번트_처치:
 				return AchievementCount21;
 		}
 		return 0;
@@ -2426,67 +2426,67 @@ public sealed class Achievements : IBsData
 	{
 		switch ((AchievementType)index)
 		{
-			case AchievementType.바위_판매:
+			case AchievementType.골드_획득:
 				AchievementCount1 = value;
 				break;
-			case AchievementType.조각_합성:
+			case AchievementType.루비_획득:
 				AchievementCount2 = value;
 				break;
-			case AchievementType.식물_레이드_획득_점수:
+			case AchievementType.달빛상점_골드_구매:
 				AchievementCount3 = value;
 				break;
-			case AchievementType.보유_식물_도감_강화:
+			case AchievementType.달빛상점_루비_구매:
 				AchievementCount4 = value;
 				break;
-			case AchievementType.보유_식물_강화:
+			case AchievementType.달빛상점_각성_구매:
 				AchievementCount5 = value;
 				break;
-			case AchievementType.식물_도감_카드_등급_수량_세어:
+			case AchievementType.엔젤피그_보상_획득:
 				AchievementCount6 = value;
 				break;
-			case AchievementType.보유_식물_단계:
+			case AchievementType.일반_장비_획득:
 				AchievementCount7 = value;
 				break;
-			case AchievementType.식물_레이드_참가:
+			case AchievementType.고급_장비_획득:
 				AchievementCount8 = value;
 				break;
-			case AchievementType.보유_식물_공격력:
+			case AchievementType.전설_장비_획득:
 				AchievementCount9 = value;
 				break;
-			case AchievementType.보유_식물_방어력:
+			case AchievementType.스테이지_레벨_달성:
 				AchievementCount10 = value;
 				break;
-			case AchievementType.보유_식물_체력:
+			case AchievementType.일반_몬스터_처치:
 				AchievementCount11 = value;
 				break;
-			case AchievementType.총_보유_식물:
+			case AchievementType.보스_몬스터_처치:
 				AchievementCount12 = value;
 				break;
-			case AchievementType.바위_판매_재화:
+			case AchievementType.마스터_환생_횟수:
 				AchievementCount13 = value;
 				break;
-			case AchievementType.보유_식물_드랍_증가:
+			case AchievementType.성물_획득:
 				AchievementCount14 = value;
 				break;
-			case AchievementType.보유_식물_드랍_감소:
+			case AchievementType.가디언_각성_횟수:
 				AchievementCount15 = value;
 				break;
-			case AchievementType.기본_보스_레이드_획득_점수:
+			case AchievementType.가디언_최고_레벨_달성:
 				AchievementCount16 = value;
 				break;
-			case AchievementType.도전_보스_레이드_획득_점수:
+			case AchievementType.가디언_총합_레벨_달성:
 				AchievementCount17 = value;
 				break;
-			case AchievementType.조각_합성_누적:
+			case AchievementType.가디언_DPS_최고_데미지:
 				AchievementCount18 = value;
 				break;
-			case AchievementType.보석_구매_획득:
+			case AchievementType.마스터_최고_레벨_달성:
 				AchievementCount19 = value;
 				break;
-			case AchievementType.도전_보스_스테이지_퍼펙트_횟수:
+			case AchievementType.마스터_TAP_최고_데미지:
 				AchievementCount20 = value;
 				break;
-			case AchievementType.식물_강화_횟수:
+			case AchievementType.서번트_처치:
 				AchievementCount21 = value;
 				break;
 		}
@@ -2501,47 +2501,47 @@ public sealed class Achievements : IBsData
 	{
 		switch ((AchievementType)index)
 		{
-			case AchievementType.바위_판매:
+			case AchievementType.골드_획득:
 				return AchievementStep1;
-			case AchievementType.조각_합성:
+			case AchievementType.루비_획득:
 				return AchievementStep2;
-			case AchievementType.식물_레이드_획득_점수:
+			case AchievementType.달빛상점_골드_구매:
 				return AchievementStep3;
-			case AchievementType.보유_식물_도감_강화:
+			case AchievementType.달빛상점_루비_구매:
 				return AchievementStep4;
-			case AchievementType.보유_식물_강화:
+			case AchievementType.달빛상점_각성_구매:
 				return AchievementStep5;
-			case AchievementType.식물_도감_카드_등급_수량_세어:
+			case AchievementType.엔젤피그_보상_획득:
 				return AchievementStep6;
-			case AchievementType.보유_식물_단계:
+			case AchievementType.일반_장비_획득:
 				return AchievementStep7;
-			case AchievementType.식물_레이드_참가:
+			case AchievementType.고급_장비_획득:
 				return AchievementStep8;
-			case AchievementType.보유_식물_공격력:
+			case AchievementType.전설_장비_획득:
 				return AchievementStep9;
-			case AchievementType.보유_식물_방어력:
+			case AchievementType.스테이지_레벨_달성:
 				return AchievementStep10;
-			case AchievementType.보유_식물_체력:
+			case AchievementType.일반_몬스터_처치:
 				return AchievementStep11;
-			case AchievementType.총_보유_식물:
+			case AchievementType.보스_몬스터_처치:
 				return AchievementStep12;
-			case AchievementType.바위_판매_재화:
+			case AchievementType.마스터_환생_횟수:
 				return AchievementStep13;
-			case AchievementType.보유_식물_드랍_증가:
+			case AchievementType.성물_획득:
 				return AchievementStep14;
-			case AchievementType.보유_식물_드랍_감소:
+			case AchievementType.가디언_각성_횟수:
 				return AchievementStep15;
-			case AchievementType.기본_보스_레이드_획득_점수:
+			case AchievementType.가디언_최고_레벨_달성:
 				return AchievementStep16;
-			case AchievementType.도전_보스_레이드_획득_점수:
+			case AchievementType.가디언_총합_레벨_달성:
 				return AchievementStep17;
-			case AchievementType.조각_합성_누적:
+			case AchievementType.가디언_DPS_최고_데미지:
 				return AchievementStep18;
-			case AchievementType.보석_구매_획득:
+			case AchievementType.마스터_최고_레벨_달성:
 				return AchievementStep19;
-			case AchievementType.도전_보스_스테이지_퍼펙트_횟수:
+			case AchievementType.마스터_TAP_최고_데미지:
 				return AchievementStep20;
-			case AchievementType.식물_강화_횟수:
+			case AchievementType.서번트_처치:
 				return AchievementStep21;
 		}
 		return 0;
@@ -2554,67 +2554,67 @@ public sealed class Achievements : IBsData
 	{
 		switch ((AchievementType)index)
 		{
-			case AchievementType.바위_판매:
+			case AchievementType.골드_획득:
 				AchievementStep1 = value;
 				break;
-			case AchievementType.조각_합성:
+			case AchievementType.루비_획득:
 				AchievementStep2 = value;
 				break;
-			case AchievementType.식물_레이드_획득_점수:
+			case AchievementType.달빛상점_골드_구매:
 				AchievementStep3 = value;
 				break;
-			case AchievementType.보유_식물_도감_강화:
+			case AchievementType.달빛상점_루비_구매:
 				AchievementStep4 = value;
 				break;
-			case AchievementType.보유_식물_강화:
+			case AchievementType.달빛상점_각성_구매:
 				AchievementStep5 = value;
 				break;
-			case AchievementType.식물_도감_카드_등급_수량_세어:
+			case AchievementType.엔젤피그_보상_획득:
 				AchievementStep6 = value;
 				break;
-			case AchievementType.보유_식물_단계:
+			case AchievementType.일반_장비_획득:
 				AchievementStep7 = value;
 				break;
-			case AchievementType.식물_레이드_참가:
+			case AchievementType.고급_장비_획득:
 				AchievementStep8 = value;
 				break;
-			case AchievementType.보유_식물_공격력:
+			case AchievementType.전설_장비_획득:
 				AchievementStep9 = value;
 				break;
-			case AchievementType.보유_식물_방어력:
+			case AchievementType.스테이지_레벨_달성:
 				AchievementStep10 = value;
 				break;
-			case AchievementType.보유_식물_체력:
+			case AchievementType.일반_몬스터_처치:
 				AchievementStep11 = value;
 				break;
-			case AchievementType.총_보유_식물:
+			case AchievementType.보스_몬스터_처치:
 				AchievementStep12 = value;
 				break;
-			case AchievementType.바위_판매_재화:
+			case AchievementType.마스터_환생_횟수:
 				AchievementStep13 = value;
 				break;
-			case AchievementType.보유_식물_드랍_증가:
+			case AchievementType.성물_획득:
 				AchievementStep14 = value;
 				break;
-			case AchievementType.보유_식물_드랍_감소:
+			case AchievementType.가디언_각성_횟수:
 				AchievementStep15 = value;
 				break;
-			case AchievementType.기본_보스_레이드_획득_점수:
+			case AchievementType.가디언_최고_레벨_달성:
 				AchievementStep16 = value;
 				break;
-			case AchievementType.도전_보스_레이드_획득_점수:
+			case AchievementType.가디언_총합_레벨_달성:
 				AchievementStep17 = value;
 				break;
-			case AchievementType.조각_합성_누적:
+			case AchievementType.가디언_DPS_최고_데미지:
 				AchievementStep18 = value;
 				break;
-			case AchievementType.보석_구매_획득:
+			case AchievementType.마스터_최고_레벨_달성:
 				AchievementStep19 = value;
 				break;
-			case AchievementType.도전_보스_스테이지_퍼펙트_횟수:
+			case AchievementType.마스터_TAP_최고_데미지:
 				AchievementStep20 = value;
 				break;
-			case AchievementType.식물_강화_횟수:
+			case AchievementType.서번트_처치:
 				AchievementStep21 = value;
 				break;
 		}
@@ -2628,21 +2628,21 @@ public sealed class Achievements : IBsData
 	{
 		switch ((EventAchievementType)index)
 		{
-			case EventAchievementType.조각_합성_판매_누적:
+			case EventAchievementType.스테이지_50층_돌파:
 				return EventAchievementCount1;
-			case EventAchievementType.조각_합성_판매:
+			case EventAchievementType.스테이지_100층_돌파:
 				return EventAchievementCount2;
-			case EventAchievementType.식물_도감_카드_등급_수량_세어_S:
+			case EventAchievementType.스테이지_250층_돌파:
 				return EventAchievementCount3;
-			case EventAchievementType.식물_도감_카드_등급_수량_세어_A:
+			case EventAchievementType.스테이지_500층_돌파:
 				return EventAchievementCount4;
-			case EventAchievementType.식물_도감_카드_등급_수량_세어_B:
+			case EventAchievementType.성물_1개_이상_보유:
 				return EventAchievementCount5;
-			case EventAchievementType.식물_도감_카드_등급_수량_세어_C:
+			case EventAchievementType.성물_3개_이상_보유:
 				return EventAchievementCount6;
-			case EventAchievementType.랜덤_상점_구매_누적:
+			case EventAchievementType.성물_5개_이상_보유:
 				return EventAchievementCount7;
-			case EventAchievementType.랜덤_상점_구매:
+			case EventAchievementType.가디언_레벨업_20회_달성:
 				return EventAchievementCount8;
 		}
 		return 0;
@@ -2656,28 +2656,28 @@ public sealed class Achievements : IBsData
 	{
 		switch ((EventAchievementType)index)
 		{
-			case EventAchievementType.조각_합성_판매_누적:
+			case EventAchievementType.스테이지_50층_돌파:
 				EventAchievementCount1 = value;
 				break;
-			case EventAchievementType.조각_합성_판매:
+			case EventAchievementType.스테이지_100층_돌파:
 				EventAchievementCount2 = value;
 				break;
-			case EventAchievementType.식물_도감_카드_등급_수량_세어_S:
+			case EventAchievementType.스테이지_250층_돌파:
 				EventAchievementCount3 = value;
 				break;
-			case EventAchievementType.식물_도감_카드_등급_수량_세어_A:
+			case EventAchievementType.스테이지_500층_돌파:
 				EventAchievementCount4 = value;
 				break;
-			case EventAchievementType.식물_도감_카드_등급_수량_세어_B:
+			case EventAchievementType.성물_1개_이상_보유:
 				EventAchievementCount5 = value;
 				break;
-			case EventAchievementType.식물_도감_카드_등급_수량_세어_C:
+			case EventAchievementType.성물_3개_이상_보유:
 				EventAchievementCount6 = value;
 				break;
-			case EventAchievementType.랜덤_상점_구매_누적:
+			case EventAchievementType.성물_5개_이상_보유:
 				EventAchievementCount7 = value;
 				break;
-			case EventAchievementType.랜덤_상점_구매:
+			case EventAchievementType.가디언_레벨업_20회_달성:
 				EventAchievementCount8 = value;
 				break;
 		}
@@ -2691,21 +2691,21 @@ public sealed class Achievements : IBsData
 	{
 		switch ((EventAchievementType)index)
 		{
-			case EventAchievementType.조각_합성_판매_누적:
+			case EventAchievementType.스테이지_50층_돌파:
 				return EventAchievementStep1;
-			case EventAchievementType.조각_합성_판매:
+			case EventAchievementType.스테이지_100층_돌파:
 				return EventAchievementStep2;
-			case EventAchievementType.식물_도감_카드_등급_수량_세어_S:
+			case EventAchievementType.스테이지_250층_돌파:
 				return EventAchievementStep3;
-			case EventAchievementType.식물_도감_카드_등급_수량_세어_A:
+			case EventAchievementType.스테이지_500층_돌파:
 				return EventAchievementStep4;
-			case EventAchievementType.식물_도감_카드_등급_수량_세어_B:
+			case EventAchievementType.성물_1개_이상_보유:
 				return EventAchievementStep5;
-			case EventAchievementType.식물_도감_카드_등급_수량_세어_C:
+			case EventAchievementType.성물_3개_이상_보유:
 				return EventAchievementStep6;
-			case EventAchievementType.랜덤_상점_구매_누적:
+			case EventAchievementType.성물_5개_이상_보유:
 				return EventAchievementStep7;
-			case EventAchievementType.랜덤_상점_구매:
+			case EventAchievementType.가디언_레벨업_20회_달성:
 				return EventAchievementStep8;
 		}
 		return 0;
@@ -2719,28 +2719,28 @@ public sealed class Achievements : IBsData
 	{
 		switch ((EventAchievementType)index)
 		{
-			case EventAchievementType.조각_합성_판매_누적:
+			case EventAchievementType.스테이지_50층_돌파:
 				EventAchievementStep1 = value;
 				break;
-			case EventAchievementType.조각_합성_판매:
+			case EventAchievementType.스테이지_100층_돌파:
 				EventAchievementStep2 = value;
 				break;
-			case EventAchievementType.식물_도감_카드_등급_수량_세어_S:
+			case EventAchievementType.스테이지_250층_돌파:
 				EventAchievementStep3 = value;
 				break;
-			case EventAchievementType.식물_도감_카드_등급_수량_세어_A:
+			case EventAchievementType.스테이지_500층_돌파:
 				EventAchievementStep4 = value;
 				break;
-			case EventAchievementType.식물_도감_카드_등급_수량_세어_B:
+			case EventAchievementType.성물_1개_이상_보유:
 				EventAchievementStep5 = value;
 				break;
-			case EventAchievementType.식물_도감_카드_등급_수량_세어_C:
+			case EventAchievementType.성물_3개_이상_보유:
 				EventAchievementStep6 = value;
 				break;
-			case EventAchievementType.랜덤_상점_구매_누적:
+			case EventAchievementType.성물_5개_이상_보유:
 				EventAchievementStep7 = value;
 				break;
-			case EventAchievementType.랜덤_상점_구매:
+			case EventAchievementType.가디언_레벨업_20회_달성:
 				EventAchievementStep8 = value;
 				break;
 		}
@@ -3518,7 +3518,7 @@ public sealed class Achievements : IBsData
 		// The loop covers every integer from the first to the last MissionType inclusive. This
 		// relies on their numeric values being contiguous; an integer in a gap reads 0 and false
 		// on both sides, so it never raises an event.
-		int begin = (int)MissionType.바위_판매;
+		int begin = (int)MissionType.탭_공격_횟수;
 		int end = (int)MissionType.일일_로그인 + 1;
 		// end is one past the last type, so the loop's test against end still includes 일일_로그인.
 		for (int i = begin; i < end; ++i)
@@ -3545,8 +3545,8 @@ public sealed class Achievements : IBsData
 
 		// The same inclusive scan runs over AchievementType from its first to its last case,
 		// reusing begin and end. Values in a gap read 0 on both sides and raise nothing.
-		begin = (int)AchievementType.바위_판매;
-		end = (int)AchievementType.식물_강화_횟수 + 1;
+		begin = (int)AchievementType.골드_획득;
+		end = (int)AchievementType.서번트_처치 + 1;
 		for (int i = begin; i < end; ++i)
 		{
 			AchievementType type = (AchievementType)i;

@@ -515,11 +515,11 @@ namespace T.Ud
         /// UserId and backgrounds. Any other policy value leaves all of these fields unchanged. The
         /// default argument makes a call without a policy a full copy.
         /// </summary>
-        public override void Assign(IBsData rhsRaw, Melvania.AssignPolicy policy = Melvania.AssignPolicy.Full)
+        public override void Assign(IBsData rhsRaw, T.Bs.AssignPolicy policy = T.Bs.AssignPolicy.Full)
         {
             // The base Assign always receives Full whatever policy was passed; only the fields
             // declared in this class honour the caller's policy.
-            base.Assign(rhsRaw, Melvania.AssignPolicy.Full);
+            base.Assign(rhsRaw, T.Bs.AssignPolicy.Full);
 
             // rhsRaw must be a CostumeState: the as cast yields null for any other type, and the
             // first rhs member read below then throws NullReferenceException after the base
@@ -528,228 +528,228 @@ namespace T.Ud
 
             // UserId is grouped with the backgrounds under client sync, so a server-sync merge
             // keeps the local UserId even if rhs holds a different one.
-            UserId = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyClientSync) ? rhs.UserId : UserId;
+            UserId = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyClientSync) ? rhs.UserId : UserId;
 
             // Every packed level field uses the same test: take rhs under Full or OnlyServerSync,
             // otherwise assign the field to itself. Each field is replaced whole with no pairwise
             // merge, so an rhs value of 0 in CostumeInfo1_1 sets costumes 2 to 10 of slot 1 back
             // to level 0.
-            CostumeInfo1_1 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo1_1 : CostumeInfo1_1;
-            CostumeInfo1_2 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo1_2 : CostumeInfo1_2;
-            CostumeInfo1_3 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo1_3 : CostumeInfo1_3;
+            CostumeInfo1_1 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo1_1 : CostumeInfo1_1;
+            CostumeInfo1_2 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo1_2 : CostumeInfo1_2;
+            CostumeInfo1_3 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo1_3 : CostumeInfo1_3;
 
-            CostumeInfo2_1 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo2_1 : CostumeInfo2_1;
-            CostumeInfo2_2 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo2_2 : CostumeInfo2_2;
-            CostumeInfo2_3 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo2_3 : CostumeInfo2_3;
+            CostumeInfo2_1 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo2_1 : CostumeInfo2_1;
+            CostumeInfo2_2 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo2_2 : CostumeInfo2_2;
+            CostumeInfo2_3 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo2_3 : CostumeInfo2_3;
 
-            CostumeInfo3_1 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo3_1 : CostumeInfo3_1;
-            CostumeInfo3_2 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo3_2 : CostumeInfo3_2;
-            CostumeInfo3_3 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo3_3 : CostumeInfo3_3;
+            CostumeInfo3_1 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo3_1 : CostumeInfo3_1;
+            CostumeInfo3_2 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo3_2 : CostumeInfo3_2;
+            CostumeInfo3_3 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo3_3 : CostumeInfo3_3;
 
-            CostumeInfo4_1 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo4_1 : CostumeInfo4_1;
-            CostumeInfo4_2 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo4_2 : CostumeInfo4_2;
-            CostumeInfo4_3 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo4_3 : CostumeInfo4_3;
+            CostumeInfo4_1 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo4_1 : CostumeInfo4_1;
+            CostumeInfo4_2 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo4_2 : CostumeInfo4_2;
+            CostumeInfo4_3 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo4_3 : CostumeInfo4_3;
 
-            CostumeInfo5_1 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo5_1 : CostumeInfo5_1;
-            CostumeInfo5_2 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo5_2 : CostumeInfo5_2;
-            CostumeInfo5_3 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo5_3 : CostumeInfo5_3;
+            CostumeInfo5_1 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo5_1 : CostumeInfo5_1;
+            CostumeInfo5_2 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo5_2 : CostumeInfo5_2;
+            CostumeInfo5_3 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo5_3 : CostumeInfo5_3;
 
-            CostumeInfo6_1 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo6_1 : CostumeInfo6_1;
-            CostumeInfo6_2 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo6_2 : CostumeInfo6_2;
-            CostumeInfo6_3 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo6_3 : CostumeInfo6_3;
+            CostumeInfo6_1 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo6_1 : CostumeInfo6_1;
+            CostumeInfo6_2 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo6_2 : CostumeInfo6_2;
+            CostumeInfo6_3 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo6_3 : CostumeInfo6_3;
 
-            CostumeInfo7_1 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo7_1 : CostumeInfo7_1;
-            CostumeInfo7_2 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo7_2 : CostumeInfo7_2;
-            CostumeInfo7_3 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo7_3 : CostumeInfo7_3;
+            CostumeInfo7_1 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo7_1 : CostumeInfo7_1;
+            CostumeInfo7_2 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo7_2 : CostumeInfo7_2;
+            CostumeInfo7_3 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo7_3 : CostumeInfo7_3;
 
-            CostumeInfo8_1 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo8_1 : CostumeInfo8_1;
-            CostumeInfo8_2 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo8_2 : CostumeInfo8_2;
-            CostumeInfo8_3 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo8_3 : CostumeInfo8_3;
+            CostumeInfo8_1 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo8_1 : CostumeInfo8_1;
+            CostumeInfo8_2 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo8_2 : CostumeInfo8_2;
+            CostumeInfo8_3 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo8_3 : CostumeInfo8_3;
 
-            CostumeInfo9_1 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo9_1 : CostumeInfo9_1;
-            CostumeInfo9_2 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo9_2 : CostumeInfo9_2;
-            CostumeInfo9_3 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo9_3 : CostumeInfo9_3;
+            CostumeInfo9_1 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo9_1 : CostumeInfo9_1;
+            CostumeInfo9_2 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo9_2 : CostumeInfo9_2;
+            CostumeInfo9_3 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo9_3 : CostumeInfo9_3;
 
             // Assign copies the three fields of a slot separately but under one policy test, so
             // for slot 10 either all three CostumeInfo10 fields come from rhs or none do.
-            CostumeInfo10_1 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo10_1 : CostumeInfo10_1;
-            CostumeInfo10_2 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo10_2 : CostumeInfo10_2;
-            CostumeInfo10_3 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo10_3 : CostumeInfo10_3;
+            CostumeInfo10_1 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo10_1 : CostumeInfo10_1;
+            CostumeInfo10_2 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo10_2 : CostumeInfo10_2;
+            CostumeInfo10_3 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo10_3 : CostumeInfo10_3;
 
-            CostumeInfo11_1 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo11_1 : CostumeInfo11_1;
-            CostumeInfo11_2 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo11_2 : CostumeInfo11_2;
-            CostumeInfo11_3 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo11_3 : CostumeInfo11_3;
+            CostumeInfo11_1 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo11_1 : CostumeInfo11_1;
+            CostumeInfo11_2 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo11_2 : CostumeInfo11_2;
+            CostumeInfo11_3 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo11_3 : CostumeInfo11_3;
 
-            CostumeInfo12_1 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo12_1 : CostumeInfo12_1;
-            CostumeInfo12_2 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo12_2 : CostumeInfo12_2;
-            CostumeInfo12_3 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo12_3 : CostumeInfo12_3;
+            CostumeInfo12_1 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo12_1 : CostumeInfo12_1;
+            CostumeInfo12_2 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo12_2 : CostumeInfo12_2;
+            CostumeInfo12_3 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo12_3 : CostumeInfo12_3;
 
-            CostumeInfo13_1 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo13_1 : CostumeInfo13_1;
-            CostumeInfo13_2 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo13_2 : CostumeInfo13_2;
-            CostumeInfo13_3 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo13_3 : CostumeInfo13_3;
+            CostumeInfo13_1 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo13_1 : CostumeInfo13_1;
+            CostumeInfo13_2 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo13_2 : CostumeInfo13_2;
+            CostumeInfo13_3 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo13_3 : CostumeInfo13_3;
 
             // Unlike SetChangeDatas, which skips keys that are absent, Assign has no notion of a
             // missing field: every selected field is taken from rhs, including untouched zeros.
-            CostumeInfo14_1 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo14_1 : CostumeInfo14_1;
-            CostumeInfo14_2 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo14_2 : CostumeInfo14_2;
-            CostumeInfo14_3 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo14_3 : CostumeInfo14_3;
+            CostumeInfo14_1 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo14_1 : CostumeInfo14_1;
+            CostumeInfo14_2 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo14_2 : CostumeInfo14_2;
+            CostumeInfo14_3 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo14_3 : CostumeInfo14_3;
 
-            CostumeInfo15_1 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo15_1 : CostumeInfo15_1;
-            CostumeInfo15_2 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo15_2 : CostumeInfo15_2;
-            CostumeInfo15_3 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo15_3 : CostumeInfo15_3;
+            CostumeInfo15_1 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo15_1 : CostumeInfo15_1;
+            CostumeInfo15_2 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo15_2 : CostumeInfo15_2;
+            CostumeInfo15_3 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo15_3 : CostumeInfo15_3;
 
-            CostumeInfo16_1 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo16_1 : CostumeInfo16_1;
-            CostumeInfo16_2 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo16_2 : CostumeInfo16_2;
-            CostumeInfo16_3 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo16_3 : CostumeInfo16_3;
+            CostumeInfo16_1 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo16_1 : CostumeInfo16_1;
+            CostumeInfo16_2 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo16_2 : CostumeInfo16_2;
+            CostumeInfo16_3 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo16_3 : CostumeInfo16_3;
 
-            CostumeInfo17_1 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo17_1 : CostumeInfo17_1;
-            CostumeInfo17_2 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo17_2 : CostumeInfo17_2;
-            CostumeInfo17_3 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo17_3 : CostumeInfo17_3;
+            CostumeInfo17_1 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo17_1 : CostumeInfo17_1;
+            CostumeInfo17_2 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo17_2 : CostumeInfo17_2;
+            CostumeInfo17_3 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo17_3 : CostumeInfo17_3;
 
-            CostumeInfo18_1 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo18_1 : CostumeInfo18_1;
-            CostumeInfo18_2 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo18_2 : CostumeInfo18_2;
-            CostumeInfo18_3 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo18_3 : CostumeInfo18_3;
+            CostumeInfo18_1 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo18_1 : CostumeInfo18_1;
+            CostumeInfo18_2 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo18_2 : CostumeInfo18_2;
+            CostumeInfo18_3 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo18_3 : CostumeInfo18_3;
 
-            CostumeInfo19_1 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo19_1 : CostumeInfo19_1;
-            CostumeInfo19_2 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo19_2 : CostumeInfo19_2;
-            CostumeInfo19_3 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo19_3 : CostumeInfo19_3;
+            CostumeInfo19_1 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo19_1 : CostumeInfo19_1;
+            CostumeInfo19_2 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo19_2 : CostumeInfo19_2;
+            CostumeInfo19_3 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo19_3 : CostumeInfo19_3;
 
             // No comparison with the current value is made; after Assign the instance no longer
             // holds its previous values, so a delta for GetChangeDatas needs a copy taken before
             // this call.
-            CostumeInfo20_1 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo20_1 : CostumeInfo20_1;
-            CostumeInfo20_2 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo20_2 : CostumeInfo20_2;
-            CostumeInfo20_3 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo20_3 : CostumeInfo20_3;
+            CostumeInfo20_1 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo20_1 : CostumeInfo20_1;
+            CostumeInfo20_2 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo20_2 : CostumeInfo20_2;
+            CostumeInfo20_3 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo20_3 : CostumeInfo20_3;
 
-            CostumeInfo21_1 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo21_1 : CostumeInfo21_1;
-            CostumeInfo21_2 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo21_2 : CostumeInfo21_2;
-            CostumeInfo21_3 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo21_3 : CostumeInfo21_3;
+            CostumeInfo21_1 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo21_1 : CostumeInfo21_1;
+            CostumeInfo21_2 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo21_2 : CostumeInfo21_2;
+            CostumeInfo21_3 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo21_3 : CostumeInfo21_3;
 
-            CostumeInfo22_1 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo22_1 : CostumeInfo22_1;
-            CostumeInfo22_2 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo22_2 : CostumeInfo22_2;
-            CostumeInfo22_3 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo22_3 : CostumeInfo22_3;
+            CostumeInfo22_1 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo22_1 : CostumeInfo22_1;
+            CostumeInfo22_2 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo22_2 : CostumeInfo22_2;
+            CostumeInfo22_3 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo22_3 : CostumeInfo22_3;
 
-            CostumeInfo23_1 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo23_1 : CostumeInfo23_1;
-            CostumeInfo23_2 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo23_2 : CostumeInfo23_2;
-            CostumeInfo23_3 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo23_3 : CostumeInfo23_3;
+            CostumeInfo23_1 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo23_1 : CostumeInfo23_1;
+            CostumeInfo23_2 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo23_2 : CostumeInfo23_2;
+            CostumeInfo23_3 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo23_3 : CostumeInfo23_3;
 
-            CostumeInfo24_1 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo24_1 : CostumeInfo24_1;
-            CostumeInfo24_2 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo24_2 : CostumeInfo24_2;
-            CostumeInfo24_3 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo24_3 : CostumeInfo24_3;
+            CostumeInfo24_1 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo24_1 : CostumeInfo24_1;
+            CostumeInfo24_2 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo24_2 : CostumeInfo24_2;
+            CostumeInfo24_3 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo24_3 : CostumeInfo24_3;
 
-            CostumeInfo25_1 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo25_1 : CostumeInfo25_1;
-            CostumeInfo25_2 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo25_2 : CostumeInfo25_2;
-            CostumeInfo25_3 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo25_3 : CostumeInfo25_3;
+            CostumeInfo25_1 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo25_1 : CostumeInfo25_1;
+            CostumeInfo25_2 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo25_2 : CostumeInfo25_2;
+            CostumeInfo25_3 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo25_3 : CostumeInfo25_3;
 
-            CostumeInfo26_1 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo26_1 : CostumeInfo26_1;
-            CostumeInfo26_2 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo26_2 : CostumeInfo26_2;
-            CostumeInfo26_3 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo26_3 : CostumeInfo26_3;
+            CostumeInfo26_1 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo26_1 : CostumeInfo26_1;
+            CostumeInfo26_2 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo26_2 : CostumeInfo26_2;
+            CostumeInfo26_3 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo26_3 : CostumeInfo26_3;
 
-            CostumeInfo27_1 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo27_1 : CostumeInfo27_1;
-            CostumeInfo27_2 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo27_2 : CostumeInfo27_2;
-            CostumeInfo27_3 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo27_3 : CostumeInfo27_3;
+            CostumeInfo27_1 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo27_1 : CostumeInfo27_1;
+            CostumeInfo27_2 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo27_2 : CostumeInfo27_2;
+            CostumeInfo27_3 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo27_3 : CostumeInfo27_3;
 
-            CostumeInfo28_1 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo28_1 : CostumeInfo28_1;
-            CostumeInfo28_2 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo28_2 : CostumeInfo28_2;
-            CostumeInfo28_3 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo28_3 : CostumeInfo28_3;
+            CostumeInfo28_1 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo28_1 : CostumeInfo28_1;
+            CostumeInfo28_2 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo28_2 : CostumeInfo28_2;
+            CostumeInfo28_3 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo28_3 : CostumeInfo28_3;
 
-            CostumeInfo29_1 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo29_1 : CostumeInfo29_1;
-            CostumeInfo29_2 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo29_2 : CostumeInfo29_2;
-            CostumeInfo29_3 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo29_3 : CostumeInfo29_3;
+            CostumeInfo29_1 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo29_1 : CostumeInfo29_1;
+            CostumeInfo29_2 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo29_2 : CostumeInfo29_2;
+            CostumeInfo29_3 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo29_3 : CostumeInfo29_3;
 
             // The policy test is repeated for every field; the result cannot differ between lines,
             // since policy is a by-value parameter that nothing here changes.
-            CostumeInfo30_1 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo30_1 : CostumeInfo30_1;
-            CostumeInfo30_2 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo30_2 : CostumeInfo30_2;
-            CostumeInfo30_3 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo30_3 : CostumeInfo30_3;
+            CostumeInfo30_1 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo30_1 : CostumeInfo30_1;
+            CostumeInfo30_2 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo30_2 : CostumeInfo30_2;
+            CostumeInfo30_3 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo30_3 : CostumeInfo30_3;
 
-            CostumeInfo31_1 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo31_1 : CostumeInfo31_1;
-            CostumeInfo31_2 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo31_2 : CostumeInfo31_2;
-            CostumeInfo31_3 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo31_3 : CostumeInfo31_3;
+            CostumeInfo31_1 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo31_1 : CostumeInfo31_1;
+            CostumeInfo31_2 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo31_2 : CostumeInfo31_2;
+            CostumeInfo31_3 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo31_3 : CostumeInfo31_3;
 
-            CostumeInfo32_1 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo32_1 : CostumeInfo32_1;
-            CostumeInfo32_2 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo32_2 : CostumeInfo32_2;
-            CostumeInfo32_3 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo32_3 : CostumeInfo32_3;
+            CostumeInfo32_1 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo32_1 : CostumeInfo32_1;
+            CostumeInfo32_2 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo32_2 : CostumeInfo32_2;
+            CostumeInfo32_3 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo32_3 : CostumeInfo32_3;
 
-            CostumeInfo33_1 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo33_1 : CostumeInfo33_1;
-            CostumeInfo33_2 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo33_2 : CostumeInfo33_2;
-            CostumeInfo33_3 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo33_3 : CostumeInfo33_3;
+            CostumeInfo33_1 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo33_1 : CostumeInfo33_1;
+            CostumeInfo33_2 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo33_2 : CostumeInfo33_2;
+            CostumeInfo33_3 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo33_3 : CostumeInfo33_3;
 
-            CostumeInfo34_1 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo34_1 : CostumeInfo34_1;
-            CostumeInfo34_2 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo34_2 : CostumeInfo34_2;
-            CostumeInfo34_3 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo34_3 : CostumeInfo34_3;
+            CostumeInfo34_1 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo34_1 : CostumeInfo34_1;
+            CostumeInfo34_2 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo34_2 : CostumeInfo34_2;
+            CostumeInfo34_3 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo34_3 : CostumeInfo34_3;
 
-            CostumeInfo35_1 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo35_1 : CostumeInfo35_1;
-            CostumeInfo35_2 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo35_2 : CostumeInfo35_2;
-            CostumeInfo35_3 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo35_3 : CostumeInfo35_3;
+            CostumeInfo35_1 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo35_1 : CostumeInfo35_1;
+            CostumeInfo35_2 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo35_2 : CostumeInfo35_2;
+            CostumeInfo35_3 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo35_3 : CostumeInfo35_3;
 
-            CostumeInfo36_1 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo36_1 : CostumeInfo36_1;
-            CostumeInfo36_2 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo36_2 : CostumeInfo36_2;
-            CostumeInfo36_3 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo36_3 : CostumeInfo36_3;
+            CostumeInfo36_1 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo36_1 : CostumeInfo36_1;
+            CostumeInfo36_2 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo36_2 : CostumeInfo36_2;
+            CostumeInfo36_3 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo36_3 : CostumeInfo36_3;
 
-            CostumeInfo37_1 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo37_1 : CostumeInfo37_1;
-            CostumeInfo37_2 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo37_2 : CostumeInfo37_2;
-            CostumeInfo37_3 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo37_3 : CostumeInfo37_3;
+            CostumeInfo37_1 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo37_1 : CostumeInfo37_1;
+            CostumeInfo37_2 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo37_2 : CostumeInfo37_2;
+            CostumeInfo37_3 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo37_3 : CostumeInfo37_3;
 
-            CostumeInfo38_1 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo38_1 : CostumeInfo38_1;
-            CostumeInfo38_2 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo38_2 : CostumeInfo38_2;
-            CostumeInfo38_3 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo38_3 : CostumeInfo38_3;
+            CostumeInfo38_1 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo38_1 : CostumeInfo38_1;
+            CostumeInfo38_2 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo38_2 : CostumeInfo38_2;
+            CostumeInfo38_3 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo38_3 : CostumeInfo38_3;
 
-            CostumeInfo39_1 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo39_1 : CostumeInfo39_1;
-            CostumeInfo39_2 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo39_2 : CostumeInfo39_2;
-            CostumeInfo39_3 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo39_3 : CostumeInfo39_3;
+            CostumeInfo39_1 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo39_1 : CostumeInfo39_1;
+            CostumeInfo39_2 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo39_2 : CostumeInfo39_2;
+            CostumeInfo39_3 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo39_3 : CostumeInfo39_3;
 
             // Slot 40 is the last packed group; Assign reads and writes named properties and never
             // the raw switch accessors, so a new slot needs its own lines here.
-            CostumeInfo40_1 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo40_1 : CostumeInfo40_1;
-            CostumeInfo40_2 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo40_2 : CostumeInfo40_2;
-            CostumeInfo40_3 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo40_3 : CostumeInfo40_3;
+            CostumeInfo40_1 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo40_1 : CostumeInfo40_1;
+            CostumeInfo40_2 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo40_2 : CostumeInfo40_2;
+            CostumeInfo40_3 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.CostumeInfo40_3 : CostumeInfo40_3;
 
             // Backgrounds use the client-sync test, the mirror of the level fields. With local
             // CostumeBg1 = 3 and rhs CostumeBg1 = 5, the result is 5 under OnlyClientSync or Full
             // and stays 3 under OnlyServerSync.
-            CostumeBg1 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyClientSync) ? rhs.CostumeBg1 : CostumeBg1;
-            CostumeBg2 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyClientSync) ? rhs.CostumeBg2 : CostumeBg2;
-            CostumeBg3 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyClientSync) ? rhs.CostumeBg3 : CostumeBg3;
-            CostumeBg4 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyClientSync) ? rhs.CostumeBg4 : CostumeBg4;
-            CostumeBg5 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyClientSync) ? rhs.CostumeBg5 : CostumeBg5;
-            CostumeBg6 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyClientSync) ? rhs.CostumeBg6 : CostumeBg6;
-            CostumeBg7 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyClientSync) ? rhs.CostumeBg7 : CostumeBg7;
-            CostumeBg8 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyClientSync) ? rhs.CostumeBg8 : CostumeBg8;
-            CostumeBg9 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyClientSync) ? rhs.CostumeBg9 : CostumeBg9;
-            CostumeBg10 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyClientSync) ? rhs.CostumeBg10 : CostumeBg10;
-            CostumeBg11 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyClientSync) ? rhs.CostumeBg11 : CostumeBg11;
-            CostumeBg12 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyClientSync) ? rhs.CostumeBg12 : CostumeBg12;
-            CostumeBg13 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyClientSync) ? rhs.CostumeBg13 : CostumeBg13;
-            CostumeBg14 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyClientSync) ? rhs.CostumeBg14 : CostumeBg14;
-            CostumeBg15 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyClientSync) ? rhs.CostumeBg15 : CostumeBg15;
-            CostumeBg16 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyClientSync) ? rhs.CostumeBg16 : CostumeBg16;
-            CostumeBg17 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyClientSync) ? rhs.CostumeBg17 : CostumeBg17;
-            CostumeBg18 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyClientSync) ? rhs.CostumeBg18 : CostumeBg18;
-            CostumeBg19 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyClientSync) ? rhs.CostumeBg19 : CostumeBg19;
-            CostumeBg20 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyClientSync) ? rhs.CostumeBg20 : CostumeBg20;
-            CostumeBg21 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyClientSync) ? rhs.CostumeBg21 : CostumeBg21;
-            CostumeBg22 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyClientSync) ? rhs.CostumeBg22 : CostumeBg22;
-            CostumeBg23 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyClientSync) ? rhs.CostumeBg23 : CostumeBg23;
-            CostumeBg24 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyClientSync) ? rhs.CostumeBg24 : CostumeBg24;
-            CostumeBg25 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyClientSync) ? rhs.CostumeBg25 : CostumeBg25;
-            CostumeBg26 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyClientSync) ? rhs.CostumeBg26 : CostumeBg26;
-            CostumeBg27 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyClientSync) ? rhs.CostumeBg27 : CostumeBg27;
-            CostumeBg28 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyClientSync) ? rhs.CostumeBg28 : CostumeBg28;
-            CostumeBg29 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyClientSync) ? rhs.CostumeBg29 : CostumeBg29;
-            CostumeBg30 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyClientSync) ? rhs.CostumeBg30 : CostumeBg30;
-            CostumeBg31 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyClientSync) ? rhs.CostumeBg31 : CostumeBg31;
-            CostumeBg32 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyClientSync) ? rhs.CostumeBg32 : CostumeBg32;
-            CostumeBg33 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyClientSync) ? rhs.CostumeBg33 : CostumeBg33;
-            CostumeBg34 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyClientSync) ? rhs.CostumeBg34 : CostumeBg34;
-            CostumeBg35 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyClientSync) ? rhs.CostumeBg35 : CostumeBg35;
-            CostumeBg36 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyClientSync) ? rhs.CostumeBg36 : CostumeBg36;
-            CostumeBg37 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyClientSync) ? rhs.CostumeBg37 : CostumeBg37;
-            CostumeBg38 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyClientSync) ? rhs.CostumeBg38 : CostumeBg38;
-            CostumeBg39 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyClientSync) ? rhs.CostumeBg39 : CostumeBg39;
+            CostumeBg1 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyClientSync) ? rhs.CostumeBg1 : CostumeBg1;
+            CostumeBg2 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyClientSync) ? rhs.CostumeBg2 : CostumeBg2;
+            CostumeBg3 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyClientSync) ? rhs.CostumeBg3 : CostumeBg3;
+            CostumeBg4 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyClientSync) ? rhs.CostumeBg4 : CostumeBg4;
+            CostumeBg5 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyClientSync) ? rhs.CostumeBg5 : CostumeBg5;
+            CostumeBg6 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyClientSync) ? rhs.CostumeBg6 : CostumeBg6;
+            CostumeBg7 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyClientSync) ? rhs.CostumeBg7 : CostumeBg7;
+            CostumeBg8 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyClientSync) ? rhs.CostumeBg8 : CostumeBg8;
+            CostumeBg9 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyClientSync) ? rhs.CostumeBg9 : CostumeBg9;
+            CostumeBg10 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyClientSync) ? rhs.CostumeBg10 : CostumeBg10;
+            CostumeBg11 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyClientSync) ? rhs.CostumeBg11 : CostumeBg11;
+            CostumeBg12 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyClientSync) ? rhs.CostumeBg12 : CostumeBg12;
+            CostumeBg13 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyClientSync) ? rhs.CostumeBg13 : CostumeBg13;
+            CostumeBg14 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyClientSync) ? rhs.CostumeBg14 : CostumeBg14;
+            CostumeBg15 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyClientSync) ? rhs.CostumeBg15 : CostumeBg15;
+            CostumeBg16 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyClientSync) ? rhs.CostumeBg16 : CostumeBg16;
+            CostumeBg17 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyClientSync) ? rhs.CostumeBg17 : CostumeBg17;
+            CostumeBg18 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyClientSync) ? rhs.CostumeBg18 : CostumeBg18;
+            CostumeBg19 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyClientSync) ? rhs.CostumeBg19 : CostumeBg19;
+            CostumeBg20 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyClientSync) ? rhs.CostumeBg20 : CostumeBg20;
+            CostumeBg21 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyClientSync) ? rhs.CostumeBg21 : CostumeBg21;
+            CostumeBg22 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyClientSync) ? rhs.CostumeBg22 : CostumeBg22;
+            CostumeBg23 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyClientSync) ? rhs.CostumeBg23 : CostumeBg23;
+            CostumeBg24 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyClientSync) ? rhs.CostumeBg24 : CostumeBg24;
+            CostumeBg25 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyClientSync) ? rhs.CostumeBg25 : CostumeBg25;
+            CostumeBg26 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyClientSync) ? rhs.CostumeBg26 : CostumeBg26;
+            CostumeBg27 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyClientSync) ? rhs.CostumeBg27 : CostumeBg27;
+            CostumeBg28 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyClientSync) ? rhs.CostumeBg28 : CostumeBg28;
+            CostumeBg29 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyClientSync) ? rhs.CostumeBg29 : CostumeBg29;
+            CostumeBg30 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyClientSync) ? rhs.CostumeBg30 : CostumeBg30;
+            CostumeBg31 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyClientSync) ? rhs.CostumeBg31 : CostumeBg31;
+            CostumeBg32 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyClientSync) ? rhs.CostumeBg32 : CostumeBg32;
+            CostumeBg33 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyClientSync) ? rhs.CostumeBg33 : CostumeBg33;
+            CostumeBg34 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyClientSync) ? rhs.CostumeBg34 : CostumeBg34;
+            CostumeBg35 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyClientSync) ? rhs.CostumeBg35 : CostumeBg35;
+            CostumeBg36 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyClientSync) ? rhs.CostumeBg36 : CostumeBg36;
+            CostumeBg37 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyClientSync) ? rhs.CostumeBg37 : CostumeBg37;
+            CostumeBg38 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyClientSync) ? rhs.CostumeBg38 : CostumeBg38;
+            CostumeBg39 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyClientSync) ? rhs.CostumeBg39 : CostumeBg39;
             // After this line the base state and every field selected by policy mirror rhs; rhs
             // itself is only read, never modified.
-            CostumeBg40 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyClientSync) ? rhs.CostumeBg40 : CostumeBg40;
+            CostumeBg40 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyClientSync) ? rhs.CostumeBg40 : CostumeBg40;
         }
 
         /// <summary>

@@ -10,7 +10,6 @@
  */
 namespace T.Ud
 {
-using Defend;
 
 public sealed partial class Guardians : IBsData
 {

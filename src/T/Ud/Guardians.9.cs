@@ -77,9 +77,9 @@ namespace T.Ud
 			//멤버 돌면서 다른것을 찾는다.
 
 			int i = 1;
-			// The loop runs from type 1 up to but not including Limit, so type value 0 is never
+			// The loop runs from type 1 up to but not including End, so type value 0 is never
 			// compared.
-			for (int limitIndex = (int) T.Guardian.GuardianType.Limit; i < limitIndex; i++)
+			for (int limitIndex = (int) T.Guardian.GuardianType.End; i < limitIndex; i++)
 			{
 				var type = (T.Guardian.GuardianType)i;
 
@@ -153,7 +153,7 @@ namespace T.Ud
 				}
 
 				//스킬 레벨을 불렀는가?
-				for (int limitSkill = (int) T.Guardian.GuardianSkillType.Limit, skill = 0; skill < limitSkill; skill++)
+				for (int limitSkill = (int) T.Guardian.GuardianSkillType.End, skill = 0; skill < limitSkill; skill++)
 				{
 					if (GetSkillLevel(type, skill) != check.GetSkillLevel(type, skill))
 					{

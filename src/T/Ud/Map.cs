@@ -73,7 +73,7 @@ namespace T.Ud
         /// other policy keeps every current value. Example: this is at area 2, stage 5 and rhs is
         /// at area 3, stage 7; with OnlyServerSync the result is area 2, stage 7.
         /// </summary>
-        public override void Assign(IBsData rhsRaw, Melvania.AssignPolicy policy = Melvania.AssignPolicy.Full)
+        public override void Assign(IBsData rhsRaw, T.Bs.AssignPolicy policy = T.Bs.AssignPolicy.Full)
 		{
 			base.Assign(rhsRaw);
 
@@ -81,12 +81,12 @@ namespace T.Ud
 			// NullReferenceException.
 			var rhs = rhsRaw as Map;
 
-			UserId = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyClientSync) ? rhs.UserId : UserId;
-			CurrentArea = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyClientSync) ? rhs.CurrentArea : CurrentArea;
-			CurrentStage = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.CurrentStage : CurrentStage;
-			GuardianBoss = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.GuardianBoss : GuardianBoss;
-			IsAwakenGuardianBossStage = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.IsAwakenGuardianBossStage : IsAwakenGuardianBossStage;
-            MimicAppearprobabilityIndex = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyClientSync) ? rhs.MimicAppearprobabilityIndex : MimicAppearprobabilityIndex;
+			UserId = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyClientSync) ? rhs.UserId : UserId;
+			CurrentArea = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyClientSync) ? rhs.CurrentArea : CurrentArea;
+			CurrentStage = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.CurrentStage : CurrentStage;
+			GuardianBoss = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.GuardianBoss : GuardianBoss;
+			IsAwakenGuardianBossStage = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.IsAwakenGuardianBossStage : IsAwakenGuardianBossStage;
+            MimicAppearprobabilityIndex = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyClientSync) ? rhs.MimicAppearprobabilityIndex : MimicAppearprobabilityIndex;
         }
 
 		/// <summary>

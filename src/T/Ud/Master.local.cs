@@ -14,7 +14,7 @@ namespace T.Ud
 
         public MasterLocal(Kind kind) : base(kind) { }
 
-        public override void Assign(IBsData rhsRaw)
+        public override void Assign(IBsData rhsRaw, Bs.AssignPolicy policy = Bs.AssignPolicy.Full)
         {
             // base.Assign is not called here, and the array reference is shared rather than
             // copied.

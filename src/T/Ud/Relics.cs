@@ -137,63 +137,63 @@ namespace T.Ud
         /// groups: UserId follows Full or OnlyClientSync, and all 42 levels follow Full or
         /// OnlyServerSync. Under any other policy value every field keeps its current value.
         /// </summary>
-        public override void Assign(IBsData rhsRaw, Melvania.AssignPolicy policy = Melvania.AssignPolicy.Full)
+        public override void Assign(IBsData rhsRaw, T.Bs.AssignPolicy policy = T.Bs.AssignPolicy.Full)
         {
             // The base part is always assigned with Full, whatever policy the caller passed; only
             // the fields below honour the policy.
-            base.Assign(rhsRaw, Melvania.AssignPolicy.Full);
+            base.Assign(rhsRaw, T.Bs.AssignPolicy.Full);
 
             var rhs = rhsRaw as Relics;
             // Example: with OnlyServerSync this line keeps the local UserId while the 42 lines
             // below take every level from rhs. With OnlyClientSync only UserId is taken and every
             // level stays as it was. Full takes both.
-            UserId = policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyClientSync ? rhs.UserId : UserId;
+            UserId = policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyClientSync ? rhs.UserId : UserId;
             // Every level line has the same shape. A LevelN without its own line here is never
             // copied by Assign, under any policy.
-            Level1 = policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync ? rhs.Level1 : Level1;
-            Level2 = policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync ? rhs.Level2 : Level2;
-            Level3 = policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync ? rhs.Level3 : Level3;
-            Level4 = policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync ? rhs.Level4 : Level4;
-            Level5 = policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync ? rhs.Level5 : Level5;
-            Level6 = policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync ? rhs.Level6 : Level6;
-            Level7 = policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync ? rhs.Level7 : Level7;
-            Level8 = policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync ? rhs.Level8 : Level8;
-            Level9 = policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync ? rhs.Level9 : Level9;
-            Level10 = policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync ? rhs.Level10 : Level10;
-            Level11 = policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync ? rhs.Level11 : Level11;
-            Level12 = policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync ? rhs.Level12 : Level12;
-            Level13 = policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync ? rhs.Level13 : Level13;
-            Level14 = policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync ? rhs.Level14 : Level14;
-            Level15 = policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync ? rhs.Level15 : Level15;
-            Level16 = policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync ? rhs.Level16 : Level16;
-            Level17 = policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync ? rhs.Level17 : Level17;
-            Level18 = policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync ? rhs.Level18 : Level18;
-            Level19 = policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync ? rhs.Level19 : Level19;
-            Level20 = policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync ? rhs.Level20 : Level20;
-            Level21 = policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync ? rhs.Level21 : Level21;
-            Level22 = policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync ? rhs.Level22 : Level22;
-            Level23 = policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync ? rhs.Level23 : Level23;
-            Level24 = policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync ? rhs.Level24 : Level24;
-            Level25 = policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync ? rhs.Level25 : Level25;
-            Level26 = policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync ? rhs.Level26 : Level26;
-            Level27 = policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync ? rhs.Level27 : Level27;
-            Level28 = policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync ? rhs.Level28 : Level28;
-            Level29 = policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync ? rhs.Level29 : Level29;
-            Level30 = policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync ? rhs.Level30 : Level30;
-            Level31 = policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync ? rhs.Level31 : Level31;
-            Level32 = policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync ? rhs.Level32 : Level32;
-            Level33 = policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync ? rhs.Level33 : Level33;
-            Level34 = policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync ? rhs.Level34 : Level34;
-            Level35 = policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync ? rhs.Level35 : Level35;
-            Level36 = policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync ? rhs.Level36 : Level36;
-            Level37 = policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync ? rhs.Level37 : Level37;
-            Level38 = policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync ? rhs.Level38 : Level38;
-            Level39 = policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync ? rhs.Level39 : Level39;
-            Level40 = policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync ? rhs.Level40 : Level40;
-            Level41 = policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync ? rhs.Level41 : Level41;
+            Level1 = policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync ? rhs.Level1 : Level1;
+            Level2 = policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync ? rhs.Level2 : Level2;
+            Level3 = policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync ? rhs.Level3 : Level3;
+            Level4 = policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync ? rhs.Level4 : Level4;
+            Level5 = policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync ? rhs.Level5 : Level5;
+            Level6 = policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync ? rhs.Level6 : Level6;
+            Level7 = policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync ? rhs.Level7 : Level7;
+            Level8 = policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync ? rhs.Level8 : Level8;
+            Level9 = policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync ? rhs.Level9 : Level9;
+            Level10 = policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync ? rhs.Level10 : Level10;
+            Level11 = policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync ? rhs.Level11 : Level11;
+            Level12 = policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync ? rhs.Level12 : Level12;
+            Level13 = policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync ? rhs.Level13 : Level13;
+            Level14 = policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync ? rhs.Level14 : Level14;
+            Level15 = policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync ? rhs.Level15 : Level15;
+            Level16 = policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync ? rhs.Level16 : Level16;
+            Level17 = policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync ? rhs.Level17 : Level17;
+            Level18 = policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync ? rhs.Level18 : Level18;
+            Level19 = policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync ? rhs.Level19 : Level19;
+            Level20 = policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync ? rhs.Level20 : Level20;
+            Level21 = policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync ? rhs.Level21 : Level21;
+            Level22 = policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync ? rhs.Level22 : Level22;
+            Level23 = policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync ? rhs.Level23 : Level23;
+            Level24 = policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync ? rhs.Level24 : Level24;
+            Level25 = policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync ? rhs.Level25 : Level25;
+            Level26 = policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync ? rhs.Level26 : Level26;
+            Level27 = policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync ? rhs.Level27 : Level27;
+            Level28 = policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync ? rhs.Level28 : Level28;
+            Level29 = policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync ? rhs.Level29 : Level29;
+            Level30 = policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync ? rhs.Level30 : Level30;
+            Level31 = policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync ? rhs.Level31 : Level31;
+            Level32 = policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync ? rhs.Level32 : Level32;
+            Level33 = policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync ? rhs.Level33 : Level33;
+            Level34 = policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync ? rhs.Level34 : Level34;
+            Level35 = policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync ? rhs.Level35 : Level35;
+            Level36 = policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync ? rhs.Level36 : Level36;
+            Level37 = policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync ? rhs.Level37 : Level37;
+            Level38 = policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync ? rhs.Level38 : Level38;
+            Level39 = policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync ? rhs.Level39 : Level39;
+            Level40 = policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync ? rhs.Level40 : Level40;
+            Level41 = policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync ? rhs.Level41 : Level41;
             // Last level copied; after this the record matches rhs in every field the policy
             // selects.
-            Level42 = policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync ? rhs.Level42 : Level42;
+            Level42 = policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync ? rhs.Level42 : Level42;
         }
 
         /// <summary>

@@ -12,7 +12,7 @@ using Newtonsoft.Json.Linq;
 using System;
 using System.Collections.Generic;
 using Utl;
-using C;
+using static C;
 using T;
 using T.Ud;
 using Fake.DataAnnotations;
@@ -401,153 +401,153 @@ namespace T.Ud
 		/// OnlyClientSync, and for any other policy they keep their current values. The two
 		/// accepted policies behave identically here.
 		/// </summary>
-		public override void Assign( IBsData rhsRaw, Melvania.AssignPolicy policy = Melvania.AssignPolicy.Full )
+		public override void Assign( IBsData rhsRaw, T.Bs.AssignPolicy policy = T.Bs.AssignPolicy.Full )
 		{
 			// The base copy always receives Full, whichever policy was passed, so the policy
 			// argument affects only the fields below.
-			base.Assign( rhsRaw, Melvania.AssignPolicy.Full ) ;	
+			base.Assign( rhsRaw, T.Bs.AssignPolicy.Full ) ;	
 			
 			// rhs is null when rhsRaw is not a Server. Each conditional below reads rhs only in
 			// its taken branch, so that null goes unread under any other policy. Under Full or
 			// OnlyClientSync, the first line throws NullReferenceException, after the base call
 			// above has already run.
 			var rhs = rhsRaw as Server ;
-			// Each line tests the policy with an `is A or B` pattern and keeps the current value
+			// Each line tests the policy against two values with `==` and `||` and keeps the current value
 			// otherwise. Example: with OnlyClientSync and rhs.UserId "a1", UserId becomes "a1";
 			// with any other policy it stays as it was. Strings are immutable, so sharing the
 			// reference with rhs is enough.
-			this.UserId = policy is Melvania.AssignPolicy.Full or Melvania.AssignPolicy.OnlyClientSync ? rhs.UserId : this.UserId ;
-			this.NickName = policy is Melvania.AssignPolicy.Full or Melvania.AssignPolicy.OnlyClientSync ? rhs.NickName : this.NickName ;
-			this.Email = policy is Melvania.AssignPolicy.Full or Melvania.AssignPolicy.OnlyClientSync ? rhs.Email : this.Email ;
-			this.AccessToken = policy is Melvania.AssignPolicy.Full or Melvania.AssignPolicy.OnlyClientSync ? rhs.AccessToken : this.AccessToken ;
-			this.UserState = policy is Melvania.AssignPolicy.Full or Melvania.AssignPolicy.OnlyClientSync ? rhs.UserState : this.UserState ;
-			this.Country = policy is Melvania.AssignPolicy.Full or Melvania.AssignPolicy.OnlyClientSync ? rhs.Country : this.Country ;
-			this.GuardianOrderIndex = policy is Melvania.AssignPolicy.Full or Melvania.AssignPolicy.OnlyClientSync ? rhs.GuardianOrderIndex : this.GuardianOrderIndex ;
-			this.AdsDailyTime = policy is Melvania.AssignPolicy.Full or Melvania.AssignPolicy.OnlyClientSync ? rhs.AdsDailyTime : this.AdsDailyTime ;
-			this.DayTime = policy is Melvania.AssignPolicy.Full or Melvania.AssignPolicy.OnlyClientSync ? rhs.DayTime : this.DayTime ;
-			this.LoginTime = policy is Melvania.AssignPolicy.Full or Melvania.AssignPolicy.OnlyClientSync ? rhs.LoginTime : this.LoginTime ;
-			this.AttendPosition = policy is Melvania.AssignPolicy.Full or Melvania.AssignPolicy.OnlyClientSync ? rhs.AttendPosition : this.AttendPosition ;
-			this.RaidAccept = policy is Melvania.AssignPolicy.Full or Melvania.AssignPolicy.OnlyClientSync ? rhs.RaidAccept : this.RaidAccept ;
-			this.RaidTapCount = policy is Melvania.AssignPolicy.Full or Melvania.AssignPolicy.OnlyClientSync ? rhs.RaidTapCount : this.RaidTapCount ;
-			this.HighestClearStage = policy is Melvania.AssignPolicy.Full or Melvania.AssignPolicy.OnlyClientSync ? rhs.HighestClearStage : this.HighestClearStage ;
-			this.RaidHighestDamage = policy is Melvania.AssignPolicy.Full or Melvania.AssignPolicy.OnlyClientSync ? rhs.RaidHighestDamage : this.RaidHighestDamage ;
-			this.RaidBestClearTime = policy is Melvania.AssignPolicy.Full or Melvania.AssignPolicy.OnlyClientSync ? rhs.RaidBestClearTime : this.RaidBestClearTime ;
-			this.RaidDailyReset = policy is Melvania.AssignPolicy.Full or Melvania.AssignPolicy.OnlyClientSync ? rhs.RaidDailyReset : this.RaidDailyReset ;
-			this.RaidSeasonReward = policy is Melvania.AssignPolicy.Full or Melvania.AssignPolicy.OnlyClientSync ? rhs.RaidSeasonReward : this.RaidSeasonReward ;
-			this.DailyMissionReset = policy is Melvania.AssignPolicy.Full or Melvania.AssignPolicy.OnlyClientSync ? rhs.DailyMissionReset : this.DailyMissionReset ;
-			this.FreeAdsCount = policy is Melvania.AssignPolicy.Full or Melvania.AssignPolicy.OnlyClientSync ? rhs.FreeAdsCount : this.FreeAdsCount ;
-			this.TinkerBellAdsCount = policy is Melvania.AssignPolicy.Full or Melvania.AssignPolicy.OnlyClientSync ? rhs.TinkerBellAdsCount : this.TinkerBellAdsCount ;
-			this.AwakenGage = policy is Melvania.AssignPolicy.Full or Melvania.AssignPolicy.OnlyClientSync ? rhs.AwakenGage : this.AwakenGage ;
+			this.UserId = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyClientSync) ? rhs.UserId : this.UserId ;
+			this.NickName = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyClientSync) ? rhs.NickName : this.NickName ;
+			this.Email = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyClientSync) ? rhs.Email : this.Email ;
+			this.AccessToken = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyClientSync) ? rhs.AccessToken : this.AccessToken ;
+			this.UserState = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyClientSync) ? rhs.UserState : this.UserState ;
+			this.Country = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyClientSync) ? rhs.Country : this.Country ;
+			this.GuardianOrderIndex = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyClientSync) ? rhs.GuardianOrderIndex : this.GuardianOrderIndex ;
+			this.AdsDailyTime = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyClientSync) ? rhs.AdsDailyTime : this.AdsDailyTime ;
+			this.DayTime = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyClientSync) ? rhs.DayTime : this.DayTime ;
+			this.LoginTime = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyClientSync) ? rhs.LoginTime : this.LoginTime ;
+			this.AttendPosition = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyClientSync) ? rhs.AttendPosition : this.AttendPosition ;
+			this.RaidAccept = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyClientSync) ? rhs.RaidAccept : this.RaidAccept ;
+			this.RaidTapCount = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyClientSync) ? rhs.RaidTapCount : this.RaidTapCount ;
+			this.HighestClearStage = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyClientSync) ? rhs.HighestClearStage : this.HighestClearStage ;
+			this.RaidHighestDamage = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyClientSync) ? rhs.RaidHighestDamage : this.RaidHighestDamage ;
+			this.RaidBestClearTime = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyClientSync) ? rhs.RaidBestClearTime : this.RaidBestClearTime ;
+			this.RaidDailyReset = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyClientSync) ? rhs.RaidDailyReset : this.RaidDailyReset ;
+			this.RaidSeasonReward = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyClientSync) ? rhs.RaidSeasonReward : this.RaidSeasonReward ;
+			this.DailyMissionReset = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyClientSync) ? rhs.DailyMissionReset : this.DailyMissionReset ;
+			this.FreeAdsCount = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyClientSync) ? rhs.FreeAdsCount : this.FreeAdsCount ;
+			this.TinkerBellAdsCount = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyClientSync) ? rhs.TinkerBellAdsCount : this.TinkerBellAdsCount ;
+			this.AwakenGage = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyClientSync) ? rhs.AwakenGage : this.AwakenGage ;
 			// The cash reward deadlines are DateTime structs, so each assignment copies the value,
 			// and later changes to rhs do not reach this record.
-			this.DeadlineCashReward_1 = policy is Melvania.AssignPolicy.Full or Melvania.AssignPolicy.OnlyClientSync ? rhs.DeadlineCashReward_1 : this.DeadlineCashReward_1 ;
-			this.DeadlineCashReward_2 = policy is Melvania.AssignPolicy.Full or Melvania.AssignPolicy.OnlyClientSync ? rhs.DeadlineCashReward_2 : this.DeadlineCashReward_2 ;
-			this.DeadlineCashReward_3 = policy is Melvania.AssignPolicy.Full or Melvania.AssignPolicy.OnlyClientSync ? rhs.DeadlineCashReward_3 : this.DeadlineCashReward_3 ;
-			this.DeadlineCashReward_4 = policy is Melvania.AssignPolicy.Full or Melvania.AssignPolicy.OnlyClientSync ? rhs.DeadlineCashReward_4 : this.DeadlineCashReward_4 ;
-			this.DeadlineCashReward_5 = policy is Melvania.AssignPolicy.Full or Melvania.AssignPolicy.OnlyClientSync ? rhs.DeadlineCashReward_5 : this.DeadlineCashReward_5 ;
-			this.OneTimeEvents = policy is Melvania.AssignPolicy.Full or Melvania.AssignPolicy.OnlyClientSync ? rhs.OneTimeEvents : this.OneTimeEvents ;
-			this.OneTimeCoupon = policy is Melvania.AssignPolicy.Full or Melvania.AssignPolicy.OnlyClientSync ? rhs.OneTimeCoupon : this.OneTimeCoupon ;
-			this.LastestUpdateTime = policy is Melvania.AssignPolicy.Full or Melvania.AssignPolicy.OnlyClientSync ? rhs.LastestUpdateTime : this.LastestUpdateTime ;
-			this.RebirthCount = policy is Melvania.AssignPolicy.Full or Melvania.AssignPolicy.OnlyClientSync ? rhs.RebirthCount : this.RebirthCount ;
-			this.CanTakeRaidReward = policy is Melvania.AssignPolicy.Full or Melvania.AssignPolicy.OnlyClientSync ? rhs.CanTakeRaidReward : this.CanTakeRaidReward ;
-			this.MiniGameMoney = policy is Melvania.AssignPolicy.Full or Melvania.AssignPolicy.OnlyClientSync ? rhs.MiniGameMoney : this.MiniGameMoney ;
-			this.MemoryPiece = policy is Melvania.AssignPolicy.Full or Melvania.AssignPolicy.OnlyClientSync ? rhs.MemoryPiece : this.MemoryPiece ;
-			this.RankingShopInfo = policy is Melvania.AssignPolicy.Full or Melvania.AssignPolicy.OnlyClientSync ? rhs.RankingShopInfo : this.RankingShopInfo ;
-			this.CreateUserTime = policy is Melvania.AssignPolicy.Full or Melvania.AssignPolicy.OnlyClientSync ? rhs.CreateUserTime : this.CreateUserTime ;
-			this.NewbiAttendPosition = policy is Melvania.AssignPolicy.Full or Melvania.AssignPolicy.OnlyClientSync ? rhs.NewbiAttendPosition : this.NewbiAttendPosition ;
-			this.RaidRankRegisteType = policy is Melvania.AssignPolicy.Full or Melvania.AssignPolicy.OnlyClientSync ? rhs.RaidRankRegisteType : this.RaidRankRegisteType ;
-			this.Reinforcement = policy is Melvania.AssignPolicy.Full or Melvania.AssignPolicy.OnlyClientSync ? rhs.Reinforcement : this.Reinforcement ;
-			this.LimitCount = policy is Melvania.AssignPolicy.Full or Melvania.AssignPolicy.OnlyClientSync ? rhs.LimitCount : this.LimitCount ;
-			this.Comment = policy is Melvania.AssignPolicy.Full or Melvania.AssignPolicy.OnlyClientSync ? rhs.Comment : this.Comment ;
-			this.DeviceId = policy is Melvania.AssignPolicy.Full or Melvania.AssignPolicy.OnlyClientSync ? rhs.DeviceId : this.DeviceId ;
-			this.TranscendenceStone = policy is Melvania.AssignPolicy.Full or Melvania.AssignPolicy.OnlyClientSync ? rhs.TranscendenceStone : this.TranscendenceStone ;
-			this.TranscendenceMission = policy is Melvania.AssignPolicy.Full or Melvania.AssignPolicy.OnlyClientSync ? rhs.TranscendenceMission : this.TranscendenceMission ;
-			this.TranscendenceMissionv2 = policy is Melvania.AssignPolicy.Full or Melvania.AssignPolicy.OnlyClientSync ? rhs.TranscendenceMissionv2 : this.TranscendenceMissionv2 ;
+			this.DeadlineCashReward_1 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyClientSync) ? rhs.DeadlineCashReward_1 : this.DeadlineCashReward_1 ;
+			this.DeadlineCashReward_2 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyClientSync) ? rhs.DeadlineCashReward_2 : this.DeadlineCashReward_2 ;
+			this.DeadlineCashReward_3 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyClientSync) ? rhs.DeadlineCashReward_3 : this.DeadlineCashReward_3 ;
+			this.DeadlineCashReward_4 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyClientSync) ? rhs.DeadlineCashReward_4 : this.DeadlineCashReward_4 ;
+			this.DeadlineCashReward_5 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyClientSync) ? rhs.DeadlineCashReward_5 : this.DeadlineCashReward_5 ;
+			this.OneTimeEvents = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyClientSync) ? rhs.OneTimeEvents : this.OneTimeEvents ;
+			this.OneTimeCoupon = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyClientSync) ? rhs.OneTimeCoupon : this.OneTimeCoupon ;
+			this.LastestUpdateTime = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyClientSync) ? rhs.LastestUpdateTime : this.LastestUpdateTime ;
+			this.RebirthCount = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyClientSync) ? rhs.RebirthCount : this.RebirthCount ;
+			this.CanTakeRaidReward = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyClientSync) ? rhs.CanTakeRaidReward : this.CanTakeRaidReward ;
+			this.MiniGameMoney = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyClientSync) ? rhs.MiniGameMoney : this.MiniGameMoney ;
+			this.MemoryPiece = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyClientSync) ? rhs.MemoryPiece : this.MemoryPiece ;
+			this.RankingShopInfo = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyClientSync) ? rhs.RankingShopInfo : this.RankingShopInfo ;
+			this.CreateUserTime = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyClientSync) ? rhs.CreateUserTime : this.CreateUserTime ;
+			this.NewbiAttendPosition = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyClientSync) ? rhs.NewbiAttendPosition : this.NewbiAttendPosition ;
+			this.RaidRankRegisteType = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyClientSync) ? rhs.RaidRankRegisteType : this.RaidRankRegisteType ;
+			this.Reinforcement = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyClientSync) ? rhs.Reinforcement : this.Reinforcement ;
+			this.LimitCount = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyClientSync) ? rhs.LimitCount : this.LimitCount ;
+			this.Comment = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyClientSync) ? rhs.Comment : this.Comment ;
+			this.DeviceId = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyClientSync) ? rhs.DeviceId : this.DeviceId ;
+			this.TranscendenceStone = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyClientSync) ? rhs.TranscendenceStone : this.TranscendenceStone ;
+			this.TranscendenceMission = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyClientSync) ? rhs.TranscendenceMission : this.TranscendenceMission ;
+			this.TranscendenceMissionv2 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyClientSync) ? rhs.TranscendenceMissionv2 : this.TranscendenceMissionv2 ;
 			
 			// The numbered slot groups follow the same rule. Every slot of a group is decided by
 			// the same policy test, so Assign copies a group either whole or not at all.
-			this.AdventureCompleteTime1 = policy is Melvania.AssignPolicy.Full or Melvania.AssignPolicy.OnlyClientSync ? rhs.AdventureCompleteTime1 : this.AdventureCompleteTime1 ;
-			this.AdventureCompleteTime2 = policy is Melvania.AssignPolicy.Full or Melvania.AssignPolicy.OnlyClientSync ? rhs.AdventureCompleteTime2 : this.AdventureCompleteTime2 ;
-			this.AdventureCompleteTime3 = policy is Melvania.AssignPolicy.Full or Melvania.AssignPolicy.OnlyClientSync ? rhs.AdventureCompleteTime3 : this.AdventureCompleteTime3 ;
-			this.AdventureCompleteTime4 = policy is Melvania.AssignPolicy.Full or Melvania.AssignPolicy.OnlyClientSync ? rhs.AdventureCompleteTime4 : this.AdventureCompleteTime4 ;
-			this.AdventureCompleteTime5 = policy is Melvania.AssignPolicy.Full or Melvania.AssignPolicy.OnlyClientSync ? rhs.AdventureCompleteTime5 : this.AdventureCompleteTime5 ;
-			this.AdventureCompleteTime6 = policy is Melvania.AssignPolicy.Full or Melvania.AssignPolicy.OnlyClientSync ? rhs.AdventureCompleteTime6 : this.AdventureCompleteTime6 ;
-			this.AdventureCompleteTime7 = policy is Melvania.AssignPolicy.Full or Melvania.AssignPolicy.OnlyClientSync ? rhs.AdventureCompleteTime7 : this.AdventureCompleteTime7 ;
-			this.AdventureCompleteTime8 = policy is Melvania.AssignPolicy.Full or Melvania.AssignPolicy.OnlyClientSync ? rhs.AdventureCompleteTime8 : this.AdventureCompleteTime8 ;
-			this.AdventureCompleteTime9 = policy is Melvania.AssignPolicy.Full or Melvania.AssignPolicy.OnlyClientSync ? rhs.AdventureCompleteTime9 : this.AdventureCompleteTime9 ;
-			this.AdventureServantInfo1 = policy is Melvania.AssignPolicy.Full or Melvania.AssignPolicy.OnlyClientSync ? rhs.AdventureServantInfo1 : this.AdventureServantInfo1 ;
-			this.AdventureServantInfo2 = policy is Melvania.AssignPolicy.Full or Melvania.AssignPolicy.OnlyClientSync ? rhs.AdventureServantInfo2 : this.AdventureServantInfo2 ;
-			this.AdventureServantInfo3 = policy is Melvania.AssignPolicy.Full or Melvania.AssignPolicy.OnlyClientSync ? rhs.AdventureServantInfo3 : this.AdventureServantInfo3 ;
-			this.AdventureServantInfo4 = policy is Melvania.AssignPolicy.Full or Melvania.AssignPolicy.OnlyClientSync ? rhs.AdventureServantInfo4 : this.AdventureServantInfo4 ;
-			this.AdventureServantInfo5 = policy is Melvania.AssignPolicy.Full or Melvania.AssignPolicy.OnlyClientSync ? rhs.AdventureServantInfo5 : this.AdventureServantInfo5 ;
-			this.AdventureServantInfo6 = policy is Melvania.AssignPolicy.Full or Melvania.AssignPolicy.OnlyClientSync ? rhs.AdventureServantInfo6 : this.AdventureServantInfo6 ;
-			this.AdventureServantInfo7 = policy is Melvania.AssignPolicy.Full or Melvania.AssignPolicy.OnlyClientSync ? rhs.AdventureServantInfo7 : this.AdventureServantInfo7 ;
-			this.AdventureServantInfo8 = policy is Melvania.AssignPolicy.Full or Melvania.AssignPolicy.OnlyClientSync ? rhs.AdventureServantInfo8 : this.AdventureServantInfo8 ;
-			this.AdventureServantInfo9 = policy is Melvania.AssignPolicy.Full or Melvania.AssignPolicy.OnlyClientSync ? rhs.AdventureServantInfo9 : this.AdventureServantInfo9 ;
+			this.AdventureCompleteTime1 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyClientSync) ? rhs.AdventureCompleteTime1 : this.AdventureCompleteTime1 ;
+			this.AdventureCompleteTime2 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyClientSync) ? rhs.AdventureCompleteTime2 : this.AdventureCompleteTime2 ;
+			this.AdventureCompleteTime3 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyClientSync) ? rhs.AdventureCompleteTime3 : this.AdventureCompleteTime3 ;
+			this.AdventureCompleteTime4 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyClientSync) ? rhs.AdventureCompleteTime4 : this.AdventureCompleteTime4 ;
+			this.AdventureCompleteTime5 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyClientSync) ? rhs.AdventureCompleteTime5 : this.AdventureCompleteTime5 ;
+			this.AdventureCompleteTime6 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyClientSync) ? rhs.AdventureCompleteTime6 : this.AdventureCompleteTime6 ;
+			this.AdventureCompleteTime7 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyClientSync) ? rhs.AdventureCompleteTime7 : this.AdventureCompleteTime7 ;
+			this.AdventureCompleteTime8 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyClientSync) ? rhs.AdventureCompleteTime8 : this.AdventureCompleteTime8 ;
+			this.AdventureCompleteTime9 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyClientSync) ? rhs.AdventureCompleteTime9 : this.AdventureCompleteTime9 ;
+			this.AdventureServantInfo1 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyClientSync) ? rhs.AdventureServantInfo1 : this.AdventureServantInfo1 ;
+			this.AdventureServantInfo2 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyClientSync) ? rhs.AdventureServantInfo2 : this.AdventureServantInfo2 ;
+			this.AdventureServantInfo3 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyClientSync) ? rhs.AdventureServantInfo3 : this.AdventureServantInfo3 ;
+			this.AdventureServantInfo4 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyClientSync) ? rhs.AdventureServantInfo4 : this.AdventureServantInfo4 ;
+			this.AdventureServantInfo5 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyClientSync) ? rhs.AdventureServantInfo5 : this.AdventureServantInfo5 ;
+			this.AdventureServantInfo6 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyClientSync) ? rhs.AdventureServantInfo6 : this.AdventureServantInfo6 ;
+			this.AdventureServantInfo7 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyClientSync) ? rhs.AdventureServantInfo7 : this.AdventureServantInfo7 ;
+			this.AdventureServantInfo8 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyClientSync) ? rhs.AdventureServantInfo8 : this.AdventureServantInfo8 ;
+			this.AdventureServantInfo9 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyClientSync) ? rhs.AdventureServantInfo9 : this.AdventureServantInfo9 ;
 			
-			this.SummonGage = policy is Melvania.AssignPolicy.Full or Melvania.AssignPolicy.OnlyClientSync ? rhs.SummonGage : this.SummonGage ;
+			this.SummonGage = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyClientSync) ? rhs.SummonGage : this.SummonGage ;
 			
-			this.GeneralPerpose1 = policy is Melvania.AssignPolicy.Full or Melvania.AssignPolicy.OnlyClientSync ? rhs.GeneralPerpose1 : this.GeneralPerpose1 ;
-			this.GeneralPerpose2 = policy is Melvania.AssignPolicy.Full or Melvania.AssignPolicy.OnlyClientSync ? rhs.GeneralPerpose2 : this.GeneralPerpose2 ;
-			this.Rune = policy is Melvania.AssignPolicy.Full or Melvania.AssignPolicy.OnlyClientSync ? rhs.Rune : this.Rune ;
+			this.GeneralPerpose1 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyClientSync) ? rhs.GeneralPerpose1 : this.GeneralPerpose1 ;
+			this.GeneralPerpose2 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyClientSync) ? rhs.GeneralPerpose2 : this.GeneralPerpose2 ;
+			this.Rune = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyClientSync) ? rhs.Rune : this.Rune ;
 			
-			this.GuideRead1 = policy is Melvania.AssignPolicy.Full or Melvania.AssignPolicy.OnlyClientSync ? rhs.GuideRead1 : this.GuideRead1 ;
-			this.GuideRead2 = policy is Melvania.AssignPolicy.Full or Melvania.AssignPolicy.OnlyClientSync ? rhs.GuideRead2 : this.GuideRead2 ;
-			this.GuideRead3 = policy is Melvania.AssignPolicy.Full or Melvania.AssignPolicy.OnlyClientSync ? rhs.GuideRead3 : this.GuideRead3 ;
-			this.GuideRead4 = policy is Melvania.AssignPolicy.Full or Melvania.AssignPolicy.OnlyClientSync ? rhs.GuideRead4 : this.GuideRead4 ;
-			this.GuideRead5 = policy is Melvania.AssignPolicy.Full or Melvania.AssignPolicy.OnlyClientSync ? rhs.GuideRead5 : this.GuideRead5 ;
+			this.GuideRead1 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyClientSync) ? rhs.GuideRead1 : this.GuideRead1 ;
+			this.GuideRead2 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyClientSync) ? rhs.GuideRead2 : this.GuideRead2 ;
+			this.GuideRead3 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyClientSync) ? rhs.GuideRead3 : this.GuideRead3 ;
+			this.GuideRead4 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyClientSync) ? rhs.GuideRead4 : this.GuideRead4 ;
+			this.GuideRead5 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyClientSync) ? rhs.GuideRead5 : this.GuideRead5 ;
 			
-			this.GuideReward1 = policy is Melvania.AssignPolicy.Full or Melvania.AssignPolicy.OnlyClientSync ? rhs.GuideReward1 : this.GuideReward1 ;
-			this.GuideReward2 = policy is Melvania.AssignPolicy.Full or Melvania.AssignPolicy.OnlyClientSync ? rhs.GuideReward2 : this.GuideReward2 ;
-			this.GuideReward3 = policy is Melvania.AssignPolicy.Full or Melvania.AssignPolicy.OnlyClientSync ? rhs.GuideReward3 : this.GuideReward3 ;
-			this.GuideReward4 = policy is Melvania.AssignPolicy.Full or Melvania.AssignPolicy.OnlyClientSync ? rhs.GuideReward4 : this.GuideReward4 ;
-			this.GuideReward5 = policy is Melvania.AssignPolicy.Full or Melvania.AssignPolicy.OnlyClientSync ? rhs.GuideReward5 : this.GuideReward5 ;
+			this.GuideReward1 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyClientSync) ? rhs.GuideReward1 : this.GuideReward1 ;
+			this.GuideReward2 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyClientSync) ? rhs.GuideReward2 : this.GuideReward2 ;
+			this.GuideReward3 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyClientSync) ? rhs.GuideReward3 : this.GuideReward3 ;
+			this.GuideReward4 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyClientSync) ? rhs.GuideReward4 : this.GuideReward4 ;
+			this.GuideReward5 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyClientSync) ? rhs.GuideReward5 : this.GuideReward5 ;
 			
-			this.ServantRaidHighestDamage = policy is Melvania.AssignPolicy.Full or Melvania.AssignPolicy.OnlyClientSync ? rhs.ServantRaidHighestDamage : this.ServantRaidHighestDamage ;
-			this.ServantRaidBestClearTime = policy is Melvania.AssignPolicy.Full or Melvania.AssignPolicy.OnlyClientSync ? rhs.ServantRaidBestClearTime : this.ServantRaidBestClearTime ;
+			this.ServantRaidHighestDamage = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyClientSync) ? rhs.ServantRaidHighestDamage : this.ServantRaidHighestDamage ;
+			this.ServantRaidBestClearTime = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyClientSync) ? rhs.ServantRaidBestClearTime : this.ServantRaidBestClearTime ;
 			
-			this.AncientRune = policy is Melvania.AssignPolicy.Full or Melvania.AssignPolicy.OnlyClientSync ? rhs.AncientRune : this.AncientRune ;
-			this.Sapphire = policy is Melvania.AssignPolicy.Full or Melvania.AssignPolicy.OnlyClientSync ? rhs.Sapphire : this.Sapphire ;
-			this.ForTempEvent = policy is Melvania.AssignPolicy.Full or Melvania.AssignPolicy.OnlyClientSync ? rhs.ForTempEvent : this.ForTempEvent ;
-			this.ForTempEvent2 = policy is Melvania.AssignPolicy.Full or Melvania.AssignPolicy.OnlyClientSync ? rhs.ForTempEvent2 : this.ForTempEvent2 ;
-			this.ServantPotion = policy is Melvania.AssignPolicy.Full or Melvania.AssignPolicy.OnlyClientSync ? rhs.ServantPotion : this.ServantPotion ;
-			this.StarDust = policy is Melvania.AssignPolicy.Full or Melvania.AssignPolicy.OnlyClientSync ? rhs.StarDust : this.StarDust ;
-			this.Wealth = policy is Melvania.AssignPolicy.Full or Melvania.AssignPolicy.OnlyClientSync ? rhs.Wealth : this.Wealth ;
+			this.AncientRune = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyClientSync) ? rhs.AncientRune : this.AncientRune ;
+			this.Sapphire = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyClientSync) ? rhs.Sapphire : this.Sapphire ;
+			this.ForTempEvent = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyClientSync) ? rhs.ForTempEvent : this.ForTempEvent ;
+			this.ForTempEvent2 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyClientSync) ? rhs.ForTempEvent2 : this.ForTempEvent2 ;
+			this.ServantPotion = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyClientSync) ? rhs.ServantPotion : this.ServantPotion ;
+			this.StarDust = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyClientSync) ? rhs.StarDust : this.StarDust ;
+			this.Wealth = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyClientSync) ? rhs.Wealth : this.Wealth ;
 			
-			this.Buff1 = policy is Melvania.AssignPolicy.Full or Melvania.AssignPolicy.OnlyClientSync ? rhs.Buff1 : this.Buff1 ;
-			this.Buff2 = policy is Melvania.AssignPolicy.Full or Melvania.AssignPolicy.OnlyClientSync ? rhs.Buff2 : this.Buff2 ;
-			this.Buff3 = policy is Melvania.AssignPolicy.Full or Melvania.AssignPolicy.OnlyClientSync ? rhs.Buff3 : this.Buff3 ;
-			this.Buff4 = policy is Melvania.AssignPolicy.Full or Melvania.AssignPolicy.OnlyClientSync ? rhs.Buff4 : this.Buff4 ;
-			this.Buff5 = policy is Melvania.AssignPolicy.Full or Melvania.AssignPolicy.OnlyClientSync ? rhs.Buff5 : this.Buff5 ;
-			this.Buff6 = policy is Melvania.AssignPolicy.Full or Melvania.AssignPolicy.OnlyClientSync ? rhs.Buff6 : this.Buff6 ;
+			this.Buff1 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyClientSync) ? rhs.Buff1 : this.Buff1 ;
+			this.Buff2 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyClientSync) ? rhs.Buff2 : this.Buff2 ;
+			this.Buff3 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyClientSync) ? rhs.Buff3 : this.Buff3 ;
+			this.Buff4 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyClientSync) ? rhs.Buff4 : this.Buff4 ;
+			this.Buff5 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyClientSync) ? rhs.Buff5 : this.Buff5 ;
+			this.Buff6 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyClientSync) ? rhs.Buff6 : this.Buff6 ;
 			
-			this.TutorialProgress = policy is Melvania.AssignPolicy.Full or Melvania.AssignPolicy.OnlyClientSync ? rhs.TutorialProgress : this.TutorialProgress ;
-			this.GoodsInfo = policy is Melvania.AssignPolicy.Full or Melvania.AssignPolicy.OnlyClientSync ? rhs.GoodsInfo : this.GoodsInfo ;
-			this.MissionPoint = policy is Melvania.AssignPolicy.Full or Melvania.AssignPolicy.OnlyClientSync ? rhs.MissionPoint : this.MissionPoint ;
-			this.SealedCrystal = policy is Melvania.AssignPolicy.Full or Melvania.AssignPolicy.OnlyClientSync ? rhs.SealedCrystal : this.SealedCrystal ;
-			this.GuardianSoul = policy is Melvania.AssignPolicy.Full or Melvania.AssignPolicy.OnlyClientSync ? rhs.GuardianSoul : this.GuardianSoul ;
-			this.ForTempEvent3 = policy is Melvania.AssignPolicy.Full or Melvania.AssignPolicy.OnlyClientSync ? rhs.ForTempEvent3 : this.ForTempEvent3 ;
-			this.ForTempEvent4 = policy is Melvania.AssignPolicy.Full or Melvania.AssignPolicy.OnlyClientSync ? rhs.ForTempEvent4 : this.ForTempEvent4 ;
-			this.MiniGameCount = policy is Melvania.AssignPolicy.Full or Melvania.AssignPolicy.OnlyClientSync ? rhs.MiniGameCount : this.MiniGameCount ;
-			this.MiniGameScore = policy is Melvania.AssignPolicy.Full or Melvania.AssignPolicy.OnlyClientSync ? rhs.MiniGameScore : this.MiniGameScore ;
-			this.LastAcquirePushMsgTime = policy is Melvania.AssignPolicy.Full or Melvania.AssignPolicy.OnlyClientSync ? rhs.LastAcquirePushMsgTime : this.LastAcquirePushMsgTime ;
-			this.AnotherMomentum = policy is Melvania.AssignPolicy.Full or Melvania.AssignPolicy.OnlyClientSync ? rhs.AnotherMomentum : this.AnotherMomentum ;
-			this.CostumePiece = policy is Melvania.AssignPolicy.Full or Melvania.AssignPolicy.OnlyClientSync ? rhs.CostumePiece : this.CostumePiece ;
-			this.GachaInfo1 = policy is Melvania.AssignPolicy.Full or Melvania.AssignPolicy.OnlyClientSync ? rhs.GachaInfo1 : this.GachaInfo1 ;
-			this.GachaInfo2 = policy is Melvania.AssignPolicy.Full or Melvania.AssignPolicy.OnlyClientSync ? rhs.GachaInfo2 : this.GachaInfo2 ;
-			this.GachaInfo3 = policy is Melvania.AssignPolicy.Full or Melvania.AssignPolicy.OnlyClientSync ? rhs.GachaInfo3 : this.GachaInfo3 ;
-			this.GachaInfo4 = policy is Melvania.AssignPolicy.Full or Melvania.AssignPolicy.OnlyClientSync ? rhs.GachaInfo4 : this.GachaInfo4 ;
-			this.GachaInfo5 = policy is Melvania.AssignPolicy.Full or Melvania.AssignPolicy.OnlyClientSync ? rhs.GachaInfo5 : this.GachaInfo5 ;
-			this.GachaInfo6 = policy is Melvania.AssignPolicy.Full or Melvania.AssignPolicy.OnlyClientSync ? rhs.GachaInfo6 : this.GachaInfo6 ;
-			this.GachaInfo7 = policy is Melvania.AssignPolicy.Full or Melvania.AssignPolicy.OnlyClientSync ? rhs.GachaInfo7 : this.GachaInfo7 ;
-			this.GachaInfo8 = policy is Melvania.AssignPolicy.Full or Melvania.AssignPolicy.OnlyClientSync ? rhs.GachaInfo8 : this.GachaInfo8 ;
-			this.GachaInfo9 = policy is Melvania.AssignPolicy.Full or Melvania.AssignPolicy.OnlyClientSync ? rhs.GachaInfo9 : this.GachaInfo9 ;
-			this.GachaInfo10 = policy is Melvania.AssignPolicy.Full or Melvania.AssignPolicy.OnlyClientSync ? rhs.GachaInfo10 : this.GachaInfo10 ;
-			this.GachaInfo11 = policy is Melvania.AssignPolicy.Full or Melvania.AssignPolicy.OnlyClientSync ? rhs.GachaInfo11 : this.GachaInfo11 ;
-			this.GachaInfo12 = policy is Melvania.AssignPolicy.Full or Melvania.AssignPolicy.OnlyClientSync ? rhs.GachaInfo12 : this.GachaInfo12 ;
-			this.MonthlyPackage1 = policy is Melvania.AssignPolicy.Full or Melvania.AssignPolicy.OnlyClientSync ? rhs.MonthlyPackage1 : this.MonthlyPackage1 ;
-			this.MonthlyPackage2 = policy is Melvania.AssignPolicy.Full or Melvania.AssignPolicy.OnlyClientSync ? rhs.MonthlyPackage2 : this.MonthlyPackage2 ;
-			this.MonthlyPackage3 = policy is Melvania.AssignPolicy.Full or Melvania.AssignPolicy.OnlyClientSync ? rhs.MonthlyPackage3 : this.MonthlyPackage3 ;
+			this.TutorialProgress = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyClientSync) ? rhs.TutorialProgress : this.TutorialProgress ;
+			this.GoodsInfo = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyClientSync) ? rhs.GoodsInfo : this.GoodsInfo ;
+			this.MissionPoint = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyClientSync) ? rhs.MissionPoint : this.MissionPoint ;
+			this.SealedCrystal = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyClientSync) ? rhs.SealedCrystal : this.SealedCrystal ;
+			this.GuardianSoul = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyClientSync) ? rhs.GuardianSoul : this.GuardianSoul ;
+			this.ForTempEvent3 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyClientSync) ? rhs.ForTempEvent3 : this.ForTempEvent3 ;
+			this.ForTempEvent4 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyClientSync) ? rhs.ForTempEvent4 : this.ForTempEvent4 ;
+			this.MiniGameCount = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyClientSync) ? rhs.MiniGameCount : this.MiniGameCount ;
+			this.MiniGameScore = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyClientSync) ? rhs.MiniGameScore : this.MiniGameScore ;
+			this.LastAcquirePushMsgTime = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyClientSync) ? rhs.LastAcquirePushMsgTime : this.LastAcquirePushMsgTime ;
+			this.AnotherMomentum = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyClientSync) ? rhs.AnotherMomentum : this.AnotherMomentum ;
+			this.CostumePiece = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyClientSync) ? rhs.CostumePiece : this.CostumePiece ;
+			this.GachaInfo1 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyClientSync) ? rhs.GachaInfo1 : this.GachaInfo1 ;
+			this.GachaInfo2 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyClientSync) ? rhs.GachaInfo2 : this.GachaInfo2 ;
+			this.GachaInfo3 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyClientSync) ? rhs.GachaInfo3 : this.GachaInfo3 ;
+			this.GachaInfo4 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyClientSync) ? rhs.GachaInfo4 : this.GachaInfo4 ;
+			this.GachaInfo5 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyClientSync) ? rhs.GachaInfo5 : this.GachaInfo5 ;
+			this.GachaInfo6 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyClientSync) ? rhs.GachaInfo6 : this.GachaInfo6 ;
+			this.GachaInfo7 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyClientSync) ? rhs.GachaInfo7 : this.GachaInfo7 ;
+			this.GachaInfo8 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyClientSync) ? rhs.GachaInfo8 : this.GachaInfo8 ;
+			this.GachaInfo9 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyClientSync) ? rhs.GachaInfo9 : this.GachaInfo9 ;
+			this.GachaInfo10 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyClientSync) ? rhs.GachaInfo10 : this.GachaInfo10 ;
+			this.GachaInfo11 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyClientSync) ? rhs.GachaInfo11 : this.GachaInfo11 ;
+			this.GachaInfo12 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyClientSync) ? rhs.GachaInfo12 : this.GachaInfo12 ;
+			this.MonthlyPackage1 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyClientSync) ? rhs.MonthlyPackage1 : this.MonthlyPackage1 ;
+			this.MonthlyPackage2 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyClientSync) ? rhs.MonthlyPackage2 : this.MonthlyPackage2 ;
+			this.MonthlyPackage3 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyClientSync) ? rhs.MonthlyPackage3 : this.MonthlyPackage3 ;
 		}
 		/// <summary>
 		/// Builds the delta from before to this record. It serializes the whole object with

@@ -14,7 +14,6 @@ using System.Collections.Generic;
 using System.Diagnostics.CodeAnalysis;
 using T.Bs;
 using Fake.DataAnnotations;
-using C;
 using Api;
 using T.Storage;
 namespace T.Ud {
@@ -556,8 +555,8 @@ namespace T.Ud {
     /// and Ruby 3, assigned with OnlyServerSync from one holding Gold 900 and Ruby 7, ends with
     /// Gold 500 and Ruby 7.
     /// </summary>
-    public override void Assign(IBsData rhsRaw, Melvania.AssignPolicy policy = Melvania.AssignPolicy.Full) {
-        base.Assign(rhsRaw, Melvania.AssignPolicy.Full);
+    public override void Assign(IBsData rhsRaw, T.Bs.AssignPolicy policy = T.Bs.AssignPolicy.Full) {
+        base.Assign(rhsRaw, T.Bs.AssignPolicy.Full);
         // The as cast yields null when rhsRaw is not a Storage, and the first rhs access then
         // throws NullReferenceException. Every policy that selects a field reads rhs, so a
         // non-Storage argument only gets through with a policy that selects none of this class's
@@ -566,221 +565,221 @@ namespace T.Ud {
         // UserId and Gold are the only two fields tied to OnlyClientSync. Each ternary reads rhs
         // only on the branch that takes the other record's value, so the branch that keeps the
         // current value reads just this record.
-        this.UserId = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyClientSync) ? rhs.UserId : this.UserId;
+        this.UserId = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyClientSync) ? rhs.UserId : this.UserId;
         // Gold is written through the property without the this. prefix used elsewhere, which
         // makes no difference. The value passes out of rhs's ObscuredLong as a long and into this
         // record's ObscuredLong.
-        Gold = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyClientSync) ? rhs.Gold : Gold;
+        Gold = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyClientSync) ? rhs.Gold : Gold;
         // From GoldStorageLevel onward, every field uses the Full-or-OnlyServerSync test. A
         // client-sync assign therefore never overwrites levels, gems, inventory, sealed slots or
         // store items.
-        this.GoldStorageLevel = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.GoldStorageLevel : this.GoldStorageLevel;
+        this.GoldStorageLevel = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.GoldStorageLevel : this.GoldStorageLevel;
         // Ruby and PayedRuby are copied independently. After an OnlyServerSync assign, AllRuby
         // equals the source's Ruby plus PayedRuby: for example, 4 free and 6 paid give an AllRuby
         // of 10.
-        this.Ruby = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.Ruby : this.Ruby;
+        this.Ruby = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.Ruby : this.Ruby;
         // PayedRuby is copied under the same rule as Ruby, so no policy ever copies one gem
         // balance without the other. A Full or OnlyServerSync assign replaces both, and
         // OnlyClientSync keeps both.
-        this.PayedRuby = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.PayedRuby : this.PayedRuby;
+        this.PayedRuby = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.PayedRuby : this.PayedRuby;
         // Venus follows the server-sync rule too, so under OnlyClientSync the local Venus survives
         // even when the source differs.
-        this.Venus = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.Venus : this.Venus;
+        this.Venus = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.Venus : this.Venus;
         // CurrentInventorySize is copied like any other server-side int. The slot fields below are
         // copied whether or not their position lies below the new size.
-        this.CurrentInventorySize = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.CurrentInventorySize : this.CurrentInventorySize;
+        this.CurrentInventorySize = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.CurrentInventorySize : this.CurrentInventorySize;
         // Fruit is the last obscured field copied; only plain int slot properties follow.
-        this.Fruit = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.Fruit : this.Fruit;
+        this.Fruit = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.Fruit : this.Fruit;
         // The 100 regular slots are copied one property at a time, in slot order, with the same
         // server-sync test. No slot value is checked or translated on the way.
-        this.Inventory1 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.Inventory1 : this.Inventory1;
-        this.Inventory2 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.Inventory2 : this.Inventory2;
-        this.Inventory3 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.Inventory3 : this.Inventory3;
-        this.Inventory4 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.Inventory4 : this.Inventory4;
-        this.Inventory5 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.Inventory5 : this.Inventory5;
-        this.Inventory6 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.Inventory6 : this.Inventory6;
-        this.Inventory7 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.Inventory7 : this.Inventory7;
-        this.Inventory8 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.Inventory8 : this.Inventory8;
-        this.Inventory9 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.Inventory9 : this.Inventory9;
-        this.Inventory10 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.Inventory10 : this.Inventory10;
-        this.Inventory11 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.Inventory11 : this.Inventory11;
-        this.Inventory12 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.Inventory12 : this.Inventory12;
-        this.Inventory13 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.Inventory13 : this.Inventory13;
-        this.Inventory14 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.Inventory14 : this.Inventory14;
-        this.Inventory15 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.Inventory15 : this.Inventory15;
-        this.Inventory16 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.Inventory16 : this.Inventory16;
-        this.Inventory17 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.Inventory17 : this.Inventory17;
-        this.Inventory18 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.Inventory18 : this.Inventory18;
-        this.Inventory19 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.Inventory19 : this.Inventory19;
-        this.Inventory20 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.Inventory20 : this.Inventory20;
-        this.Inventory21 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.Inventory21 : this.Inventory21;
-        this.Inventory22 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.Inventory22 : this.Inventory22;
-        this.Inventory23 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.Inventory23 : this.Inventory23;
-        this.Inventory24 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.Inventory24 : this.Inventory24;
-        this.Inventory25 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.Inventory25 : this.Inventory25;
-        this.Inventory26 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.Inventory26 : this.Inventory26;
-        this.Inventory27 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.Inventory27 : this.Inventory27;
-        this.Inventory28 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.Inventory28 : this.Inventory28;
-        this.Inventory29 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.Inventory29 : this.Inventory29;
-        this.Inventory30 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.Inventory30 : this.Inventory30;
-        this.Inventory31 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.Inventory31 : this.Inventory31;
-        this.Inventory32 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.Inventory32 : this.Inventory32;
-        this.Inventory33 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.Inventory33 : this.Inventory33;
-        this.Inventory34 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.Inventory34 : this.Inventory34;
-        this.Inventory35 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.Inventory35 : this.Inventory35;
-        this.Inventory36 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.Inventory36 : this.Inventory36;
-        this.Inventory37 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.Inventory37 : this.Inventory37;
-        this.Inventory38 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.Inventory38 : this.Inventory38;
-        this.Inventory39 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.Inventory39 : this.Inventory39;
-        this.Inventory40 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.Inventory40 : this.Inventory40;
-        this.Inventory41 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.Inventory41 : this.Inventory41;
-        this.Inventory42 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.Inventory42 : this.Inventory42;
-        this.Inventory43 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.Inventory43 : this.Inventory43;
-        this.Inventory44 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.Inventory44 : this.Inventory44;
-        this.Inventory45 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.Inventory45 : this.Inventory45;
-        this.Inventory46 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.Inventory46 : this.Inventory46;
-        this.Inventory47 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.Inventory47 : this.Inventory47;
-        this.Inventory48 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.Inventory48 : this.Inventory48;
-        this.Inventory49 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.Inventory49 : this.Inventory49;
-        this.Inventory50 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.Inventory50 : this.Inventory50;
-        this.Inventory51 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.Inventory51 : this.Inventory51;
-        this.Inventory52 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.Inventory52 : this.Inventory52;
-        this.Inventory53 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.Inventory53 : this.Inventory53;
-        this.Inventory54 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.Inventory54 : this.Inventory54;
-        this.Inventory55 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.Inventory55 : this.Inventory55;
-        this.Inventory56 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.Inventory56 : this.Inventory56;
-        this.Inventory57 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.Inventory57 : this.Inventory57;
-        this.Inventory58 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.Inventory58 : this.Inventory58;
-        this.Inventory59 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.Inventory59 : this.Inventory59;
-        this.Inventory60 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.Inventory60 : this.Inventory60;
-        this.Inventory61 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.Inventory61 : this.Inventory61;
-        this.Inventory62 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.Inventory62 : this.Inventory62;
-        this.Inventory63 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.Inventory63 : this.Inventory63;
-        this.Inventory64 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.Inventory64 : this.Inventory64;
-        this.Inventory65 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.Inventory65 : this.Inventory65;
-        this.Inventory66 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.Inventory66 : this.Inventory66;
-        this.Inventory67 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.Inventory67 : this.Inventory67;
-        this.Inventory68 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.Inventory68 : this.Inventory68;
-        this.Inventory69 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.Inventory69 : this.Inventory69;
-        this.Inventory70 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.Inventory70 : this.Inventory70;
-        this.Inventory71 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.Inventory71 : this.Inventory71;
-        this.Inventory72 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.Inventory72 : this.Inventory72;
-        this.Inventory73 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.Inventory73 : this.Inventory73;
-        this.Inventory74 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.Inventory74 : this.Inventory74;
-        this.Inventory75 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.Inventory75 : this.Inventory75;
-        this.Inventory76 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.Inventory76 : this.Inventory76;
-        this.Inventory77 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.Inventory77 : this.Inventory77;
-        this.Inventory78 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.Inventory78 : this.Inventory78;
-        this.Inventory79 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.Inventory79 : this.Inventory79;
-        this.Inventory80 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.Inventory80 : this.Inventory80;
-        this.Inventory81 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.Inventory81 : this.Inventory81;
-        this.Inventory82 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.Inventory82 : this.Inventory82;
-        this.Inventory83 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.Inventory83 : this.Inventory83;
-        this.Inventory84 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.Inventory84 : this.Inventory84;
-        this.Inventory85 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.Inventory85 : this.Inventory85;
-        this.Inventory86 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.Inventory86 : this.Inventory86;
-        this.Inventory87 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.Inventory87 : this.Inventory87;
-        this.Inventory88 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.Inventory88 : this.Inventory88;
-        this.Inventory89 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.Inventory89 : this.Inventory89;
-        this.Inventory90 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.Inventory90 : this.Inventory90;
-        this.Inventory91 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.Inventory91 : this.Inventory91;
-        this.Inventory92 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.Inventory92 : this.Inventory92;
-        this.Inventory93 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.Inventory93 : this.Inventory93;
-        this.Inventory94 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.Inventory94 : this.Inventory94;
-        this.Inventory95 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.Inventory95 : this.Inventory95;
-        this.Inventory96 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.Inventory96 : this.Inventory96;
-        this.Inventory97 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.Inventory97 : this.Inventory97;
-        this.Inventory98 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.Inventory98 : this.Inventory98;
-        this.Inventory99 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.Inventory99 : this.Inventory99;
+        this.Inventory1 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.Inventory1 : this.Inventory1;
+        this.Inventory2 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.Inventory2 : this.Inventory2;
+        this.Inventory3 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.Inventory3 : this.Inventory3;
+        this.Inventory4 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.Inventory4 : this.Inventory4;
+        this.Inventory5 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.Inventory5 : this.Inventory5;
+        this.Inventory6 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.Inventory6 : this.Inventory6;
+        this.Inventory7 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.Inventory7 : this.Inventory7;
+        this.Inventory8 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.Inventory8 : this.Inventory8;
+        this.Inventory9 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.Inventory9 : this.Inventory9;
+        this.Inventory10 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.Inventory10 : this.Inventory10;
+        this.Inventory11 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.Inventory11 : this.Inventory11;
+        this.Inventory12 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.Inventory12 : this.Inventory12;
+        this.Inventory13 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.Inventory13 : this.Inventory13;
+        this.Inventory14 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.Inventory14 : this.Inventory14;
+        this.Inventory15 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.Inventory15 : this.Inventory15;
+        this.Inventory16 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.Inventory16 : this.Inventory16;
+        this.Inventory17 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.Inventory17 : this.Inventory17;
+        this.Inventory18 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.Inventory18 : this.Inventory18;
+        this.Inventory19 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.Inventory19 : this.Inventory19;
+        this.Inventory20 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.Inventory20 : this.Inventory20;
+        this.Inventory21 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.Inventory21 : this.Inventory21;
+        this.Inventory22 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.Inventory22 : this.Inventory22;
+        this.Inventory23 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.Inventory23 : this.Inventory23;
+        this.Inventory24 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.Inventory24 : this.Inventory24;
+        this.Inventory25 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.Inventory25 : this.Inventory25;
+        this.Inventory26 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.Inventory26 : this.Inventory26;
+        this.Inventory27 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.Inventory27 : this.Inventory27;
+        this.Inventory28 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.Inventory28 : this.Inventory28;
+        this.Inventory29 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.Inventory29 : this.Inventory29;
+        this.Inventory30 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.Inventory30 : this.Inventory30;
+        this.Inventory31 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.Inventory31 : this.Inventory31;
+        this.Inventory32 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.Inventory32 : this.Inventory32;
+        this.Inventory33 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.Inventory33 : this.Inventory33;
+        this.Inventory34 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.Inventory34 : this.Inventory34;
+        this.Inventory35 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.Inventory35 : this.Inventory35;
+        this.Inventory36 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.Inventory36 : this.Inventory36;
+        this.Inventory37 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.Inventory37 : this.Inventory37;
+        this.Inventory38 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.Inventory38 : this.Inventory38;
+        this.Inventory39 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.Inventory39 : this.Inventory39;
+        this.Inventory40 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.Inventory40 : this.Inventory40;
+        this.Inventory41 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.Inventory41 : this.Inventory41;
+        this.Inventory42 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.Inventory42 : this.Inventory42;
+        this.Inventory43 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.Inventory43 : this.Inventory43;
+        this.Inventory44 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.Inventory44 : this.Inventory44;
+        this.Inventory45 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.Inventory45 : this.Inventory45;
+        this.Inventory46 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.Inventory46 : this.Inventory46;
+        this.Inventory47 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.Inventory47 : this.Inventory47;
+        this.Inventory48 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.Inventory48 : this.Inventory48;
+        this.Inventory49 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.Inventory49 : this.Inventory49;
+        this.Inventory50 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.Inventory50 : this.Inventory50;
+        this.Inventory51 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.Inventory51 : this.Inventory51;
+        this.Inventory52 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.Inventory52 : this.Inventory52;
+        this.Inventory53 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.Inventory53 : this.Inventory53;
+        this.Inventory54 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.Inventory54 : this.Inventory54;
+        this.Inventory55 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.Inventory55 : this.Inventory55;
+        this.Inventory56 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.Inventory56 : this.Inventory56;
+        this.Inventory57 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.Inventory57 : this.Inventory57;
+        this.Inventory58 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.Inventory58 : this.Inventory58;
+        this.Inventory59 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.Inventory59 : this.Inventory59;
+        this.Inventory60 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.Inventory60 : this.Inventory60;
+        this.Inventory61 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.Inventory61 : this.Inventory61;
+        this.Inventory62 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.Inventory62 : this.Inventory62;
+        this.Inventory63 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.Inventory63 : this.Inventory63;
+        this.Inventory64 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.Inventory64 : this.Inventory64;
+        this.Inventory65 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.Inventory65 : this.Inventory65;
+        this.Inventory66 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.Inventory66 : this.Inventory66;
+        this.Inventory67 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.Inventory67 : this.Inventory67;
+        this.Inventory68 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.Inventory68 : this.Inventory68;
+        this.Inventory69 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.Inventory69 : this.Inventory69;
+        this.Inventory70 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.Inventory70 : this.Inventory70;
+        this.Inventory71 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.Inventory71 : this.Inventory71;
+        this.Inventory72 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.Inventory72 : this.Inventory72;
+        this.Inventory73 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.Inventory73 : this.Inventory73;
+        this.Inventory74 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.Inventory74 : this.Inventory74;
+        this.Inventory75 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.Inventory75 : this.Inventory75;
+        this.Inventory76 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.Inventory76 : this.Inventory76;
+        this.Inventory77 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.Inventory77 : this.Inventory77;
+        this.Inventory78 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.Inventory78 : this.Inventory78;
+        this.Inventory79 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.Inventory79 : this.Inventory79;
+        this.Inventory80 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.Inventory80 : this.Inventory80;
+        this.Inventory81 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.Inventory81 : this.Inventory81;
+        this.Inventory82 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.Inventory82 : this.Inventory82;
+        this.Inventory83 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.Inventory83 : this.Inventory83;
+        this.Inventory84 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.Inventory84 : this.Inventory84;
+        this.Inventory85 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.Inventory85 : this.Inventory85;
+        this.Inventory86 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.Inventory86 : this.Inventory86;
+        this.Inventory87 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.Inventory87 : this.Inventory87;
+        this.Inventory88 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.Inventory88 : this.Inventory88;
+        this.Inventory89 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.Inventory89 : this.Inventory89;
+        this.Inventory90 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.Inventory90 : this.Inventory90;
+        this.Inventory91 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.Inventory91 : this.Inventory91;
+        this.Inventory92 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.Inventory92 : this.Inventory92;
+        this.Inventory93 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.Inventory93 : this.Inventory93;
+        this.Inventory94 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.Inventory94 : this.Inventory94;
+        this.Inventory95 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.Inventory95 : this.Inventory95;
+        this.Inventory96 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.Inventory96 : this.Inventory96;
+        this.Inventory97 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.Inventory97 : this.Inventory97;
+        this.Inventory98 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.Inventory98 : this.Inventory98;
+        this.Inventory99 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.Inventory99 : this.Inventory99;
         // Last regular slot. Copying only part of the inventory is not possible here, since the
         // condition is the same for all 100 slots and depends only on the policy.
-        this.Inventory100 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.Inventory100 : this.Inventory100;
+        this.Inventory100 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.Inventory100 : this.Inventory100;
         // The 50 sealed slots follow, under the same Full-or-OnlyServerSync rule as the regular
         // inventory.
-        this.SealedInventory1 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.SealedInventory1 : this.SealedInventory1;
-        this.SealedInventory2 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.SealedInventory2 : this.SealedInventory2;
-        this.SealedInventory3 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.SealedInventory3 : this.SealedInventory3;
-        this.SealedInventory4 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.SealedInventory4 : this.SealedInventory4;
-        this.SealedInventory5 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.SealedInventory5 : this.SealedInventory5;
-        this.SealedInventory6 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.SealedInventory6 : this.SealedInventory6;
-        this.SealedInventory7 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.SealedInventory7 : this.SealedInventory7;
-        this.SealedInventory8 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.SealedInventory8 : this.SealedInventory8;
-        this.SealedInventory9 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.SealedInventory9 : this.SealedInventory9;
-        this.SealedInventory10 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.SealedInventory10 : this.SealedInventory10;
-        this.SealedInventory11 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.SealedInventory11 : this.SealedInventory11;
-        this.SealedInventory12 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.SealedInventory12 : this.SealedInventory12;
-        this.SealedInventory13 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.SealedInventory13 : this.SealedInventory13;
-        this.SealedInventory14 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.SealedInventory14 : this.SealedInventory14;
-        this.SealedInventory15 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.SealedInventory15 : this.SealedInventory15;
-        this.SealedInventory16 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.SealedInventory16 : this.SealedInventory16;
-        this.SealedInventory17 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.SealedInventory17 : this.SealedInventory17;
-        this.SealedInventory18 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.SealedInventory18 : this.SealedInventory18;
-        this.SealedInventory19 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.SealedInventory19 : this.SealedInventory19;
-        this.SealedInventory20 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.SealedInventory20 : this.SealedInventory20;
-        this.SealedInventory21 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.SealedInventory21 : this.SealedInventory21;
-        this.SealedInventory22 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.SealedInventory22 : this.SealedInventory22;
-        this.SealedInventory23 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.SealedInventory23 : this.SealedInventory23;
-        this.SealedInventory24 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.SealedInventory24 : this.SealedInventory24;
-        this.SealedInventory25 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.SealedInventory25 : this.SealedInventory25;
-        this.SealedInventory26 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.SealedInventory26 : this.SealedInventory26;
-        this.SealedInventory27 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.SealedInventory27 : this.SealedInventory27;
-        this.SealedInventory28 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.SealedInventory28 : this.SealedInventory28;
-        this.SealedInventory29 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.SealedInventory29 : this.SealedInventory29;
-        this.SealedInventory30 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.SealedInventory30 : this.SealedInventory30;
-        this.SealedInventory31 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.SealedInventory31 : this.SealedInventory31;
-        this.SealedInventory32 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.SealedInventory32 : this.SealedInventory32;
-        this.SealedInventory33 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.SealedInventory33 : this.SealedInventory33;
-        this.SealedInventory34 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.SealedInventory34 : this.SealedInventory34;
-        this.SealedInventory35 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.SealedInventory35 : this.SealedInventory35;
-        this.SealedInventory36 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.SealedInventory36 : this.SealedInventory36;
-        this.SealedInventory37 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.SealedInventory37 : this.SealedInventory37;
-        this.SealedInventory38 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.SealedInventory38 : this.SealedInventory38;
-        this.SealedInventory39 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.SealedInventory39 : this.SealedInventory39;
-        this.SealedInventory40 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.SealedInventory40 : this.SealedInventory40;
-        this.SealedInventory41 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.SealedInventory41 : this.SealedInventory41;
-        this.SealedInventory42 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.SealedInventory42 : this.SealedInventory42;
-        this.SealedInventory43 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.SealedInventory43 : this.SealedInventory43;
-        this.SealedInventory44 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.SealedInventory44 : this.SealedInventory44;
-        this.SealedInventory45 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.SealedInventory45 : this.SealedInventory45;
-        this.SealedInventory46 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.SealedInventory46 : this.SealedInventory46;
-        this.SealedInventory47 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.SealedInventory47 : this.SealedInventory47;
-        this.SealedInventory48 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.SealedInventory48 : this.SealedInventory48;
-        this.SealedInventory49 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.SealedInventory49 : this.SealedInventory49;
-        this.SealedInventory50 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.SealedInventory50 : this.SealedInventory50;
+        this.SealedInventory1 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.SealedInventory1 : this.SealedInventory1;
+        this.SealedInventory2 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.SealedInventory2 : this.SealedInventory2;
+        this.SealedInventory3 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.SealedInventory3 : this.SealedInventory3;
+        this.SealedInventory4 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.SealedInventory4 : this.SealedInventory4;
+        this.SealedInventory5 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.SealedInventory5 : this.SealedInventory5;
+        this.SealedInventory6 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.SealedInventory6 : this.SealedInventory6;
+        this.SealedInventory7 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.SealedInventory7 : this.SealedInventory7;
+        this.SealedInventory8 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.SealedInventory8 : this.SealedInventory8;
+        this.SealedInventory9 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.SealedInventory9 : this.SealedInventory9;
+        this.SealedInventory10 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.SealedInventory10 : this.SealedInventory10;
+        this.SealedInventory11 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.SealedInventory11 : this.SealedInventory11;
+        this.SealedInventory12 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.SealedInventory12 : this.SealedInventory12;
+        this.SealedInventory13 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.SealedInventory13 : this.SealedInventory13;
+        this.SealedInventory14 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.SealedInventory14 : this.SealedInventory14;
+        this.SealedInventory15 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.SealedInventory15 : this.SealedInventory15;
+        this.SealedInventory16 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.SealedInventory16 : this.SealedInventory16;
+        this.SealedInventory17 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.SealedInventory17 : this.SealedInventory17;
+        this.SealedInventory18 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.SealedInventory18 : this.SealedInventory18;
+        this.SealedInventory19 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.SealedInventory19 : this.SealedInventory19;
+        this.SealedInventory20 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.SealedInventory20 : this.SealedInventory20;
+        this.SealedInventory21 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.SealedInventory21 : this.SealedInventory21;
+        this.SealedInventory22 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.SealedInventory22 : this.SealedInventory22;
+        this.SealedInventory23 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.SealedInventory23 : this.SealedInventory23;
+        this.SealedInventory24 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.SealedInventory24 : this.SealedInventory24;
+        this.SealedInventory25 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.SealedInventory25 : this.SealedInventory25;
+        this.SealedInventory26 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.SealedInventory26 : this.SealedInventory26;
+        this.SealedInventory27 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.SealedInventory27 : this.SealedInventory27;
+        this.SealedInventory28 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.SealedInventory28 : this.SealedInventory28;
+        this.SealedInventory29 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.SealedInventory29 : this.SealedInventory29;
+        this.SealedInventory30 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.SealedInventory30 : this.SealedInventory30;
+        this.SealedInventory31 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.SealedInventory31 : this.SealedInventory31;
+        this.SealedInventory32 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.SealedInventory32 : this.SealedInventory32;
+        this.SealedInventory33 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.SealedInventory33 : this.SealedInventory33;
+        this.SealedInventory34 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.SealedInventory34 : this.SealedInventory34;
+        this.SealedInventory35 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.SealedInventory35 : this.SealedInventory35;
+        this.SealedInventory36 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.SealedInventory36 : this.SealedInventory36;
+        this.SealedInventory37 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.SealedInventory37 : this.SealedInventory37;
+        this.SealedInventory38 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.SealedInventory38 : this.SealedInventory38;
+        this.SealedInventory39 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.SealedInventory39 : this.SealedInventory39;
+        this.SealedInventory40 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.SealedInventory40 : this.SealedInventory40;
+        this.SealedInventory41 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.SealedInventory41 : this.SealedInventory41;
+        this.SealedInventory42 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.SealedInventory42 : this.SealedInventory42;
+        this.SealedInventory43 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.SealedInventory43 : this.SealedInventory43;
+        this.SealedInventory44 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.SealedInventory44 : this.SealedInventory44;
+        this.SealedInventory45 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.SealedInventory45 : this.SealedInventory45;
+        this.SealedInventory46 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.SealedInventory46 : this.SealedInventory46;
+        this.SealedInventory47 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.SealedInventory47 : this.SealedInventory47;
+        this.SealedInventory48 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.SealedInventory48 : this.SealedInventory48;
+        this.SealedInventory49 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.SealedInventory49 : this.SealedInventory49;
+        this.SealedInventory50 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.SealedInventory50 : this.SealedInventory50;
         // Store item values are copied last. Each keeps its position, so OwnStoreItem1 in the
         // source always lands in OwnStoreItem1 here.
-        this.OwnStoreItem1 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.OwnStoreItem1 : this.OwnStoreItem1;
-        this.OwnStoreItem2 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.OwnStoreItem2 : this.OwnStoreItem2;
-        this.OwnStoreItem3 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.OwnStoreItem3 : this.OwnStoreItem3;
-        this.OwnStoreItem4 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.OwnStoreItem4 : this.OwnStoreItem4;
-        this.OwnStoreItem5 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.OwnStoreItem5 : this.OwnStoreItem5;
-        this.OwnStoreItem6 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.OwnStoreItem6 : this.OwnStoreItem6;
-        this.OwnStoreItem7 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.OwnStoreItem7 : this.OwnStoreItem7;
-        this.OwnStoreItem8 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.OwnStoreItem8 : this.OwnStoreItem8;
-        this.OwnStoreItem9 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.OwnStoreItem9 : this.OwnStoreItem9;
-        this.OwnStoreItem10 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.OwnStoreItem10 : this.OwnStoreItem10;
-        this.OwnStoreItem11 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.OwnStoreItem11 : this.OwnStoreItem11;
-        this.OwnStoreItem12 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.OwnStoreItem12 : this.OwnStoreItem12;
-        this.OwnStoreItem13 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.OwnStoreItem13 : this.OwnStoreItem13;
-        this.OwnStoreItem14 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.OwnStoreItem14 : this.OwnStoreItem14;
-        this.OwnStoreItem15 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.OwnStoreItem15 : this.OwnStoreItem15;
-        this.OwnStoreItem16 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.OwnStoreItem16 : this.OwnStoreItem16;
-        this.OwnStoreItem17 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.OwnStoreItem17 : this.OwnStoreItem17;
-        this.OwnStoreItem18 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.OwnStoreItem18 : this.OwnStoreItem18;
-        this.OwnStoreItem19 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.OwnStoreItem19 : this.OwnStoreItem19;
-        this.OwnStoreItem20 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.OwnStoreItem20 : this.OwnStoreItem20;
-        this.OwnStoreItem21 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.OwnStoreItem21 : this.OwnStoreItem21;
-        this.OwnStoreItem22 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.OwnStoreItem22 : this.OwnStoreItem22;
-        this.OwnStoreItem23 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.OwnStoreItem23 : this.OwnStoreItem23;
-        this.OwnStoreItem24 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.OwnStoreItem24 : this.OwnStoreItem24;
-        this.OwnStoreItem25 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.OwnStoreItem25 : this.OwnStoreItem25;
-        this.OwnStoreItem26 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.OwnStoreItem26 : this.OwnStoreItem26;
-        this.OwnStoreItem27 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.OwnStoreItem27 : this.OwnStoreItem27;
-        this.OwnStoreItem28 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.OwnStoreItem28 : this.OwnStoreItem28;
-        this.OwnStoreItem29 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.OwnStoreItem29 : this.OwnStoreItem29;
+        this.OwnStoreItem1 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.OwnStoreItem1 : this.OwnStoreItem1;
+        this.OwnStoreItem2 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.OwnStoreItem2 : this.OwnStoreItem2;
+        this.OwnStoreItem3 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.OwnStoreItem3 : this.OwnStoreItem3;
+        this.OwnStoreItem4 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.OwnStoreItem4 : this.OwnStoreItem4;
+        this.OwnStoreItem5 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.OwnStoreItem5 : this.OwnStoreItem5;
+        this.OwnStoreItem6 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.OwnStoreItem6 : this.OwnStoreItem6;
+        this.OwnStoreItem7 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.OwnStoreItem7 : this.OwnStoreItem7;
+        this.OwnStoreItem8 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.OwnStoreItem8 : this.OwnStoreItem8;
+        this.OwnStoreItem9 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.OwnStoreItem9 : this.OwnStoreItem9;
+        this.OwnStoreItem10 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.OwnStoreItem10 : this.OwnStoreItem10;
+        this.OwnStoreItem11 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.OwnStoreItem11 : this.OwnStoreItem11;
+        this.OwnStoreItem12 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.OwnStoreItem12 : this.OwnStoreItem12;
+        this.OwnStoreItem13 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.OwnStoreItem13 : this.OwnStoreItem13;
+        this.OwnStoreItem14 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.OwnStoreItem14 : this.OwnStoreItem14;
+        this.OwnStoreItem15 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.OwnStoreItem15 : this.OwnStoreItem15;
+        this.OwnStoreItem16 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.OwnStoreItem16 : this.OwnStoreItem16;
+        this.OwnStoreItem17 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.OwnStoreItem17 : this.OwnStoreItem17;
+        this.OwnStoreItem18 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.OwnStoreItem18 : this.OwnStoreItem18;
+        this.OwnStoreItem19 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.OwnStoreItem19 : this.OwnStoreItem19;
+        this.OwnStoreItem20 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.OwnStoreItem20 : this.OwnStoreItem20;
+        this.OwnStoreItem21 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.OwnStoreItem21 : this.OwnStoreItem21;
+        this.OwnStoreItem22 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.OwnStoreItem22 : this.OwnStoreItem22;
+        this.OwnStoreItem23 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.OwnStoreItem23 : this.OwnStoreItem23;
+        this.OwnStoreItem24 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.OwnStoreItem24 : this.OwnStoreItem24;
+        this.OwnStoreItem25 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.OwnStoreItem25 : this.OwnStoreItem25;
+        this.OwnStoreItem26 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.OwnStoreItem26 : this.OwnStoreItem26;
+        this.OwnStoreItem27 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.OwnStoreItem27 : this.OwnStoreItem27;
+        this.OwnStoreItem28 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.OwnStoreItem28 : this.OwnStoreItem28;
+        this.OwnStoreItem29 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.OwnStoreItem29 : this.OwnStoreItem29;
         // After this final copy, a record assigned with Full holds exactly the source's values for
         // every property listed in this class.
-        this.OwnStoreItem30 = (policy == Melvania.AssignPolicy.Full || policy == Melvania.AssignPolicy.OnlyServerSync) ? rhs.OwnStoreItem30 : this.OwnStoreItem30;
+        this.OwnStoreItem30 = (policy == T.Bs.AssignPolicy.Full || policy == T.Bs.AssignPolicy.OnlyServerSync) ? rhs.OwnStoreItem30 : this.OwnStoreItem30;
 
     }
     /// <summary>

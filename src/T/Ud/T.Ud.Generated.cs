@@ -8,7 +8,7 @@
  */
 using T;
 using T.Guardian;
-using C;
+using static C;
 using UE = UnityEngine;
 
 
@@ -320,7 +320,7 @@ namespace T.Ud
             // call, and only on this path, so reads for slots 1 to 40 never touch it. An
             // out-of-range slot such as 41 returns this marker rather than 0, so code testing this
             // result must compare against the marker, not against zero.
-            return Storage.gNotHasEquipment.Id();
+            return C.Storage.gNotHasEquipment.Id();
         }
 
         /// <summary>

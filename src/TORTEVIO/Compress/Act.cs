@@ -1,7 +1,7 @@
 namespace TORTEVIO.Compress
 {
   using System.IO;
-  using Unity.IO.Compression;
+  using global::Unity.IO.Compression;
   public static class Act
   {
     #region Simple

@@ -7,14 +7,11 @@ using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
 
-using Network;
 
 using TORTEVIO.UI;
 using TORTEVIO.UI.K;
 
 using TORTEVIO.UnityShare;
-using TORTEVIO.Cache.Selector;
-using TORTEVIO.Coroutine;
 using TORTEVIO.Scene.K;
 using TORTEVIO.Game.K;
 using TORTEVIO.VVAttribute.T;

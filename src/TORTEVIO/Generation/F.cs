@@ -12,7 +12,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 
-using TORTEVIO.Colors;
 
 namespace TORTEVIO.Generation
 {

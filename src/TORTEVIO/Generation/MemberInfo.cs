@@ -8,7 +8,6 @@
  */
 using System;
 using TORTEVIO.Generation.T;
-using TORTEVIO.Colors;
 
 namespace TORTEVIO.Generation
 {

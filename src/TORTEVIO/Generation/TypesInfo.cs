@@ -6,7 +6,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using TORTEVIO.Generation.T;
-using TORTEVIO.Colors;
 
 namespace TORTEVIO.Generation
 {

@@ -8,10 +8,8 @@
  */
 namespace TORTEVIO.K {
     using UnityEngine;
-    using UnityEngine.Playables;
     using System.Collections.Generic;
 
-    using Resource;
     using UI;
 
     /// <summary>

@@ -7,10 +7,8 @@
  */
 namespace TORTEVIO.K {
     using UnityEngine;
-    using UnityEngine.Playables;
     using System.Collections.Generic;
 
-    using Resource;
     using UI;
 
     /// <summary>

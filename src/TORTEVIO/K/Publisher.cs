@@ -3,7 +3,6 @@
  * default value.
  */
 namespace TORTEVIO.K {
-    using Toolbox;
 
     using Object = UnityEngine.Object;
 

@@ -1,6 +1,5 @@
 namespace TORTEVIO.K {
     using System;
-    using AOT;
     using UnityEngine;
     using System.Collections.Generic;
     using UObject = UnityEngine.Object;

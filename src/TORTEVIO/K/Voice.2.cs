@@ -7,10 +7,7 @@
  * argument's underlying value. The list and the table it indexes therefore have to be kept in
  * step, position for position.
  */
-using static TORTEVIO.M;
 using TORTEVIO.K;
-using Star;
-using SimpleJSON;
 
 namespace TORTEVIO.K
 {

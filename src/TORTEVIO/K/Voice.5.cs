@@ -18,7 +18,7 @@ namespace TORTEVIO.K{
 	/// member as Voice.E.guardian_0100001, or as TORTEVIO.K.Voice.E.guardian_0100001 outside this
 	/// namespace. As a non-static class it can be instantiated, but an instance carries no state.
 	/// </summary>
-	public class Voice{
+	public partial class Voice{
 
 
 

@@ -19,7 +19,7 @@ namespace TORTEVIO.Network
 		/// Linear search of C.PacketProperties; an unknown packet gets a new property whose Packet
 		/// is None rather than null.
 		/// </summary>
-		public static PacketProperty  GetPacketProperty(Packet packet)
+		public static PacketProperty  GetPacketProperty(K.Packet packet)
         {
 			for (int i = 0; i < C.PacketProperties.Length; i ++)
 			{
@@ -27,7 +27,7 @@ namespace TORTEVIO.Network
 				if(property.Packet == packet)return property;
 			}
 			PacketProperty failed = new PacketProperty();
-			failed.Packet = Packet.None;
+			failed.Packet = K.Packet.None;
 			return failed;
         }
         
@@ -36,7 +36,7 @@ namespace TORTEVIO.Network
 
 		}
 
-		public static T.AddPacketResult AddPacket(Packet packet)
+		public static T.AddPacketResult AddPacket(K.Packet packet)
 		{
 			NetworkVVMgr nm = NetworkVVMgr.Instance;
 			T.AddPacketResult re = new T.AddPacketResult();

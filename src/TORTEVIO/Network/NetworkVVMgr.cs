@@ -19,14 +19,9 @@ using TORTEVIO.Hash;
 using TORTEVIO.TimeF;
 using TORTEVIO.UI.Controls;
 using TORTEVIO.UnityShare;
-using TORTEVIO.VF;
-using TORTEVIO.VUnity;
-using TORTEVIO.Web;
-using TORTEVIO.Web.WWWRequestMgr.T;
 
 using VVBehaviour = TORTEVIO.UnityShare.VVBehaviour_S_U_G<TORTEVIO.Network.NetworkVVMgr>;
 using VVGeneratedUIGroup = TORTEVIO.VVAttribute.T.GeneratedUIGroupExternCall;
-using LocalizationCatchGame_LR = TORTEVIO.VLocalization.LocalizationVars_CatchGame;
 namespace TORTEVIO.Network
 {
 	public sealed class NetworkVVMgr : VVBehaviour
@@ -115,7 +110,7 @@ namespace TORTEVIO.Network
 		/// </summary>
 		public static T.PacketProperty[] PacketProperties =
 		{
-			new()
+			new T.PacketProperty()
 			{
 				Packet					= K.Packet.VersionCheck
 				, MultySendStrategy		= K.MultySendStrategy.NotAllow

@@ -5,11 +5,7 @@
 using UnityEngine;
 
 using TORTEVIO.UnityShare;
-using TORTEVIO.VUnity;
-using TORTEVIO.VVHistory;
-using TORTEVIO.VVProfile;
 
-using K = TORTEVIO.VVProfile.K;
 using P = TORTEVIO.Profile.ProfileVVMgr;
 using T = TORTEVIO.Profile.T;
 namespace TORTEVIO.Profile

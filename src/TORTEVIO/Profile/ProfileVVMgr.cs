@@ -5,8 +5,6 @@
 using UnityEngine;
 
 using TORTEVIO.UnityShare;
-using TORTEVIO.VVExtern;
-using TORTEVIO.VVProfile;
 using VVBehaviour = TORTEVIO.UnityShare.VVBehaviour_None<TORTEVIO.Profile.ProfileVVMgr>;
 using T = TORTEVIO.Profile.T;
 
@@ -14,7 +12,7 @@ namespace TORTEVIO.Profile
 {
 	public sealed class ProfileVVMgr : VVBehaviour
 	{
-		public T.GlobalData GlobalData = new();
+		public T.GlobalData GlobalData = new T.GlobalData();
 
 		#region Event
 

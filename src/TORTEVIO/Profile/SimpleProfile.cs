@@ -7,7 +7,6 @@ using System.Text;
 using System;
 namespace TORTEVIO.Profile
 {
-    using TORTEVIO.Colors;
     public sealed class SimpleProfile
     {
         DateTime _startTime;

@@ -15,11 +15,11 @@ namespace TORTEVIO.R
         public static AssetBundleData AssetBundleData => AssetBundleR_AutoGen.AssetBundleDatas[1];
         public static void LoadAssetBundle() => AssetBundleR.LoadAssetBundle(TORTEVIO.K.AssetBundleR.E.AlbumBg);
 
-        public static Sprite Get(TORTEVIO.K.AlbumBgRSprites.E kind) => AssetBundleR_AutoGen.GetAlbumBgRSprites(kind, 1);
+        public static UnityEngine.Sprite Get(TORTEVIO.K.AlbumBgRSprites.E kind) => AssetBundleR_AutoGen.GetAlbumBgRSprites(kind, 1);
         /// <summary>
         /// Accepts 0 through 40001 and casts with no offset, so 5 becomes kind 5. Any other number
         /// returns null.
         /// </summary>
-        public static Sprite Get_AlbumGuardianBg(int index) { if (index < Begin_AlbumGuardianBg || index >= End_AlbumGuardianBg) return null; return Get((TORTEVIO.K.AlbumBgRSprites.E)index); }
+        public static UnityEngine.Sprite Get_AlbumGuardianBg(int index) { if (index < Begin_AlbumGuardianBg || index >= End_AlbumGuardianBg) return null; return Get((TORTEVIO.K.AlbumBgRSprites.E)index); }
     }
 }

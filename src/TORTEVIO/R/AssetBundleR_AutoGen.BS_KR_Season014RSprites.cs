@@ -30,40 +30,40 @@ namespace TORTEVIO.R
 
         public static void LoadAssetBundle()
         {
-            AssetBundleR.LoadAssetBundle(K.AssetBundleR.E.BS_KR_Season014);
+            AssetBundleR.LoadAssetBundle(TORTEVIO.K.AssetBundleR.E.BS_KR_Season014);
         }
 
-        public static Sprite Get(K.BS_KR_Season014RSprites.E kind)
+        public static UnityEngine.Sprite Get(TORTEVIO.K.BS_KR_Season014RSprites.E kind)
         {
             return AssetBundleR_AutoGen.GetBS_KR_Season014RSprites(kind, 22);
         }
 
-		public static Sprite Get_AlbumGuardianBg(int index)
+		public static UnityEngine.Sprite Get_AlbumGuardianBg(int index)
 		{
 			if (index < Begin_AlbumGuardianBg || index >= End_AlbumGuardianBg) return null;
 			// Example: 13031 gives offset 1, the kind just after AlbumGuardianBg; 13032 has
 			// already returned null above.
-			var kind = (K.BS_KR_Season014RSprites.E)(index-13030 + K.BS_KR_Season014RSprites.E.AlbumGuardianBg);
+			var kind = (TORTEVIO.K.BS_KR_Season014RSprites.E)(index-13030 + TORTEVIO.K.BS_KR_Season014RSprites.E.AlbumGuardianBg_13030);
 			return Get(kind);
 		}
-		public static Sprite Get_Bg(int index)
+		public static UnityEngine.Sprite Get_Bg(int index)
 		{
 			if (index < Begin_Bg || index >= End_Bg) return null;
-			var kind = (K.BS_KR_Season014RSprites.E)(index-8001 + K.BS_KR_Season014RSprites.E.Bg);
+			var kind = (TORTEVIO.K.BS_KR_Season014RSprites.E)(index-8001 + TORTEVIO.K.BS_KR_Season014RSprites.E.Bg_08001);
 			return Get(kind);
 		}
-		public static Sprite Get_Guardian(int index)
+		public static UnityEngine.Sprite Get_Guardian(int index)
 		{
 			if (index < Begin_Guardian || index >= End_Guardian) return null;
 			// Accepts 8030 through 13032, so offsets run from 0 to 5002; 13030 and 13031 also pass
 			// Get_AlbumGuardianBg but land on a different kind there.
-			var kind = (K.BS_KR_Season014RSprites.E)(index-8030 + K.BS_KR_Season014RSprites.E.Guardian);
+			var kind = (TORTEVIO.K.BS_KR_Season014RSprites.E)(index-8030 + TORTEVIO.K.BS_KR_Season014RSprites.E.Guardian_08030);
 			return Get(kind);
 		}
-		public static Sprite Get_Stage(int index)
+		public static UnityEngine.Sprite Get_Stage(int index)
 		{
 			if (index < Begin_Stage || index >= End_Stage) return null;
-			var kind = (K.BS_KR_Season014RSprites.E)(index-8001 + K.BS_KR_Season014RSprites.E.Stage);
+			var kind = (TORTEVIO.K.BS_KR_Season014RSprites.E)(index-8001 + TORTEVIO.K.BS_KR_Season014RSprites.E.Stage_08001);
 			return Get(kind);
 		}
 	}

@@ -26,40 +26,40 @@ namespace TORTEVIO.R
 
         public static void LoadAssetBundle()
         {
-            AssetBundleR.LoadAssetBundle(K.AssetBundleR.E.BS_KR_Season015);
+            AssetBundleR.LoadAssetBundle(TORTEVIO.K.AssetBundleR.E.BS_KR_Season015);
         }
 
-        public static Sprite Get(K.BS_KR_Season015RSprites.E kind)
+        public static UnityEngine.Sprite Get(TORTEVIO.K.BS_KR_Season015RSprites.E kind)
         {
             return AssetBundleR_AutoGen.GetBS_KR_Season015RSprites(kind, 23);
         }
 
-		public static Sprite Get_AlbumGuardianBg(int index)
+		public static UnityEngine.Sprite Get_AlbumGuardianBg(int index)
 		{
 			// The literal 7030 equals Begin_AlbumGuardianBg, so only 7030 and 7031 pass, as
 			// offsets 0 and 1.
 			if (index < 7030 || index >= End_AlbumGuardianBg) return null;
-			var kind = (K.BS_KR_Season015RSprites.E)(index-7030 + K.BS_KR_Season015RSprites.E.AlbumGuardianBg);
+			var kind = (TORTEVIO.K.BS_KR_Season015RSprites.E)(index-7030 + TORTEVIO.K.BS_KR_Season015RSprites.E.AlbumGuardianBg_07030);
 			return Get(kind);
 		}
-		public static Sprite Get_Bg(int index)
+		public static UnityEngine.Sprite Get_Bg(int index)
 		{
 			if (index < Begin_Bg || index >= End_Bg) return null;
-			var kind = (K.BS_KR_Season015RSprites.E)(index-30001 + K.BS_KR_Season015RSprites.E.Bg);
+			var kind = (TORTEVIO.K.BS_KR_Season015RSprites.E)(index-30001 + TORTEVIO.K.BS_KR_Season015RSprites.E.Bg_30001);
 			return Get(kind);
 		}
-		public static Sprite Get_Guardian(int index)
+		public static UnityEngine.Sprite Get_Guardian(int index)
 		{
 			if (index < Begin_Guardian || index >= End_Guardian) return null;
 			// Guardian starts at the same number, so 7030 here gives Guardian's first kind while
 			// Get_AlbumGuardianBg gives AlbumGuardianBg's.
-			var kind = (K.BS_KR_Season015RSprites.E)(index-7030 + K.BS_KR_Season015RSprites.E.Guardian);
+			var kind = (TORTEVIO.K.BS_KR_Season015RSprites.E)(index-7030 + TORTEVIO.K.BS_KR_Season015RSprites.E.Guardian_07030);
 			return Get(kind);
 		}
-		public static Sprite Get_Stage(int index)
+		public static UnityEngine.Sprite Get_Stage(int index)
 		{
 			if (index < Begin_Stage || index >= End_Stage) return null;
-			var kind = (K.BS_KR_Season015RSprites.E)(index-30001 + K.BS_KR_Season015RSprites.E.Stage);
+			var kind = (TORTEVIO.K.BS_KR_Season015RSprites.E)(index-30001 + TORTEVIO.K.BS_KR_Season015RSprites.E.Stage_30001);
 			return Get(kind);
 		}
 	}

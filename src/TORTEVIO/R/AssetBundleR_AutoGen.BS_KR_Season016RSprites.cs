@@ -29,38 +29,38 @@ namespace TORTEVIO.R
 
         public static void LoadAssetBundle()
         {
-            AssetBundleR.LoadAssetBundle(K.AssetBundleR.E.BS_KR_Season016);
+            AssetBundleR.LoadAssetBundle(TORTEVIO.K.AssetBundleR.E.BS_KR_Season016);
         }
 
-        public static Sprite Get(K.BS_KR_Season016RSprites.E kind)
+        public static UnityEngine.Sprite Get(TORTEVIO.K.BS_KR_Season016RSprites.E kind)
         {
             return AssetBundleR_AutoGen.GetBS_KR_Season016RSprites(kind, 24);
         }
 
-		public static Sprite Get_AlbumGuardianBg(int index)
+		public static UnityEngine.Sprite Get_AlbumGuardianBg(int index)
 		{
 			if (index < Begin_AlbumGuardianBg || index >= End_AlbumGuardianBg) return null;
 			// Example: 18025 gives offset 5, the fifth kind past AlbumGuardianBg.
-			var kind = (K.BS_KR_Season016RSprites.E)(index-18020 + K.BS_KR_Season016RSprites.E.AlbumGuardianBg);
+			var kind = (TORTEVIO.K.BS_KR_Season016RSprites.E)(index-18020 + TORTEVIO.K.BS_KR_Season016RSprites.E.AlbumGuardianBg_18020);
 			return Get(kind);
 		}
-		public static Sprite Get_Bg(int index)
+		public static UnityEngine.Sprite Get_Bg(int index)
 		{
 			if (index < Begin_Bg || index >= End_Bg) return null;
-			var kind = (K.BS_KR_Season016RSprites.E)(index-5001 + K.BS_KR_Season016RSprites.E.Bg);
+			var kind = (TORTEVIO.K.BS_KR_Season016RSprites.E)(index-5001 + TORTEVIO.K.BS_KR_Season016RSprites.E.Bg_05001);
 			return Get(kind);
 		}
-		public static Sprite Get_Guardian(int index)
+		public static UnityEngine.Sprite Get_Guardian(int index)
 		{
 			if (index < Begin_Guardian || index >= End_Guardian) return null;
 			// 5030 maps to Guardian itself; the upper bound 25033 is excluded.
-			var kind = (K.BS_KR_Season016RSprites.E)(index-5030 + K.BS_KR_Season016RSprites.E.Guardian);
+			var kind = (TORTEVIO.K.BS_KR_Season016RSprites.E)(index-5030 + TORTEVIO.K.BS_KR_Season016RSprites.E.Guardian_05030);
 			return Get(kind);
 		}
-		public static Sprite Get_Stage(int index)
+		public static UnityEngine.Sprite Get_Stage(int index)
 		{
 			if (index < Begin_Stage || index >= End_Stage) return null;
-			var kind = (K.BS_KR_Season016RSprites.E)(index-5001 + K.BS_KR_Season016RSprites.E.Stage);
+			var kind = (TORTEVIO.K.BS_KR_Season016RSprites.E)(index-5001 + TORTEVIO.K.BS_KR_Season016RSprites.E.Stage_05001);
 			return Get(kind);
 		}
 	}

@@ -26,40 +26,40 @@ namespace TORTEVIO.R
 
         public static void LoadAssetBundle()
         {
-            AssetBundleR.LoadAssetBundle(K.AssetBundleR.E.BS_KR_Season017);
+            AssetBundleR.LoadAssetBundle(TORTEVIO.K.AssetBundleR.E.BS_KR_Season017);
         }
 
-        public static Sprite Get(K.BS_KR_Season017RSprites.E kind)
+        public static UnityEngine.Sprite Get(TORTEVIO.K.BS_KR_Season017RSprites.E kind)
         {
             return AssetBundleR_AutoGen.GetBS_KR_Season017RSprites(kind, 25);
         }
 
-		public static Sprite Get_AlbumGuardianBg(int index)
+		public static UnityEngine.Sprite Get_AlbumGuardianBg(int index)
 		{
 			if (index < Begin_AlbumGuardianBg || index >= End_AlbumGuardianBg) return null;
-			var kind = (K.BS_KR_Season017RSprites.E)(index-4040 + K.BS_KR_Season017RSprites.E.AlbumGuardianBg);
+			var kind = (TORTEVIO.K.BS_KR_Season017RSprites.E)(index-4040 + TORTEVIO.K.BS_KR_Season017RSprites.E.AlbumGuardianBg_04040);
 			return Get(kind);
 		}
-		public static Sprite Get_Bg(int index)
+		public static UnityEngine.Sprite Get_Bg(int index)
 		{
 			// The literals match Begin_Bg and End_Bg, so 26002 is the only number that reaches
 			// Get, as Bg with offset 0.
 			if (index < 26002 || index >= 26003) return null;
-			var kind = (K.BS_KR_Season017RSprites.E)(index-26002 + K.BS_KR_Season017RSprites.E.Bg);
+			var kind = (TORTEVIO.K.BS_KR_Season017RSprites.E)(index-26002 + TORTEVIO.K.BS_KR_Season017RSprites.E.Bg_26002);
 			return Get(kind);
 		}
-		public static Sprite Get_Guardian(int index)
+		public static UnityEngine.Sprite Get_Guardian(int index)
 		{
 			if (index < Begin_Guardian || index >= End_Guardian) return null;
 			// 4040 and 4041 pass here as well as in Get_AlbumGuardianBg, landing on different
 			// kinds in each.
-			var kind = (K.BS_KR_Season017RSprites.E)(index-4040 + K.BS_KR_Season017RSprites.E.Guardian);
+			var kind = (TORTEVIO.K.BS_KR_Season017RSprites.E)(index-4040 + TORTEVIO.K.BS_KR_Season017RSprites.E.Guardian_04040);
 			return Get(kind);
 		}
-		public static Sprite Get_Stage(int index)
+		public static UnityEngine.Sprite Get_Stage(int index)
 		{
 			if (index < 26002 || index >= 26003) return null;
-			var kind = (K.BS_KR_Season017RSprites.E)(index-26002 + K.BS_KR_Season017RSprites.E.Stage);
+			var kind = (TORTEVIO.K.BS_KR_Season017RSprites.E)(index-26002 + TORTEVIO.K.BS_KR_Season017RSprites.E.Stage_26002);
 			return Get(kind);
 		}
 	}

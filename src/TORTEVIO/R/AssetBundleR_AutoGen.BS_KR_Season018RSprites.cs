@@ -30,38 +30,38 @@ namespace TORTEVIO.R
 
         public static void LoadAssetBundle()
         {
-            AssetBundleR.LoadAssetBundle(K.AssetBundleR.E.BS_KR_Season018);
+            AssetBundleR.LoadAssetBundle(TORTEVIO.K.AssetBundleR.E.BS_KR_Season018);
         }
 
-        public static Sprite Get(K.BS_KR_Season018RSprites.E kind)
+        public static UnityEngine.Sprite Get(TORTEVIO.K.BS_KR_Season018RSprites.E kind)
         {
             return AssetBundleR_AutoGen.GetBS_KR_Season018RSprites(kind, 26);
         }
 
-		public static Sprite Get_AlbumGuardianBg(int index)
+		public static UnityEngine.Sprite Get_AlbumGuardianBg(int index)
 		{
 			if (index < Begin_AlbumGuardianBg || index >= End_AlbumGuardianBg) return null;
-			var kind = (K.BS_KR_Season018RSprites.E)(index-10040 + K.BS_KR_Season018RSprites.E.AlbumGuardianBg);
+			var kind = (TORTEVIO.K.BS_KR_Season018RSprites.E)(index-10040 + TORTEVIO.K.BS_KR_Season018RSprites.E.AlbumGuardianBg_10040);
 			return Get(kind);
 		}
-		public static Sprite Get_Bg(int index)
+		public static UnityEngine.Sprite Get_Bg(int index)
 		{
 			if (index < Begin_Bg || index >= End_Bg) return null;
-			var kind = (K.BS_KR_Season018RSprites.E)(index-9001 + K.BS_KR_Season018RSprites.E.Bg);
+			var kind = (TORTEVIO.K.BS_KR_Season018RSprites.E)(index-9001 + TORTEVIO.K.BS_KR_Season018RSprites.E.Bg_09001);
 			return Get(kind);
 		}
-		public static Sprite Get_Guardian(int index)
+		public static UnityEngine.Sprite Get_Guardian(int index)
 		{
 			if (index < Begin_Guardian || index >= End_Guardian) return null;
 			// Example: 9025 becomes the kind five past Guardian; 10043 returns null.
-			var kind = (K.BS_KR_Season018RSprites.E)(index-9020 + K.BS_KR_Season018RSprites.E.Guardian);
+			var kind = (TORTEVIO.K.BS_KR_Season018RSprites.E)(index-9020 + TORTEVIO.K.BS_KR_Season018RSprites.E.Guardian_09020);
 			return Get(kind);
 		}
-		public static Sprite Get_Stage(int index)
+		public static UnityEngine.Sprite Get_Stage(int index)
 		{
 			// Only 9001 passes, the same number Get_Bg accepts.
 			if (index < Begin_Stage || index >= End_Stage) return null;
-			var kind = (K.BS_KR_Season018RSprites.E)(index-9001 + K.BS_KR_Season018RSprites.E.Stage);
+			var kind = (TORTEVIO.K.BS_KR_Season018RSprites.E)(index-9001 + TORTEVIO.K.BS_KR_Season018RSprites.E.Stage_09001);
 			return Get(kind);
 		}
 	}

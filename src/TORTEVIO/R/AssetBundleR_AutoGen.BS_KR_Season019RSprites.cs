@@ -27,38 +27,38 @@ namespace TORTEVIO.R
 
         public static void LoadAssetBundle()
         {
-            AssetBundleR.LoadAssetBundle(K.AssetBundleR.E.BS_KR_Season019);
+            AssetBundleR.LoadAssetBundle(TORTEVIO.K.AssetBundleR.E.BS_KR_Season019);
         }
 
-        public static Sprite Get(K.BS_KR_Season019RSprites.E kind)
+        public static UnityEngine.Sprite Get(TORTEVIO.K.BS_KR_Season019RSprites.E kind)
         {
             return AssetBundleR_AutoGen.GetBS_KR_Season019RSprites(kind, 27);
         }
 
-		public static Sprite Get_AlbumGuardianBg(int index)
+		public static UnityEngine.Sprite Get_AlbumGuardianBg(int index)
 		{
 			if (index < Begin_AlbumGuardianBg || index >= End_AlbumGuardianBg) return null;
-			var kind = (K.BS_KR_Season019RSprites.E)(index-11030 + K.BS_KR_Season019RSprites.E.AlbumGuardianBg);
+			var kind = (TORTEVIO.K.BS_KR_Season019RSprites.E)(index-11030 + TORTEVIO.K.BS_KR_Season019RSprites.E.AlbumGuardianBg_11030);
 			return Get(kind);
 		}
-		public static Sprite Get_Bg(int index)
+		public static UnityEngine.Sprite Get_Bg(int index)
 		{
 			// 22002 and 22003 repeat Begin_Bg and End_Bg, so 22002 alone gives Bg's first kind.
 			if (index < 22002 || index >= 22003) return null;
-			var kind = (K.BS_KR_Season019RSprites.E)(index-22002 + K.BS_KR_Season019RSprites.E.Bg);
+			var kind = (TORTEVIO.K.BS_KR_Season019RSprites.E)(index-22002 + TORTEVIO.K.BS_KR_Season019RSprites.E.Bg_22002);
 			return Get(kind);
 		}
-		public static Sprite Get_Guardian(int index)
+		public static UnityEngine.Sprite Get_Guardian(int index)
 		{
 			if (index < Begin_Guardian || index >= End_Guardian) return null;
 			// Example: 11032 gives the kind two past Guardian; 22043 returns null.
-			var kind = (K.BS_KR_Season019RSprites.E)(index-11030 + K.BS_KR_Season019RSprites.E.Guardian);
+			var kind = (TORTEVIO.K.BS_KR_Season019RSprites.E)(index-11030 + TORTEVIO.K.BS_KR_Season019RSprites.E.Guardian_11030);
 			return Get(kind);
 		}
-		public static Sprite Get_Stage(int index)
+		public static UnityEngine.Sprite Get_Stage(int index)
 		{
 			if (index < 22002 || index >= 22003) return null;
-			var kind = (K.BS_KR_Season019RSprites.E)(index-22002 + K.BS_KR_Season019RSprites.E.Stage);
+			var kind = (TORTEVIO.K.BS_KR_Season019RSprites.E)(index-22002 + TORTEVIO.K.BS_KR_Season019RSprites.E.Stage_22002);
 			return Get(kind);
 		}
 	}

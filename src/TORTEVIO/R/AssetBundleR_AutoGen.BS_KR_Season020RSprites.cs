@@ -30,37 +30,37 @@ namespace TORTEVIO.R
 
         public static void LoadAssetBundle()
         {
-            AssetBundleR.LoadAssetBundle(K.AssetBundleR.E.BS_KR_Season020);
+            AssetBundleR.LoadAssetBundle(TORTEVIO.K.AssetBundleR.E.BS_KR_Season020);
         }
 
-        public static Sprite Get(K.BS_KR_Season020RSprites.E kind)
+        public static UnityEngine.Sprite Get(TORTEVIO.K.BS_KR_Season020RSprites.E kind)
         {
             return AssetBundleR_AutoGen.GetBS_KR_Season020RSprites(kind, 28);
         }
 
-		public static Sprite Get_AlbumGuardianBg(int index)
+		public static UnityEngine.Sprite Get_AlbumGuardianBg(int index)
 		{
 			if (index < Begin_AlbumGuardianBg || index >= End_AlbumGuardianBg) return null;
-			var kind = (K.BS_KR_Season020RSprites.E)(index-17030 + K.BS_KR_Season020RSprites.E.AlbumGuardianBg);
+			var kind = (TORTEVIO.K.BS_KR_Season020RSprites.E)(index-17030 + TORTEVIO.K.BS_KR_Season020RSprites.E.AlbumGuardianBg_17030);
 			return Get(kind);
 		}
-		public static Sprite Get_Bg(int index)
+		public static UnityEngine.Sprite Get_Bg(int index)
 		{
 			if (index < 20001 || index >= 20002) return null;
-			var kind = (K.BS_KR_Season020RSprites.E)(index-20001 + K.BS_KR_Season020RSprites.E.Bg);
+			var kind = (TORTEVIO.K.BS_KR_Season020RSprites.E)(index-20001 + TORTEVIO.K.BS_KR_Season020RSprites.E.Bg_20001);
 			return Get(kind);
 		}
-		public static Sprite Get_Guardian(int index)
+		public static UnityEngine.Sprite Get_Guardian(int index)
 		{
 			if (index < Begin_Guardian || index >= End_Guardian) return null;
 			// 17030 gives Guardian's first kind, and 20032 is the last accepted, 3002 past it.
-			var kind = (K.BS_KR_Season020RSprites.E)(index-17030 + K.BS_KR_Season020RSprites.E.Guardian);
+			var kind = (TORTEVIO.K.BS_KR_Season020RSprites.E)(index-17030 + TORTEVIO.K.BS_KR_Season020RSprites.E.Guardian_17030);
 			return Get(kind);
 		}
-		public static Sprite Get_Stage(int index)
+		public static UnityEngine.Sprite Get_Stage(int index)
 		{
 			if (index < 20001 || index >= 20002) return null;
-			var kind = (K.BS_KR_Season020RSprites.E)(index-20001 + K.BS_KR_Season020RSprites.E.Stage);
+			var kind = (TORTEVIO.K.BS_KR_Season020RSprites.E)(index-20001 + TORTEVIO.K.BS_KR_Season020RSprites.E.Stage_20001);
 			return Get(kind);
 		}
 	}

@@ -30,38 +30,38 @@ namespace TORTEVIO.R
 
         public static void LoadAssetBundle()
         {
-            AssetBundleR.LoadAssetBundle(K.AssetBundleR.E.BS_KR_Season021);
+            AssetBundleR.LoadAssetBundle(TORTEVIO.K.AssetBundleR.E.BS_KR_Season021);
         }
 
-        public static Sprite Get(K.BS_KR_Season021RSprites.E kind)
+        public static UnityEngine.Sprite Get(TORTEVIO.K.BS_KR_Season021RSprites.E kind)
         {
             return AssetBundleR_AutoGen.GetBS_KR_Season021RSprites(kind, 29);
         }
 
-		public static Sprite Get_AlbumGuardianBg(int index)
+		public static UnityEngine.Sprite Get_AlbumGuardianBg(int index)
 		{
 			if (index < Begin_AlbumGuardianBg || index >= End_AlbumGuardianBg) return null;
 			// Example: 1031 yields offset 1 past AlbumGuardianBg; 1029 returns null.
-			var kind = (K.BS_KR_Season021RSprites.E)(index-1030 + K.BS_KR_Season021RSprites.E.AlbumGuardianBg);
+			var kind = (TORTEVIO.K.BS_KR_Season021RSprites.E)(index-1030 + TORTEVIO.K.BS_KR_Season021RSprites.E.AlbumGuardianBg_01030);
 			return Get(kind);
 		}
-		public static Sprite Get_Bg(int index)
+		public static UnityEngine.Sprite Get_Bg(int index)
 		{
 			if (index < Begin_Bg || index >= End_Bg) return null;
-			var kind = (K.BS_KR_Season021RSprites.E)(index-3001 + K.BS_KR_Season021RSprites.E.Bg);
+			var kind = (TORTEVIO.K.BS_KR_Season021RSprites.E)(index-3001 + TORTEVIO.K.BS_KR_Season021RSprites.E.Bg_03001);
 			return Get(kind);
 		}
-		public static Sprite Get_Guardian(int index)
+		public static UnityEngine.Sprite Get_Guardian(int index)
 		{
 			if (index < Begin_Guardian || index >= End_Guardian) return null;
 			// 1030 maps to Guardian itself, and 3032, offset 2002, maps to the last kind accepted.
-			var kind = (K.BS_KR_Season021RSprites.E)(index-1030 + K.BS_KR_Season021RSprites.E.Guardian);
+			var kind = (TORTEVIO.K.BS_KR_Season021RSprites.E)(index-1030 + TORTEVIO.K.BS_KR_Season021RSprites.E.Guardian_01030);
 			return Get(kind);
 		}
-		public static Sprite Get_Stage(int index)
+		public static UnityEngine.Sprite Get_Stage(int index)
 		{
 			if (index < Begin_Stage || index >= End_Stage) return null;
-			var kind = (K.BS_KR_Season021RSprites.E)(index-3001 + K.BS_KR_Season021RSprites.E.Stage);
+			var kind = (TORTEVIO.K.BS_KR_Season021RSprites.E)(index-3001 + TORTEVIO.K.BS_KR_Season021RSprites.E.Stage_03001);
 			return Get(kind);
 		}
 	}

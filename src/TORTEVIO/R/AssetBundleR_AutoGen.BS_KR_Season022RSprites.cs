@@ -30,38 +30,38 @@ namespace TORTEVIO.R
 
         public static void LoadAssetBundle()
         {
-            AssetBundleR.LoadAssetBundle(K.AssetBundleR.E.BS_KR_Season022);
+            AssetBundleR.LoadAssetBundle(TORTEVIO.K.AssetBundleR.E.BS_KR_Season022);
         }
 
-        public static Sprite Get(K.BS_KR_Season022RSprites.E kind)
+        public static UnityEngine.Sprite Get(TORTEVIO.K.BS_KR_Season022RSprites.E kind)
         {
             return AssetBundleR_AutoGen.GetBS_KR_Season022RSprites(kind, 30);
         }
 
-		public static Sprite Get_AlbumGuardianBg(int index)
+		public static UnityEngine.Sprite Get_AlbumGuardianBg(int index)
 		{
 			if (index < Begin_AlbumGuardianBg || index >= End_AlbumGuardianBg) return null;
-			var kind = (K.BS_KR_Season022RSprites.E)(index-8040 + K.BS_KR_Season022RSprites.E.AlbumGuardianBg);
+			var kind = (TORTEVIO.K.BS_KR_Season022RSprites.E)(index-8040 + TORTEVIO.K.BS_KR_Season022RSprites.E.AlbumGuardianBg_08040);
 			return Get(kind);
 		}
-		public static Sprite Get_Bg(int index)
+		public static UnityEngine.Sprite Get_Bg(int index)
 		{
 			// Same bounds as Begin_Bg and End_Bg, so 2001 alone maps to Bg.
 			if (index < 2001 || index >= 2002) return null;
-			var kind = (K.BS_KR_Season022RSprites.E)(index-2001 + K.BS_KR_Season022RSprites.E.Bg);
+			var kind = (TORTEVIO.K.BS_KR_Season022RSprites.E)(index-2001 + TORTEVIO.K.BS_KR_Season022RSprites.E.Bg_02001);
 			return Get(kind);
 		}
-		public static Sprite Get_Guardian(int index)
+		public static UnityEngine.Sprite Get_Guardian(int index)
 		{
 			if (index < Begin_Guardian || index >= End_Guardian) return null;
 			// Example: 2045 gives the kind five past Guardian.
-			var kind = (K.BS_KR_Season022RSprites.E)(index-2040 + K.BS_KR_Season022RSprites.E.Guardian);
+			var kind = (TORTEVIO.K.BS_KR_Season022RSprites.E)(index-2040 + TORTEVIO.K.BS_KR_Season022RSprites.E.Guardian_02040);
 			return Get(kind);
 		}
-		public static Sprite Get_Stage(int index)
+		public static UnityEngine.Sprite Get_Stage(int index)
 		{
 			if (index < 2001 || index >= 2002) return null;
-			var kind = (K.BS_KR_Season022RSprites.E)(index-2001 + K.BS_KR_Season022RSprites.E.Stage);
+			var kind = (TORTEVIO.K.BS_KR_Season022RSprites.E)(index-2001 + TORTEVIO.K.BS_KR_Season022RSprites.E.Stage_02001);
 			return Get(kind);
 		}
 	}

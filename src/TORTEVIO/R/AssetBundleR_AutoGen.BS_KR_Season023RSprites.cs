@@ -28,39 +28,39 @@ namespace TORTEVIO.R
 
         public static void LoadAssetBundle()
         {
-            AssetBundleR.LoadAssetBundle(K.AssetBundleR.E.BS_KR_Season023);
+            AssetBundleR.LoadAssetBundle(TORTEVIO.K.AssetBundleR.E.BS_KR_Season023);
         }
 
-        public static Sprite Get(K.BS_KR_Season023RSprites.E kind)
+        public static UnityEngine.Sprite Get(TORTEVIO.K.BS_KR_Season023RSprites.E kind)
         {
             return AssetBundleR_AutoGen.GetBS_KR_Season023RSprites(kind, 31);
         }
 
-		public static Sprite Get_AlbumGuardianBg(int index)
+		public static UnityEngine.Sprite Get_AlbumGuardianBg(int index)
 		{
 			if (index < Begin_AlbumGuardianBg || index >= End_AlbumGuardianBg) return null;
 			// Example: 19030 maps to AlbumGuardianBg itself; 19032 returns null.
-			var kind = (K.BS_KR_Season023RSprites.E)(index-19030 + K.BS_KR_Season023RSprites.E.AlbumGuardianBg);
+			var kind = (TORTEVIO.K.BS_KR_Season023RSprites.E)(index-19030 + TORTEVIO.K.BS_KR_Season023RSprites.E.AlbumGuardianBg_19030);
 			return Get(kind);
 		}
-		public static Sprite Get_Bg(int index)
+		public static UnityEngine.Sprite Get_Bg(int index)
 		{
 			if (index < 16002 || index >= 16003) return null;
-			var kind = (K.BS_KR_Season023RSprites.E)(index-16002 + K.BS_KR_Season023RSprites.E.Bg);
+			var kind = (TORTEVIO.K.BS_KR_Season023RSprites.E)(index-16002 + TORTEVIO.K.BS_KR_Season023RSprites.E.Bg_16002);
 			return Get(kind);
 		}
-		public static Sprite Get_Guardian(int index)
+		public static UnityEngine.Sprite Get_Guardian(int index)
 		{
 			if (index < Begin_Guardian || index >= End_Guardian) return null;
 			// 16030 gives Guardian's first kind; 19032 gives the kind 3002 past it.
-			var kind = (K.BS_KR_Season023RSprites.E)(index-16030 + K.BS_KR_Season023RSprites.E.Guardian);
+			var kind = (TORTEVIO.K.BS_KR_Season023RSprites.E)(index-16030 + TORTEVIO.K.BS_KR_Season023RSprites.E.Guardian_16030);
 			return Get(kind);
 		}
-		public static Sprite Get_Stage(int index)
+		public static UnityEngine.Sprite Get_Stage(int index)
 		{
 			// 16002 is the only accepted number, matching Begin_Stage and End_Stage.
 			if (index < 16002 || index >= 16003) return null;
-			var kind = (K.BS_KR_Season023RSprites.E)(index-16002 + K.BS_KR_Season023RSprites.E.Stage);
+			var kind = (TORTEVIO.K.BS_KR_Season023RSprites.E)(index-16002 + TORTEVIO.K.BS_KR_Season023RSprites.E.Stage_16002);
 			return Get(kind);
 		}
 	}

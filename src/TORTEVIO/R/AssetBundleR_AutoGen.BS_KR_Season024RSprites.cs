@@ -29,39 +29,39 @@ namespace TORTEVIO.R
 
         public static void LoadAssetBundle()
         {
-            AssetBundleR.LoadAssetBundle(K.AssetBundleR.E.BS_KR_Season024);
+            AssetBundleR.LoadAssetBundle(TORTEVIO.K.AssetBundleR.E.BS_KR_Season024);
         }
 
-        public static Sprite Get(K.BS_KR_Season024RSprites.E kind)
+        public static UnityEngine.Sprite Get(TORTEVIO.K.BS_KR_Season024RSprites.E kind)
         {
             return AssetBundleR_AutoGen.GetBS_KR_Season024RSprites(kind, 32);
         }
 
-		public static Sprite Get_AlbumGuardianBg(int index)
+		public static UnityEngine.Sprite Get_AlbumGuardianBg(int index)
 		{
 			if (index < Begin_AlbumGuardianBg || index >= End_AlbumGuardianBg) return null;
 			// Example: 23041 gives offset 1 past AlbumGuardianBg.
-			var kind = (K.BS_KR_Season024RSprites.E)(index-23040 + K.BS_KR_Season024RSprites.E.AlbumGuardianBg);
+			var kind = (TORTEVIO.K.BS_KR_Season024RSprites.E)(index-23040 + TORTEVIO.K.BS_KR_Season024RSprites.E.AlbumGuardianBg_23040);
 			return Get(kind);
 		}
-		public static Sprite Get_Bg(int index)
+		public static UnityEngine.Sprite Get_Bg(int index)
 		{
 			// Matches Begin_Bg and End_Bg: only 21001 passes.
 			if (index < 21001 || index >= 21002) return null;
-			var kind = (K.BS_KR_Season024RSprites.E)(index-21001 + K.BS_KR_Season024RSprites.E.Bg);
+			var kind = (TORTEVIO.K.BS_KR_Season024RSprites.E)(index-21001 + TORTEVIO.K.BS_KR_Season024RSprites.E.Bg_21001);
 			return Get(kind);
 		}
-		public static Sprite Get_Guardian(int index)
+		public static UnityEngine.Sprite Get_Guardian(int index)
 		{
 			if (index < Begin_Guardian || index >= End_Guardian) return null;
 			// Example: 21030 maps to offset 0, 23042 to offset 2012.
-			var kind = (K.BS_KR_Season024RSprites.E)(index-21030 + K.BS_KR_Season024RSprites.E.Guardian);
+			var kind = (TORTEVIO.K.BS_KR_Season024RSprites.E)(index-21030 + TORTEVIO.K.BS_KR_Season024RSprites.E.Guardian_21030);
 			return Get(kind);
 		}
-		public static Sprite Get_Stage(int index)
+		public static UnityEngine.Sprite Get_Stage(int index)
 		{
 			if (index < 21001 || index >= 21002) return null;
-			var kind = (K.BS_KR_Season024RSprites.E)(index-21001 + K.BS_KR_Season024RSprites.E.Stage);
+			var kind = (TORTEVIO.K.BS_KR_Season024RSprites.E)(index-21001 + TORTEVIO.K.BS_KR_Season024RSprites.E.Stage_21001);
 			return Get(kind);
 		}
 	}

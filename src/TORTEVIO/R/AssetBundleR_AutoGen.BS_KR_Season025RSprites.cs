@@ -29,39 +29,39 @@ namespace TORTEVIO.R
 
         public static void LoadAssetBundle()
         {
-            AssetBundleR.LoadAssetBundle(K.AssetBundleR.E.BS_KR_Season025);
+            AssetBundleR.LoadAssetBundle(TORTEVIO.K.AssetBundleR.E.BS_KR_Season025);
         }
 
-        public static Sprite Get(K.BS_KR_Season025RSprites.E kind)
+        public static UnityEngine.Sprite Get(TORTEVIO.K.BS_KR_Season025RSprites.E kind)
         {
             return AssetBundleR_AutoGen.GetBS_KR_Season025RSprites(kind, 33);
         }
 
-		public static Sprite Get_AlbumGuardianBg(int index)
+		public static UnityEngine.Sprite Get_AlbumGuardianBg(int index)
 		{
 			if (index < Begin_AlbumGuardianBg || index >= End_AlbumGuardianBg) return null;
 			// 14040 and 14041 become offsets 0 and 1; any other number has returned null above.
-			var kind = (K.BS_KR_Season025RSprites.E)(index-14040 + K.BS_KR_Season025RSprites.E.AlbumGuardianBg);
+			var kind = (TORTEVIO.K.BS_KR_Season025RSprites.E)(index-14040 + TORTEVIO.K.BS_KR_Season025RSprites.E.AlbumGuardianBg_14040);
 			return Get(kind);
 		}
-		public static Sprite Get_Bg(int index)
+		public static UnityEngine.Sprite Get_Bg(int index)
 		{
 			if (index < 5002 || index >= 5003) return null;
-			var kind = (K.BS_KR_Season025RSprites.E)(index-5002 + K.BS_KR_Season025RSprites.E.Bg);
+			var kind = (TORTEVIO.K.BS_KR_Season025RSprites.E)(index-5002 + TORTEVIO.K.BS_KR_Season025RSprites.E.Bg_05002);
 			return Get(kind);
 		}
-		public static Sprite Get_Guardian(int index)
+		public static UnityEngine.Sprite Get_Guardian(int index)
 		{
 			if (index < Begin_Guardian || index >= End_Guardian) return null;
 			// Example: 5041 gives the kind one past Guardian.
-			var kind = (K.BS_KR_Season025RSprites.E)(index-5040 + K.BS_KR_Season025RSprites.E.Guardian);
+			var kind = (TORTEVIO.K.BS_KR_Season025RSprites.E)(index-5040 + TORTEVIO.K.BS_KR_Season025RSprites.E.Guardian_05040);
 			return Get(kind);
 		}
-		public static Sprite Get_Stage(int index)
+		public static UnityEngine.Sprite Get_Stage(int index)
 		{
 			// Bounds equal Begin_Stage and End_Stage, so only 5002 maps to Stage.
 			if (index < 5002 || index >= 5003) return null;
-			var kind = (K.BS_KR_Season025RSprites.E)(index-5002 + K.BS_KR_Season025RSprites.E.Stage);
+			var kind = (TORTEVIO.K.BS_KR_Season025RSprites.E)(index-5002 + TORTEVIO.K.BS_KR_Season025RSprites.E.Stage_05002);
 			return Get(kind);
 		}
 	}

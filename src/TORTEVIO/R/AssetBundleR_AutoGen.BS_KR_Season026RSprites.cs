@@ -29,39 +29,39 @@ namespace TORTEVIO.R
 
         public static void LoadAssetBundle()
         {
-            AssetBundleR.LoadAssetBundle(K.AssetBundleR.E.BS_KR_Season026);
+            AssetBundleR.LoadAssetBundle(TORTEVIO.K.AssetBundleR.E.BS_KR_Season026);
         }
 
-        public static Sprite Get(K.BS_KR_Season026RSprites.E kind)
+        public static UnityEngine.Sprite Get(TORTEVIO.K.BS_KR_Season026RSprites.E kind)
         {
             return AssetBundleR_AutoGen.GetBS_KR_Season026RSprites(kind, 34);
         }
 
-		public static Sprite Get_AlbumGuardianBg(int index)
+		public static UnityEngine.Sprite Get_AlbumGuardianBg(int index)
 		{
 			if (index < Begin_AlbumGuardianBg || index >= End_AlbumGuardianBg) return null;
 			// Example: 26051 gives offset 1; 26052 has returned null above.
-			var kind = (K.BS_KR_Season026RSprites.E)(index-26050 + K.BS_KR_Season026RSprites.E.AlbumGuardianBg);
+			var kind = (TORTEVIO.K.BS_KR_Season026RSprites.E)(index-26050 + TORTEVIO.K.BS_KR_Season026RSprites.E.AlbumGuardianBg_26050);
 			return Get(kind);
 		}
-		public static Sprite Get_Bg(int index)
+		public static UnityEngine.Sprite Get_Bg(int index)
 		{
 			if (index < Begin_Bg || index >= End_Bg) return null;
-			var kind = (K.BS_KR_Season026RSprites.E)(index-10002 + K.BS_KR_Season026RSprites.E.Bg);
+			var kind = (TORTEVIO.K.BS_KR_Season026RSprites.E)(index-10002 + TORTEVIO.K.BS_KR_Season026RSprites.E.Bg_10002);
 			return Get(kind);
 		}
-		public static Sprite Get_Guardian(int index)
+		public static UnityEngine.Sprite Get_Guardian(int index)
 		{
 			if (index < Begin_Guardian || index >= End_Guardian) return null;
 			// Example: 6032 gives the kind two past Guardian.
-			var kind = (K.BS_KR_Season026RSprites.E)(index-6030 + K.BS_KR_Season026RSprites.E.Guardian);
+			var kind = (TORTEVIO.K.BS_KR_Season026RSprites.E)(index-6030 + TORTEVIO.K.BS_KR_Season026RSprites.E.Guardian_06030);
 			return Get(kind);
 		}
-		public static Sprite Get_Stage(int index)
+		public static UnityEngine.Sprite Get_Stage(int index)
 		{
 			// Literals equal Begin_Stage and End_Stage; only 10002 passes.
 			if (index < 10002 || index >= 10003) return null;
-			var kind = (K.BS_KR_Season026RSprites.E)(index-10002 + K.BS_KR_Season026RSprites.E.Stage);
+			var kind = (TORTEVIO.K.BS_KR_Season026RSprites.E)(index-10002 + TORTEVIO.K.BS_KR_Season026RSprites.E.Stage_10002);
 			return Get(kind);
 		}
 	}

@@ -26,40 +26,40 @@ namespace TORTEVIO.R
 
         public static void LoadAssetBundle()
         {
-            AssetBundleR.LoadAssetBundle(K.AssetBundleR.E.BS_KR_Season027);
+            AssetBundleR.LoadAssetBundle(TORTEVIO.K.AssetBundleR.E.BS_KR_Season027);
         }
 
-        public static Sprite Get(K.BS_KR_Season027RSprites.E kind)
+        public static UnityEngine.Sprite Get(TORTEVIO.K.BS_KR_Season027RSprites.E kind)
         {
             return AssetBundleR_AutoGen.GetBS_KR_Season027RSprites(kind, 35);
         }
 
-		public static Sprite Get_AlbumGuardianBg(int index)
+		public static UnityEngine.Sprite Get_AlbumGuardianBg(int index)
 		{
 			// 28050 is Begin_AlbumGuardianBg written out, so 28050 and 28051 pass as offsets 0 and
 			// 1.
 			if (index < 28050 || index >= End_AlbumGuardianBg) return null;
-			var kind = (K.BS_KR_Season027RSprites.E)(index-28050 + K.BS_KR_Season027RSprites.E.AlbumGuardianBg);
+			var kind = (TORTEVIO.K.BS_KR_Season027RSprites.E)(index-28050 + TORTEVIO.K.BS_KR_Season027RSprites.E.AlbumGuardianBg_28050);
 			return Get(kind);
 		}
-		public static Sprite Get_Bg(int index)
+		public static UnityEngine.Sprite Get_Bg(int index)
 		{
 			if (index < 30002 || index >= 30003) return null;
-			var kind = (K.BS_KR_Season027RSprites.E)(index-30002 + K.BS_KR_Season027RSprites.E.Bg);
+			var kind = (TORTEVIO.K.BS_KR_Season027RSprites.E)(index-30002 + TORTEVIO.K.BS_KR_Season027RSprites.E.Bg_30002);
 			return Get(kind);
 		}
-		public static Sprite Get_Guardian(int index)
+		public static UnityEngine.Sprite Get_Guardian(int index)
 		{
 			// 28050 again equals Begin_Guardian; accepted numbers run to 30032, offset 1982.
 			if (index < 28050 || index >= End_Guardian) return null;
-			var kind = (K.BS_KR_Season027RSprites.E)(index-28050 + K.BS_KR_Season027RSprites.E.Guardian);
+			var kind = (TORTEVIO.K.BS_KR_Season027RSprites.E)(index-28050 + TORTEVIO.K.BS_KR_Season027RSprites.E.Guardian_28050);
 			return Get(kind);
 		}
-		public static Sprite Get_Stage(int index)
+		public static UnityEngine.Sprite Get_Stage(int index)
 		{
 			// Only 30002 passes, as in Get_Bg.
 			if (index < 30002 || index >= 30003) return null;
-			var kind = (K.BS_KR_Season027RSprites.E)(index-30002 + K.BS_KR_Season027RSprites.E.Stage);
+			var kind = (TORTEVIO.K.BS_KR_Season027RSprites.E)(index-30002 + TORTEVIO.K.BS_KR_Season027RSprites.E.Stage_30002);
 			return Get(kind);
 		}
 	}

@@ -28,39 +28,39 @@ namespace TORTEVIO.R
 
         public static void LoadAssetBundle()
         {
-            AssetBundleR.LoadAssetBundle(K.AssetBundleR.E.BS_KR_Season028);
+            AssetBundleR.LoadAssetBundle(TORTEVIO.K.AssetBundleR.E.BS_KR_Season028);
         }
 
-        public static Sprite Get(K.BS_KR_Season028RSprites.E kind)
+        public static UnityEngine.Sprite Get(TORTEVIO.K.BS_KR_Season028RSprites.E kind)
         {
             return AssetBundleR_AutoGen.GetBS_KR_Season028RSprites(kind, 36);
         }
 
-		public static Sprite Get_AlbumGuardianBg(int index)
+		public static UnityEngine.Sprite Get_AlbumGuardianBg(int index)
 		{
 			if (index < Begin_AlbumGuardianBg || index >= End_AlbumGuardianBg) return null;
 			// Example: 7041 gives offset 1 past AlbumGuardianBg.
-			var kind = (K.BS_KR_Season028RSprites.E)(index-7040 + K.BS_KR_Season028RSprites.E.AlbumGuardianBg);
+			var kind = (TORTEVIO.K.BS_KR_Season028RSprites.E)(index-7040 + TORTEVIO.K.BS_KR_Season028RSprites.E.AlbumGuardianBg_07040);
 			return Get(kind);
 		}
-		public static Sprite Get_Bg(int index)
+		public static UnityEngine.Sprite Get_Bg(int index)
 		{
 			if (index < 4002 || index >= 4003) return null;
-			var kind = (K.BS_KR_Season028RSprites.E)(index-4002 + K.BS_KR_Season028RSprites.E.Bg);
+			var kind = (TORTEVIO.K.BS_KR_Season028RSprites.E)(index-4002 + TORTEVIO.K.BS_KR_Season028RSprites.E.Bg_04002);
 			return Get(kind);
 		}
-		public static Sprite Get_Guardian(int index)
+		public static UnityEngine.Sprite Get_Guardian(int index)
 		{
 			if (index < Begin_Guardian || index >= End_Guardian) return null;
 			// Example: 7040 here gives the kind 2990 past Guardian, unlike Get_AlbumGuardianBg.
-			var kind = (K.BS_KR_Season028RSprites.E)(index-4050 + K.BS_KR_Season028RSprites.E.Guardian);
+			var kind = (TORTEVIO.K.BS_KR_Season028RSprites.E)(index-4050 + TORTEVIO.K.BS_KR_Season028RSprites.E.Guardian_04050);
 			return Get(kind);
 		}
-		public static Sprite Get_Stage(int index)
+		public static UnityEngine.Sprite Get_Stage(int index)
 		{
 			// Bounds match Begin_Stage and End_Stage; only 4002 passes.
 			if (index < 4002 || index >= 4003) return null;
-			var kind = (K.BS_KR_Season028RSprites.E)(index-4002 + K.BS_KR_Season028RSprites.E.Stage);
+			var kind = (TORTEVIO.K.BS_KR_Season028RSprites.E)(index-4002 + TORTEVIO.K.BS_KR_Season028RSprites.E.Stage_04002);
 			return Get(kind);
 		}
 	}

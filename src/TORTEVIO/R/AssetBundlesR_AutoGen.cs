@@ -49,14 +49,14 @@ namespace TORTEVIO.R
 
         public static void LoadAssetBundle()
         {
-            AssetBundleR.LoadAssetBundle(K.AssetBundleR.E.Shark_JP_Season006);
+            AssetBundleR.LoadAssetBundle(TORTEVIO.K.AssetBundleR.E.Shark_JP_Season006);
         }
 
         /// <summary>
         /// Every Get_ method below funnels through here. It hands the kind and slot 95 to
         /// AssetBundleR_AutoGen.GetShark_JP_Season006RSprites, which produces the sprite.
         /// </summary>
-        public static Sprite Get(K.Shark_JP_Season006RSprites.E kind)
+        public static UnityEngine.Sprite Get(TORTEVIO.K.Shark_JP_Season006RSprites.E kind)
         {
             return AssetBundleR_AutoGen.GetShark_JP_Season006RSprites(
                 kind,
@@ -68,45 +68,45 @@ namespace TORTEVIO.R
         /// No offset is added in this getter, so the group begins at kind 0. For example, 5031
         /// gives 5031 - 5030 = 1.
         /// </summary>
-        public static Sprite Get_AlbumGuardianBg(int index)
+        public static UnityEngine.Sprite Get_AlbumGuardianBg(int index)
         {
             // The low check keeps the subtraction below non-negative, and the exclusive End keeps
             // it under the group's width. Only values from this group's span reach the cast.
             if (index < Begin_AlbumGuardianBg || index >= End_AlbumGuardianBg)
                 return null;
 
-            K.Shark_JP_Season006RSprites.E kind = (K.Shark_JP_Season006RSprites.E) (index - Begin_AlbumGuardianBg);
+            TORTEVIO.K.Shark_JP_Season006RSprites.E kind = (TORTEVIO.K.Shark_JP_Season006RSprites.E) (index - Begin_AlbumGuardianBg);
             return Get(kind);
         }
 
-        public static Sprite Get_Bg(int index)
+        public static UnityEngine.Sprite Get_Bg(int index)
         {
             if (index < Begin_Bg || index >= End_Bg)
                 return null;
 
             // Example: 10001 - 10001 + 2 = kind 2.
-            K.Shark_JP_Season006RSprites.E kind = (K.Shark_JP_Season006RSprites.E) (index - Begin_Bg + 2);
+            TORTEVIO.K.Shark_JP_Season006RSprites.E kind = (TORTEVIO.K.Shark_JP_Season006RSprites.E) (index - Begin_Bg + 2);
             return Get(kind);
         }
 
-        public static Sprite Get_Guardian(int index)
+        public static UnityEngine.Sprite Get_Guardian(int index)
         {
             if (index < Begin_Guardian || index >= End_Guardian)
                 return null;
 
             // Example: 5031 - 5030 + 3 = kind 4. The top accepted id, 37022, gives 37022 - 5030 +
             // 3 = 31995.
-            K.Shark_JP_Season006RSprites.E kind = (K.Shark_JP_Season006RSprites.E) (index - Begin_Guardian + 3);
+            TORTEVIO.K.Shark_JP_Season006RSprites.E kind = (TORTEVIO.K.Shark_JP_Season006RSprites.E) (index - Begin_Guardian + 3);
             return Get(kind);
         }
 
-        public static Sprite Get_Stage(int index)
+        public static UnityEngine.Sprite Get_Stage(int index)
         {
             if (index < Begin_Stage || index >= End_Stage)
                 return null;
 
             // Example: 10001 - 10001 + 12 = kind 12.
-            K.Shark_JP_Season006RSprites.E kind = (K.Shark_JP_Season006RSprites.E) (index - Begin_Stage + 12);
+            TORTEVIO.K.Shark_JP_Season006RSprites.E kind = (TORTEVIO.K.Shark_JP_Season006RSprites.E) (index - Begin_Stage + 12);
             return Get(kind);
         }
     }
@@ -142,10 +142,10 @@ namespace TORTEVIO.R
 
         public static void LoadAssetBundle()
         {
-            AssetBundleR.LoadAssetBundle(K.AssetBundleR.E.Shark_JP_Season007);
+            AssetBundleR.LoadAssetBundle(TORTEVIO.K.AssetBundleR.E.Shark_JP_Season007);
         }
 
-        public static Sprite Get(K.Shark_JP_Season007RSprites.E kind)
+        public static UnityEngine.Sprite Get(TORTEVIO.K.Shark_JP_Season007RSprites.E kind)
         {
             return AssetBundleR_AutoGen.GetShark_JP_Season007RSprites(
                 kind,
@@ -153,42 +153,42 @@ namespace TORTEVIO.R
             );
         }
 
-        public static Sprite Get_AlbumGuardianBg(int index)
+        public static UnityEngine.Sprite Get_AlbumGuardianBg(int index)
         {
             if (index < Begin_AlbumGuardianBg || index >= End_AlbumGuardianBg)
                 return null;
 
             // Example: 20021 - 20020 = kind 1.
-            K.Shark_JP_Season007RSprites.E kind = (K.Shark_JP_Season007RSprites.E) (index - Begin_AlbumGuardianBg);
+            TORTEVIO.K.Shark_JP_Season007RSprites.E kind = (TORTEVIO.K.Shark_JP_Season007RSprites.E) (index - Begin_AlbumGuardianBg);
             return Get(kind);
         }
 
-        public static Sprite Get_Bg(int index)
+        public static UnityEngine.Sprite Get_Bg(int index)
         {
             if (index < Begin_Bg || index >= End_Bg)
                 return null;
 
-            K.Shark_JP_Season007RSprites.E kind = (K.Shark_JP_Season007RSprites.E) (index - Begin_Bg + 2);
+            TORTEVIO.K.Shark_JP_Season007RSprites.E kind = (TORTEVIO.K.Shark_JP_Season007RSprites.E) (index - Begin_Bg + 2);
             return Get(kind);
         }
 
-        public static Sprite Get_Guardian(int index)
+        public static UnityEngine.Sprite Get_Guardian(int index)
         {
             if (index < Begin_Guardian || index >= End_Guardian)
                 return null;
 
             // The lowest accepted id, 16030, gives kind 3, so this getter never yields kinds 0 to
             // 2.
-            K.Shark_JP_Season007RSprites.E kind = (K.Shark_JP_Season007RSprites.E) (index - Begin_Guardian + 3);
+            TORTEVIO.K.Shark_JP_Season007RSprites.E kind = (TORTEVIO.K.Shark_JP_Season007RSprites.E) (index - Begin_Guardian + 3);
             return Get(kind);
         }
 
-        public static Sprite Get_Stage(int index)
+        public static UnityEngine.Sprite Get_Stage(int index)
         {
             if (index < Begin_Stage || index >= End_Stage)
                 return null;
 
-            K.Shark_JP_Season007RSprites.E kind = (K.Shark_JP_Season007RSprites.E) (index - Begin_Stage + 12);
+            TORTEVIO.K.Shark_JP_Season007RSprites.E kind = (TORTEVIO.K.Shark_JP_Season007RSprites.E) (index - Begin_Stage + 12);
             return Get(kind);
         }
     }
@@ -221,10 +221,10 @@ namespace TORTEVIO.R
 
         public static void LoadAssetBundle()
         {
-            AssetBundleR.LoadAssetBundle(K.AssetBundleR.E.Shark_JP_Season008);
+            AssetBundleR.LoadAssetBundle(TORTEVIO.K.AssetBundleR.E.Shark_JP_Season008);
         }
 
-        public static Sprite Get(K.Shark_JP_Season008RSprites.E kind)
+        public static UnityEngine.Sprite Get(TORTEVIO.K.Shark_JP_Season008RSprites.E kind)
         {
             // The 97 here must match the slot read by the AssetBundleData property above.
             return AssetBundleR_AutoGen.GetShark_JP_Season008RSprites(
@@ -233,41 +233,41 @@ namespace TORTEVIO.R
             );
         }
 
-        public static Sprite Get_AlbumGuardianBg(int index)
+        public static UnityEngine.Sprite Get_AlbumGuardianBg(int index)
         {
             if (index < Begin_AlbumGuardianBg || index >= End_AlbumGuardianBg)
                 return null;
 
-            K.Shark_JP_Season008RSprites.E kind = (K.Shark_JP_Season008RSprites.E) (index - Begin_AlbumGuardianBg);
+            TORTEVIO.K.Shark_JP_Season008RSprites.E kind = (TORTEVIO.K.Shark_JP_Season008RSprites.E) (index - Begin_AlbumGuardianBg);
             return Get(kind);
         }
 
-        public static Sprite Get_Bg(int index)
+        public static UnityEngine.Sprite Get_Bg(int index)
         {
             if (index < Begin_Bg || index >= End_Bg)
                 return null;
 
-            K.Shark_JP_Season008RSprites.E kind = (K.Shark_JP_Season008RSprites.E) (index - Begin_Bg + 2);
+            TORTEVIO.K.Shark_JP_Season008RSprites.E kind = (TORTEVIO.K.Shark_JP_Season008RSprites.E) (index - Begin_Bg + 2);
             return Get(kind);
         }
 
-        public static Sprite Get_Guardian(int index)
+        public static UnityEngine.Sprite Get_Guardian(int index)
         {
             if (index < Begin_Guardian || index >= End_Guardian)
                 return null;
 
             // Example: 31032, the top accepted id, gives 31032 - 17030 + 3 = 14005.
-            K.Shark_JP_Season008RSprites.E kind = (K.Shark_JP_Season008RSprites.E) (index - Begin_Guardian + 3);
+            TORTEVIO.K.Shark_JP_Season008RSprites.E kind = (TORTEVIO.K.Shark_JP_Season008RSprites.E) (index - Begin_Guardian + 3);
             return Get(kind);
         }
 
-        public static Sprite Get_Stage(int index)
+        public static UnityEngine.Sprite Get_Stage(int index)
         {
             if (index < Begin_Stage || index >= End_Stage)
                 return null;
 
             // Example: 19001 - 19001 + 12 = kind 12.
-            K.Shark_JP_Season008RSprites.E kind = (K.Shark_JP_Season008RSprites.E) (index - Begin_Stage + 12);
+            TORTEVIO.K.Shark_JP_Season008RSprites.E kind = (TORTEVIO.K.Shark_JP_Season008RSprites.E) (index - Begin_Stage + 12);
             return Get(kind);
         }
     }
@@ -299,10 +299,10 @@ namespace TORTEVIO.R
 
         public static void LoadAssetBundle()
         {
-            AssetBundleR.LoadAssetBundle(K.AssetBundleR.E.Shark_JP_Season009);
+            AssetBundleR.LoadAssetBundle(TORTEVIO.K.AssetBundleR.E.Shark_JP_Season009);
         }
 
-        public static Sprite Get(K.Shark_JP_Season009RSprites.E kind)
+        public static UnityEngine.Sprite Get(TORTEVIO.K.Shark_JP_Season009RSprites.E kind)
         {
             return AssetBundleR_AutoGen.GetShark_JP_Season009RSprites(
                 kind,
@@ -310,43 +310,43 @@ namespace TORTEVIO.R
             );
         }
 
-        public static Sprite Get_AlbumGuardianBg(int index)
+        public static UnityEngine.Sprite Get_AlbumGuardianBg(int index)
         {
             if (index < Begin_AlbumGuardianBg || index >= End_AlbumGuardianBg)
                 return null;
 
-            K.Shark_JP_Season009RSprites.E kind = (K.Shark_JP_Season009RSprites.E) (index - Begin_AlbumGuardianBg);
+            TORTEVIO.K.Shark_JP_Season009RSprites.E kind = (TORTEVIO.K.Shark_JP_Season009RSprites.E) (index - Begin_AlbumGuardianBg);
             return Get(kind);
         }
 
-        public static Sprite Get_Bg(int index)
+        public static UnityEngine.Sprite Get_Bg(int index)
         {
             if (index < Begin_Bg || index >= End_Bg)
                 return null;
 
             // Example: 21001 - 21001 + 4 = kind 4.
-            K.Shark_JP_Season009RSprites.E kind = (K.Shark_JP_Season009RSprites.E) (index - Begin_Bg + 4);
+            TORTEVIO.K.Shark_JP_Season009RSprites.E kind = (TORTEVIO.K.Shark_JP_Season009RSprites.E) (index - Begin_Bg + 4);
             return Get(kind);
         }
 
-        public static Sprite Get_Guardian(int index)
+        public static UnityEngine.Sprite Get_Guardian(int index)
         {
             if (index < Begin_Guardian || index >= End_Guardian)
                 return null;
 
             // The lowest accepted id, 21020, gives kind 5, so kinds 0 to 4 never come from this
             // getter.
-            K.Shark_JP_Season009RSprites.E kind = (K.Shark_JP_Season009RSprites.E) (index - Begin_Guardian + 5);
+            TORTEVIO.K.Shark_JP_Season009RSprites.E kind = (TORTEVIO.K.Shark_JP_Season009RSprites.E) (index - Begin_Guardian + 5);
             return Get(kind);
         }
 
-        public static Sprite Get_Stage(int index)
+        public static UnityEngine.Sprite Get_Stage(int index)
         {
             if (index < Begin_Stage || index >= End_Stage)
                 return null;
 
             // Example: 21001 - 21001 + 14 = kind 14.
-            K.Shark_JP_Season009RSprites.E kind = (K.Shark_JP_Season009RSprites.E) (index - Begin_Stage + 14);
+            TORTEVIO.K.Shark_JP_Season009RSprites.E kind = (TORTEVIO.K.Shark_JP_Season009RSprites.E) (index - Begin_Stage + 14);
             return Get(kind);
         }
     }
@@ -380,10 +380,10 @@ namespace TORTEVIO.R
 
         public static void LoadAssetBundle()
         {
-            AssetBundleR.LoadAssetBundle(K.AssetBundleR.E.Shark_JP_Season010);
+            AssetBundleR.LoadAssetBundle(TORTEVIO.K.AssetBundleR.E.Shark_JP_Season010);
         }
 
-        public static Sprite Get(K.Shark_JP_Season010RSprites.E kind)
+        public static UnityEngine.Sprite Get(TORTEVIO.K.Shark_JP_Season010RSprites.E kind)
         {
             return AssetBundleR_AutoGen.GetShark_JP_Season010RSprites(
                 kind,
@@ -391,43 +391,43 @@ namespace TORTEVIO.R
             );
         }
 
-        public static Sprite Get_AlbumGuardianBg(int index)
+        public static UnityEngine.Sprite Get_AlbumGuardianBg(int index)
         {
             if (index < Begin_AlbumGuardianBg || index >= End_AlbumGuardianBg)
                 return null;
 
-            K.Shark_JP_Season010RSprites.E kind = (K.Shark_JP_Season010RSprites.E) (index - Begin_AlbumGuardianBg);
+            TORTEVIO.K.Shark_JP_Season010RSprites.E kind = (TORTEVIO.K.Shark_JP_Season010RSprites.E) (index - Begin_AlbumGuardianBg);
             return Get(kind);
         }
 
-        public static Sprite Get_Bg(int index)
+        public static UnityEngine.Sprite Get_Bg(int index)
         {
             if (index < Begin_Bg || index >= End_Bg)
                 return null;
 
             // Example: 10002 - 10002 + 4 = kind 4.
-            K.Shark_JP_Season010RSprites.E kind = (K.Shark_JP_Season010RSprites.E) (index - Begin_Bg + 4);
+            TORTEVIO.K.Shark_JP_Season010RSprites.E kind = (TORTEVIO.K.Shark_JP_Season010RSprites.E) (index - Begin_Bg + 4);
             return Get(kind);
         }
 
-        public static Sprite Get_Guardian(int index)
+        public static UnityEngine.Sprite Get_Guardian(int index)
         {
             if (index < Begin_Guardian || index >= End_Guardian)
                 return null;
 
             // Example: 6020 gives kind 5. The top accepted id, 39022, gives 39022 - 6020 + 5 =
             // 33007.
-            K.Shark_JP_Season010RSprites.E kind = (K.Shark_JP_Season010RSprites.E) (index - Begin_Guardian + 5);
+            TORTEVIO.K.Shark_JP_Season010RSprites.E kind = (TORTEVIO.K.Shark_JP_Season010RSprites.E) (index - Begin_Guardian + 5);
             return Get(kind);
         }
 
-        public static Sprite Get_Stage(int index)
+        public static UnityEngine.Sprite Get_Stage(int index)
         {
             if (index < Begin_Stage || index >= End_Stage)
                 return null;
 
             // Example: 10002 - 10002 + 17 = kind 17.
-            K.Shark_JP_Season010RSprites.E kind = (K.Shark_JP_Season010RSprites.E) (index - Begin_Stage + 17);
+            TORTEVIO.K.Shark_JP_Season010RSprites.E kind = (TORTEVIO.K.Shark_JP_Season010RSprites.E) (index - Begin_Stage + 17);
             return Get(kind);
         }
     }
@@ -461,10 +461,10 @@ namespace TORTEVIO.R
 
         public static void LoadAssetBundle()
         {
-            AssetBundleR.LoadAssetBundle(K.AssetBundleR.E.Shark_JP_Season011);
+            AssetBundleR.LoadAssetBundle(TORTEVIO.K.AssetBundleR.E.Shark_JP_Season011);
         }
 
-        public static Sprite Get(K.Shark_JP_Season011RSprites.E kind)
+        public static UnityEngine.Sprite Get(TORTEVIO.K.Shark_JP_Season011RSprites.E kind)
         {
             return AssetBundleR_AutoGen.GetShark_JP_Season011RSprites(
                 kind,
@@ -472,41 +472,41 @@ namespace TORTEVIO.R
             );
         }
 
-        public static Sprite Get_AlbumGuardianBg(int index)
+        public static UnityEngine.Sprite Get_AlbumGuardianBg(int index)
         {
             if (index < Begin_AlbumGuardianBg || index >= End_AlbumGuardianBg)
                 return null;
 
-            K.Shark_JP_Season011RSprites.E kind = (K.Shark_JP_Season011RSprites.E) (index - Begin_AlbumGuardianBg);
+            TORTEVIO.K.Shark_JP_Season011RSprites.E kind = (TORTEVIO.K.Shark_JP_Season011RSprites.E) (index - Begin_AlbumGuardianBg);
             return Get(kind);
         }
 
-        public static Sprite Get_Bg(int index)
+        public static UnityEngine.Sprite Get_Bg(int index)
         {
             if (index < Begin_Bg || index >= End_Bg)
                 return null;
 
             // Example: 28001 - 28001 + 4 = kind 4.
-            K.Shark_JP_Season011RSprites.E kind = (K.Shark_JP_Season011RSprites.E) (index - Begin_Bg + 4);
+            TORTEVIO.K.Shark_JP_Season011RSprites.E kind = (TORTEVIO.K.Shark_JP_Season011RSprites.E) (index - Begin_Bg + 4);
             return Get(kind);
         }
 
-        public static Sprite Get_Guardian(int index)
+        public static UnityEngine.Sprite Get_Guardian(int index)
         {
             if (index < Begin_Guardian || index >= End_Guardian)
                 return null;
 
-            K.Shark_JP_Season011RSprites.E kind = (K.Shark_JP_Season011RSprites.E) (index - Begin_Guardian + 5);
+            TORTEVIO.K.Shark_JP_Season011RSprites.E kind = (TORTEVIO.K.Shark_JP_Season011RSprites.E) (index - Begin_Guardian + 5);
             return Get(kind);
         }
 
-        public static Sprite Get_Stage(int index)
+        public static UnityEngine.Sprite Get_Stage(int index)
         {
             if (index < Begin_Stage || index >= End_Stage)
                 return null;
 
             // Example: 28001 - 28001 + 14 = kind 14.
-            K.Shark_JP_Season011RSprites.E kind = (K.Shark_JP_Season011RSprites.E) (index - Begin_Stage + 14);
+            TORTEVIO.K.Shark_JP_Season011RSprites.E kind = (TORTEVIO.K.Shark_JP_Season011RSprites.E) (index - Begin_Stage + 14);
             return Get(kind);
         }
     }
@@ -536,10 +536,10 @@ namespace TORTEVIO.R
 
         public static void LoadAssetBundle()
         {
-            AssetBundleR.LoadAssetBundle(K.AssetBundleR.E.Shark_JP_Season012);
+            AssetBundleR.LoadAssetBundle(TORTEVIO.K.AssetBundleR.E.Shark_JP_Season012);
         }
 
-        public static Sprite Get(K.Shark_JP_Season012RSprites.E kind)
+        public static UnityEngine.Sprite Get(TORTEVIO.K.Shark_JP_Season012RSprites.E kind)
         {
             return AssetBundleR_AutoGen.GetShark_JP_Season012RSprites(
                 kind,
@@ -547,42 +547,42 @@ namespace TORTEVIO.R
             );
         }
 
-        public static Sprite Get_AlbumGuardianBg(int index)
+        public static UnityEngine.Sprite Get_AlbumGuardianBg(int index)
         {
             if (index < Begin_AlbumGuardianBg || index >= End_AlbumGuardianBg)
                 return null;
 
-            K.Shark_JP_Season012RSprites.E kind = (K.Shark_JP_Season012RSprites.E) (index - Begin_AlbumGuardianBg);
+            TORTEVIO.K.Shark_JP_Season012RSprites.E kind = (TORTEVIO.K.Shark_JP_Season012RSprites.E) (index - Begin_AlbumGuardianBg);
             return Get(kind);
         }
 
-        public static Sprite Get_Bg(int index)
+        public static UnityEngine.Sprite Get_Bg(int index)
         {
             if (index < Begin_Bg || index >= End_Bg)
                 return null;
 
             // Example: 27001 - 27001 + 2 = kind 2.
-            K.Shark_JP_Season012RSprites.E kind = (K.Shark_JP_Season012RSprites.E) (index - Begin_Bg + 2);
+            TORTEVIO.K.Shark_JP_Season012RSprites.E kind = (TORTEVIO.K.Shark_JP_Season012RSprites.E) (index - Begin_Bg + 2);
             return Get(kind);
         }
 
-        public static Sprite Get_Guardian(int index)
+        public static UnityEngine.Sprite Get_Guardian(int index)
         {
             if (index < Begin_Guardian || index >= End_Guardian)
                 return null;
 
             // Example: the top accepted id, 36032, gives 36032 - 4040 + 3 = 31995.
-            K.Shark_JP_Season012RSprites.E kind = (K.Shark_JP_Season012RSprites.E) (index - Begin_Guardian + 3);
+            TORTEVIO.K.Shark_JP_Season012RSprites.E kind = (TORTEVIO.K.Shark_JP_Season012RSprites.E) (index - Begin_Guardian + 3);
             return Get(kind);
         }
 
-        public static Sprite Get_Stage(int index)
+        public static UnityEngine.Sprite Get_Stage(int index)
         {
             if (index < Begin_Stage || index >= End_Stage)
                 return null;
 
             // Example: 27001 - 27001 + 12 = kind 12.
-            K.Shark_JP_Season012RSprites.E kind = (K.Shark_JP_Season012RSprites.E) (index - Begin_Stage + 12);
+            TORTEVIO.K.Shark_JP_Season012RSprites.E kind = (TORTEVIO.K.Shark_JP_Season012RSprites.E) (index - Begin_Stage + 12);
             return Get(kind);
         }
     }
@@ -615,10 +615,10 @@ namespace TORTEVIO.R
 
         public static void LoadAssetBundle()
         {
-            AssetBundleR.LoadAssetBundle(K.AssetBundleR.E.Shark_JP_Season013);
+            AssetBundleR.LoadAssetBundle(TORTEVIO.K.AssetBundleR.E.Shark_JP_Season013);
         }
 
-        public static Sprite Get(K.Shark_JP_Season013RSprites.E kind)
+        public static UnityEngine.Sprite Get(TORTEVIO.K.Shark_JP_Season013RSprites.E kind)
         {
             return AssetBundleR_AutoGen.GetShark_JP_Season013RSprites(
                 kind,
@@ -626,41 +626,41 @@ namespace TORTEVIO.R
             );
         }
 
-        public static Sprite Get_AlbumGuardianBg(int index)
+        public static UnityEngine.Sprite Get_AlbumGuardianBg(int index)
         {
             if (index < Begin_AlbumGuardianBg || index >= End_AlbumGuardianBg)
                 return null;
 
-            K.Shark_JP_Season013RSprites.E kind = (K.Shark_JP_Season013RSprites.E) (index - Begin_AlbumGuardianBg);
+            TORTEVIO.K.Shark_JP_Season013RSprites.E kind = (TORTEVIO.K.Shark_JP_Season013RSprites.E) (index - Begin_AlbumGuardianBg);
             return Get(kind);
         }
 
-        public static Sprite Get_Bg(int index)
+        public static UnityEngine.Sprite Get_Bg(int index)
         {
             if (index < Begin_Bg || index >= End_Bg)
                 return null;
 
-            K.Shark_JP_Season013RSprites.E kind = (K.Shark_JP_Season013RSprites.E) (index - Begin_Bg + 2);
+            TORTEVIO.K.Shark_JP_Season013RSprites.E kind = (TORTEVIO.K.Shark_JP_Season013RSprites.E) (index - Begin_Bg + 2);
             return Get(kind);
         }
 
-        public static Sprite Get_Guardian(int index)
+        public static UnityEngine.Sprite Get_Guardian(int index)
         {
             if (index < Begin_Guardian || index >= End_Guardian)
                 return null;
 
             // Example: the lowest accepted id, 24020, gives kind 3.
-            K.Shark_JP_Season013RSprites.E kind = (K.Shark_JP_Season013RSprites.E) (index - Begin_Guardian + 3);
+            TORTEVIO.K.Shark_JP_Season013RSprites.E kind = (TORTEVIO.K.Shark_JP_Season013RSprites.E) (index - Begin_Guardian + 3);
             return Get(kind);
         }
 
-        public static Sprite Get_Stage(int index)
+        public static UnityEngine.Sprite Get_Stage(int index)
         {
             if (index < Begin_Stage || index >= End_Stage)
                 return null;
 
             // Example: 24001 - 24001 + 12 = kind 12.
-            K.Shark_JP_Season013RSprites.E kind = (K.Shark_JP_Season013RSprites.E) (index - Begin_Stage + 12);
+            TORTEVIO.K.Shark_JP_Season013RSprites.E kind = (TORTEVIO.K.Shark_JP_Season013RSprites.E) (index - Begin_Stage + 12);
             return Get(kind);
         }
     }
@@ -685,10 +685,10 @@ namespace TORTEVIO.R
 
         public static void LoadAssetBundle()
         {
-            AssetBundleR.LoadAssetBundle(K.AssetBundleR.E.Stage);
+            AssetBundleR.LoadAssetBundle(TORTEVIO.K.AssetBundleR.E.Stage);
         }
 
-        public static Sprite Get(K.StageRSprites.E kind)
+        public static UnityEngine.Sprite Get(TORTEVIO.K.StageRSprites.E kind)
         {
             return AssetBundleR_AutoGen.GetStageRSprites(
                 kind,
@@ -696,13 +696,13 @@ namespace TORTEVIO.R
             );
         }
 
-        public static Sprite Get_Stage(int index)
+        public static UnityEngine.Sprite Get_Stage(int index)
         {
             if (index < Begin_Stage || index >= End_Stage)
                 return null;
 
             // Example: 1005 - 1000 = kind 5.
-            K.StageRSprites.E kind = (K.StageRSprites.E) (index - Begin_Stage);
+            TORTEVIO.K.StageRSprites.E kind = (TORTEVIO.K.StageRSprites.E) (index - Begin_Stage);
             return Get(kind);
         }
     }
@@ -726,10 +726,10 @@ namespace TORTEVIO.R
 
         public static void LoadAssetBundle()
         {
-            AssetBundleR.LoadAssetBundle(K.AssetBundleR.E.LobbyMain);
+            AssetBundleR.LoadAssetBundle(TORTEVIO.K.AssetBundleR.E.LobbyMain);
         }
 
-        public static Sprite Get(K.StoreRSprites.E kind)
+        public static UnityEngine.Sprite Get(TORTEVIO.K.StoreRSprites.E kind)
         {
             return AssetBundleR_AutoGen.GetStoreRSprites(
                 kind,
@@ -737,13 +737,13 @@ namespace TORTEVIO.R
             );
         }
 
-        public static Sprite Get_IconRace(int index)
+        public static UnityEngine.Sprite Get_IconRace(int index)
         {
             if (index < Begin_IconRace || index >= End_IconRace)
                 return null;
 
             // Example: 1 - 1 + 3 = kind 3.
-            K.StoreRSprites.E kind = (K.StoreRSprites.E) (index - Begin_IconRace + 3);
+            TORTEVIO.K.StoreRSprites.E kind = (TORTEVIO.K.StoreRSprites.E) (index - Begin_IconRace + 3);
             return Get(kind);
         }
     }
@@ -767,10 +767,10 @@ namespace TORTEVIO.R
 
         public static void LoadAssetBundle()
         {
-            AssetBundleR.LoadAssetBundle(K.AssetBundleR.E.StoryImage);
+            AssetBundleR.LoadAssetBundle(TORTEVIO.K.AssetBundleR.E.StoryImage);
         }
 
-        public static Sprite Get(K.StoryImageRSprites.E kind)
+        public static UnityEngine.Sprite Get(TORTEVIO.K.StoryImageRSprites.E kind)
         {
             return AssetBundleR_AutoGen.GetStoryImageRSprites(
                 kind,
@@ -778,13 +778,13 @@ namespace TORTEVIO.R
             );
         }
 
-        public static Sprite Get_StoryImage(int index)
+        public static UnityEngine.Sprite Get_StoryImage(int index)
         {
             if (index < Begin_StoryImage || index >= End_StoryImage)
                 return null;
 
             // Subtracting 0 leaves the id as the kind, so 42 gives kind 42.
-            K.StoryImageRSprites.E kind = (K.StoryImageRSprites.E) (index - Begin_StoryImage);
+            TORTEVIO.K.StoryImageRSprites.E kind = (TORTEVIO.K.StoryImageRSprites.E) (index - Begin_StoryImage);
             return Get(kind);
         }
     }
@@ -807,10 +807,10 @@ namespace TORTEVIO.R
 
         public static void LoadAssetBundle()
         {
-            AssetBundleR.LoadAssetBundle(K.AssetBundleR.E.StoryUnit);
+            AssetBundleR.LoadAssetBundle(TORTEVIO.K.AssetBundleR.E.StoryUnit);
         }
 
-        public static Sprite Get(K.StoryUnitRSprites.E kind)
+        public static UnityEngine.Sprite Get(TORTEVIO.K.StoryUnitRSprites.E kind)
         {
             return AssetBundleR_AutoGen.GetStoryUnitRSprites(
                 kind,
@@ -818,13 +818,13 @@ namespace TORTEVIO.R
             );
         }
 
-        public static Sprite Get_Story(int index)
+        public static UnityEngine.Sprite Get_Story(int index)
         {
             if (index < Begin_Story || index >= End_Story)
                 return null;
 
             // Example: 1234 - 1000 = kind 234.
-            K.StoryUnitRSprites.E kind = (K.StoryUnitRSprites.E) (index - Begin_Story);
+            TORTEVIO.K.StoryUnitRSprites.E kind = (TORTEVIO.K.StoryUnitRSprites.E) (index - Begin_Story);
             return Get(kind);
         }
     }

@@ -53,7 +53,7 @@ namespace TORTEVIO.R
         /// value GetAssetBundleData uses as its AssetBundleDatas index. A kind's sprite and its
         /// bundle record therefore agree only while both switches are edited together.
         /// </summary>
-        public static Sprite Get(TORTEVIO.K.BG.E kind)
+        public static UnityEngine.Sprite Get(TORTEVIO.K.BG.E kind)
         {
             // Case order has no meaning. C# rejects duplicate case labels and matches by value, so
             // a new kind may go anywhere in the list. A kind added here also needs a case in
@@ -285,7 +285,7 @@ namespace TORTEVIO.R
         /// numeric value of Chapter_001 and the sum is cast back to the kind type, so the result
         /// depends on how the kinds are numbered and not on their names.
         /// </summary>
-        public static Sprite Get_Chapter(int index)
+        public static UnityEngine.Sprite Get_Chapter(int index)
         {
             // Half-open check against Begin_Chapter and End_Chapter. Index 0 fails because 0 < 1,
             // and index 4 fails because 4 >= 4; both return null without calling Get, and 1 to 3
@@ -303,7 +303,7 @@ namespace TORTEVIO.R
         /// Follows the same steps as Get_Chapter for the IconRace family, counting from
         /// IconRace_001.
         /// </summary>
-        public static Sprite Get_IconRace(int index)
+        public static UnityEngine.Sprite Get_IconRace(int index)
         {
             // With Begin 1 and End 2 only index 1 passes; 0 fails because 0 < 1 and 2 fails
             // because 2 >= 2, and both return null.
@@ -317,7 +317,7 @@ namespace TORTEVIO.R
         /// Follows the same steps as Get_Chapter for the MainEvent family, counting from
         /// MainEvent_001.
         /// </summary>
-        public static Sprite Get_MainEvent(int index)
+        public static UnityEngine.Sprite Get_MainEvent(int index)
         {
             // Only index 1 passes, since 1 >= 1 and 1 < 2; every other int returns null before any
             // kind is built.
@@ -329,7 +329,7 @@ namespace TORTEVIO.R
         /// Follows the same steps for the MainTopGoodsBar family, counting from
         /// MainTopGoodsBar_001.
         /// </summary>
-        public static Sprite Get_MainTopGoodsBar(int index)
+        public static UnityEngine.Sprite Get_MainTopGoodsBar(int index)
         {
             // Accepts 1, 2 and 3. Index 3 becomes the value of MainTopGoodsBar_001 plus 3, while 4
             // returns null because 4 >= End_MainTopGoodsBar.
@@ -340,7 +340,7 @@ namespace TORTEVIO.R
         /// <summary>
         /// Follows the same steps for the WindowParts family, counting from WindowParts_001.
         /// </summary>
-        public static Sprite Get_WindowParts(int index)
+        public static UnityEngine.Sprite Get_WindowParts(int index)
         {
             // Accepts 1 to 4. End_WindowParts is 5, so index 5 fails the upper test and returns
             // null, and index 0 fails the lower one.

@@ -23,23 +23,23 @@ namespace TORTEVIO.R
         public static AssetBundleData AssetBundleData => AssetBundleR_AutoGen.AssetBundleDatas[9];
         public static void LoadAssetBundle() => AssetBundleR.LoadAssetBundle(TORTEVIO.K.AssetBundleR.E.BS_KR_Season001);
 
-        public static Sprite Get(TORTEVIO.K.BS_KR_Season001RSprites.E kind) => AssetBundleR_AutoGen.GetBS_KR_Season001RSprites(kind, 9);
+        public static UnityEngine.Sprite Get(TORTEVIO.K.BS_KR_Season001RSprites.E kind) => AssetBundleR_AutoGen.GetBS_KR_Season001RSprites(kind, 9);
         /// <summary>
         /// 8020 and 8021 become kinds 0 and 1.
         /// </summary>
-        public static Sprite Get_AlbumGuardianBg(int index) { if (index < Begin_AlbumGuardianBg || index >= End_AlbumGuardianBg) return null; return Get((TORTEVIO.K.BS_KR_Season001RSprites.E)(index + (-8020))); }
+        public static UnityEngine.Sprite Get_AlbumGuardianBg(int index) { if (index < Begin_AlbumGuardianBg || index >= End_AlbumGuardianBg) return null; return Get((TORTEVIO.K.BS_KR_Season001RSprites.E)(index + (-8020))); }
         /// <summary>
         /// Only 28001 passes, giving kind 2.
         /// </summary>
-        public static Sprite Get_Bg(int index) { if (index < Begin_Bg || index >= End_Bg) return null; return Get((TORTEVIO.K.BS_KR_Season001RSprites.E)(index + (-27999))); }
+        public static UnityEngine.Sprite Get_Bg(int index) { if (index < Begin_Bg || index >= End_Bg) return null; return Get((TORTEVIO.K.BS_KR_Season001RSprites.E)(index + (-27999))); }
         /// <summary>
         /// 8020 gives kind 3, and the last valid number, 28032, gives kind 20015.
         /// </summary>
-        public static Sprite Get_Guardian(int index) { if (index < Begin_Guardian || index >= End_Guardian) return null; return Get((TORTEVIO.K.BS_KR_Season001RSprites.E)(index + (-8017))); }
+        public static UnityEngine.Sprite Get_Guardian(int index) { if (index < Begin_Guardian || index >= End_Guardian) return null; return Get((TORTEVIO.K.BS_KR_Season001RSprites.E)(index + (-8017))); }
         /// <summary>
         /// Only 28001 passes, giving kind 12 rather than the kind 2 that Get_Bg returns for the
         /// same number.
         /// </summary>
-        public static Sprite Get_Stage(int index) { if (index < Begin_Stage || index >= End_Stage) return null; return Get((TORTEVIO.K.BS_KR_Season001RSprites.E)(index + (-27989))); }
+        public static UnityEngine.Sprite Get_Stage(int index) { if (index < Begin_Stage || index >= End_Stage) return null; return Get((TORTEVIO.K.BS_KR_Season001RSprites.E)(index + (-27989))); }
     }
 }

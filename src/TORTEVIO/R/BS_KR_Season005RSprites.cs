@@ -23,23 +23,23 @@ namespace TORTEVIO.R
         public static AssetBundleData AssetBundleData => AssetBundleR_AutoGen.AssetBundleDatas[13];
         public static void LoadAssetBundle() => AssetBundleR.LoadAssetBundle(TORTEVIO.K.AssetBundleR.E.BS_KR_Season005);
 
-        public static Sprite Get(TORTEVIO.K.BS_KR_Season005RSprites.E kind) => AssetBundleR_AutoGen.GetBS_KR_Season005RSprites(kind, 13);
+        public static UnityEngine.Sprite Get(TORTEVIO.K.BS_KR_Season005RSprites.E kind) => AssetBundleR_AutoGen.GetBS_KR_Season005RSprites(kind, 13);
         /// <summary>
         /// 5020 and 5021 become kinds 0 and 1.
         /// </summary>
-        public static Sprite Get_AlbumGuardianBg(int index) { if (index < Begin_AlbumGuardianBg || index >= End_AlbumGuardianBg) return null; return Get((TORTEVIO.K.BS_KR_Season005RSprites.E)(index + (-5020))); }
+        public static UnityEngine.Sprite Get_AlbumGuardianBg(int index) { if (index < Begin_AlbumGuardianBg || index >= End_AlbumGuardianBg) return null; return Get((TORTEVIO.K.BS_KR_Season005RSprites.E)(index + (-5020))); }
         /// <summary>
         /// Only 4001 passes, becoming kind 2.
         /// </summary>
-        public static Sprite Get_Bg(int index) { if (index < Begin_Bg || index >= End_Bg) return null; return Get((TORTEVIO.K.BS_KR_Season005RSprites.E)(index + (-3999))); }
+        public static UnityEngine.Sprite Get_Bg(int index) { if (index < Begin_Bg || index >= End_Bg) return null; return Get((TORTEVIO.K.BS_KR_Season005RSprites.E)(index + (-3999))); }
         /// <summary>
         /// 4020 becomes kind 3, 5020 becomes kind 1003, and the top value, 14022, becomes kind
         /// 10005.
         /// </summary>
-        public static Sprite Get_Guardian(int index) { if (index < Begin_Guardian || index >= End_Guardian) return null; return Get((TORTEVIO.K.BS_KR_Season005RSprites.E)(index + (-4017))); }
+        public static UnityEngine.Sprite Get_Guardian(int index) { if (index < Begin_Guardian || index >= End_Guardian) return null; return Get((TORTEVIO.K.BS_KR_Season005RSprites.E)(index + (-4017))); }
         /// <summary>
         /// Only 4001 passes, becoming kind 15 rather than kind 2.
         /// </summary>
-        public static Sprite Get_Stage(int index) { if (index < Begin_Stage || index >= End_Stage) return null; return Get((TORTEVIO.K.BS_KR_Season005RSprites.E)(index + (-3986))); }
+        public static UnityEngine.Sprite Get_Stage(int index) { if (index < Begin_Stage || index >= End_Stage) return null; return Get((TORTEVIO.K.BS_KR_Season005RSprites.E)(index + (-3986))); }
     }
 }

@@ -23,22 +23,22 @@ namespace TORTEVIO.R
         public static AssetBundleData AssetBundleData => AssetBundleR_AutoGen.AssetBundleDatas[14];
         public static void LoadAssetBundle() => AssetBundleR.LoadAssetBundle(TORTEVIO.K.AssetBundleR.E.BS_KR_Season006);
 
-        public static Sprite Get(TORTEVIO.K.BS_KR_Season006RSprites.E kind) => AssetBundleR_AutoGen.GetBS_KR_Season006RSprites(kind, 14);
+        public static UnityEngine.Sprite Get(TORTEVIO.K.BS_KR_Season006RSprites.E kind) => AssetBundleR_AutoGen.GetBS_KR_Season006RSprites(kind, 14);
         /// <summary>
         /// 13020 and 13021 give kinds 0 and 1.
         /// </summary>
-        public static Sprite Get_AlbumGuardianBg(int index) { if (index < Begin_AlbumGuardianBg || index >= End_AlbumGuardianBg) return null; return Get((TORTEVIO.K.BS_KR_Season006RSprites.E)(index + (-13020))); }
+        public static UnityEngine.Sprite Get_AlbumGuardianBg(int index) { if (index < Begin_AlbumGuardianBg || index >= End_AlbumGuardianBg) return null; return Get((TORTEVIO.K.BS_KR_Season006RSprites.E)(index + (-13020))); }
         /// <summary>
         /// 15001 is the only accepted value, and it gives kind 2.
         /// </summary>
-        public static Sprite Get_Bg(int index) { if (index < Begin_Bg || index >= End_Bg) return null; return Get((TORTEVIO.K.BS_KR_Season006RSprites.E)(index + (-14999))); }
+        public static UnityEngine.Sprite Get_Bg(int index) { if (index < Begin_Bg || index >= End_Bg) return null; return Get((TORTEVIO.K.BS_KR_Season006RSprites.E)(index + (-14999))); }
         /// <summary>
         /// 13020 gives kind 3, and 15032 gives kind 2015.
         /// </summary>
-        public static Sprite Get_Guardian(int index) { if (index < Begin_Guardian || index >= End_Guardian) return null; return Get((TORTEVIO.K.BS_KR_Season006RSprites.E)(index + (-13017))); }
+        public static UnityEngine.Sprite Get_Guardian(int index) { if (index < Begin_Guardian || index >= End_Guardian) return null; return Get((TORTEVIO.K.BS_KR_Season006RSprites.E)(index + (-13017))); }
         /// <summary>
         /// 15001 gives kind 12 here, compared with kind 2 from Get_Bg.
         /// </summary>
-        public static Sprite Get_Stage(int index) { if (index < Begin_Stage || index >= End_Stage) return null; return Get((TORTEVIO.K.BS_KR_Season006RSprites.E)(index + (-14989))); }
+        public static UnityEngine.Sprite Get_Stage(int index) { if (index < Begin_Stage || index >= End_Stage) return null; return Get((TORTEVIO.K.BS_KR_Season006RSprites.E)(index + (-14989))); }
     }
 }

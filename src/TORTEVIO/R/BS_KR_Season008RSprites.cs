@@ -23,22 +23,22 @@ namespace TORTEVIO.R
         public static AssetBundleData AssetBundleData => AssetBundleR_AutoGen.AssetBundleDatas[16];
         public static void LoadAssetBundle() => AssetBundleR.LoadAssetBundle(TORTEVIO.K.AssetBundleR.E.BS_KR_Season008);
 
-        public static Sprite Get(TORTEVIO.K.BS_KR_Season008RSprites.E kind) => AssetBundleR_AutoGen.GetBS_KR_Season008RSprites(kind, 16);
+        public static UnityEngine.Sprite Get(TORTEVIO.K.BS_KR_Season008RSprites.E kind) => AssetBundleR_AutoGen.GetBS_KR_Season008RSprites(kind, 16);
         /// <summary>
         /// 17020 and 17021 become kinds 0 and 1.
         /// </summary>
-        public static Sprite Get_AlbumGuardianBg(int index) { if (index < Begin_AlbumGuardianBg || index >= End_AlbumGuardianBg) return null; return Get((TORTEVIO.K.BS_KR_Season008RSprites.E)(index + (-17020))); }
+        public static UnityEngine.Sprite Get_AlbumGuardianBg(int index) { if (index < Begin_AlbumGuardianBg || index >= End_AlbumGuardianBg) return null; return Get((TORTEVIO.K.BS_KR_Season008RSprites.E)(index + (-17020))); }
         /// <summary>
         /// Only 19001 passes, and it becomes kind 2.
         /// </summary>
-        public static Sprite Get_Bg(int index) { if (index < Begin_Bg || index >= End_Bg) return null; return Get((TORTEVIO.K.BS_KR_Season008RSprites.E)(index + (-18999))); }
+        public static UnityEngine.Sprite Get_Bg(int index) { if (index < Begin_Bg || index >= End_Bg) return null; return Get((TORTEVIO.K.BS_KR_Season008RSprites.E)(index + (-18999))); }
         /// <summary>
         /// 17020 becomes kind 3, and 19022 becomes kind 2005.
         /// </summary>
-        public static Sprite Get_Guardian(int index) { if (index < Begin_Guardian || index >= End_Guardian) return null; return Get((TORTEVIO.K.BS_KR_Season008RSprites.E)(index + (-17017))); }
+        public static UnityEngine.Sprite Get_Guardian(int index) { if (index < Begin_Guardian || index >= End_Guardian) return null; return Get((TORTEVIO.K.BS_KR_Season008RSprites.E)(index + (-17017))); }
         /// <summary>
         /// Only 19001 passes, becoming kind 9 rather than the kind 2 that Get_Bg gives.
         /// </summary>
-        public static Sprite Get_Stage(int index) { if (index < Begin_Stage || index >= End_Stage) return null; return Get((TORTEVIO.K.BS_KR_Season008RSprites.E)(index + (-18992))); }
+        public static UnityEngine.Sprite Get_Stage(int index) { if (index < Begin_Stage || index >= End_Stage) return null; return Get((TORTEVIO.K.BS_KR_Season008RSprites.E)(index + (-18992))); }
     }
 }

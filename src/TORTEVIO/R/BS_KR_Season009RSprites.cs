@@ -23,22 +23,22 @@ namespace TORTEVIO.R
         public static AssetBundleData AssetBundleData => AssetBundleR_AutoGen.AssetBundleDatas[17];
         public static void LoadAssetBundle() => AssetBundleR.LoadAssetBundle(TORTEVIO.K.AssetBundleR.E.BS_KR_Season009);
 
-        public static Sprite Get(TORTEVIO.K.BS_KR_Season009RSprites.E kind) => AssetBundleR_AutoGen.GetBS_KR_Season009RSprites(kind, 17);
+        public static UnityEngine.Sprite Get(TORTEVIO.K.BS_KR_Season009RSprites.E kind) => AssetBundleR_AutoGen.GetBS_KR_Season009RSprites(kind, 17);
         /// <summary>
         /// 25020 and 25021 map to kinds 0 and 1.
         /// </summary>
-        public static Sprite Get_AlbumGuardianBg(int index) { if (index < Begin_AlbumGuardianBg || index >= End_AlbumGuardianBg) return null; return Get((TORTEVIO.K.BS_KR_Season009RSprites.E)(index + (-25020))); }
+        public static UnityEngine.Sprite Get_AlbumGuardianBg(int index) { if (index < Begin_AlbumGuardianBg || index >= End_AlbumGuardianBg) return null; return Get((TORTEVIO.K.BS_KR_Season009RSprites.E)(index + (-25020))); }
         /// <summary>
         /// Only 24001 is in range, and it maps to kind 2.
         /// </summary>
-        public static Sprite Get_Bg(int index) { if (index < Begin_Bg || index >= End_Bg) return null; return Get((TORTEVIO.K.BS_KR_Season009RSprites.E)(index + (-23999))); }
+        public static UnityEngine.Sprite Get_Bg(int index) { if (index < Begin_Bg || index >= End_Bg) return null; return Get((TORTEVIO.K.BS_KR_Season009RSprites.E)(index + (-23999))); }
         /// <summary>
         /// 24020 maps to kind 3, 25020 maps to kind 1003, and 25022 maps to kind 1005.
         /// </summary>
-        public static Sprite Get_Guardian(int index) { if (index < Begin_Guardian || index >= End_Guardian) return null; return Get((TORTEVIO.K.BS_KR_Season009RSprites.E)(index + (-24017))); }
+        public static UnityEngine.Sprite Get_Guardian(int index) { if (index < Begin_Guardian || index >= End_Guardian) return null; return Get((TORTEVIO.K.BS_KR_Season009RSprites.E)(index + (-24017))); }
         /// <summary>
         /// Only 24001 is in range, and it maps to kind 9.
         /// </summary>
-        public static Sprite Get_Stage(int index) { if (index < Begin_Stage || index >= End_Stage) return null; return Get((TORTEVIO.K.BS_KR_Season009RSprites.E)(index + (-23992))); }
+        public static UnityEngine.Sprite Get_Stage(int index) { if (index < Begin_Stage || index >= End_Stage) return null; return Get((TORTEVIO.K.BS_KR_Season009RSprites.E)(index + (-23992))); }
     }
 }

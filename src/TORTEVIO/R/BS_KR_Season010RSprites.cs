@@ -23,23 +23,23 @@ namespace TORTEVIO.R
         public static AssetBundleData AssetBundleData => AssetBundleR_AutoGen.AssetBundleDatas[18];
         public static void LoadAssetBundle() => AssetBundleR.LoadAssetBundle(TORTEVIO.K.AssetBundleR.E.BS_KR_Season010);
 
-        public static Sprite Get(TORTEVIO.K.BS_KR_Season010RSprites.E kind) => AssetBundleR_AutoGen.GetBS_KR_Season010RSprites(kind, 18);
+        public static UnityEngine.Sprite Get(TORTEVIO.K.BS_KR_Season010RSprites.E kind) => AssetBundleR_AutoGen.GetBS_KR_Season010RSprites(kind, 18);
         /// <summary>
         /// 1020 and 1021 give kinds 0 and 1.
         /// </summary>
-        public static Sprite Get_AlbumGuardianBg(int index) { if (index < Begin_AlbumGuardianBg || index >= End_AlbumGuardianBg) return null; return Get((TORTEVIO.K.BS_KR_Season010RSprites.E)(index + (-1020))); }
+        public static UnityEngine.Sprite Get_AlbumGuardianBg(int index) { if (index < Begin_AlbumGuardianBg || index >= End_AlbumGuardianBg) return null; return Get((TORTEVIO.K.BS_KR_Season010RSprites.E)(index + (-1020))); }
         /// <summary>
         /// Only 29001 passes, giving kind 2.
         /// </summary>
-        public static Sprite Get_Bg(int index) { if (index < Begin_Bg || index >= End_Bg) return null; return Get((TORTEVIO.K.BS_KR_Season010RSprites.E)(index + (-28999))); }
+        public static UnityEngine.Sprite Get_Bg(int index) { if (index < Begin_Bg || index >= End_Bg) return null; return Get((TORTEVIO.K.BS_KR_Season010RSprites.E)(index + (-28999))); }
         /// <summary>
         /// 1020 gives kind 3, and 29001 gives kind 27984, a different kind from the one the stage
         /// or background lookup returns.
         /// </summary>
-        public static Sprite Get_Guardian(int index) { if (index < Begin_Guardian || index >= End_Guardian) return null; return Get((TORTEVIO.K.BS_KR_Season010RSprites.E)(index + (-1017))); }
+        public static UnityEngine.Sprite Get_Guardian(int index) { if (index < Begin_Guardian || index >= End_Guardian) return null; return Get((TORTEVIO.K.BS_KR_Season010RSprites.E)(index + (-1017))); }
         /// <summary>
         /// Only 29001 passes, giving kind 12.
         /// </summary>
-        public static Sprite Get_Stage(int index) { if (index < Begin_Stage || index >= End_Stage) return null; return Get((TORTEVIO.K.BS_KR_Season010RSprites.E)(index + (-28989))); }
+        public static UnityEngine.Sprite Get_Stage(int index) { if (index < Begin_Stage || index >= End_Stage) return null; return Get((TORTEVIO.K.BS_KR_Season010RSprites.E)(index + (-28989))); }
     }
 }

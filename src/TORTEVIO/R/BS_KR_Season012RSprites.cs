@@ -23,22 +23,22 @@ namespace TORTEVIO.R
         public static AssetBundleData AssetBundleData => AssetBundleR_AutoGen.AssetBundleDatas[20];
         public static void LoadAssetBundle() => AssetBundleR.LoadAssetBundle(TORTEVIO.K.AssetBundleR.E.BS_KR_Season012);
 
-        public static Sprite Get(TORTEVIO.K.BS_KR_Season012RSprites.E kind) => AssetBundleR_AutoGen.GetBS_KR_Season012RSprites(kind, 20);
+        public static UnityEngine.Sprite Get(TORTEVIO.K.BS_KR_Season012RSprites.E kind) => AssetBundleR_AutoGen.GetBS_KR_Season012RSprites(kind, 20);
         /// <summary>
         /// 2030 and 2031 give kinds 0 and 1.
         /// </summary>
-        public static Sprite Get_AlbumGuardianBg(int index) { if (index < Begin_AlbumGuardianBg || index >= End_AlbumGuardianBg) return null; return Get((TORTEVIO.K.BS_KR_Season012RSprites.E)(index + (-2030))); }
+        public static UnityEngine.Sprite Get_AlbumGuardianBg(int index) { if (index < Begin_AlbumGuardianBg || index >= End_AlbumGuardianBg) return null; return Get((TORTEVIO.K.BS_KR_Season012RSprites.E)(index + (-2030))); }
         /// <summary>
         /// Only 6001 is accepted, and it gives kind 2.
         /// </summary>
-        public static Sprite Get_Bg(int index) { if (index < Begin_Bg || index >= End_Bg) return null; return Get((TORTEVIO.K.BS_KR_Season012RSprites.E)(index + (-5999))); }
+        public static UnityEngine.Sprite Get_Bg(int index) { if (index < Begin_Bg || index >= End_Bg) return null; return Get((TORTEVIO.K.BS_KR_Season012RSprites.E)(index + (-5999))); }
         /// <summary>
         /// 2030 gives kind 3, 6001 gives kind 3974, and the highest value, 6022, gives kind 3995.
         /// </summary>
-        public static Sprite Get_Guardian(int index) { if (index < Begin_Guardian || index >= End_Guardian) return null; return Get((TORTEVIO.K.BS_KR_Season012RSprites.E)(index + (-2027))); }
+        public static UnityEngine.Sprite Get_Guardian(int index) { if (index < Begin_Guardian || index >= End_Guardian) return null; return Get((TORTEVIO.K.BS_KR_Season012RSprites.E)(index + (-2027))); }
         /// <summary>
         /// Only 6001 is accepted, and it gives kind 9.
         /// </summary>
-        public static Sprite Get_Stage(int index) { if (index < Begin_Stage || index >= End_Stage) return null; return Get((TORTEVIO.K.BS_KR_Season012RSprites.E)(index + (-5992))); }
+        public static UnityEngine.Sprite Get_Stage(int index) { if (index < Begin_Stage || index >= End_Stage) return null; return Get((TORTEVIO.K.BS_KR_Season012RSprites.E)(index + (-5992))); }
     }
 }

@@ -23,22 +23,22 @@ namespace TORTEVIO.R
         public static AssetBundleData AssetBundleData => AssetBundleR_AutoGen.AssetBundleDatas[21];
         public static void LoadAssetBundle() => AssetBundleR.LoadAssetBundle(TORTEVIO.K.AssetBundleR.E.BS_KR_Season013);
 
-        public static Sprite Get(TORTEVIO.K.BS_KR_Season013RSprites.E kind) => AssetBundleR_AutoGen.GetBS_KR_Season013RSprites(kind, 21);
+        public static UnityEngine.Sprite Get(TORTEVIO.K.BS_KR_Season013RSprites.E kind) => AssetBundleR_AutoGen.GetBS_KR_Season013RSprites(kind, 21);
         /// <summary>
         /// 14030 and 14031 map to kinds 0 and 1.
         /// </summary>
-        public static Sprite Get_AlbumGuardianBg(int index) { if (index < Begin_AlbumGuardianBg || index >= End_AlbumGuardianBg) return null; return Get((TORTEVIO.K.BS_KR_Season013RSprites.E)(index + (-14030))); }
+        public static UnityEngine.Sprite Get_AlbumGuardianBg(int index) { if (index < Begin_AlbumGuardianBg || index >= End_AlbumGuardianBg) return null; return Get((TORTEVIO.K.BS_KR_Season013RSprites.E)(index + (-14030))); }
         /// <summary>
         /// 23001 is the only accepted number, and it maps to kind 2.
         /// </summary>
-        public static Sprite Get_Bg(int index) { if (index < Begin_Bg || index >= End_Bg) return null; return Get((TORTEVIO.K.BS_KR_Season013RSprites.E)(index + (-22999))); }
+        public static UnityEngine.Sprite Get_Bg(int index) { if (index < Begin_Bg || index >= End_Bg) return null; return Get((TORTEVIO.K.BS_KR_Season013RSprites.E)(index + (-22999))); }
         /// <summary>
         /// 12020 maps to kind 3, 14030 maps to kind 2013, and 23032 maps to kind 11015.
         /// </summary>
-        public static Sprite Get_Guardian(int index) { if (index < Begin_Guardian || index >= End_Guardian) return null; return Get((TORTEVIO.K.BS_KR_Season013RSprites.E)(index + (-12017))); }
+        public static UnityEngine.Sprite Get_Guardian(int index) { if (index < Begin_Guardian || index >= End_Guardian) return null; return Get((TORTEVIO.K.BS_KR_Season013RSprites.E)(index + (-12017))); }
         /// <summary>
         /// Only 23001 is accepted, and it maps to kind 12.
         /// </summary>
-        public static Sprite Get_Stage(int index) { if (index < Begin_Stage || index >= End_Stage) return null; return Get((TORTEVIO.K.BS_KR_Season013RSprites.E)(index + (-22989))); }
+        public static UnityEngine.Sprite Get_Stage(int index) { if (index < Begin_Stage || index >= End_Stage) return null; return Get((TORTEVIO.K.BS_KR_Season013RSprites.E)(index + (-22989))); }
     }
 }

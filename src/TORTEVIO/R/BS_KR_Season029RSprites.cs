@@ -31,12 +31,12 @@ public static class BS_KR_Season029RSprites
         AssetBundleR.LoadAssetBundle(TORTEVIO.K.AssetBundleR.E.BS_KR_Season029);
     }
 
-    public static Sprite Get(TORTEVIO.K.BS_KR_Season029RSprites.E kind)
+    public static UnityEngine.Sprite Get(TORTEVIO.K.BS_KR_Season029RSprites.E kind)
     {
         return AssetBundleR_AutoGen.GetBS_KR_Season029RSprites(kind, 37);
     }
 
-    public static Sprite Get_AlbumGuardianBg(int index)
+    public static UnityEngine.Sprite Get_AlbumGuardianBg(int index)
     {
         if (index < 11040 || index >= End_AlbumGuardianBg) return null;
         // The end bound is exclusive, so only 11040 and 11041 pass; they become enum values 0 and
@@ -45,7 +45,7 @@ public static class BS_KR_Season029RSprites
         return Get(kind);
     }
 
-    public static Sprite Get_Bg(int index)
+    public static UnityEngine.Sprite Get_Bg(int index)
     {
         if (index < 26003 || index >= 26004) return null;
         // Only 26003 passes the check, and 26003 - 26001 gives enum value 2.
@@ -53,14 +53,14 @@ public static class BS_KR_Season029RSprites
         return Get(kind);
     }
 
-    public static Sprite Get_Guardian(int index)
+    public static UnityEngine.Sprite Get_Guardian(int index)
     {
         if (index < 11040 || index >= End_Guardian) return null;
         TORTEVIO.K.BS_KR_Season029RSprites.E kind = (TORTEVIO.K.BS_KR_Season029RSprites.E)(index - 11037);
         return Get(kind);
     }
 
-    public static Sprite Get_Stage(int index)
+    public static UnityEngine.Sprite Get_Stage(int index)
     {
         if (index < 26003 || index >= 26004) return null;
         // Only 26003 passes here too, and it becomes enum value 12.

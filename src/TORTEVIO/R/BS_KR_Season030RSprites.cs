@@ -31,19 +31,19 @@ public static class BS_KR_Season030RSprites
         AssetBundleR.LoadAssetBundle(TORTEVIO.K.AssetBundleR.E.BS_KR_Season030);
     }
 
-    public static Sprite Get(TORTEVIO.K.BS_KR_Season030RSprites.E kind)
+    public static UnityEngine.Sprite Get(TORTEVIO.K.BS_KR_Season030RSprites.E kind)
     {
         return AssetBundleR_AutoGen.GetBS_KR_Season030RSprites(kind, 38);
     }
 
-    public static Sprite Get_AlbumGuardianBg(int index)
+    public static UnityEngine.Sprite Get_AlbumGuardianBg(int index)
     {
         if (index < Begin_AlbumGuardianBg || index >= End_AlbumGuardianBg) return null;
         TORTEVIO.K.BS_KR_Season030RSprites.E kind = (TORTEVIO.K.BS_KR_Season030RSprites.E)(index - 25040);
         return Get(kind);
     }
 
-    public static Sprite Get_Bg(int index)
+    public static UnityEngine.Sprite Get_Bg(int index)
     {
         if (index < 24002 || index >= 24003) return null;
         // The range admits only 24002, which maps to enum value 4.
@@ -51,7 +51,7 @@ public static class BS_KR_Season030RSprites
         return Get(kind);
     }
 
-    public static Sprite Get_Guardian(int index)
+    public static UnityEngine.Sprite Get_Guardian(int index)
     {
         if (index < Begin_Guardian || index >= End_Guardian) return null;
         // The offset is 5 below Begin_Guardian, so the first accepted ID, 24030, maps to enum
@@ -60,7 +60,7 @@ public static class BS_KR_Season030RSprites
         return Get(kind);
     }
 
-    public static Sprite Get_Stage(int index)
+    public static UnityEngine.Sprite Get_Stage(int index)
     {
         if (index < 24002 || index >= 24003) return null;
         // Only 24002 is accepted; 24002 - 23988 gives enum value 14.

@@ -30,12 +30,12 @@ public static class BS_KR_Season031RSprites
         AssetBundleR.LoadAssetBundle(TORTEVIO.K.AssetBundleR.E.BS_KR_Season031);
     }
 
-    public static Sprite Get(TORTEVIO.K.BS_KR_Season031RSprites.E kind)
+    public static UnityEngine.Sprite Get(TORTEVIO.K.BS_KR_Season031RSprites.E kind)
     {
         return AssetBundleR_AutoGen.GetBS_KR_Season031RSprites(kind, 39);
     }
 
-    public static Sprite Get_AlbumGuardianBg(int index)
+    public static UnityEngine.Sprite Get_AlbumGuardianBg(int index)
     {
         if (index < Begin_AlbumGuardianBg || index >= End_AlbumGuardianBg) return null;
         // The first accepted ID, 22050, maps to enum value 0. The last, 32021, maps to 9971.
@@ -43,7 +43,7 @@ public static class BS_KR_Season031RSprites
         return Get(kind);
     }
 
-    public static Sprite Get_Bg(int index)
+    public static UnityEngine.Sprite Get_Bg(int index)
     {
         if (index < 1001 || index >= 1002) return null;
         // Only 1001 passes, giving enum value 4.
@@ -51,7 +51,7 @@ public static class BS_KR_Season031RSprites
         return Get(kind);
     }
 
-    public static Sprite Get_Guardian(int index)
+    public static UnityEngine.Sprite Get_Guardian(int index)
     {
         if (index < Begin_Guardian || index >= End_Guardian) return null;
         // For example, 1040 - 1035 gives enum value 5.
@@ -59,7 +59,7 @@ public static class BS_KR_Season031RSprites
         return Get(kind);
     }
 
-    public static Sprite Get_Stage(int index)
+    public static UnityEngine.Sprite Get_Stage(int index)
     {
         if (index < 1001 || index >= 1002) return null;
         // Only 1001 passes; 1001 - 984 gives enum value 17.

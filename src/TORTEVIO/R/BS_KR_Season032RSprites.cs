@@ -30,12 +30,12 @@ public static class BS_KR_Season032RSprites
         AssetBundleR.LoadAssetBundle(TORTEVIO.K.AssetBundleR.E.BS_KR_Season032);
     }
 
-    public static Sprite Get(TORTEVIO.K.BS_KR_Season032RSprites.E kind)
+    public static UnityEngine.Sprite Get(TORTEVIO.K.BS_KR_Season032RSprites.E kind)
     {
         return AssetBundleR_AutoGen.GetBS_KR_Season032RSprites(kind, 40);
     }
 
-    public static Sprite Get_AlbumGuardianBg(int index)
+    public static UnityEngine.Sprite Get_AlbumGuardianBg(int index)
     {
         // Uses 4060, equal to Begin_AlbumGuardianBg, so 4060 gives enum value 0.
         if (index < 4060 || index >= End_AlbumGuardianBg) return null;
@@ -43,7 +43,7 @@ public static class BS_KR_Season032RSprites
         return Get(kind);
     }
 
-    public static Sprite Get_Bg(int index)
+    public static UnityEngine.Sprite Get_Bg(int index)
     {
         if (index < 10003 || index >= 10004) return null;
         // Only 10003 passes; 10003 - 9999 gives enum value 4.
@@ -51,7 +51,7 @@ public static class BS_KR_Season032RSprites
         return Get(kind);
     }
 
-    public static Sprite Get_Guardian(int index)
+    public static UnityEngine.Sprite Get_Guardian(int index)
     {
         if (index < 4060 || index >= End_Guardian) return null;
         // Shares its lower bound with the album range but subtracts 4055, so 4060 gives enum value
@@ -60,7 +60,7 @@ public static class BS_KR_Season032RSprites
         return Get(kind);
     }
 
-    public static Sprite Get_Stage(int index)
+    public static UnityEngine.Sprite Get_Stage(int index)
     {
         if (index < 10003 || index >= 10004) return null;
         // Only 10003 passes, and it becomes enum value 14.

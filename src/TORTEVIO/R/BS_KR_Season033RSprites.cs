@@ -34,12 +34,12 @@ public static class BS_KR_Season033RSprites
         AssetBundleR.LoadAssetBundle(TORTEVIO.K.AssetBundleR.E.BS_KR_Season033);
     }
 
-    public static Sprite Get(TORTEVIO.K.BS_KR_Season033RSprites.E kind)
+    public static UnityEngine.Sprite Get(TORTEVIO.K.BS_KR_Season033RSprites.E kind)
     {
         return AssetBundleR_AutoGen.GetBS_KR_Season033RSprites(kind, 41);
     }
 
-    public static Sprite Get_AlbumGuardianBg(int index)
+    public static UnityEngine.Sprite Get_AlbumGuardianBg(int index)
     {
         if (index < Begin_AlbumGuardianBg || index >= End_AlbumGuardianBg) return null;
         // 23050 maps to enum value 0, and 34021 is the last ID accepted.
@@ -47,7 +47,7 @@ public static class BS_KR_Season033RSprites
         return Get(kind);
     }
 
-    public static Sprite Get_Bg(int index)
+    public static UnityEngine.Sprite Get_Bg(int index)
     {
         if (index < 18001 || index >= 18002) return null;
         // Only 18001 passes, which gives enum value 4.
@@ -55,7 +55,7 @@ public static class BS_KR_Season033RSprites
         return Get(kind);
     }
 
-    public static Sprite Get_Guardian(int index)
+    public static UnityEngine.Sprite Get_Guardian(int index)
     {
         if (index < Begin_Guardian || index >= End_Guardian) return null;
         // 18030 - 18025 gives enum value 5.
@@ -63,7 +63,7 @@ public static class BS_KR_Season033RSprites
         return Get(kind);
     }
 
-    public static Sprite Get_Stage(int index)
+    public static UnityEngine.Sprite Get_Stage(int index)
     {
         if (index < 18001 || index >= 18002) return null;
         // Only 18001 passes; it becomes enum value 14.

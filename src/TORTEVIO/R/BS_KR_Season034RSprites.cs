@@ -30,12 +30,12 @@ public static class BS_KR_Season034RSprites
         AssetBundleR.LoadAssetBundle(TORTEVIO.K.AssetBundleR.E.BS_KR_Season034);
     }
 
-    public static Sprite Get(TORTEVIO.K.BS_KR_Season034RSprites.E kind)
+    public static UnityEngine.Sprite Get(TORTEVIO.K.BS_KR_Season034RSprites.E kind)
     {
         return AssetBundleR_AutoGen.GetBS_KR_Season034RSprites(kind, 42);
     }
 
-    public static Sprite Get_AlbumGuardianBg(int index)
+    public static UnityEngine.Sprite Get_AlbumGuardianBg(int index)
     {
         // The literal 2050 equals Begin_AlbumGuardianBg, so 2050 gives enum value 0.
         if (index < 2050 || index >= End_AlbumGuardianBg) return null;
@@ -43,7 +43,7 @@ public static class BS_KR_Season034RSprites
         return Get(kind);
     }
 
-    public static Sprite Get_Bg(int index)
+    public static UnityEngine.Sprite Get_Bg(int index)
     {
         if (index < 14001 || index >= 14002) return null;
         // Only 14001 passes; 14001 - 13997 gives enum value 4.
@@ -51,7 +51,7 @@ public static class BS_KR_Season034RSprites
         return Get(kind);
     }
 
-    public static Sprite Get_Guardian(int index)
+    public static UnityEngine.Sprite Get_Guardian(int index)
     {
         if (index < 2050 || index >= End_Guardian) return null;
         // With the same start as the album range, 2050 - 2045 gives enum value 5.
@@ -59,7 +59,7 @@ public static class BS_KR_Season034RSprites
         return Get(kind);
     }
 
-    public static Sprite Get_Stage(int index)
+    public static UnityEngine.Sprite Get_Stage(int index)
     {
         if (index < 14001 || index >= 14002) return null;
         // Only 14001 passes, giving enum value 17.

@@ -30,12 +30,12 @@ public static class BS_KR_Season035RSprites
         AssetBundleR.LoadAssetBundle(TORTEVIO.K.AssetBundleR.E.BS_KR_Season035);
     }
 
-    public static Sprite Get(TORTEVIO.K.BS_KR_Season035RSprites.E kind)
+    public static UnityEngine.Sprite Get(TORTEVIO.K.BS_KR_Season035RSprites.E kind)
     {
         return AssetBundleR_AutoGen.GetBS_KR_Season035RSprites(kind, 43);
     }
 
-    public static Sprite Get_AlbumGuardianBg(int index)
+    public static UnityEngine.Sprite Get_AlbumGuardianBg(int index)
     {
         if (index < Begin_AlbumGuardianBg || index >= End_AlbumGuardianBg) return null;
         // 8050 maps to enum value 0.
@@ -43,7 +43,7 @@ public static class BS_KR_Season035RSprites
         return Get(kind);
     }
 
-    public static Sprite Get_Bg(int index)
+    public static UnityEngine.Sprite Get_Bg(int index)
     {
         if (index < 5003 || index >= 5004) return null;
         // Only 5003 passes; 5003 - 4999 gives enum value 4.
@@ -51,7 +51,7 @@ public static class BS_KR_Season035RSprites
         return Get(kind);
     }
 
-    public static Sprite Get_Guardian(int index)
+    public static UnityEngine.Sprite Get_Guardian(int index)
     {
         if (index < Begin_Guardian || index >= End_Guardian) return null;
         // Begin_Guardian is 5050, so the first accepted ID maps to 5050 - 5045 = 5. IDs from 8050
@@ -60,7 +60,7 @@ public static class BS_KR_Season035RSprites
         return Get(kind);
     }
 
-    public static Sprite Get_Stage(int index)
+    public static UnityEngine.Sprite Get_Stage(int index)
     {
         if (index < 5003 || index >= 5004) return null;
         // Only 5003 passes, and it becomes enum value 14.

@@ -30,12 +30,12 @@ public static class BS_KR_Season036RSprites
         AssetBundleR.LoadAssetBundle(TORTEVIO.K.AssetBundleR.E.BS_KR_Season036);
     }
 
-    public static Sprite Get(TORTEVIO.K.BS_KR_Season036RSprites.E kind)
+    public static UnityEngine.Sprite Get(TORTEVIO.K.BS_KR_Season036RSprites.E kind)
     {
         return AssetBundleR_AutoGen.GetBS_KR_Season036RSprites(kind, 44);
     }
 
-    public static Sprite Get_AlbumGuardianBg(int index)
+    public static UnityEngine.Sprite Get_AlbumGuardianBg(int index)
     {
         // The literal 7050 equals Begin_AlbumGuardianBg; 7050 gives enum value 0.
         if (index < 7050 || index >= End_AlbumGuardianBg) return null;
@@ -43,7 +43,7 @@ public static class BS_KR_Season036RSprites
         return Get(kind);
     }
 
-    public static Sprite Get_Bg(int index)
+    public static UnityEngine.Sprite Get_Bg(int index)
     {
         if (index < 9002 || index >= 9003) return null;
         // Only 9002 passes; 9002 - 8998 gives enum value 4.
@@ -51,7 +51,7 @@ public static class BS_KR_Season036RSprites
         return Get(kind);
     }
 
-    public static Sprite Get_Guardian(int index)
+    public static UnityEngine.Sprite Get_Guardian(int index)
     {
         if (index < 7050 || index >= End_Guardian) return null;
         // The same ID 7050 maps to enum value 5 here, because the offset is 7045.
@@ -59,7 +59,7 @@ public static class BS_KR_Season036RSprites
         return Get(kind);
     }
 
-    public static Sprite Get_Stage(int index)
+    public static UnityEngine.Sprite Get_Stage(int index)
     {
         if (index < 9002 || index >= 9003) return null;
         // Only 9002 passes, giving enum value 14.

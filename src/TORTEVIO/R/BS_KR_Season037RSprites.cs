@@ -30,12 +30,12 @@ public static class BS_KR_Season037RSprites
         AssetBundleR.LoadAssetBundle(TORTEVIO.K.AssetBundleR.E.BS_KR_Season037);
     }
 
-    public static Sprite Get(TORTEVIO.K.BS_KR_Season037RSprites.E kind)
+    public static UnityEngine.Sprite Get(TORTEVIO.K.BS_KR_Season037RSprites.E kind)
     {
         return AssetBundleR_AutoGen.GetBS_KR_Season037RSprites(kind, 45);
     }
 
-    public static Sprite Get_AlbumGuardianBg(int index)
+    public static UnityEngine.Sprite Get_AlbumGuardianBg(int index)
     {
         if (index < Begin_AlbumGuardianBg || index >= End_AlbumGuardianBg) return null;
         // 28060 gives enum value 0. The last accepted ID is 38021.
@@ -43,7 +43,7 @@ public static class BS_KR_Season037RSprites
         return Get(kind);
     }
 
-    public static Sprite Get_Bg(int index)
+    public static UnityEngine.Sprite Get_Bg(int index)
     {
         if (index < 1002 || index >= 1003) return null;
         // Only 1002 passes; 1002 - 998 gives enum value 4.
@@ -51,7 +51,7 @@ public static class BS_KR_Season037RSprites
         return Get(kind);
     }
 
-    public static Sprite Get_Guardian(int index)
+    public static UnityEngine.Sprite Get_Guardian(int index)
     {
         if (index < Begin_Guardian || index >= End_Guardian) return null;
         // 1050 - 1045 gives enum value 5. This range starts far below the album range and overlaps
@@ -60,7 +60,7 @@ public static class BS_KR_Season037RSprites
         return Get(kind);
     }
 
-    public static Sprite Get_Stage(int index)
+    public static UnityEngine.Sprite Get_Stage(int index)
     {
         if (index < 1002 || index >= 1003) return null;
         // Only 1002 passes, and it becomes enum value 17.

@@ -33,12 +33,12 @@ public static class BS_KR_Season038RSprites
         AssetBundleR.LoadAssetBundle(TORTEVIO.K.AssetBundleR.E.BS_KR_Season038);
     }
 
-    public static Sprite Get(TORTEVIO.K.BS_KR_Season038RSprites.E kind)
+    public static UnityEngine.Sprite Get(TORTEVIO.K.BS_KR_Season038RSprites.E kind)
     {
         return AssetBundleR_AutoGen.GetBS_KR_Season038RSprites(kind, 46);
     }
 
-    public static Sprite Get_AlbumGuardianBg(int index)
+    public static UnityEngine.Sprite Get_AlbumGuardianBg(int index)
     {
         if (index < Begin_AlbumGuardianBg || index >= End_AlbumGuardianBg) return null;
         // 13050 and 13051 map to enum values 0 and 1.
@@ -46,7 +46,7 @@ public static class BS_KR_Season038RSprites
         return Get(kind);
     }
 
-    public static Sprite Get_Bg(int index)
+    public static UnityEngine.Sprite Get_Bg(int index)
     {
         if (index < 6002 || index >= 6003) return null;
         // Only 6002 passes; 6002 - 6000 gives enum value 2.
@@ -54,7 +54,7 @@ public static class BS_KR_Season038RSprites
         return Get(kind);
     }
 
-    public static Sprite Get_Guardian(int index)
+    public static UnityEngine.Sprite Get_Guardian(int index)
     {
         if (index < Begin_Guardian || index >= End_Guardian) return null;
         // 6040 - 6037 gives enum value 3.
@@ -62,7 +62,7 @@ public static class BS_KR_Season038RSprites
         return Get(kind);
     }
 
-    public static Sprite Get_Stage(int index)
+    public static UnityEngine.Sprite Get_Stage(int index)
     {
         if (index < 6002 || index >= 6003) return null;
         // Only 6002 passes, giving enum value 12.

@@ -30,12 +30,12 @@ public static class BS_KR_Season039RSprites
         AssetBundleR.LoadAssetBundle(TORTEVIO.K.AssetBundleR.E.BS_KR_Season039);
     }
 
-    public static Sprite Get(TORTEVIO.K.BS_KR_Season039RSprites.E kind)
+    public static UnityEngine.Sprite Get(TORTEVIO.K.BS_KR_Season039RSprites.E kind)
     {
         return AssetBundleR_AutoGen.GetBS_KR_Season039RSprites(kind, 47);
     }
 
-    public static Sprite Get_AlbumGuardianBg(int index)
+    public static UnityEngine.Sprite Get_AlbumGuardianBg(int index)
     {
         if (index < 8060 || index >= End_AlbumGuardianBg) return null;
         // The literal 8060 equals Begin_AlbumGuardianBg; 8060 gives enum value 0.
@@ -43,7 +43,7 @@ public static class BS_KR_Season039RSprites
         return Get(kind);
     }
 
-    public static Sprite Get_Bg(int index)
+    public static UnityEngine.Sprite Get_Bg(int index)
     {
         if (index < 25001 || index >= 25002) return null;
         // Only 25001 passes; 25001 - 24997 gives enum value 4.
@@ -51,7 +51,7 @@ public static class BS_KR_Season039RSprites
         return Get(kind);
     }
 
-    public static Sprite Get_Guardian(int index)
+    public static UnityEngine.Sprite Get_Guardian(int index)
     {
         if (index < 8060 || index >= End_Guardian) return null;
         // The same ID 8060 gives enum value 5 here.
@@ -59,7 +59,7 @@ public static class BS_KR_Season039RSprites
         return Get(kind);
     }
 
-    public static Sprite Get_Stage(int index)
+    public static UnityEngine.Sprite Get_Stage(int index)
     {
         if (index < 25001 || index >= 25002) return null;
         // Only 25001 passes, and it becomes enum value 14.

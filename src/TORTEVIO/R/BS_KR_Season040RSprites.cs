@@ -30,12 +30,12 @@ public static class BS_KR_Season040RSprites
         AssetBundleR.LoadAssetBundle(TORTEVIO.K.AssetBundleR.E.BS_KR_Season040);
     }
 
-    public static Sprite Get(TORTEVIO.K.BS_KR_Season040RSprites.E kind)
+    public static UnityEngine.Sprite Get(TORTEVIO.K.BS_KR_Season040RSprites.E kind)
     {
         return AssetBundleR_AutoGen.GetBS_KR_Season040RSprites(kind, 48);
     }
 
-    public static Sprite Get_AlbumGuardianBg(int index)
+    public static UnityEngine.Sprite Get_AlbumGuardianBg(int index)
     {
         if (index < 4070 || index >= End_AlbumGuardianBg) return null;
         // The literal 4070 equals Begin_AlbumGuardianBg; 4070 gives enum value 0.
@@ -43,7 +43,7 @@ public static class BS_KR_Season040RSprites
         return Get(kind);
     }
 
-    public static Sprite Get_Bg(int index)
+    public static UnityEngine.Sprite Get_Bg(int index)
     {
         if (index < 27002 || index >= 27003) return null;
         // Only 27002 passes; 27002 - 26998 gives enum value 4.
@@ -51,7 +51,7 @@ public static class BS_KR_Season040RSprites
         return Get(kind);
     }
 
-    public static Sprite Get_Guardian(int index)
+    public static UnityEngine.Sprite Get_Guardian(int index)
     {
         if (index < 4070 || index >= End_Guardian) return null;
         // 4070 - 4065 gives enum value 5, so one ID reaches different members here and in the
@@ -60,7 +60,7 @@ public static class BS_KR_Season040RSprites
         return Get(kind);
     }
 
-    public static Sprite Get_Stage(int index)
+    public static UnityEngine.Sprite Get_Stage(int index)
     {
         if (index < 27002 || index >= 27003) return null;
         // Only 27002 passes, giving enum value 14.

@@ -30,12 +30,12 @@ public static class BS_KR_Season041RSprites
         AssetBundleR.LoadAssetBundle(TORTEVIO.K.AssetBundleR.E.BS_KR_Season041);
     }
 
-    public static Sprite Get(TORTEVIO.K.BS_KR_Season041RSprites.E kind)
+    public static UnityEngine.Sprite Get(TORTEVIO.K.BS_KR_Season041RSprites.E kind)
     {
         return AssetBundleR_AutoGen.GetBS_KR_Season041RSprites(kind, 49);
     }
 
-    public static Sprite Get_AlbumGuardianBg(int index)
+    public static UnityEngine.Sprite Get_AlbumGuardianBg(int index)
     {
         if (index < 5060 || index >= End_AlbumGuardianBg) return null;
         // Accepts 5060 through 7061, which map to enum values 0 through 2001.
@@ -43,7 +43,7 @@ public static class BS_KR_Season041RSprites
         return Get(kind);
     }
 
-    public static Sprite Get_Bg(int index)
+    public static UnityEngine.Sprite Get_Bg(int index)
     {
         if (index < 5004 || index >= 5005) return null;
         // Only 5004 passes; 5004 - 5000 gives enum value 4.
@@ -51,7 +51,7 @@ public static class BS_KR_Season041RSprites
         return Get(kind);
     }
 
-    public static Sprite Get_Guardian(int index)
+    public static UnityEngine.Sprite Get_Guardian(int index)
     {
         if (index < 5060 || index >= End_Guardian) return null;
         // 5060 - 5055 gives enum value 5.
@@ -59,7 +59,7 @@ public static class BS_KR_Season041RSprites
         return Get(kind);
     }
 
-    public static Sprite Get_Stage(int index)
+    public static UnityEngine.Sprite Get_Stage(int index)
     {
         if (index < 5004 || index >= 5005) return null;
         // Only 5004 passes, and it becomes enum value 17.

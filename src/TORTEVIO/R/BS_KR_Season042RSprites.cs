@@ -30,12 +30,12 @@ public static class BS_KR_Season042RSprites
         AssetBundleR.LoadAssetBundle(TORTEVIO.K.AssetBundleR.E.BS_KR_Season042);
     }
 
-    public static Sprite Get(TORTEVIO.K.BS_KR_Season042RSprites.E kind)
+    public static UnityEngine.Sprite Get(TORTEVIO.K.BS_KR_Season042RSprites.E kind)
     {
         return AssetBundleR_AutoGen.GetBS_KR_Season042RSprites(kind, 50);
     }
 
-    public static Sprite Get_AlbumGuardianBg(int index)
+    public static UnityEngine.Sprite Get_AlbumGuardianBg(int index)
     {
         if (index < Begin_AlbumGuardianBg || index >= End_AlbumGuardianBg) return null;
         // 2060 gives enum value 0, and 22061 is the last ID accepted.
@@ -43,7 +43,7 @@ public static class BS_KR_Season042RSprites
         return Get(kind);
     }
 
-    public static Sprite Get_Bg(int index)
+    public static UnityEngine.Sprite Get_Bg(int index)
     {
         if (index < 22003 || index >= 22004) return null;
         // Only 22003 passes; 22003 - 21999 gives enum value 4.
@@ -51,7 +51,7 @@ public static class BS_KR_Season042RSprites
         return Get(kind);
     }
 
-    public static Sprite Get_Guardian(int index)
+    public static UnityEngine.Sprite Get_Guardian(int index)
     {
         if (index < Begin_Guardian || index >= End_Guardian) return null;
         // Begin_Guardian is 1060, so 1060 - 1055 gives enum value 5.
@@ -59,7 +59,7 @@ public static class BS_KR_Season042RSprites
         return Get(kind);
     }
 
-    public static Sprite Get_Stage(int index)
+    public static UnityEngine.Sprite Get_Stage(int index)
     {
         if (index < 22003 || index >= 22004) return null;
         // Only 22003 passes, giving enum value 20.

@@ -30,12 +30,12 @@ public static class BS_KR_Season043RSprites
         AssetBundleR.LoadAssetBundle(TORTEVIO.K.AssetBundleR.E.BS_KR_Season043);
     }
 
-    public static Sprite Get(TORTEVIO.K.BS_KR_Season043RSprites.E kind)
+    public static UnityEngine.Sprite Get(TORTEVIO.K.BS_KR_Season043RSprites.E kind)
     {
         return AssetBundleR_AutoGen.GetBS_KR_Season043RSprites(kind, 51);
     }
 
-    public static Sprite Get_AlbumGuardianBg(int index)
+    public static UnityEngine.Sprite Get_AlbumGuardianBg(int index)
     {
         if (index < 23060 || index >= End_AlbumGuardianBg) return null;
         // Only 23060 and 23061 pass, mapping to enum values 0 and 1.
@@ -43,7 +43,7 @@ public static class BS_KR_Season043RSprites
         return Get(kind);
     }
 
-    public static Sprite Get_Bg(int index)
+    public static UnityEngine.Sprite Get_Bg(int index)
     {
         if (index < 24003 || index >= 24004) return null;
         // Only 24003 passes; 24003 - 24001 gives enum value 2.
@@ -51,7 +51,7 @@ public static class BS_KR_Season043RSprites
         return Get(kind);
     }
 
-    public static Sprite Get_Guardian(int index)
+    public static UnityEngine.Sprite Get_Guardian(int index)
     {
         if (index < 23060 || index >= End_Guardian) return null;
         // 23060 - 23057 gives enum value 3, while the album helper maps the same ID to 0.
@@ -59,7 +59,7 @@ public static class BS_KR_Season043RSprites
         return Get(kind);
     }
 
-    public static Sprite Get_Stage(int index)
+    public static UnityEngine.Sprite Get_Stage(int index)
     {
         if (index < 24003 || index >= 24004) return null;
         // Only 24003 passes, and it becomes enum value 15.

@@ -13,6 +13,6 @@ namespace TORTEVIO.R
         public static AssetBundleData AssetBundleData => AssetBundleR_AutoGen.AssetBundleDatas[70];
         public static void LoadAssetBundle() => AssetBundleR.LoadAssetBundle(TORTEVIO.K.AssetBundleR.E.LobbyMain);
 
-        public static Sprite Get(TORTEVIO.K.BasicMainCharaterRSprites.E kind) => AssetBundleR_AutoGen.GetBasicMainCharaterRSprites(kind, 70);
+        public static UnityEngine.Sprite Get(TORTEVIO.K.BasicMainCharaterRSprites.E kind) => AssetBundleR_AutoGen.GetBasicMainCharaterRSprites(kind, 70);
     }
 }

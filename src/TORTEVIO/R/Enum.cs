@@ -8,13 +8,9 @@
  */
 using System;
 
-using TORTEVIO.VVEnum;
-using TORTEVIO.VVCSV;
-using TORTEVIO.VVResource;
 using UnityEngine;
 using TORTEVIO.VVAttribute.T;
 using System.Collections.Generic;
-using TORTEVIO.VVParameter;
 using TORTEVIO.Hash;
 
 namespace TORTEVIO.R
@@ -182,7 +178,7 @@ namespace TORTEVIO.R
 				/// <summary>
 				/// Built once when the class loads and shared by every SetAlbumFrame call.
 				/// </summary>
-				private static TORTEVIO.SpriteAtlas.T.GetSpriteFromAtlasInfo s_AlbumFrame_0 = new("AlbumFrame_", 10, 17, 5);
+				private static TORTEVIO.SpriteAtlas.T.GetSpriteFromAtlasInfo s_AlbumFrame_0 = new TORTEVIO.SpriteAtlas.T.GetSpriteFromAtlasInfo("AlbumFrame_", 10, 17, 5);
 				public static void SetAlbumFrame(UnityEngine.Sprite lhs, global::T.Guardian.Grade grade)
 				{
 					// 12124 is the same id that SpriteAtlas.T.Common passes to its base, so this
@@ -192,7 +188,7 @@ namespace TORTEVIO.R
 					TORTEVIO.SpriteAtlas.F.SetSprite(atlas, lhs, (int)grade, s_AlbumFrame_0);
 				}
 
-				private static TORTEVIO.SpriteAtlas.T.GetSpriteFromAtlasInfo s_AwakenGage_0 = new("AlbumFrame_", 10, 17, 5);
+				private static TORTEVIO.SpriteAtlas.T.GetSpriteFromAtlasInfo s_AwakenGage_0 = new TORTEVIO.SpriteAtlas.T.GetSpriteFromAtlasInfo("AlbumFrame_", 10, 17, 5);
 				public static void SetAwakenGage(UnityEngine.Sprite lhs, K.AwakenGage gage)
 				{
 					var atlas = TORTEVIO.SpriteAtlas.F.GetByIndex(12124);
@@ -202,7 +198,7 @@ namespace TORTEVIO.R
 
 			public static class Crew
 			{
-				private static TORTEVIO.SpriteAtlas.T.GetSpriteFromAtlasInfo s_Crew_0 = new("Crew_", 10, 17, 5);
+				private static TORTEVIO.SpriteAtlas.T.GetSpriteFromAtlasInfo s_Crew_0 = new TORTEVIO.SpriteAtlas.T.GetSpriteFromAtlasInfo("Crew_", 10, 17, 5);
 				public static void SetCrew(UnityEngine.Sprite lhs, int index)
 				{
 					// 10212 matches the id SpriteAtlas.T.Crew passes to its base.
@@ -223,12 +219,12 @@ namespace TORTEVIO.R
 		/// <summary>
 		/// Four fixed entries: three typed by enum and one by an integer range 1 to 46.
 		/// </summary>
-		public List<TSample.ParamInfo> s_List = new()
+		public List<TSample.ParamInfo> s_List = new List<TSample.ParamInfo>()
 		{
-			new("Grade", typeof(global::T.Guardian.Grade))
-			, new("GuardianType", typeof(global::T.Guardian.GuardianType))
-			, new("GuardianSkill", typeof(global::T.Guardian.GuardianSkillType))
-			, new("MagicStonGrade", new TSample.IntParamInfo(1, 46))
+			new TSample.ParamInfo("Grade", typeof(global::T.Guardian.Grade))
+			, new TSample.ParamInfo("GuardianType", typeof(global::T.Guardian.GuardianType))
+			, new TSample.ParamInfo("GuardianSkill", typeof(global::T.Guardian.GuardianSkillType))
+			, new TSample.ParamInfo("MagicStonGrade", new TSample.IntParamInfo(1, 46))
 		};
 
 

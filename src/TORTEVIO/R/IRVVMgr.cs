@@ -90,7 +90,7 @@ namespace TORTEVIO.R
         {
             if (s_vvMgr == null)
             {
-                UnityEngine.SceneManagement.Scene loadScene = App.Act.FindScene(MainScene.UI);
+                UnityEngine.SceneManagement.Scene loadScene = App.Act.FindScene(TORTEVIO.Scene.K.MainScene.UI);
 
                 if (loadScene.isLoaded == false)
                 {

@@ -193,7 +193,7 @@ namespace TORTEVIO.R
 	    /// <summary>
 	    /// 에셋번들 데이터를 반환합니다.
 	    /// </summary>
-	    public static TORTEVIO.R.AssetBundleData GetAssetBundleData
+	    public static TORTEVIO.AssetBundleData GetAssetBundleData
 	    (
 	        TORTEVIO.K.MainCharater.E kind
 	    )

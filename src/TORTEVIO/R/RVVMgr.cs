@@ -9,7 +9,6 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 
-using TORTEVIO.VVCollection;
 using R = TORTEVIO.R;
 using T = TORTEVIO.R.T;
 using K = TORTEVIO.R.K;
@@ -17,7 +16,6 @@ using TORTEVIO.UnityShare;
 
 using VVBehaviour = TORTEVIO.UnityShare.VVBehaviour_S_U_G<TORTEVIO.R.RVVMgr>;
 using Self = TORTEVIO.R.RVVMgr;
-using TORTEVIO.VVParameter;
 using TORTEVIO.SpriteAtlas.T;
 namespace TORTEVIO.R
 {

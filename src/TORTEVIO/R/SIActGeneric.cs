@@ -13,7 +13,6 @@ using UnityEngine;
 using UnityEngine.SceneManagement;
 using TORTEVIO.App;
 using TORTEVIO.R.TSample;
-using TORTEVIO.R.TSample.WithoutMoho;
 
 namespace TORTEVIO.R
 {
@@ -275,7 +274,7 @@ namespace TORTEVIO.R
         /// Parses one sprite into the scratch entry and records it in the next pooled slot. Sprites
         /// whose names fail to parse are skipped.
         /// </summary>
-        private static void AddTempSpriteRuntimeInfo(Sprite sprite, Hash.Hash32 spriteGroup)
+        private static void AddTempSpriteRuntimeInfo(UnityEngine.Sprite sprite, Hash.Hash32 spriteGroup)
         {
             s_TempSpriteRuntimeInfo.ClearInfo();
 
@@ -322,7 +321,7 @@ namespace TORTEVIO.R
         /// already present are updated in place, new ones are appended, and a final Sort restores
         /// the order that the binary searches depend on.
         /// </summary>
-        public static void RegisteOrUpdateSpriteRuntimeInfos(Sprite[] sprites, Hash.Hash32 spriteGroup)
+        public static void RegisteOrUpdateSpriteRuntimeInfos(UnityEngine.Sprite[] sprites, Hash.Hash32 spriteGroup)
         {
             s_TempUseCount = 0;
             for (int spriteIndex = 0; spriteIndex < sprites.Length; spriteIndex++)

@@ -7,7 +7,6 @@
 using System;
 using UnityEngine;
 using TORTEVIO.Hash;
-using TORTEVIO.R.TSample.WithoutMoho;
 
 namespace TORTEVIO.R
 {
@@ -40,9 +39,9 @@ namespace TORTEVIO.R
                 s_SpecialParamInfo = new ParamInfo[3];
                 // Each special parameter stores its enum type and default enum value as its
                 // initial value.
-                s_SpecialParamInfo[(int)K.SpecialParam.ActiveState] = new ParamInfo("ActiveState", typeof(R.K.ActiveState), (short)R.K.ActiveState.Active);
-                s_SpecialParamInfo[(int)K.SpecialParam.BtnSwap] = new ParamInfo("BtnSwap", typeof(R.K.BtnSwap), (short)R.K.BtnSwap.Btn1);
-                s_SpecialParamInfo[(int)K.SpecialParam.BtnSwapActiveState] = new ParamInfo("BtnSwapActiveState", typeof(R.K.BtnSwapActiveState), (short)R.K.BtnSwapActiveState.NoActive);
+                s_SpecialParamInfo[(int)K.SpecialParam.ActiveState] = new ParamInfo("ActiveState", typeof(R.K.ActiveState), (short)R.K.ActiveState.Enable);
+                s_SpecialParamInfo[(int)K.SpecialParam.BtnSwap] = new ParamInfo("BtnSwap", typeof(R.K.BtnSwap), (short)R.K.BtnSwap.Click);
+                s_SpecialParamInfo[(int)K.SpecialParam.BtnSwapActiveState] = new ParamInfo("BtnSwapActiveState", typeof(R.K.BtnSwapActiveState), (short)R.K.BtnSwapActiveState.DisableClick);
 
                 for (int i = 0; i < s_SpecialParamInfo.Length; i++)
                 {

@@ -537,7 +537,7 @@ namespace TORTEVIO.R
 		/// between 89 and 102, so the collection must reach index 102 or these arms fail when
 		/// indexing.
 		/// </summary>
-		public static TORTEVIO.R.AssetBundleData GetAssetBundleData(TORTEVIO.K.Shark.E kind)
+		public static TORTEVIO.AssetBundleData GetAssetBundleData(TORTEVIO.K.Shark.E kind)
 		{
 			// The arms repeat Get's cases kind for kind and in the same order, so comparing the
 			// two switches side by side is the direct way to confirm they agree. Many kinds read
@@ -546,420 +546,420 @@ namespace TORTEVIO.R
 			switch (kind)
 			{
 				case TORTEVIO.K.Shark.E.AlbumGuardianBg_02021: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[90];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[90];
 				case TORTEVIO.K.Shark.E.AlbumGuardianBg_04031: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[94];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[94];
 				// AlbumGuardianBg_04040 and 04041 both return slot 101, as their Get arms pass 101
 				// to the Season012 getter. The result identifies a bundle, not an image, so two
 				// kinds can return the same entry.
 				case TORTEVIO.K.Shark.E.AlbumGuardianBg_04040: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[101];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[101];
 				case TORTEVIO.K.Shark.E.AlbumGuardianBg_04041: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[101];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[101];
 				case TORTEVIO.K.Shark.E.AlbumGuardianBg_05030: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[95];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[95];
 				case TORTEVIO.K.Shark.E.AlbumGuardianBg_08020: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[91];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[91];
 				case TORTEVIO.K.Shark.E.AlbumGuardianBg_08031: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[100];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[100];
 				case TORTEVIO.K.Shark.E.AlbumGuardianBg_13021: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[94];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[94];
 				case TORTEVIO.K.Shark.E.AlbumGuardianBg_17021: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[93];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[93];
 				case TORTEVIO.K.Shark.E.AlbumGuardianBg_17030: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[97];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[97];
 				case TORTEVIO.K.Shark.E.AlbumGuardianBg_20021: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[96];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[96];
 				case TORTEVIO.K.Shark.E.AlbumGuardianBg_23020: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[98];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[98];
 				case TORTEVIO.K.Shark.E.AlbumGuardianBg_23021: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[98];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[98];
 				case TORTEVIO.K.Shark.E.AlbumGuardianBg_25030: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[102];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[102];
 				case TORTEVIO.K.Shark.E.AlbumGuardianBg_25031: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[102];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[102];
 				case TORTEVIO.K.Shark.E.AlbumGuardianBg_26031: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[99];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[99];
 				case TORTEVIO.K.Shark.E.AlbumGuardianBg_32030: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[100];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[100];
 				case TORTEVIO.K.Shark.E.AlbumGuardianBg_32031: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[100];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[100];
 				case TORTEVIO.K.Shark.E.AlbumGuardianBg_39020: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[99];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[99];
 				case TORTEVIO.K.Shark.E.AlbumGuardianBg_39021: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[99];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[99];
 				// The background arms return the same slots as their Get arms: Bg_04001 gives 94
 				// and Bg_05001 gives 91. The stage icons with those numbers return the same slots
 				// below.
 				case TORTEVIO.K.Shark.E.Bg_04001: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[94];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[94];
 				case TORTEVIO.K.Shark.E.Bg_05001: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[91];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[91];
 				case TORTEVIO.K.Shark.E.Bg_10002: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[99];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[99];
 				case TORTEVIO.K.Shark.E.Bg_12001: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[90];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[90];
 				case TORTEVIO.K.Shark.E.Bg_16001: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[93];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[93];
 				case TORTEVIO.K.Shark.E.Bg_24001: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[102];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[102];
 				case TORTEVIO.K.Shark.E.Bg_27001: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[101];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[101];
 				case TORTEVIO.K.Shark.E.Bg_28001: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[100];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[100];
 				// The guardian arms follow, in the same order and with the same indices as in Get.
 				// For example, Guardian_02022 returns slot 90, matching the 90 passed with the
 				// Season001 getter.
 				case TORTEVIO.K.Shark.E.Guardian_02022: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[90];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[90];
 				case TORTEVIO.K.Shark.E.Guardian_04020: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[94];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[94];
 				case TORTEVIO.K.Shark.E.Guardian_04032: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[94];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[94];
 				case TORTEVIO.K.Shark.E.Guardian_04040: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[101];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[101];
 				case TORTEVIO.K.Shark.E.Guardian_04041: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[101];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[101];
 				case TORTEVIO.K.Shark.E.Guardian_05021: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[91];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[91];
 				case TORTEVIO.K.Shark.E.Guardian_05030: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[95];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[95];
 				case TORTEVIO.K.Shark.E.Guardian_05032: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[95];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[95];
 				case TORTEVIO.K.Shark.E.Guardian_06021: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[99];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[99];
 				case TORTEVIO.K.Shark.E.Guardian_06022: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[99];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[99];
 				case TORTEVIO.K.Shark.E.Guardian_07022: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[92];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[92];
 				case TORTEVIO.K.Shark.E.Guardian_08020: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[91];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[91];
 				case TORTEVIO.K.Shark.E.Guardian_08031: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[100];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[100];
 				case TORTEVIO.K.Shark.E.Guardian_08032: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[100];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[100];
 				case TORTEVIO.K.Shark.E.Guardian_10020: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[95];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[95];
 				case TORTEVIO.K.Shark.E.Guardian_10022: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[95];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[95];
 				case TORTEVIO.K.Shark.E.Guardian_10031: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[99];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[99];
 				case TORTEVIO.K.Shark.E.Guardian_10032: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[99];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[99];
 				case TORTEVIO.K.Shark.E.Guardian_12021: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[90];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[90];
 				case TORTEVIO.K.Shark.E.Guardian_13021: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[94];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[94];
 				case TORTEVIO.K.Shark.E.Guardian_13022: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[94];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[94];
 				// Guardian_14020 and 14022 return slot 89, the lowest index read anywhere in the
 				// class.
 				case TORTEVIO.K.Shark.E.Guardian_14020: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[89];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[89];
 				case TORTEVIO.K.Shark.E.Guardian_14022: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[89];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[89];
 				case TORTEVIO.K.Shark.E.Guardian_16020: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[93];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[93];
 				case TORTEVIO.K.Shark.E.Guardian_16021: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[93];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[93];
 				case TORTEVIO.K.Shark.E.Guardian_16030: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[96];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[96];
 				case TORTEVIO.K.Shark.E.Guardian_16032: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[96];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[96];
 				case TORTEVIO.K.Shark.E.Guardian_17021: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[93];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[93];
 				case TORTEVIO.K.Shark.E.Guardian_17022: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[93];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[93];
 				case TORTEVIO.K.Shark.E.Guardian_17030: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[97];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[97];
 				case TORTEVIO.K.Shark.E.Guardian_19020: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[97];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[97];
 				case TORTEVIO.K.Shark.E.Guardian_19022: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[97];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[97];
 				case TORTEVIO.K.Shark.E.Guardian_20021: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[96];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[96];
 				case TORTEVIO.K.Shark.E.Guardian_20022: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[96];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[96];
 				case TORTEVIO.K.Shark.E.Guardian_21020: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[98];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[98];
 				case TORTEVIO.K.Shark.E.Guardian_21022: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[98];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[98];
 				case TORTEVIO.K.Shark.E.Guardian_23020: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[98];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[98];
 				case TORTEVIO.K.Shark.E.Guardian_23021: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[98];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[98];
 				case TORTEVIO.K.Shark.E.Guardian_24021: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[102];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[102];
 				case TORTEVIO.K.Shark.E.Guardian_24022: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[102];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[102];
 				case TORTEVIO.K.Shark.E.Guardian_25022: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[89];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[89];
 				case TORTEVIO.K.Shark.E.Guardian_25030: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[102];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[102];
 				case TORTEVIO.K.Shark.E.Guardian_25031: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[102];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[102];
 				case TORTEVIO.K.Shark.E.Guardian_26020: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[92];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[92];
 				case TORTEVIO.K.Shark.E.Guardian_26022: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[92];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[92];
 				case TORTEVIO.K.Shark.E.Guardian_26031: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[99];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[99];
 				case TORTEVIO.K.Shark.E.Guardian_26032: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[99];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[99];
 				case TORTEVIO.K.Shark.E.Guardian_27020: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[101];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[101];
 				case TORTEVIO.K.Shark.E.Guardian_27021: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[101];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[101];
 				case TORTEVIO.K.Shark.E.Guardian_28021: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[100];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[100];
 				case TORTEVIO.K.Shark.E.Guardian_31021: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[89];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[89];
 				case TORTEVIO.K.Shark.E.Guardian_31022: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[89];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[89];
 				case TORTEVIO.K.Shark.E.Guardian_31030: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[97];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[97];
 				case TORTEVIO.K.Shark.E.Guardian_32022: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[90];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[90];
 				case TORTEVIO.K.Shark.E.Guardian_32030: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[100];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[100];
 				case TORTEVIO.K.Shark.E.Guardian_32031: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[100];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[100];
 				case TORTEVIO.K.Shark.E.Guardian_33020: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[91];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[91];
 				case TORTEVIO.K.Shark.E.Guardian_33022: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[91];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[91];
 				case TORTEVIO.K.Shark.E.Guardian_34020: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[92];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[92];
 				case TORTEVIO.K.Shark.E.Guardian_34021: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[92];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[92];
 				case TORTEVIO.K.Shark.E.Guardian_34032: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[98];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[98];
 				case TORTEVIO.K.Shark.E.Guardian_35021: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[93];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[93];
 				case TORTEVIO.K.Shark.E.Guardian_35030: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[102];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[102];
 				case TORTEVIO.K.Shark.E.Guardian_35032: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[102];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[102];
 				// Guardian_36021 and 36022 return slot 94, while 36030 and 36031 on the next arms
 				// return 101. This keeps the split seen in Get between Season005 and Season012.
 				case TORTEVIO.K.Shark.E.Guardian_36021: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[94];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[94];
 				case TORTEVIO.K.Shark.E.Guardian_36022: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[94];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[94];
 				case TORTEVIO.K.Shark.E.Guardian_36030: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[101];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[101];
 				case TORTEVIO.K.Shark.E.Guardian_36031: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[101];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[101];
 				case TORTEVIO.K.Shark.E.Guardian_37020: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[95];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[95];
 				case TORTEVIO.K.Shark.E.Guardian_37022: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[95];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[95];
 				case TORTEVIO.K.Shark.E.Guardian_38020: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[96];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[96];
 				case TORTEVIO.K.Shark.E.Guardian_39020: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[99];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[99];
 				case TORTEVIO.K.Shark.E.Guardian_39021: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[99];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[99];
 				// The stage icon arms mirror Get's: Stage_04001 returns 94 and Stage_05001 returns
 				// 91. Each matches the background with the same number.
 				case TORTEVIO.K.Shark.E.Stage_04001: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[94];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[94];
 				case TORTEVIO.K.Shark.E.Stage_05001: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[91];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[91];
 				case TORTEVIO.K.Shark.E.Stage_10001: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[95];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[95];
 				case TORTEVIO.K.Shark.E.Stage_10002: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[99];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[99];
 				case TORTEVIO.K.Shark.E.Stage_12001: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[90];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[90];
 				case TORTEVIO.K.Shark.E.Stage_16001: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[93];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[93];
 				case TORTEVIO.K.Shark.E.Stage_16002: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[96];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[96];
 				case TORTEVIO.K.Shark.E.Stage_19001: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[97];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[97];
 				case TORTEVIO.K.Shark.E.Stage_21001: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[98];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[98];
 				case TORTEVIO.K.Shark.E.Stage_24001: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[102];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[102];
 				// As in Get, Bg_25001 and Bg_26001 appear among the stage arms, returning 89 and
 				// 92, the same slots as Stage_25001 and Stage_26001.
 				case TORTEVIO.K.Shark.E.Bg_25001: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[89];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[89];
 				case TORTEVIO.K.Shark.E.Stage_25001: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[89];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[89];
 				case TORTEVIO.K.Shark.E.Stage_26001: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[92];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[92];
 				case TORTEVIO.K.Shark.E.Bg_26001: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[92];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[92];
 				case TORTEVIO.K.Shark.E.Stage_27001: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[101];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[101];
 				case TORTEVIO.K.Shark.E.Stage_28001: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[100];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[100];
 				// The second pass repeats Get's second pass. For example, AlbumGuardianBg_02020
 				// returns slot 90, matching the Season001 getter used for it.
 				case TORTEVIO.K.Shark.E.AlbumGuardianBg_02020: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[90];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[90];
 				case TORTEVIO.K.Shark.E.AlbumGuardianBg_04030: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[94];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[94];
 				case TORTEVIO.K.Shark.E.AlbumGuardianBg_05031: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[95];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[95];
 				case TORTEVIO.K.Shark.E.AlbumGuardianBg_07020: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[92];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[92];
 				case TORTEVIO.K.Shark.E.AlbumGuardianBg_07021: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[92];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[92];
 				case TORTEVIO.K.Shark.E.AlbumGuardianBg_08021: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[91];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[91];
 				case TORTEVIO.K.Shark.E.AlbumGuardianBg_08030: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[100];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[100];
 				case TORTEVIO.K.Shark.E.AlbumGuardianBg_13020: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[94];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[94];
 				case TORTEVIO.K.Shark.E.AlbumGuardianBg_14020: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[89];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[89];
 				case TORTEVIO.K.Shark.E.AlbumGuardianBg_14021: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[89];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[89];
 				case TORTEVIO.K.Shark.E.AlbumGuardianBg_17020: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[93];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[93];
 				case TORTEVIO.K.Shark.E.AlbumGuardianBg_17031: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[97];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[97];
 				case TORTEVIO.K.Shark.E.AlbumGuardianBg_20020: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[96];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[96];
 				case TORTEVIO.K.Shark.E.AlbumGuardianBg_26030: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[99];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[99];
 				case TORTEVIO.K.Shark.E.AlbumGuardianBg_34030: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[98];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[98];
 				case TORTEVIO.K.Shark.E.AlbumGuardianBg_34031: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[98];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[98];
 				case TORTEVIO.K.Shark.E.Bg_10001: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[95];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[95];
 				case TORTEVIO.K.Shark.E.Bg_16002: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[96];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[96];
 				case TORTEVIO.K.Shark.E.Bg_19001: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[97];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[97];
 				case TORTEVIO.K.Shark.E.Bg_21001: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[98];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[98];
 				// The second guardian run starts. Guardian_02020 and 02021 return 90, like
 				// Guardian_02022 in the first run.
 				case TORTEVIO.K.Shark.E.Guardian_02020: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[90];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[90];
 				case TORTEVIO.K.Shark.E.Guardian_02021: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[90];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[90];
 				case TORTEVIO.K.Shark.E.Guardian_04021: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[94];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[94];
 				case TORTEVIO.K.Shark.E.Guardian_04022: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[94];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[94];
 				case TORTEVIO.K.Shark.E.Guardian_04030: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[94];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[94];
 				case TORTEVIO.K.Shark.E.Guardian_04031: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[94];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[94];
 				case TORTEVIO.K.Shark.E.Guardian_04042: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[101];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[101];
 				case TORTEVIO.K.Shark.E.Guardian_05020: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[91];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[91];
 				case TORTEVIO.K.Shark.E.Guardian_05022: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[91];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[91];
 				case TORTEVIO.K.Shark.E.Guardian_05031: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[95];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[95];
 				case TORTEVIO.K.Shark.E.Guardian_06020: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[99];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[99];
 				case TORTEVIO.K.Shark.E.Guardian_07020: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[92];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[92];
 				case TORTEVIO.K.Shark.E.Guardian_07021: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[92];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[92];
 				case TORTEVIO.K.Shark.E.Guardian_08021: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[91];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[91];
 				case TORTEVIO.K.Shark.E.Guardian_08022: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[91];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[91];
 				case TORTEVIO.K.Shark.E.Guardian_08030: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[100];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[100];
 				case TORTEVIO.K.Shark.E.Guardian_10021: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[95];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[95];
 				case TORTEVIO.K.Shark.E.Guardian_10030: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[99];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[99];
 				case TORTEVIO.K.Shark.E.Guardian_12020: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[90];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[90];
 				case TORTEVIO.K.Shark.E.Guardian_12022: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[90];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[90];
 				case TORTEVIO.K.Shark.E.Guardian_13020: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[94];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[94];
 				case TORTEVIO.K.Shark.E.Guardian_14021: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[89];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[89];
 				case TORTEVIO.K.Shark.E.Guardian_16022: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[93];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[93];
 				case TORTEVIO.K.Shark.E.Guardian_16031: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[96];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[96];
 				case TORTEVIO.K.Shark.E.Guardian_17020: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[93];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[93];
 				case TORTEVIO.K.Shark.E.Guardian_17031: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[97];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[97];
 				case TORTEVIO.K.Shark.E.Guardian_17032: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[97];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[97];
 				case TORTEVIO.K.Shark.E.Guardian_19021: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[97];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[97];
 				case TORTEVIO.K.Shark.E.Guardian_20020: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[96];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[96];
 				case TORTEVIO.K.Shark.E.Guardian_21021: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[98];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[98];
 				case TORTEVIO.K.Shark.E.Guardian_23022: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[98];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[98];
 				case TORTEVIO.K.Shark.E.Guardian_24020: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[102];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[102];
 				case TORTEVIO.K.Shark.E.Guardian_25020: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[89];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[89];
 				case TORTEVIO.K.Shark.E.Guardian_25021: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[89];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[89];
 				case TORTEVIO.K.Shark.E.Guardian_25032: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[102];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[102];
 				case TORTEVIO.K.Shark.E.Guardian_26021: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[92];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[92];
 				case TORTEVIO.K.Shark.E.Guardian_26030: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[99];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[99];
 				case TORTEVIO.K.Shark.E.Guardian_27022: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[101];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[101];
 				case TORTEVIO.K.Shark.E.Guardian_28020: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[100];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[100];
 				case TORTEVIO.K.Shark.E.Guardian_28022: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[100];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[100];
 				case TORTEVIO.K.Shark.E.Guardian_31020: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[89];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[89];
 				case TORTEVIO.K.Shark.E.Guardian_31031: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[97];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[97];
 				case TORTEVIO.K.Shark.E.Guardian_31032: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[97];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[97];
 				case TORTEVIO.K.Shark.E.Guardian_32020: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[90];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[90];
 				case TORTEVIO.K.Shark.E.Guardian_32021: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[90];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[90];
 				case TORTEVIO.K.Shark.E.Guardian_32032: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[100];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[100];
 				case TORTEVIO.K.Shark.E.Guardian_33021: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[91];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[91];
 				case TORTEVIO.K.Shark.E.Guardian_34022: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[92];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[92];
 				case TORTEVIO.K.Shark.E.Guardian_34030: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[98];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[98];
 				case TORTEVIO.K.Shark.E.Guardian_34031: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[98];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[98];
 				case TORTEVIO.K.Shark.E.Guardian_35020: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[93];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[93];
 				case TORTEVIO.K.Shark.E.Guardian_35022: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[93];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[93];
 				case TORTEVIO.K.Shark.E.Guardian_35031: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[102];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[102];
 				case TORTEVIO.K.Shark.E.Guardian_36020: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[94];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[94];
 				case TORTEVIO.K.Shark.E.Guardian_36032: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[101];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[101];
 				case TORTEVIO.K.Shark.E.Guardian_37021: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[95];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[95];
 				case TORTEVIO.K.Shark.E.Guardian_38021: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[96];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[96];
 				case TORTEVIO.K.Shark.E.Guardian_38022: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[96];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[96];
 				// The last arm, Guardian_39022, returns slot 99 to match Get's call to the
 				// Season010 getter.
 				case TORTEVIO.K.Shark.E.Guardian_39022: 
-					return TORTEVIO.R.AssetBundleR_AutoGen.AssetBundleDatas[99];
+					return TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas[99];
 			}
 			// An unmatched kind yields null here, while Get yields NotExistSprite for the same
 			// input. A caller that uses both methods must check each result in its own way.

@@ -9,25 +9,11 @@ namespace TORTEVIO.R
 {
     public static partial class Sprite
     {
-        /// <summary>
-        /// Exclusive upper bounds for the matching Get_ methods, while each lower bound is a
-        /// literal inside its method. For example, End_Mimic of 12 with a lower bound of 10 admits
-        /// only indices 10 and 11.
-        /// </summary>
-        public const int
-            End_AlbumGuardianBg = 40002,
-            End_ComicStoryBg = 14,
-            End_Guardian = 40013,
-            End_Mimic = 12,
-            End_Monster = 2702,
-            End_Story = 4002,
-            End_StoryImage = 1701;
-
         public static UnityEngine.Sprite Get_AlbumGuardianBg(int index)
         {
             if (index < 0 || index >= End_AlbumGuardianBg)
                 return null;
-            return Get((K.Sprite.E)(1172841923 + index));
+            return Get((TORTEVIO.K.Sprite.E)(1172841923 + index));
         }
 
         public static UnityEngine.Sprite Get_Bg(int index)
@@ -36,21 +22,21 @@ namespace TORTEVIO.R
                 return null;
             // Bg and Stage accept the same range, 1000 through 30000, but use different offsets,
             // so one index gives different keys.
-            return Get((K.Sprite.E)(-1261580198 + index));
+            return Get((TORTEVIO.K.Sprite.E)(-1261580198 + index));
         }
 
         public static UnityEngine.Sprite Get_ComicStoryBg(int index)
         {
             if (index < 1 || index >= End_ComicStoryBg)
                 return null;
-            return Get((K.Sprite.E)(558674245 + index));
+            return Get((TORTEVIO.K.Sprite.E)(558674245 + index));
         }
 
         public static UnityEngine.Sprite Get_Guardian(int index)
         {
             if (index < 1000 || index >= End_Guardian)
                 return null;
-            return Get((K.Sprite.E)(-1949597538 + index));
+            return Get((TORTEVIO.K.Sprite.E)(-1949597538 + index));
         }
 
         public static UnityEngine.Sprite Get_MBoss(int index)
@@ -58,28 +44,28 @@ namespace TORTEVIO.R
             // MBoss and MBossHigh both accept 1000 through 30002 and differ only in their offsets.
             if (index < 1000 || index >= 30003)
                 return null;
-            return Get((K.Sprite.E)(-1447493497 + index));
+            return Get((TORTEVIO.K.Sprite.E)(-1447493497 + index));
         }
 
         public static UnityEngine.Sprite Get_MBossHigh(int index)
         {
             if (index < 1000 || index >= 30003)
                 return null;
-            return Get((K.Sprite.E)(1302864789 + index));
+            return Get((TORTEVIO.K.Sprite.E)(1302864789 + index));
         }
 
         public static UnityEngine.Sprite Get_Mimic(int index)
         {
             if (index < 10 || index >= End_Mimic)
                 return null;
-            return Get((K.Sprite.E)(1801890036 + index));
+            return Get((TORTEVIO.K.Sprite.E)(1801890036 + index));
         }
 
         public static UnityEngine.Sprite Get_Monster(int index)
         {
             if (index < 10 || index >= End_Monster)
                 return null;
-            return Get((K.Sprite.E)(1182404037 + index));
+            return Get((TORTEVIO.K.Sprite.E)(1182404037 + index));
         }
 
         public static UnityEngine.Sprite Get_ServantRaid(int index)
@@ -87,28 +73,28 @@ namespace TORTEVIO.R
             // Only indices 0 and 1 pass this check.
             if (index < 0 || index >= 2)
                 return null;
-            return Get((K.Sprite.E)(2007853869 + index));
+            return Get((TORTEVIO.K.Sprite.E)(2007853869 + index));
         }
 
         public static UnityEngine.Sprite Get_Stage(int index)
         {
             if (index < 1000 || index >= 30001)
                 return null;
-            return Get((K.Sprite.E)(823956195 + index));
+            return Get((TORTEVIO.K.Sprite.E)(823956195 + index));
         }
 
         public static UnityEngine.Sprite Get_Story(int index)
         {
             if (index < 1000 || index >= End_Story)
                 return null;
-            return Get((K.Sprite.E)(-1556996436 + index));
+            return Get((TORTEVIO.K.Sprite.E)(-1556996436 + index));
         }
 
         public static UnityEngine.Sprite Get_StoryImage(int index)
         {
             if (index < 0 || index >= End_StoryImage)
                 return null;
-            return Get((K.Sprite.E)(1903001856 + index));
+            return Get((TORTEVIO.K.Sprite.E)(1903001856 + index));
         }
     }
 }

@@ -7,12 +7,8 @@
 using UnityEngine;
 
 using TORTEVIO.VVAttribute.T;
-using TORTEVIO.VVResource;
-using TORTEVIO.TableF;
 using TORTEVIO.UnityShare;
 using TORTEVIO.R.T;
-using TORTEVIO.VVEnum;
-using TORTEVIO.VVParameter;
 using TORTEVIO.SpriteAtlas.T;
 
 namespace TORTEVIO.R
@@ -56,6 +52,11 @@ namespace TORTEVIO.R
 	{
 		public SpriteAtalsControl()
 		{
+		}
+
+		public override int MaxSpriteGroups()
+		{
+			return 2;
 		}
 
 		public override ISpriteAtlas GetSpriteAtlas(int spriteAtlasIndex)

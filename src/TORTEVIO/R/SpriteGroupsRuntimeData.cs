@@ -30,7 +30,7 @@ namespace TORTEVIO.R
 
 		public static SpriteGroupsRuntimeData Parse(string spriteName)
 		{
-			return new();
+			return new SpriteGroupsRuntimeData();
 		}
 	}
 }

@@ -15,7 +15,7 @@ namespace TORTEVIO.R
 	/// later call sees whatever now sits at that slot, because nothing here keeps an earlier
 	/// answer.
 	/// </summary>
-	public static class Sprite
+	public static partial class Sprite
 	{
 		/// <summary>
 		/// Resolves kind in one pass: the switch selects the case whose label equals kind and
@@ -2625,6 +2625,21 @@ namespace TORTEVIO.R
 			// before this point. Callers must check for null before using the result, since this
 			// path throws nothing and gives no other sign of the miss.
 			return null;
+		}
+
+		/// <summary>
+		/// Loads kind from the bundle that GetAssetBundleData names for it, through that bundle's
+		/// sprite table (the bundle kind plus "RSprites"), where the sprite has the same name.
+		/// </summary>
+		public static UnityEngine.Sprite Get(TORTEVIO.K.Sprite.E kind)
+		{
+			AssetBundleData assetBundleData = GetAssetBundleData(kind);
+			if (assetBundleData == null)
+				return AssetBundleR_AutoGen.NotExistSprite;
+
+			int assetBundleIndex = System.Array.IndexOf(AssetBundleR_AutoGen.AssetBundleDatas, assetBundleData);
+			TORTEVIO.K.RSprites.E rsprites = TORTEVIO.K.RSprites.GetByName(TORTEVIO.K.AssetBundleR.GetByIndex(assetBundleIndex) + "RSprites");
+			return AssetBundleR_AutoGen.GetSprite(rsprites, kind.ToString());
 		}
 	}
 }

@@ -3,7 +3,6 @@
  * voice number into a kind offset from Begin_guardian.
  */
 using UnityEngine;
-using V;
 using TORTEVIO;
 using TORTEVIO.K;
 

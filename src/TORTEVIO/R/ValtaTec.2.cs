@@ -21,7 +21,7 @@ namespace TORTEVIO.R
         /// absent is decided inside the accessors. A member added to ValtaTec.E without a case here
         /// returns the placeholder with no error.
         /// </summary>
-        public static Sprite Get(TORTEVIO.K.ValtaTec.E kind)
+        public static UnityEngine.Sprite Get(TORTEVIO.K.ValtaTec.E kind)
         {
             // Cases are grouped by prefix (AlbumGuardianBg, Bg, Guardian, Stage) and sorted by
             // number, not by package. Their order has no effect on the result: every label is a

@@ -8,17 +8,17 @@
  * Stage value with the same digits returns. The alias declared here is what lets the class name
  * the nested type of its same-named counterpart.
  */
-using E = TORTEVIO.K.ValtaTec.E;
-
 namespace TORTEVIO.R
 {
+    using E = TORTEVIO.K.ValtaTec.E;
+
     /// <summary>
     /// Holds no fields, so every call depends only on its argument and on the current contents of
     /// AssetBundleDatas. This class is itself called ValtaTec, so writing ValtaTec.E inside it would
     /// bind to this class rather than to the one in TORTEVIO.K. The file-level alias E avoids that
     /// name clash, and removing it would break every case label.
     /// </summary>
-    public static class ValtaTec
+    public static partial class ValtaTec
     {
 
         /// <summary>

@@ -3,19 +3,13 @@
  * when the index is outside that category's half-open range.
  */
 using UnityEngine;
-using TORTEVIO.K.ValtaTec;
 
 namespace TORTEVIO.R{
+	using E = TORTEVIO.K.ValtaTec.E;
 
 	public static partial class ValtaTec
 	{
-		/// <summary>
-		/// Exclusive upper bounds: valid indexes run from 1020 up to one less than these.
-		/// </summary>
-		public const int End_AlbumGuardianBg=38022;
-		public const int End_Guardian=38033;
-
-		public static Sprite Get_AlbumGuardianBg(int index){
+		public static UnityEngine.Sprite Get_AlbumGuardianBg(int index){
 			if(index<1020||index>=End_AlbumGuardianBg){
 				return null;
 			}
@@ -24,7 +18,7 @@ namespace TORTEVIO.R{
 			E e=(E)(-1689219510+index);
 			return Get(e);
 		}
-		public static Sprite Get_Bg(int index){
+		public static UnityEngine.Sprite Get_Bg(int index){
 			// Bg and Stage share the range 1001 to 30002 inclusive.
 			if(index<1001||index>=30003){
 				return null;
@@ -32,14 +26,14 @@ namespace TORTEVIO.R{
 			E e=(E)(1601731528+index);
 			return Get(e);
 		}
-		public static Sprite Get_Guardian(int index){
+		public static UnityEngine.Sprite Get_Guardian(int index){
 			if(index<1020||index>=End_Guardian){
 				return null;
 			}
 			E e=(E)(-1472301876+index);
 			return Get(e);
 		}
-		public static Sprite Get_Stage(int index){
+		public static UnityEngine.Sprite Get_Stage(int index){
 			if(index<1001||index>=30003){
 				return null;
 			}

@@ -2,7 +2,6 @@
  * Paired Begin_/End_ constants bound each content ID range; guardian and album-background ranges
  * share a start, as do background and stage ranges.
  */
-using JetBrains.Annotations;
 using UnityEngine;
 
 namespace TORTEVIO.R

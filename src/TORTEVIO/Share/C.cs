@@ -5,8 +5,6 @@
  * queries through HasDevOptions.
  */
 using System;
-using TORTEVIO.Colors;
-using TORTEVIO.Math;
 using TORTEVIO.Text;
 using TORTEVIO.Share.K;
 
@@ -46,6 +44,6 @@ namespace TORTEVIO.Share
 {
     public static class G
     {
-        public static C Configures = new ();
+        public static C Configures = new C();
     }
 }

@@ -7,6 +7,7 @@
 using System;
 using System.Text;
 using TORTEVIO.Share.K;
+using static Utl.Common;
 
 namespace TORTEVIO.Text
 {

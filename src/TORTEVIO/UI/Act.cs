@@ -7,12 +7,8 @@
  */
 using System;
 
-using TORTEVIO.VVEnum;
-using TORTEVIO.VVCSV;
-using TORTEVIO.VVResource;
 using UnityEngine;
 using TORTEVIO.VVAttribute.T;
-using TORTEVIO.VVScene;
 using TORTEVIO.Hash;
 
 namespace TORTEVIO.UI

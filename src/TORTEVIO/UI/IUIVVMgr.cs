@@ -14,7 +14,7 @@ using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 
-using TORTEVIO.Event.T.UI;
+using static TORTEVIO.Event.T.UI;
 using TORTEVIO.Hash;
 using TORTEVIO.RData.T;
 using TORTEVIO.UnityShare;
@@ -573,7 +573,7 @@ namespace TORTEVIO.UI
         {
             this.RegisteEvent(new Action<SimpleRequest>((e) =>
             {
-                if (e.Request == Act.Compute16(111, "Open_AddCoin", 0, 0))
+                if (e.Request == Hash.Act.Compute16(111, "Open_AddCoin", 0, 0))
                 {
                 }
             }), 0);

@@ -5,7 +5,6 @@
  * reset, even if _instance is later replaced.
  */
 using System;
-using TableEditor;
 using UnityEngine;
 using TORTEVIO.Act;
 using TORTEVIO.App;
@@ -13,9 +12,6 @@ using TORTEVIO.Client;
 using TORTEVIO.Client.T;
 using TORTEVIO.Event.K;
 using TORTEVIO.Event.T;
-using TORTEVIO.Event.T.Receiver;
-using TORTEVIO.Unity.Asset;
-using TORTEVIO.YP.T;
 
 
 namespace TORTEVIO.UI

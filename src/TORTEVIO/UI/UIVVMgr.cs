@@ -14,7 +14,6 @@ using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
 using T;
-using C;
 using P;
 using UI;
 using E;
@@ -22,20 +21,13 @@ using TORTEVIO;
 using TORTEVIO.UI;
 using TORTEVIO.UI.K;
 using TORTEVIO.UI.Group.Tutorial;
-using TORTEVIO.UI.Popup.Rank;
-using TORTEVIO.Game.Manager;
-using TORTEVIO.VObject.Item;
 using TORTEVIO.ThirdPary;
 using TORTEVIO.UnityShare;
 using TORTEVIO.App;
-using TORTEVIO.Async;
 using TORTEVIO.Network;
 using TORTEVIO.Tutorial;
-using TORTEVIO.Game.Manager.Action;
-using TORTEVIO.VObject.Warrior.NonPlayable.GuardianBase;
 using Utl;
 using Telranor;
-using TORTEVIO.BaseObject.Property;
 
 namespace TORTEVIO.UI
 {
@@ -94,13 +86,13 @@ namespace TORTEVIO.UI
         /// The as cast gives null if that slot holds another type. A null result is not cached, so
         /// the lookup runs again on the next access instead of being stuck at null.
         /// </summary>
-        private Group.Tutorial.Tutorial TutoGroup { get { return null == _tutoGroup ? _tutoGroup = _groups[K.Group.Tutorial.EnumToIndex()] as Group.Tutorial.Tutorial : _tutoGroup; } }
+        private Group.Tutorial.Tutorial TutoGroup { get { return null == _tutoGroup ? _tutoGroup = _groups[Enum.Group.EnumToIndex(K.Group.Tutorial)] as Group.Tutorial.Tutorial : _tutoGroup; } }
         /// <summary>
         /// Holds the event subscriptions. It stays null until RegisteEvent runs, and UpdateTutorial
         /// uses that null as its cue to register itself if the deferred coroutine has not done so
         /// yet.
         /// </summary>
-        private T.GameObjectEvents _gameObjectEvents;
+        private global::T.GameObjectEvents _gameObjectEvents;
 
         /// <summary>
         /// Written by SetTutorial. Cleared to None by UpdateTutorial when a nominated tutorial is
@@ -219,7 +211,7 @@ namespace TORTEVIO.UI
         /// </summary>
         private void RegisteEvent()
         {
-            _gameObjectEvents = new T.GameObjectEvents(this)
+            _gameObjectEvents = new global::T.GameObjectEvents(this)
                                 .Registe<UpdateSceneStart>((e) =>
                                 {
                                     // A scene update refreshes the hint only when it is an
@@ -244,15 +236,15 @@ namespace TORTEVIO.UI
                                     // Step_10_마석 is at reading index 2, and Tutorial_Step_10 waits
                                     // until that count reaches 3. For example, three such changes
                                     // after the magic-stone inventory is focused end that wait.
-                                    if(e.Kind == T.Storage.ChangeInventoryKind.AddItem)
+                                    if(e.Kind == global::T.Storage.ChangeInventoryKind.AddItem)
                                     {
                                         // The NotExistMsgId item id is skipped, so an addition
                                         // carrying it never nominates a tutorial.
                                         if (e.ChangedItemId == global::C.Storage.NotExistMsgId) return;
                                         switch(e.AddKind)
                                         {
-                                            case T.Storage.AddInventoryItemKind.GetMagicStoneByBoss:
-                                            case T.Storage.AddInventoryItemKind.GetMagicStoneByMimic:
+                                            case global::T.Storage.AddInventoryItemKind.GetMagicStoneByBoss:
+                                            case global::T.Storage.AddInventoryItemKind.GetMagicStoneByMimic:
                                                 // Magic stones from a boss or a mimic nominate
                                                 // Step_10_마석 only when the player owns at least one
                                                 // guardian. That tutorial later opens a guardian's
@@ -265,7 +257,7 @@ namespace TORTEVIO.UI
                                                 break;
                                         }
                                     }
-                                    else if(e.Kind == T.Storage.ChangeInventoryKind.ItemSortedOrRebirth && 
+                                    else if(e.Kind == global::T.Storage.ChangeInventoryKind.ItemSortedOrRebirth && 
                                         FocusTutorial == TORTEVIO.Tutorial.Tutorial.Step_10_마석 && 
                                         TutoGroup.ReadingIndex == 2)
                                         Step10_3++;
@@ -338,25 +330,25 @@ namespace TORTEVIO.UI
                                     // count is then exactly 1, so only the first relic obtained
                                     // triggers it. The false argument is passed to HasCount as
                                     // given.
-                                    if(e.Category == T.Cash.Category.Relic &&
-                                        e.Type == T.Cash.Type.Relic_Add)
+                                    if(e.Category == global::T.Cash.Category.Relic &&
+                                        e.Type == global::T.Cash.Type.Relic_Add)
                                     {
                                         var relicCount = Melvania.Ask.Relic.HasCount(UserData.Instance.RelicsValue, false);
                                         if (relicCount == 1)
                                             SetTutorial(TORTEVIO.Tutorial.Tutorial.Step_8_1_성물_획득);
                                     }
-                                    else if(e.Category == T.Cash.Category.SkillStorage)
+                                    else if(e.Category == global::T.Cash.Category.SkillStorage)
                                     {
                                         // A party-member change counts as the Step22_3 action only
                                         // at Step_22 reading index 7, the point where
                                         // Tutorial_Step_22 focuses the plus button.
-                                        if(e.Type == T.Cash.Type.SkillStorage_ChangePartyMember)
+                                        if(e.Type == global::T.Cash.Type.SkillStorage_ChangePartyMember)
                                         {
                                             if (FocusTutorial == TORTEVIO.Tutorial.Tutorial.Step_22_컴페니언_안내 &&
                                                 TutoGroup.ReadingIndex == 7)
                                                 Step22_3 = true;
                                         }
-                                        else if(e.Type == T.Cash.Type.SkillStorage_ChangeEquipSkill)
+                                        else if(e.Type == global::T.Cash.Type.SkillStorage_ChangeEquipSkill)
                                         {
                                             // Skill stone equip changes drive three waits of
                                             // Tutorial_Step_24. Reading index 4 and index 8 both
@@ -374,17 +366,17 @@ namespace TORTEVIO.UI
                                                     
                                         }
                                     }
-                                    else if(e.Category == T.Cash.Category.Guardian)
+                                    else if(e.Category == global::T.Cash.Category.Guardian)
                                     {
                                         // Changing a guardian's sealed stone at Step_26 reading
                                         // index 3 sets Step26_5.
-                                        if(e.Type == T.Cash.Type.Guardian_ChangeSealed)
+                                        if(e.Type == global::T.Cash.Type.Guardian_ChangeSealed)
                                         {
                                             if (FocusTutorial == Tutorial.Tutorial.Step_26_봉인석_장착 &&
                                                 TutoGroup.ReadingIndex == 3)
                                                 Step26_5 = true;
                                         }
-                                        else if(e.Type == T.Cash.Type.Guardian_Open)
+                                        else if(e.Type == global::T.Cash.Type.Guardian_Open)
                                         {                                            
                                             // Opening a guardian while no tutorial runs and Step_6
                                             // is not done queues a ShowTutorial event rather than
@@ -549,7 +541,7 @@ namespace TORTEVIO.UI
                                         // decides the tutorial. SeasonRaid nominates Step_14_레이드,
                                         // and any other type nominates Step_18_서번트_레이드.
                                         case WindowType.RaidWindow:
-                                            if (global::UI.G.FocusRaidType == T.Server.RaidType.SeasonRaid)
+                                            if (global::UI.G.FocusRaidType == global::T.Server.RaidType.SeasonRaid)
                                                 SetTutorial(Tutorial.Tutorial.Step_14_레이드);
                                             else
                                                 SetTutorial(Tutorial.Tutorial.Step_18_서번트_레이드);
@@ -687,7 +679,7 @@ namespace TORTEVIO.UI
 
                                     // Game-start remakes do not refresh the hint. Only later stage
                                     // changes do.
-                                    if (e.RemakeStageKind == T.Map.Stage.RemakeStageKind.GameStart)
+                                    if (e.RemakeStageKind == global::T.Map.Stage.RemakeStageKind.GameStart)
                                         return;
 
                                     // Beyond stage 10 the early-game hint is no longer refreshed.
@@ -705,7 +697,7 @@ namespace TORTEVIO.UI
                                     // Nominates the early tutorials when the player moves between
                                     // areas. Game-start moves, a pending or running focus, stages
                                     // above 10 and players with any rebirth are all excluded.
-                                    if (e.MoveAreaKind == T.Map.Stage.MoveAreaKind.GameStart)
+                                    if (e.MoveAreaKind == global::T.Map.Stage.MoveAreaKind.GameStart)
                                         return;
 
                                     if (FocusTutorial != TORTEVIO.Tutorial.Tutorial.None)
@@ -965,7 +957,7 @@ namespace TORTEVIO.UI
                         Telranor.Guardian.Guardian guardian = null;
                         for (int i = firstGuardianType; i < endGuardianType; ++i)
                         {
-                            guardian = Api.Query.Guardian.GetGameData((T.Guardian.GuardianType)i);
+                            guardian = Api.Query.Guardian.GetGameData((global::T.Guardian.GuardianType)i);
                             if(Melvania.Ask.Equip.IsValidEquipId(guardian.SealedStoneId))
                             {
                                 hasEquipSealed = true;
@@ -1076,12 +1068,12 @@ namespace TORTEVIO.UI
                 if (res == null) // 이런경우가 생기면 반드시 실패 처리해야 한다
                 {
                     res = new TutorialProgress.Res();
-                    res.Result = T.Server.Err.Unknown;
+                    res.Result = global::T.Server.Err.Unknown;
                 }
 
                 var result = res.Result;
                 // Any result other than Success makes the callback return at once.
-                if (result != T.Server.Err.Success)
+                if (result != global::T.Server.Err.Success)
                 {
                     //	실패처리
                     return;
@@ -1317,7 +1309,7 @@ namespace TORTEVIO.UI
             TutoGroup.SetFocusFollowrAndLaycastBgTransparent(ins.Tuto_Master_LeveLUp, true, true, true);
             // Grants 100 gold, through the SellItem change kind, immediately before the level-up
             // button is focused and the level wait begins.
-            S.Storage.Instance.GameData.ChangeGold(100, T.Storage.ChangeGoldKind.SellItem);
+            S.Storage.Instance.GameData.ChangeGold(100, global::T.Storage.ChangeGoldKind.SellItem);
 
             // Captures the level before the wait, so any change to MasterValue.Level, such as the
             // player's level-up, ends it.
@@ -1346,11 +1338,11 @@ namespace TORTEVIO.UI
             TutoGroup.ShowExplain(false);
             TutoGroup.SetFocusFollowrAndLaycastBgTransparent(ins.Tuto_Master_SkillUp, true, true, true);
             // Grants 300 gold before the skill-up wait, in the same way as before the level-up.
-            S.Storage.Instance.GameData.ChangeGold(300, T.Storage.ChangeGoldKind.SellItem);
+            S.Storage.Instance.GameData.ChangeGold(300, global::T.Storage.ChangeGoldKind.SellItem);
 
             // Reads the starting level through GetMasterSkill and compares it each frame against
             // MasterValue.SkillLevel1.
-            var skill1 = Api.Query.Master.GetMasterSkill(T.Master.SkillKind.StrikeAttack);
+            var skill1 = Api.Query.Master.GetMasterSkill(global::T.Master.SkillKind.StrikeAttack);
             var beforeMasterSkillLevel = skill1.Level;
             // isMax is read once before the loop. When the skill is already at max, its level
             // cannot change, so the loop leaves after one frame instead of waiting forever.
@@ -1569,7 +1561,7 @@ namespace TORTEVIO.UI
             TutoGroup.ShowExplain(false);
             // Gold is granted right after the level-up button is focused, before the level wait.
             TutoGroup.SetFocusFollowrAndLaycastBgTransparent(pins.Tuto_Guardian_LevelUp, true, true, true);
-            S.Storage.Instance.GameData.ChangeGold(100, T.Storage.ChangeGoldKind.SellItem);
+            S.Storage.Instance.GameData.ChangeGold(100, global::T.Storage.ChangeGoldKind.SellItem);
 
             // The guardian watched is the first entry of S.GameSystem.Guardian.SortList. The loop
             // re-reads gd.Level every frame and ends on any change.
@@ -1626,7 +1618,7 @@ namespace TORTEVIO.UI
             // The skill-up button comes from the lanveVio sprites, because it sits in the
             // guardian info window rather than on the main screen.
             TutoGroup.SetFocusFollowrAndLaycastBgTransparent(fins.Tuto_Guardian_SkillUp, true, true, true);
-            S.Storage.Instance.GameData.ChangeGold(100, T.Storage.ChangeGoldKind.SellItem);
+            S.Storage.Instance.GameData.ChangeGold(100, global::T.Storage.ChangeGoldKind.SellItem);
 
             // Waits for the first skill of the same guardian to change level, using the same
             // re-read pattern as the level wait.
@@ -1986,8 +1978,8 @@ namespace TORTEVIO.UI
             // The guardian is taken from the unit focused in G.FocusUnitId. A unit of another type
             // logs an error, leaves gd null and skips the practice part.
             Telranor.Guardian.Guardian gd = null;            
-            Unit.IUnit unit = Api.Unit.GetById(global::UI.G.FocusUnitId);
-            if (Unit.Type.가디언 != unit.UnitType())
+            global::T.Unit.IUnit unit = Api.Unit.GetById(global::UI.G.FocusUnitId);
+            if (global::T.Unit.Type.가디언 != unit.UnitType())
             {
                 Debug.LogError("잘못된 타입");
             }
@@ -2533,13 +2525,13 @@ namespace TORTEVIO.UI
             // Starts false and becomes true if any of the three crew slots holds a type other than
             // 선택안함.
             bool hasCrew = false;
-            T.Guardian.GuardianType gType = T.Guardian.GuardianType.선택안함;
+            global::T.Guardian.GuardianType gType = global::T.Guardian.GuardianType.선택안함;
             // Scans all three slots without breaking early. The result is the same whichever slot
             // is filled.
             for(int i = 0; i < 3; ++i)
             {
                 gType = Api.Query.Master.GuardianCrews(i);
-                if(T.Guardian.GuardianType.선택안함 != gType)
+                if(global::T.Guardian.GuardianType.선택안함 != gType)
                 {
                     hasCrew = true;
                 }
@@ -3258,9 +3250,9 @@ namespace TORTEVIO.UI
             // The group's language is reset to its default before the ViewState check.
             TutoGroup.ResetDefaultLang();
 
-            // After either path, the group is expected back in NotInit. Any other state is logged
+            // After either path, the group is expected back in Invisible. Any other state is logged
             // with the tutorial name, and execution continues.
-            if (TutoGroup.ViewState != Group.Tutorial.ViewState.NotInit)
+            if (TutoGroup.ViewState != Group.Tutorial.ViewState.Invisible)
                 Debug.LogErrorFormat("Tutorial {0}이 정상 종료 되지 않았다", _focusTutorial.ToString());
             
             // The group stops displaying over the game screen before ShowGroup is called for the
@@ -3376,15 +3368,15 @@ namespace TORTEVIO.UI
                     // opens the view-ads confirmation. Otherwise a free-ads count below 5 shows
                     // the ads error confirm, and 5 or more shows the daily-limit confirm. For
                     // example, no weekly goods and a count of 5 gives DailyRewardOver.
-                    if(Melvania.Ask.User.IsBuyWeekGoods(serverUd, T.Storage.WeekGoods.Goods1) ||
-                       Melvania.Ask.User.IsBuyWeekGoods(serverUd, T.Storage.WeekGoods.Goods2))
+                    if(Melvania.Ask.User.IsBuyWeekGoods(serverUd, global::T.Storage.WeekGoods.Goods1) ||
+                       Melvania.Ask.User.IsBuyWeekGoods(serverUd, global::T.Storage.WeekGoods.Goods2))
                     {
-                        global::UI.G.FocusAdsType = T.Bs.AdsType.FreeAds;
+                        global::UI.G.FocusAdsType = global::T.Bs.AdsType.FreeAds;
                         Api.Events.AddEvent(ConfirmPopupRequest.GetFromPool(ConfirmPopupType.ViewUnityAds));
                     }
                     else
                     {
-                        if(UserData.Server.GetAdsCount(T.Bs.AdsType.FreeAds) < 5)
+                        if(UserData.Server.GetAdsCount(global::T.Bs.AdsType.FreeAds) < 5)
                             Api.Events.AddEvent(ConfirmPopupRequest.GetFromPool(ConfirmPopupType.UnityAdsErr));
                         else
                             Api.Events.AddEvent(ConfirmPopupRequest.GetFromPool(ConfirmPopupType.DailyRewardOver));
@@ -3394,7 +3386,7 @@ namespace TORTEVIO.UI
                     // Outside the editor, the button calls the cafe home action; in the editor it
                     // only queues EnableButton.
                     if(TORTEVIO.App.Act.Plaform != TORTEVIO.App.K.Plaform.Editor)
-                        NaverCafe.Act.ExecuteHome();
+                        ThirdPary.NaverCafe.Act.ExecuteHome();
                     else
                         Api.Events.AddEvent(ButtonClick.GetFromPool(ButtonClickType.EnableButton));
                     break;
@@ -3578,7 +3570,7 @@ namespace TORTEVIO.UI
                     // CanChangeGold is asked with the capped amount.
                     if (storage.CanChangeGold(rewardGold))
                     {
-                        storage.ChangeGold(G.RewardGold, T.Storage.ChangeGoldKind.TimeReward);
+                        storage.ChangeGold(G.RewardGold, global::T.Storage.ChangeGoldKind.TimeReward);
                         Api.Events.AddEvent(ButtonClick.GetFromPool(ButtonClickType.SellButton));
                         // The pending reward is zeroed only after a successful change, so a
                         // refused claim keeps it for the next press.
@@ -3607,11 +3599,11 @@ namespace TORTEVIO.UI
                 // Before the request, a fresh server user data object is filled from the current
                 // one with AssignPolicy.Full. The TooShortTime branch uses it to re-check the
                 // reward against the state at the time of the press.
-                var limitData = new T.Ud.Server();
-                limitData.Assign(UserData.Instance.ServerValue, T.Bs.AssignPolicy.Full);
+                var limitData = new global::T.Ud.Server();
+                limitData.Assign(UserData.Instance.ServerValue, global::T.Bs.AssignPolicy.Full);
                 // Sends the DailyReward1Month special packet; everything else happens in the
                 // callback.
-                Server.Instance.AddPacket(SpecialPacket_v2.Req.GetFromPool(T.Packet.SpecialPacket.DailyReward1Month), 
+                Server.Instance.AddPacket(SpecialPacket_v2.Req.GetFromPool(global::T.Packet.SpecialPacket.DailyReward1Month), 
                     (P.IRes resRaw) => 
                     {
                         var res = (SpecialPacket_v2.Res)resRaw;
@@ -3620,13 +3612,13 @@ namespace TORTEVIO.UI
                         if (res == null)
                         {
                             res = new SpecialPacket_v2.Res();
-                            res.Result = T.Server.Err.Unknown;
+                            res.Result = global::T.Server.Err.Unknown;
                         }
 
                         var result = res.Result;
                         switch(result)
                         {
-                            case T.Server.Err.Success:
+                            case global::T.Server.Err.Success:
                                 {
                                     // On success, RunningDay is stored, and the free ruby is set
                                     // only when CurrentFreeRuby is 0 or more, passing the added
@@ -3635,26 +3627,26 @@ namespace TORTEVIO.UI
                                     if (0 <= res.CurrentFreeRuby)
                                         Melvania.Ask.Storage.SetFreeRuby(
                                             UserData.Instance.StorageValue,
-                                            T.Storage.ChangeRubyKind.GetDailyReward1Month,
+                                            global::T.Storage.ChangeRubyKind.GetDailyReward1Month,
                                             res.CurrentFreeRuby,
                                             res.AddRuby);
                                 }
                                 break;
                             // Both TimeOver and NotBuyItem show the monthly-not-purchased confirm.
-                            case T.Server.Err.TimeOver:
-                            case T.Server.Err.NotBuyItem:
+                            case global::T.Server.Err.TimeOver:
+                            case global::T.Server.Err.NotBuyItem:
                                 Api.Events.AddEvent(ConfirmPopupRequest.GetFromPool(ConfirmPopupType.NotPurchageMonthly));
                                 break;
                             // For TooShortTime, the result is recomputed locally from the
                             // snapshot. If that local check says Success, RunningDay is taken from
                             // it and the ruby is applied; otherwise the already-claimed confirm is
                             // shown.
-                            case T.Server.Err.TooShortTime:
+                            case global::T.Server.Err.TooShortTime:
                                 int runningDay;
                                 // DailyReward1MonthResult returns the result and, through the out
                                 // parameter, the running day.
-                                var realResult = Utl.Common.DailyReward1MonthResult(limitData, out runningDay);
-                                if(realResult == T.Server.Err.Success)
+                                var realResult = global::Utl.Common.DailyReward1MonthResult(limitData, out runningDay);
+                                if(realResult == global::T.Server.Err.Success)
                                 {
                                     global::UI.G.RunningDay = runningDay;
                                     // This branch applies the ruby for any CurrentFreeRuby other
@@ -3662,7 +3654,7 @@ namespace TORTEVIO.UI
                                     if(-1 != res.CurrentFreeRuby)
                                         Melvania.Ask.Storage.SetFreeRuby(
                                             UserData.Instance.StorageValue,
-                                            T.Storage.ChangeRubyKind.GetDailyReward1Month,
+                                            global::T.Storage.ChangeRubyKind.GetDailyReward1Month,
                                             res.CurrentFreeRuby,
                                             res.AddRuby);
                                 }

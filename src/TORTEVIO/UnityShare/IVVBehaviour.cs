@@ -8,16 +8,12 @@ using System;
 using System.Collections.Generic;
 using TORTEVIO.Act;
 using TORTEVIO.App;
-using TORTEVIO.Attribute;
 using TORTEVIO.Client;
 using TORTEVIO.Client.T;
-using TORTEVIO.Client.T.Receiver;
 using TORTEVIO.Event.K;
 using TORTEVIO.Event.T;
-using TORTEVIO.Event.T.Receiver;
 using TORTEVIO.Unity.Hierarchy;
 using UnityEngine;
-using TORTEVIO.App.Info;
 using TORTEVIO.Unity;
 namespace TORTEVIO.UnityShare
 {
@@ -64,7 +60,7 @@ namespace TORTEVIO.UnityShare
         {
             // Cached by whole milliseconds: 0.5 becomes key 500, while 1.0004 and 1.0009 both map
             // to key 1000, so the second reuses the WaitForSeconds made for 1.0004.
-            int ms = (int)Math.Floor(seconds * 1000);
+            int ms = (int)System.Math.Floor(seconds * 1000);
 
             if (!_waitForSeconds.ContainsKey(ms))
             {

@@ -10,7 +10,6 @@ using TORTEVIO.Client;
 using TORTEVIO.Client.K;
 using TORTEVIO.Client.T;
 using UnityEngine.SceneManagement;
-using TORTEVIO.Unity.Asset;
 
 namespace TORTEVIO.UnityShare
 {

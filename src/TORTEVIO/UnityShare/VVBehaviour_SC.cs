@@ -11,7 +11,6 @@ using TORTEVIO.Client.K;
 using TORTEVIO.Client.T;
 using UnityEngine.SceneManagement;
 using System.Collections.Generic;
-using TORTEVIO.Unity.Asset;
 
 namespace TORTEVIO.UnityShare
 {

@@ -13,7 +13,6 @@ using TORTEVIO.Client;
 using TORTEVIO.Client.K;
 using TORTEVIO.Client.T;
 using UnityEngine.SceneManagement;
-using TORTEVIO.Unity.Asset;
 
 namespace TORTEVIO.UnityShare
 {
@@ -173,6 +172,7 @@ namespace TORTEVIO.UnityShare
             using (new Scope(ScopeKind.Unity_Awake, ((UnityEngine.Object)gameObject).name))
             {
                 VV_Awake();
+                OnRegisteLister();
             }
         }
         private void Start()

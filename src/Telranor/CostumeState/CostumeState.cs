@@ -4,8 +4,6 @@
  * it, with the player's guardian data and the guardian database, to the matching
  * Bs.Ask.CostumeState function, which does the calculation.
  */
-using T = T;
-using Gss = Ws;
 using Bs = Melvania;
 
 namespace Telranor.CostumeState
@@ -31,7 +29,7 @@ namespace Telranor.CostumeState
                 costumeIndex,
                 UserData.Instance.GuardiansValue,
                 Ud,
-                Gd.DataBase.Instance.GuardiansValue
+                DataBase.Instance.GuardiansValue
             );
         }
 
@@ -42,7 +40,7 @@ namespace Telranor.CostumeState
                 costumeIndex,
                 UserData.Instance.GuardiansValue,
                 Ud,
-                Gd.DataBase.Instance.GuardiansValue
+                DataBase.Instance.GuardiansValue
             );
         }
 
@@ -55,7 +53,7 @@ namespace Telranor.CostumeState
                 guardianType,
                 UserData.Instance.GuardiansValue,
                 Ud,
-                Gd.DataBase.Instance.GuardiansValue
+                DataBase.Instance.GuardiansValue
             );
         }
 
@@ -66,7 +64,7 @@ namespace Telranor.CostumeState
                 costumeIndex,
                 UserData.Instance.GuardiansValue,
                 Ud,
-                Gd.DataBase.Instance.GuardiansValue
+                DataBase.Instance.GuardiansValue
             );
         }
 
@@ -80,7 +78,7 @@ namespace Telranor.CostumeState
                 guardianType,
                 UserData.Instance.GuardiansValue,
                 Ud,
-                Gd.DataBase.Instance.GuardiansValue
+                DataBase.Instance.GuardiansValue
             );
         }
 

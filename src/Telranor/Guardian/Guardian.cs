@@ -134,7 +134,7 @@ namespace Telranor.Guardian
             // The running max starts at 1, so the result is never below 2; entries 3 and 5 give 6.
             int specialCosIndex = 1;
 
-            foreach (T.Db.Guardian.SpecialCostume si in T.Db.DataBase.Instance.GuardiansValue.SpecialCostume)
+            foreach (T.Db.Guardian.SpecialCostume si in DataBase.Instance.GuardiansValue.SpecialCostume)
             {
                 // Null entries and entries for other unit types are skipped before the unit index
                 // is cast to a guardian type.
@@ -150,7 +150,7 @@ namespace Telranor.Guardian
                     continue;
                 }
 
-                specialCosIndex = Melvania.Math.Max(specialCosIndex, si.CostumeIndex);
+                specialCosIndex = System.Math.Max(specialCosIndex, si.CostumeIndex);
             }
 
             return specialCosIndex + 1;

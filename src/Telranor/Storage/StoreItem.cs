@@ -9,9 +9,7 @@
  */
 using System;
 using System.Collections.Generic;
-using Bs.Ask;
-using DataBase;
-using Telranor.Ud;
+using static DataBase;
 using UnityEngine;
 
 

@@ -505,7 +505,7 @@ namespace Melvania.Lib.Ranking
                 // relic levels. Readers of these slots must interpret them by ranking type.
                 for (var i = 1; i <= 30; ++i)
                 {
-                    var haveCostume = guardianUd.GetHaveCostume(i);
+                    var haveCostume = guardianUd.GetHaveCostume((T.Guardian.GuardianType)i);
                     detail.SetRelicLevel(i,(int)haveCostume);
                 }
             }

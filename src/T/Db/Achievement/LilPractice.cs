@@ -15,11 +15,6 @@ using System.Linq;
 using T.Attribute;
 using T.Achievement;
 using T.Bs;
-using static T.Bs.Const;
-using static T.Util.ModelUtil;
-using T.Util;
-using static T.Bs.Singleton;
-using Data;
 
 namespace T.Db.Achievement 
 {

@@ -23,9 +23,9 @@ namespace T.Db.Common
 		/// Unlike the client settings merge, every field is copied unconditionally, so zeros in the
 		/// source overwrite. The policy is ignored, and the source must be a Common.
 		/// </summary>
-		public override void Assign(IBsData rhsRaw, Melvania.AssignPolicy policy = Melvania.AssignPolicy.Full)
+		public override void Assign(IBsData rhsRaw, T.Bs.AssignPolicy policy = T.Bs.AssignPolicy.Full)
 		{
-			base.Assign(rhsRaw, Melvania.AssignPolicy.Full);
+			base.Assign(rhsRaw, T.Bs.AssignPolicy.Full);
 			var rhs = rhsRaw as Common;
 			BossStayTime = rhs.BossStayTime;
 			AddAwakeBossMaxHpRate = rhs.AddAwakeBossMaxHpRate;

@@ -42,9 +42,9 @@ namespace T.Db.Equipment
 			return Id().Equals(other.Id());
 		}
 
-		public override void Assign(IBsData rhsRaw, Melvania.AssignPolicy policy = Melvania.AssignPolicy.Full)
+		public override void Assign(IBsData rhsRaw, T.Bs.AssignPolicy policy = T.Bs.AssignPolicy.Full)
 		{
-			base.Assign(rhsRaw, Melvania.AssignPolicy.Full);
+			base.Assign(rhsRaw, T.Bs.AssignPolicy.Full);
 			Equipment rhs = rhsRaw as Equipment;
 
 			EquipType		= rhs.EquipType;
@@ -105,9 +105,9 @@ namespace T.Db.Equipment
 			return EquipmentDatas[0];
 		}
 
-		public override void Assign(IBsData rhsRaw, Melvania.AssignPolicy policy = Melvania.AssignPolicy.Full)
+		public override void Assign(IBsData rhsRaw, T.Bs.AssignPolicy policy = T.Bs.AssignPolicy.Full)
 		{
-			base.Assign(rhsRaw, Melvania.AssignPolicy.Full);
+			base.Assign(rhsRaw, T.Bs.AssignPolicy.Full);
 			Equipments rhs = rhsRaw as Equipments;
 
 			if (this.EquipmentDatas == null)

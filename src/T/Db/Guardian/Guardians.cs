@@ -12,7 +12,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using T.Bs;
 using T.Guardian;
-using T.Asset;
 
 namespace T.Db.Guardian
 {
@@ -92,7 +91,7 @@ namespace T.Db.Guardian
                 Season = 0,
                 
                 SpecialCostumeType = SpecialCostumeType.GameCoin,
-                MsgType = Server.Msg.여행자_루티에
+                MsgType = T.Server.Msg.여행자_루티에
             },
                 
             new SpecialCostume() // 가디언 코스튬
@@ -104,7 +103,7 @@ namespace T.Db.Guardian
                 Season = 1,
                 
                 SpecialCostumeType = SpecialCostumeType.Limit,
-                MsgType = Server.Msg.가디언_코스튬
+                MsgType = T.Server.Msg.가디언_코스튬
             },
             
             new SpecialCostume()
@@ -116,7 +115,7 @@ namespace T.Db.Guardian
                 Season = 1,
                 
                 SpecialCostumeType = SpecialCostumeType.RaidGrade1,
-                MsgType = Server.Msg.가디언_코스튬
+                MsgType = T.Server.Msg.가디언_코스튬
             },
             
             new SpecialCostume()
@@ -128,7 +127,7 @@ namespace T.Db.Guardian
                 Season = 1,
                 
                 SpecialCostumeType = SpecialCostumeType.RaidGrade2,
-                MsgType = Server.Msg.가디언_코스튬
+                MsgType = T.Server.Msg.가디언_코스튬
             },
             
             new SpecialCostume()
@@ -140,7 +139,7 @@ namespace T.Db.Guardian
                 Season = 2,
                 
                 SpecialCostumeType = SpecialCostumeType.Limit,
-                MsgType = Server.Msg.가디언_코스튬
+                MsgType = T.Server.Msg.가디언_코스튬
             },
             
             new SpecialCostume()
@@ -152,7 +151,7 @@ namespace T.Db.Guardian
                 Season = 2,
                 
                 SpecialCostumeType = SpecialCostumeType.RaidGrade1,
-                MsgType = Server.Msg.가디언_코스튬
+                MsgType = T.Server.Msg.가디언_코스튬
             },
             
             new SpecialCostume()
@@ -164,7 +163,7 @@ namespace T.Db.Guardian
                 Season = 2,
                 
                 SpecialCostumeType = SpecialCostumeType.RaidGrade2,
-                MsgType = Server.Msg.가디언_코스튬
+                MsgType = T.Server.Msg.가디언_코스튬
             },
             
             new SpecialCostume()
@@ -176,7 +175,7 @@ namespace T.Db.Guardian
                 Season = 3,
                 
                 SpecialCostumeType = SpecialCostumeType.Limit,
-                MsgType = Server.Msg.가디언_코스튬
+                MsgType = T.Server.Msg.가디언_코스튬
             },
             
             new SpecialCostume()
@@ -188,7 +187,7 @@ namespace T.Db.Guardian
                 Season = 3,
                 
                 SpecialCostumeType = SpecialCostumeType.RaidGrade1,
-                MsgType = Server.Msg.가디언_코스튬
+                MsgType = T.Server.Msg.가디언_코스튬
             },
             
             new SpecialCostume()
@@ -200,7 +199,7 @@ namespace T.Db.Guardian
                 Season = 3,
                 
                 SpecialCostumeType = SpecialCostumeType.RaidGrade2,
-                MsgType = Server.Msg.가디언_코스튬
+                MsgType = T.Server.Msg.가디언_코스튬
             },
             
             new SpecialCostume()
@@ -213,7 +212,7 @@ namespace T.Db.Guardian
                 MatchedSeason = 4,
                 
                 SpecialCostumeType = SpecialCostumeType.GameCoin,
-                MsgType = Server.Msg.가디언_코스튬
+                MsgType = T.Server.Msg.가디언_코스튬
             },
             
             new SpecialCostume()
@@ -225,7 +224,7 @@ namespace T.Db.Guardian
                 Season = 4,
                 
                 SpecialCostumeType = SpecialCostumeType.Limit,
-                MsgType = Server.Msg.가디언_코스튬
+                MsgType = T.Server.Msg.가디언_코스튬
             },
             
             new SpecialCostume()
@@ -237,7 +236,7 @@ namespace T.Db.Guardian
                 Season = 4,
                 
                 SpecialCostumeType = SpecialCostumeType.RaidGrade1,
-                MsgType = Server.Msg.가디언_코스튬
+                MsgType = T.Server.Msg.가디언_코스튬
             },
             
             new SpecialCostume()
@@ -249,7 +248,7 @@ namespace T.Db.Guardian
                 Season = 4,
                 
                 SpecialCostumeType = SpecialCostumeType.RaidGrade2,
-                MsgType = Server.Msg.가디언_코스튬
+                MsgType = T.Server.Msg.가디언_코스튬
             },
             
             new SpecialCostume()
@@ -261,7 +260,7 @@ namespace T.Db.Guardian
                 Season = 5,
                 
                 SpecialCostumeType = SpecialCostumeType.Limit,
-                MsgType = Server.Msg.가디언_코스튬
+                MsgType = T.Server.Msg.가디언_코스튬
             },
             
             new SpecialCostume()
@@ -273,7 +272,7 @@ namespace T.Db.Guardian
                 Season = 5,
                 
                 SpecialCostumeType = SpecialCostumeType.RaidGrade1,
-                MsgType = Server.Msg.가디언_코스튬
+                MsgType = T.Server.Msg.가디언_코스튬
             },
             
             new SpecialCostume()
@@ -285,7 +284,7 @@ namespace T.Db.Guardian
                 Season = 5,
                 
                 SpecialCostumeType = SpecialCostumeType.RaidGrade2,
-                MsgType = Server.Msg.가디언_코스튬
+                MsgType = T.Server.Msg.가디언_코스튬
             },
             
             new SpecialCostume()
@@ -298,7 +297,7 @@ namespace T.Db.Guardian
                 MatchedSeason = 17,
                 
                 SpecialCostumeType = SpecialCostumeType.GameCoin,
-                MsgType = Server.Msg.가디언_코스튬
+                MsgType = T.Server.Msg.가디언_코스튬
             },
             
             new SpecialCostume()
@@ -310,7 +309,7 @@ namespace T.Db.Guardian
                 Season = 6,
                 
                 SpecialCostumeType = SpecialCostumeType.Limit,
-                MsgType = Server.Msg.가디언_코스튬
+                MsgType = T.Server.Msg.가디언_코스튬
             },
             
             new SpecialCostume()
@@ -322,7 +321,7 @@ namespace T.Db.Guardian
                 Season = 6,
                 
                 SpecialCostumeType = SpecialCostumeType.RaidGrade1,
-                MsgType = Server.Msg.가디언_코스튬
+                MsgType = T.Server.Msg.가디언_코스튬
             },
             
             new SpecialCostume()
@@ -334,7 +333,7 @@ namespace T.Db.Guardian
                 Season = 6,
                 
                 SpecialCostumeType = SpecialCostumeType.RaidGrade2,
-                MsgType = Server.Msg.가디언_코스튬
+                MsgType = T.Server.Msg.가디언_코스튬
             },
             
             new SpecialCostume()
@@ -346,7 +345,7 @@ namespace T.Db.Guardian
                 Season = 7,
                 
                 SpecialCostumeType = SpecialCostumeType.Limit,
-                MsgType = Server.Msg.가디언_코스튬
+                MsgType = T.Server.Msg.가디언_코스튬
             },
             
             new SpecialCostume()
@@ -358,7 +357,7 @@ namespace T.Db.Guardian
                 Season = 7,
                 
                 SpecialCostumeType = SpecialCostumeType.RaidGrade1,
-                MsgType = Server.Msg.가디언_코스튬
+                MsgType = T.Server.Msg.가디언_코스튬
             },
             
             new SpecialCostume()
@@ -370,7 +369,7 @@ namespace T.Db.Guardian
                 Season = 7,
                 
                 SpecialCostumeType = SpecialCostumeType.RaidGrade2,
-                MsgType = Server.Msg.가디언_코스튬
+                MsgType = T.Server.Msg.가디언_코스튬
             },
             
             new SpecialCostume()
@@ -382,7 +381,7 @@ namespace T.Db.Guardian
                 Season = 7,
                 
                 SpecialCostumeType = SpecialCostumeType.GameCoin,
-                MsgType = Server.Msg.가디언_코스튬
+                MsgType = T.Server.Msg.가디언_코스튬
             },
             
             new SpecialCostume()
@@ -394,7 +393,7 @@ namespace T.Db.Guardian
                 Season = 8,
                 
                 SpecialCostumeType = SpecialCostumeType.Limit,
-                MsgType = Server.Msg.가디언_코스튬
+                MsgType = T.Server.Msg.가디언_코스튬
             },
             
             new SpecialCostume()
@@ -406,7 +405,7 @@ namespace T.Db.Guardian
                 Season = 8,
                 
                 SpecialCostumeType = SpecialCostumeType.RaidGrade1,
-                MsgType = Server.Msg.가디언_코스튬
+                MsgType = T.Server.Msg.가디언_코스튬
             },
             
             new SpecialCostume()
@@ -418,7 +417,7 @@ namespace T.Db.Guardian
                 Season = 9,
                 
                 SpecialCostumeType = SpecialCostumeType.Limit,
-                MsgType = Server.Msg.순백의_아리엘
+                MsgType = T.Server.Msg.순백의_아리엘
             },
             
             new SpecialCostume()
@@ -430,7 +429,7 @@ namespace T.Db.Guardian
                 Season = 9,
                 
                 SpecialCostumeType = SpecialCostumeType.RaidGrade1,
-                MsgType = Server.Msg.로맨틱_제라드
+                MsgType = T.Server.Msg.로맨틱_제라드
             },
             
             new SpecialCostume()
@@ -442,7 +441,7 @@ namespace T.Db.Guardian
                 Season = 10,
                 
                 SpecialCostumeType = SpecialCostumeType.Limit,
-                MsgType = Server.Msg.제너럴_시그룬
+                MsgType = T.Server.Msg.제너럴_시그룬
             },
             
             new SpecialCostume()
@@ -454,7 +453,7 @@ namespace T.Db.Guardian
                 Season = 10,
                 
                 SpecialCostumeType = SpecialCostumeType.RaidGrade1,
-                MsgType = Server.Msg.오퍼레이터_필리아
+                MsgType = T.Server.Msg.오퍼레이터_필리아
             },
             
             new SpecialCostume()
@@ -466,7 +465,7 @@ namespace T.Db.Guardian
                 Season = 11,
                 
                 SpecialCostumeType = SpecialCostumeType.Limit,
-                MsgType = Server.Msg.고양이_정령_실피드
+                MsgType = T.Server.Msg.고양이_정령_실피드
             },
             
             new SpecialCostume()
@@ -478,7 +477,7 @@ namespace T.Db.Guardian
                 Season = 11,
                 
                 SpecialCostumeType = SpecialCostumeType.RaidGrade1,
-                MsgType = Server.Msg.축제의_정령_샐리온
+                MsgType = T.Server.Msg.축제의_정령_샐리온
             },
             
             new SpecialCostume()
@@ -490,7 +489,7 @@ namespace T.Db.Guardian
                 Season = 12,
                 
                 SpecialCostumeType = SpecialCostumeType.Limit,
-                MsgType = Server.Msg.해변의_루시드
+                MsgType = T.Server.Msg.해변의_루시드
             },
             
             new SpecialCostume()
@@ -502,7 +501,7 @@ namespace T.Db.Guardian
                 Season = 12,
                 
                 SpecialCostumeType = SpecialCostumeType.RaidGrade1,
-                MsgType = Server.Msg.서퍼_로렌스
+                MsgType = T.Server.Msg.서퍼_로렌스
             },
             
             new SpecialCostume()
@@ -514,7 +513,7 @@ namespace T.Db.Guardian
                 Season = 13,
                 
                 SpecialCostumeType = SpecialCostumeType.Limit,
-                MsgType = Server.Msg.바텐터_스텔라
+                MsgType = T.Server.Msg.바텐터_스텔라
             },
             
             new SpecialCostume()
@@ -526,7 +525,7 @@ namespace T.Db.Guardian
                 Season = 13,
                 
                 SpecialCostumeType = SpecialCostumeType.RaidGrade1,
-                MsgType = Server.Msg.비치볼_안테아
+                MsgType = T.Server.Msg.비치볼_안테아
             },
             
             new SpecialCostume()
@@ -539,7 +538,7 @@ namespace T.Db.Guardian
                 MatchedSeason = 10,
                 
                 SpecialCostumeType = SpecialCostumeType.GameCoin,
-                MsgType = Server.Msg.세일러_세실리
+                MsgType = T.Server.Msg.세일러_세실리
             },
             
             new SpecialCostume()
@@ -552,7 +551,7 @@ namespace T.Db.Guardian
                 MatchedSeason = 13,
                 
                 SpecialCostumeType = SpecialCostumeType.GameCoin,
-                MsgType = Server.Msg.바캉스_아르
+                MsgType = T.Server.Msg.바캉스_아르
             },
             
             new SpecialCostume()
@@ -564,7 +563,7 @@ namespace T.Db.Guardian
                 Season = 14,
                 
                 SpecialCostumeType = SpecialCostumeType.Limit,
-                MsgType = Server.Msg.특수요원_도로시
+                MsgType = T.Server.Msg.특수요원_도로시
             },
             
             new SpecialCostume()
@@ -576,7 +575,7 @@ namespace T.Db.Guardian
                 Season = 14,
                 
                 SpecialCostumeType = SpecialCostumeType.RaidGrade1,
-                MsgType = Server.Msg.마피아_리리엘
+                MsgType = T.Server.Msg.마피아_리리엘
             },
             
             new SpecialCostume()
@@ -588,7 +587,7 @@ namespace T.Db.Guardian
                 Season = 15,
                 
                 SpecialCostumeType = SpecialCostumeType.Limit,
-                MsgType = Server.Msg.어우동_아이멜
+                MsgType = T.Server.Msg.어우동_아이멜
             },
             
             new SpecialCostume()
@@ -600,7 +599,7 @@ namespace T.Db.Guardian
                 Season = 15,
                 
                 SpecialCostumeType = SpecialCostumeType.RaidGrade1,
-                MsgType = Server.Msg.호위무사_레이너
+                MsgType = T.Server.Msg.호위무사_레이너
             },
             
             new SpecialCostume()
@@ -612,7 +611,7 @@ namespace T.Db.Guardian
                 Season = 16,
                 
                 SpecialCostumeType = SpecialCostumeType.Limit,
-                MsgType = Server.Msg.무녀_아리엘
+                MsgType = T.Server.Msg.무녀_아리엘
             },
             
             new SpecialCostume()
@@ -624,7 +623,7 @@ namespace T.Db.Guardian
                 Season = 16,
                 
                 SpecialCostumeType = SpecialCostumeType.RaidGrade1,
-                MsgType = Server.Msg.쿠노이치_올리비에
+                MsgType = T.Server.Msg.쿠노이치_올리비에
             },
             
             new SpecialCostume()
@@ -636,7 +635,7 @@ namespace T.Db.Guardian
                 Season = 16,
                 
                 SpecialCostumeType = SpecialCostumeType.GameCoin,
-                MsgType = Server.Msg.왕자_파라켈
+                MsgType = T.Server.Msg.왕자_파라켈
             },
             
             new SpecialCostume()
@@ -648,7 +647,7 @@ namespace T.Db.Guardian
                 Season = 17,
                 
                 SpecialCostumeType = SpecialCostumeType.Limit,
-                MsgType = Server.Msg.바니걸_브린힐트
+                MsgType = T.Server.Msg.바니걸_브린힐트
             },
             
             new SpecialCostume()
@@ -661,7 +660,7 @@ namespace T.Db.Guardian
                 Season = 17,
                 
                 SpecialCostumeType = SpecialCostumeType.RaidGrade1,
-                MsgType = Server.Msg.마녀_소냐
+                MsgType = T.Server.Msg.마녀_소냐
             },
             
             new SpecialCostume()
@@ -673,7 +672,7 @@ namespace T.Db.Guardian
                 Season = 17,
                 
                 SpecialCostumeType = SpecialCostumeType.GameCoin,
-                MsgType = Server.Msg.발키리_루티에
+                MsgType = T.Server.Msg.발키리_루티에
             },
             
             new SpecialCostume()
@@ -685,7 +684,7 @@ namespace T.Db.Guardian
                 Season = 18,
                 
                 SpecialCostumeType = SpecialCostumeType.Limit,
-                MsgType = Server.Msg.체셔고양이_로이드
+                MsgType = T.Server.Msg.체셔고양이_로이드
             },
             
             new SpecialCostume()
@@ -697,7 +696,7 @@ namespace T.Db.Guardian
                 Season = 18,
                 
                 SpecialCostumeType = SpecialCostumeType.RaidGrade1,
-                MsgType = Server.Msg.시계토끼_라이언
+                MsgType = T.Server.Msg.시계토끼_라이언
             },
             
             new SpecialCostume()
@@ -709,7 +708,7 @@ namespace T.Db.Guardian
                 Season = 19,
                 
                 SpecialCostumeType = SpecialCostumeType.Limit,
-                MsgType = Server.Msg.크리스마스_에밀리
+                MsgType = T.Server.Msg.크리스마스_에밀리
             },
             
             new SpecialCostume()
@@ -722,7 +721,7 @@ namespace T.Db.Guardian
                 Season = 19,
                 
                 SpecialCostumeType = SpecialCostumeType.RaidGrade1,
-                MsgType = Server.Msg.크리스마스_일레노아
+                MsgType = T.Server.Msg.크리스마스_일레노아
             },
             
             new SpecialCostume()
@@ -734,7 +733,7 @@ namespace T.Db.Guardian
                 Season = 20,
                 
                 SpecialCostumeType = SpecialCostumeType.Limit,
-                MsgType = Server.Msg.겨울의_정령_엘라임
+                MsgType = T.Server.Msg.겨울의_정령_엘라임
             },
             
             new SpecialCostume()
@@ -746,7 +745,7 @@ namespace T.Db.Guardian
                 Season = 20,
                 
                 SpecialCostumeType = SpecialCostumeType.RaidGrade1,
-                MsgType = Server.Msg.겨울의_정령_실피드
+                MsgType = T.Server.Msg.겨울의_정령_실피드
             },
             
             new SpecialCostume()
@@ -758,7 +757,7 @@ namespace T.Db.Guardian
                 Season = 21,
                 
                 SpecialCostumeType = SpecialCostumeType.Limit,
-                MsgType = Server.Msg.탐정_시그룬
+                MsgType = T.Server.Msg.탐정_시그룬
             },
             
             new SpecialCostume()
@@ -770,7 +769,7 @@ namespace T.Db.Guardian
                 Season = 21,
                 
                 SpecialCostumeType = SpecialCostumeType.RaidGrade1,
-                MsgType = Server.Msg.괴도_루시퍼
+                MsgType = T.Server.Msg.괴도_루시퍼
             },
             
             new SpecialCostume()
@@ -782,7 +781,7 @@ namespace T.Db.Guardian
                 Season = 22,
                 
                 SpecialCostumeType = SpecialCostumeType.Limit,
-                MsgType = Server.Msg.가디언_코스튬
+                MsgType = T.Server.Msg.가디언_코스튬
             },
             
             new SpecialCostume()
@@ -794,7 +793,7 @@ namespace T.Db.Guardian
                 Season = 22,
                 
                 SpecialCostumeType = SpecialCostumeType.RaidGrade1,
-                MsgType = Server.Msg.가디언_코스튬
+                MsgType = T.Server.Msg.가디언_코스튬
             },
             
             new SpecialCostume()
@@ -807,7 +806,7 @@ namespace T.Db.Guardian
                 MatchedSeason = 22,
                 
                 SpecialCostumeType = SpecialCostumeType.GameCoin,
-                MsgType = Server.Msg.가디언_코스튬
+                MsgType = T.Server.Msg.가디언_코스튬
             },
             
             new SpecialCostume()
@@ -819,7 +818,7 @@ namespace T.Db.Guardian
                 Season = 23,
                 
                 SpecialCostumeType = SpecialCostumeType.Limit,
-                MsgType = Server.Msg.가디언_코스튬
+                MsgType = T.Server.Msg.가디언_코스튬
             },
             
             new SpecialCostume()
@@ -832,7 +831,7 @@ namespace T.Db.Guardian
                 Season = 23,
                 
                 SpecialCostumeType = SpecialCostumeType.RaidGrade1,
-                MsgType = Server.Msg.가디언_코스튬
+                MsgType = T.Server.Msg.가디언_코스튬
             },
             
             new SpecialCostume()
@@ -844,7 +843,7 @@ namespace T.Db.Guardian
                 Season = 24,
                 
                 SpecialCostumeType = SpecialCostumeType.Limit,
-                MsgType = Server.Msg.가디언_코스튬
+                MsgType = T.Server.Msg.가디언_코스튬
             },
             
             new SpecialCostume()
@@ -856,7 +855,7 @@ namespace T.Db.Guardian
                 Season = 24,
                 
                 SpecialCostumeType = SpecialCostumeType.RaidGrade1,
-                MsgType = Server.Msg.가디언_코스튬
+                MsgType = T.Server.Msg.가디언_코스튬
             },
             
             new SpecialCostume()
@@ -868,7 +867,7 @@ namespace T.Db.Guardian
                 Season = 24,
                 
                 SpecialCostumeType = SpecialCostumeType.GameCoin,
-                MsgType = Server.Msg.가디언_코스튬
+                MsgType = T.Server.Msg.가디언_코스튬
             },
             
             new SpecialCostume()
@@ -880,7 +879,7 @@ namespace T.Db.Guardian
                 Season = 25,
                 
                 SpecialCostumeType = SpecialCostumeType.Limit,
-                MsgType = Server.Msg.가디언_코스튬
+                MsgType = T.Server.Msg.가디언_코스튬
             },
             
             new SpecialCostume()
@@ -893,7 +892,7 @@ namespace T.Db.Guardian
                 Season = 25,
                 
                 SpecialCostumeType = SpecialCostumeType.RaidGrade1,
-                MsgType = Server.Msg.가디언_코스튬
+                MsgType = T.Server.Msg.가디언_코스튬
             },
             
             new SpecialCostume()
@@ -905,7 +904,7 @@ namespace T.Db.Guardian
                 Season = 26,
                 
                 SpecialCostumeType = SpecialCostumeType.Limit,
-                MsgType = Server.Msg.가디언_코스튬
+                MsgType = T.Server.Msg.가디언_코스튬
             },
             
             new SpecialCostume()
@@ -918,7 +917,7 @@ namespace T.Db.Guardian
                 Season = 26,
                 
                 SpecialCostumeType = SpecialCostumeType.RaidGrade1,
-                MsgType = Server.Msg.가디언_코스튬
+                MsgType = T.Server.Msg.가디언_코스튬
             },
             
             new SpecialCostume()
@@ -931,7 +930,7 @@ namespace T.Db.Guardian
                 MatchedSeason = 26,
                 
                 SpecialCostumeType = SpecialCostumeType.GameCoin,
-                MsgType = Server.Msg.가디언_코스튬
+                MsgType = T.Server.Msg.가디언_코스튬
             },
             
             new SpecialCostume()
@@ -943,7 +942,7 @@ namespace T.Db.Guardian
                 Season = 27,
                 
                 SpecialCostumeType = SpecialCostumeType.Limit,
-                MsgType = Server.Msg.가디언_코스튬
+                MsgType = T.Server.Msg.가디언_코스튬
             },
             
             new SpecialCostume()
@@ -956,7 +955,7 @@ namespace T.Db.Guardian
                 Season = 27,
                 
                 SpecialCostumeType = SpecialCostumeType.RaidGrade1,
-                MsgType = Server.Msg.가디언_코스튬
+                MsgType = T.Server.Msg.가디언_코스튬
             },
             
             new SpecialCostume()
@@ -968,7 +967,7 @@ namespace T.Db.Guardian
                 Season = 28,
                 
                 SpecialCostumeType = SpecialCostumeType.Limit,
-                MsgType = Server.Msg.가디언_코스튬
+                MsgType = T.Server.Msg.가디언_코스튬
             },
             
             new SpecialCostume()
@@ -981,7 +980,7 @@ namespace T.Db.Guardian
                 Season = 28,
                 
                 SpecialCostumeType = SpecialCostumeType.RaidGrade1,
-                MsgType = Server.Msg.가디언_코스튬
+                MsgType = T.Server.Msg.가디언_코스튬
             },
             
             new SpecialCostume()
@@ -994,7 +993,7 @@ namespace T.Db.Guardian
                 MatchedSeason = 28,
                 
                 SpecialCostumeType = SpecialCostumeType.GameCoin,
-                MsgType = Server.Msg.가디언_코스튬
+                MsgType = T.Server.Msg.가디언_코스튬
             },
             
             new SpecialCostume()
@@ -1006,7 +1005,7 @@ namespace T.Db.Guardian
                 Season = 29,
                 
                 SpecialCostumeType = SpecialCostumeType.Limit,
-                MsgType = Server.Msg.가디언_코스튬
+                MsgType = T.Server.Msg.가디언_코스튬
             },
             
             new SpecialCostume()
@@ -1019,7 +1018,7 @@ namespace T.Db.Guardian
                 Season = 29,
                 
                 SpecialCostumeType = SpecialCostumeType.RaidGrade1,
-                MsgType = Server.Msg.가디언_코스튬
+                MsgType = T.Server.Msg.가디언_코스튬
             },
             
             new SpecialCostume()
@@ -1032,7 +1031,7 @@ namespace T.Db.Guardian
                 MatchedSeason = 29,
                 
                 SpecialCostumeType = SpecialCostumeType.GameCoin,
-                MsgType = Server.Msg.가디언_코스튬
+                MsgType = T.Server.Msg.가디언_코스튬
             },
             
             new SpecialCostume()
@@ -1044,7 +1043,7 @@ namespace T.Db.Guardian
                 Season = 30,
                 
                 SpecialCostumeType = SpecialCostumeType.Limit,
-                MsgType = Server.Msg.가디언_코스튬
+                MsgType = T.Server.Msg.가디언_코스튬
             },
             
             new SpecialCostume()
@@ -1057,7 +1056,7 @@ namespace T.Db.Guardian
                 Season = 30,
                 
                 SpecialCostumeType = SpecialCostumeType.RaidGrade1,
-                MsgType = Server.Msg.가디언_코스튬
+                MsgType = T.Server.Msg.가디언_코스튬
             },
             
             new SpecialCostume()
@@ -1069,7 +1068,7 @@ namespace T.Db.Guardian
                 Season = 30,
                 
                 SpecialCostumeType = SpecialCostumeType.SpecialGuardianCostume,
-                MsgType = Server.Msg.가디언_코스튬
+                MsgType = T.Server.Msg.가디언_코스튬
             },
             
             new SpecialCostume()
@@ -1081,7 +1080,7 @@ namespace T.Db.Guardian
                 Season = 31,
                 
                 SpecialCostumeType = SpecialCostumeType.Limit,
-                MsgType = Server.Msg.가디언_코스튬
+                MsgType = T.Server.Msg.가디언_코스튬
             },
             
             new SpecialCostume()
@@ -1093,7 +1092,7 @@ namespace T.Db.Guardian
                 Season = 31,
                 
                 SpecialCostumeType = SpecialCostumeType.RaidGrade1,
-                MsgType = Server.Msg.가디언_코스튬
+                MsgType = T.Server.Msg.가디언_코스튬
             },
             
             new SpecialCostume()
@@ -1105,7 +1104,7 @@ namespace T.Db.Guardian
                 Season = 31,
                 
                 SpecialCostumeType = SpecialCostumeType.SpecialGuardianCostume,
-                MsgType = Server.Msg.가디언_코스튬
+                MsgType = T.Server.Msg.가디언_코스튬
             },
             
             new SpecialCostume()
@@ -1118,7 +1117,7 @@ namespace T.Db.Guardian
                 MatchedSeason = 31,
                 
                 SpecialCostumeType = SpecialCostumeType.GameCoin,
-                MsgType = Server.Msg.가디언_코스튬
+                MsgType = T.Server.Msg.가디언_코스튬
             },
             
             new SpecialCostume()
@@ -1130,7 +1129,7 @@ namespace T.Db.Guardian
                 Season = 32,
                 
                 SpecialCostumeType = SpecialCostumeType.Limit,
-                MsgType = Server.Msg.가디언_코스튬
+                MsgType = T.Server.Msg.가디언_코스튬
             },
             
             new SpecialCostume()
@@ -1143,7 +1142,7 @@ namespace T.Db.Guardian
                 Season = 32,
                 
                 SpecialCostumeType = SpecialCostumeType.RaidGrade1,
-                MsgType = Server.Msg.가디언_코스튬
+                MsgType = T.Server.Msg.가디언_코스튬
             },
             
             new SpecialCostume()
@@ -1155,7 +1154,7 @@ namespace T.Db.Guardian
                 Season = 32,
                 
                 SpecialCostumeType = SpecialCostumeType.SpecialGuardianCostume,
-                MsgType = Server.Msg.가디언_코스튬
+                MsgType = T.Server.Msg.가디언_코스튬
             },
             
             new SpecialCostume()
@@ -1167,7 +1166,7 @@ namespace T.Db.Guardian
                 Season = 33,
                 
                 SpecialCostumeType = SpecialCostumeType.Limit,
-                MsgType = Server.Msg.가디언_코스튬
+                MsgType = T.Server.Msg.가디언_코스튬
             },
             
             new SpecialCostume()
@@ -1179,7 +1178,7 @@ namespace T.Db.Guardian
                 Season = 33,
                 
                 SpecialCostumeType = SpecialCostumeType.RaidGrade1,
-                MsgType = Server.Msg.가디언_코스튬
+                MsgType = T.Server.Msg.가디언_코스튬
             },
             
             new SpecialCostume()
@@ -1191,7 +1190,7 @@ namespace T.Db.Guardian
                 Season = 33,
                 
                 SpecialCostumeType = SpecialCostumeType.SpecialGuardianCostume,
-                MsgType = Server.Msg.가디언_코스튬
+                MsgType = T.Server.Msg.가디언_코스튬
             },
             
             new SpecialCostume()
@@ -1203,7 +1202,7 @@ namespace T.Db.Guardian
                 Season = 34,
                 
                 SpecialCostumeType = SpecialCostumeType.Limit,
-                MsgType = Server.Msg.가디언_코스튬
+                MsgType = T.Server.Msg.가디언_코스튬
             },
             
             new SpecialCostume()
@@ -1215,7 +1214,7 @@ namespace T.Db.Guardian
                 Season = 34,
 
                 SpecialCostumeType = SpecialCostumeType.RaidGrade1,
-                MsgType = Server.Msg.가디언_코스튬
+                MsgType = T.Server.Msg.가디언_코스튬
             },
             
             new SpecialCostume()
@@ -1227,7 +1226,7 @@ namespace T.Db.Guardian
                 Season = 34,
 
                 SpecialCostumeType = SpecialCostumeType.SpecialGuardianCostume,
-                MsgType = Server.Msg.가디언_코스튬
+                MsgType = T.Server.Msg.가디언_코스튬
             },
             
             new SpecialCostume()
@@ -1240,7 +1239,7 @@ namespace T.Db.Guardian
                 MatchedSeason = 34,
                 
                 SpecialCostumeType = SpecialCostumeType.GameCoin,
-                MsgType = Server.Msg.가디언_코스튬
+                MsgType = T.Server.Msg.가디언_코스튬
             },
             
             new SpecialCostume()
@@ -1252,7 +1251,7 @@ namespace T.Db.Guardian
                 Season = 33,
                 
                 SpecialCostumeType = SpecialCostumeType.GameCoin,
-                MsgType = Server.Msg.가디언_코스튬
+                MsgType = T.Server.Msg.가디언_코스튬
             },
             
             new SpecialCostume()
@@ -1264,7 +1263,7 @@ namespace T.Db.Guardian
                 Season = 32,
                 
                 SpecialCostumeType = SpecialCostumeType.GameCoin,
-                MsgType = Server.Msg.가디언_코스튬
+                MsgType = T.Server.Msg.가디언_코스튬
             },
             
             new SpecialCostume()
@@ -1276,7 +1275,7 @@ namespace T.Db.Guardian
                 Season = 35,
                 
                 SpecialCostumeType = SpecialCostumeType.Limit,
-                MsgType = Server.Msg.가디언_코스튬
+                MsgType = T.Server.Msg.가디언_코스튬
             },
             
             new SpecialCostume()
@@ -1289,7 +1288,7 @@ namespace T.Db.Guardian
                 Season = 35,
                 
                 SpecialCostumeType = SpecialCostumeType.RaidGrade1,
-                MsgType = Server.Msg.가디언_코스튬
+                MsgType = T.Server.Msg.가디언_코스튬
             },
             
             new SpecialCostume()
@@ -1301,7 +1300,7 @@ namespace T.Db.Guardian
                 Season = 35,
                 
                 SpecialCostumeType = SpecialCostumeType.SpecialGuardianCostume,
-                MsgType = Server.Msg.가디언_코스튬
+                MsgType = T.Server.Msg.가디언_코스튬
             },
             
             new SpecialCostume()
@@ -1313,7 +1312,7 @@ namespace T.Db.Guardian
                 Season = 35,
                 
                 SpecialCostumeType = SpecialCostumeType.GameCoin,
-                MsgType = Server.Msg.가디언_코스튬
+                MsgType = T.Server.Msg.가디언_코스튬
             },
             
             new SpecialCostume()
@@ -1325,7 +1324,7 @@ namespace T.Db.Guardian
                 Season = 36,
                 
                 SpecialCostumeType = SpecialCostumeType.Limit,
-                MsgType = Server.Msg.가디언_코스튬
+                MsgType = T.Server.Msg.가디언_코스튬
             },
             
             new SpecialCostume()
@@ -1338,7 +1337,7 @@ namespace T.Db.Guardian
                 Season = 36,
                 
                 SpecialCostumeType = SpecialCostumeType.RaidGrade1,
-                MsgType = Server.Msg.가디언_코스튬
+                MsgType = T.Server.Msg.가디언_코스튬
             },
             
             new SpecialCostume()
@@ -1350,7 +1349,7 @@ namespace T.Db.Guardian
                 Season = 36,
                 
                 SpecialCostumeType = SpecialCostumeType.SpecialGuardianCostume,
-                MsgType = Server.Msg.가디언_코스튬
+                MsgType = T.Server.Msg.가디언_코스튬
             },
             
             new SpecialCostume()
@@ -1362,7 +1361,7 @@ namespace T.Db.Guardian
                 Season = 37,
                 
                 SpecialCostumeType = SpecialCostumeType.Limit,
-                MsgType = Server.Msg.가디언_코스튬
+                MsgType = T.Server.Msg.가디언_코스튬
             },
             
             new SpecialCostume()
@@ -1375,7 +1374,7 @@ namespace T.Db.Guardian
                 Season = 37,
                 
                 SpecialCostumeType = SpecialCostumeType.RaidGrade1,
-                MsgType = Server.Msg.가디언_코스튬
+                MsgType = T.Server.Msg.가디언_코스튬
             },
             
             new SpecialCostume()
@@ -1387,7 +1386,7 @@ namespace T.Db.Guardian
                 Season = 37,
                 
                 SpecialCostumeType = SpecialCostumeType.SpecialGuardianCostume,
-                MsgType = Server.Msg.가디언_코스튬
+                MsgType = T.Server.Msg.가디언_코스튬
             },
             
             new SpecialCostume()
@@ -1400,7 +1399,7 @@ namespace T.Db.Guardian
                 MatchedSeason = 37,
                 
                 SpecialCostumeType = SpecialCostumeType.GameCoin,
-                MsgType = Server.Msg.가디언_코스튬
+                MsgType = T.Server.Msg.가디언_코스튬
             },
             
             new SpecialCostume()
@@ -1412,7 +1411,7 @@ namespace T.Db.Guardian
                 Season = 38,
                 
                 SpecialCostumeType = SpecialCostumeType.Limit,
-                MsgType = Server.Msg.가디언_코스튬
+                MsgType = T.Server.Msg.가디언_코스튬
             },
             
             new SpecialCostume()
@@ -1425,7 +1424,7 @@ namespace T.Db.Guardian
                 Season = 38,
                 
                 SpecialCostumeType = SpecialCostumeType.RaidGrade1,
-                MsgType = Server.Msg.가디언_코스튬
+                MsgType = T.Server.Msg.가디언_코스튬
             },
             
             new SpecialCostume()
@@ -1437,7 +1436,7 @@ namespace T.Db.Guardian
                 Season = 38,
                 
                 SpecialCostumeType = SpecialCostumeType.GameCoin,
-                MsgType = Server.Msg.가디언_코스튬
+                MsgType = T.Server.Msg.가디언_코스튬
             },
             
             new SpecialCostume()
@@ -1449,7 +1448,7 @@ namespace T.Db.Guardian
                 Season = 39,
                 
                 SpecialCostumeType = SpecialCostumeType.Limit,
-                MsgType = Server.Msg.가디언_코스튬
+                MsgType = T.Server.Msg.가디언_코스튬
             },
             
             new SpecialCostume()
@@ -1461,7 +1460,7 @@ namespace T.Db.Guardian
                 Season = 39,
                 
                 SpecialCostumeType = SpecialCostumeType.RaidGrade1,
-                MsgType = Server.Msg.가디언_코스튬
+                MsgType = T.Server.Msg.가디언_코스튬
             },
             
             new SpecialCostume()
@@ -1473,7 +1472,7 @@ namespace T.Db.Guardian
                 Season = 39,
                 
                 SpecialCostumeType = SpecialCostumeType.SpecialGuardianCostume,
-                MsgType = Server.Msg.가디언_코스튬
+                MsgType = T.Server.Msg.가디언_코스튬
             },
             
             new SpecialCostume()
@@ -1485,7 +1484,7 @@ namespace T.Db.Guardian
                 Season = 40,
                 
                 SpecialCostumeType = SpecialCostumeType.Limit,
-                MsgType = Server.Msg.가디언_코스튬
+                MsgType = T.Server.Msg.가디언_코스튬
             },
             
             new SpecialCostume()
@@ -1498,7 +1497,7 @@ namespace T.Db.Guardian
                 Season = 40,
                 
                 SpecialCostumeType = SpecialCostumeType.RaidGrade1,
-                MsgType = Server.Msg.가디언_코스튬
+                MsgType = T.Server.Msg.가디언_코스튬
             },
             
             new SpecialCostume()
@@ -1513,7 +1512,7 @@ namespace T.Db.Guardian
                 
                 SpecialCostumeType = SpecialCostumeType.SpecialGuardianCostume,
                 
-                MsgType = Server.Msg.가디언_코스튬
+                MsgType = T.Server.Msg.가디언_코스튬
             },
             
             new SpecialCostume()
@@ -1525,7 +1524,7 @@ namespace T.Db.Guardian
                 Season = 41,
                 
                 SpecialCostumeType = SpecialCostumeType.Limit,
-                MsgType = Server.Msg.가디언_코스튬
+                MsgType = T.Server.Msg.가디언_코스튬
             },
             
             new SpecialCostume()
@@ -1538,7 +1537,7 @@ namespace T.Db.Guardian
                 MatchedSeason = 41,
                 
                 SpecialCostumeType = SpecialCostumeType.SpecialLimit,
-                MsgType = Server.Msg.가디언_코스튬
+                MsgType = T.Server.Msg.가디언_코스튬
             },
             
             new SpecialCostume()
@@ -1551,7 +1550,7 @@ namespace T.Db.Guardian
                 Season = 41,
                 
                 SpecialCostumeType = SpecialCostumeType.RaidGrade1,
-                MsgType = Server.Msg.가디언_코스튬
+                MsgType = T.Server.Msg.가디언_코스튬
             },
             
             new SpecialCostume()
@@ -1563,7 +1562,7 @@ namespace T.Db.Guardian
                 Season = 41,
                 
                 SpecialCostumeType = SpecialCostumeType.GameCoin,
-                MsgType = Server.Msg.가디언_코스튬
+                MsgType = T.Server.Msg.가디언_코스튬
             },
             
             
@@ -1579,7 +1578,7 @@ namespace T.Db.Guardian
                 
                 SpecialCostumeType = SpecialCostumeType.GameCoin,
                 
-                MsgType = Server.Msg.가디언_코스튬
+                MsgType = T.Server.Msg.가디언_코스튬
             },
             
             new SpecialCostume()
@@ -1594,7 +1593,7 @@ namespace T.Db.Guardian
                 
                 SpecialCostumeType = SpecialCostumeType.SpecialGuardianCostume,
                 
-                MsgType = Server.Msg.가디언_코스튬
+                MsgType = T.Server.Msg.가디언_코스튬
             },
             
             new SpecialCostume()
@@ -1606,7 +1605,7 @@ namespace T.Db.Guardian
                 Season = 42,
                 
                 SpecialCostumeType = SpecialCostumeType.Limit,
-                MsgType = Server.Msg.가디언_코스튬
+                MsgType = T.Server.Msg.가디언_코스튬
             },
             
             new SpecialCostume()
@@ -1619,7 +1618,7 @@ namespace T.Db.Guardian
                 MatchedSeason = 42,
                 
                 SpecialCostumeType = SpecialCostumeType.SpecialLimit,
-                MsgType = Server.Msg.가디언_코스튬
+                MsgType = T.Server.Msg.가디언_코스튬
             },
             
             new SpecialCostume()
@@ -1632,7 +1631,7 @@ namespace T.Db.Guardian
                 Season = 42,
                 
                 SpecialCostumeType = SpecialCostumeType.RaidGrade1,
-                MsgType = Server.Msg.가디언_코스튬
+                MsgType = T.Server.Msg.가디언_코스튬
             },
             
             new SpecialCostume()
@@ -1647,7 +1646,7 @@ namespace T.Db.Guardian
                 
                 SpecialCostumeType = SpecialCostumeType.GameCoin,
                 
-                MsgType = Server.Msg.가디언_코스튬
+                MsgType = T.Server.Msg.가디언_코스튬
             },
             
             new SpecialCostume()
@@ -1662,7 +1661,7 @@ namespace T.Db.Guardian
                 
                 SpecialCostumeType = SpecialCostumeType.SpecialGuardianCostume,
                 
-                MsgType = Server.Msg.가디언_코스튬
+                MsgType = T.Server.Msg.가디언_코스튬
             },
             
             new SpecialCostume()
@@ -1674,7 +1673,7 @@ namespace T.Db.Guardian
                 Season = 29, // 레이드4
                 
                 SpecialCostumeType = SpecialCostumeType.SpecialGuardianCostume,
-                MsgType = Server.Msg.가디언_코스튬
+                MsgType = T.Server.Msg.가디언_코스튬
             },
             
             new SpecialCostume()
@@ -1686,7 +1685,7 @@ namespace T.Db.Guardian
                 Season = 43,
                 
                 SpecialCostumeType = SpecialCostumeType.Limit,
-                MsgType = Server.Msg.가디언_코스튬
+                MsgType = T.Server.Msg.가디언_코스튬
             },
             
             new SpecialCostume()
@@ -1699,7 +1698,7 @@ namespace T.Db.Guardian
                 Season = 43,
                 
                 SpecialCostumeType = SpecialCostumeType.RaidGrade1,
-                MsgType = Server.Msg.가디언_코스튬
+                MsgType = T.Server.Msg.가디언_코스튬
             },
             
             new SpecialCostume()
@@ -1712,7 +1711,7 @@ namespace T.Db.Guardian
                 MatchedSeason = 20,
                 
                 SpecialCostumeType = SpecialCostumeType.SpecialGuardianCostume,
-                MsgType = Server.Msg.가디언_코스튬
+                MsgType = T.Server.Msg.가디언_코스튬
             },
             
             new SpecialCostume()
@@ -1724,7 +1723,7 @@ namespace T.Db.Guardian
                 Season = 44,
                 
                 SpecialCostumeType = SpecialCostumeType.Limit,
-                MsgType = Server.Msg.가디언_코스튬
+                MsgType = T.Server.Msg.가디언_코스튬
             },
             
             new SpecialCostume()
@@ -1737,7 +1736,7 @@ namespace T.Db.Guardian
                 Season = 44,
                 
                 SpecialCostumeType = SpecialCostumeType.RaidGrade1,
-                MsgType = Server.Msg.가디언_코스튬
+                MsgType = T.Server.Msg.가디언_코스튬
             },
             
             new SpecialCostume()
@@ -1750,7 +1749,7 @@ namespace T.Db.Guardian
                 MatchedSeason = 44,
                 
                 SpecialCostumeType = SpecialCostumeType.SpecialGuardianCostume,
-                MsgType = Server.Msg.가디언_코스튬
+                MsgType = T.Server.Msg.가디언_코스튬
             },
             
             new SpecialCostume()
@@ -1762,7 +1761,7 @@ namespace T.Db.Guardian
                 Season = 45,
                 
                 SpecialCostumeType = SpecialCostumeType.Limit,
-                MsgType = Server.Msg.가디언_코스튬
+                MsgType = T.Server.Msg.가디언_코스튬
             },
             
             new SpecialCostume()
@@ -1775,7 +1774,7 @@ namespace T.Db.Guardian
                 Season = 45,
                 
                 SpecialCostumeType = SpecialCostumeType.RaidGrade1,
-                MsgType = Server.Msg.가디언_코스튬
+                MsgType = T.Server.Msg.가디언_코스튬
             },
             
             new SpecialCostume()
@@ -1788,7 +1787,7 @@ namespace T.Db.Guardian
                 MatchedSeason = 5,
                 
                 SpecialCostumeType = SpecialCostumeType.SpecialGuardianCostume,
-                MsgType = Server.Msg.가디언_코스튬
+                MsgType = T.Server.Msg.가디언_코스튬
             },
             
             new SpecialCostume()
@@ -1802,7 +1801,7 @@ namespace T.Db.Guardian
                 MatchedType = SpecialCostumeType.SpecialGuardianCostume,
 
                 SpecialCostumeType = SpecialCostumeType.Limit,
-                MsgType = Server.Msg.가디언_코스튬
+                MsgType = T.Server.Msg.가디언_코스튬
             },
             
             new SpecialCostume()
@@ -1817,7 +1816,7 @@ namespace T.Db.Guardian
                 MatchedSeason = 39,
                 MatchedType = SpecialCostumeType.SpecialGuardianCostume,
                 SpecialCostumeType = SpecialCostumeType.RaidGrade1,
-                MsgType = Server.Msg.가디언_코스튬
+                MsgType = T.Server.Msg.가디언_코스튬
             },
             
             new SpecialCostume()
@@ -1831,7 +1830,7 @@ namespace T.Db.Guardian
                 MatchedType = SpecialCostumeType.SpecialGuardianCostume,
                 
                 SpecialCostumeType = SpecialCostumeType.SpecialGuardianCostume,
-                MsgType = Server.Msg.가디언_코스튬
+                MsgType = T.Server.Msg.가디언_코스튬
             },
         };
         
@@ -1970,7 +1969,7 @@ namespace T.Db.Guardian
         /// season 1. Messages used by exactly one entry identify that entry, and null means no
         /// entry uses the message.
         /// </summary>
-        public SpecialCostume GetSpecialCostume(Server.Msg msgType)
+        public SpecialCostume GetSpecialCostume(T.Server.Msg msgType)
         {
             // Bound by the array's Length, so every entry is examined, including the blank slot 0.
             for (int i = 0; i < SpecialCostume.Length; ++i)

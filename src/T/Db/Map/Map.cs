@@ -22,7 +22,7 @@ namespace T.Db.Map
 
 		}
 
-        public override void Assign(IBsData rhsRaw, Melvania.AssignPolicy policy = Melvania.AssignPolicy.Full)
+        public override void Assign(IBsData rhsRaw, T.Bs.AssignPolicy policy = T.Bs.AssignPolicy.Full)
 		{
 			base.Assign(rhsRaw);
 

@@ -21,7 +21,7 @@ namespace T.Db.Map
 	{
 		public int Index;
 		public T.Map.Enemy.EnemyType eType;
-        public List<Guardian.GuardianType> AttachGuardian;
+        public List<T.Guardian.GuardianType> AttachGuardian;
         public List<Unit.Element> Element;
 
 
@@ -42,12 +42,12 @@ namespace T.Db.Map
         {
             if (_id == -1)
             {
-                _id = Id.ToId(eType, Index);
+                _id = Api.Id.ToId(eType, Index);
             }
             return _id;
         }
 
-        public override void Assign(IBsData rhsRaw, Melvania.AssignPolicy policy = Melvania.AssignPolicy.Full)
+        public override void Assign(IBsData rhsRaw, T.Bs.AssignPolicy policy = T.Bs.AssignPolicy.Full)
 		{
 			base.Assign(rhsRaw);
 
@@ -78,7 +78,7 @@ namespace T.Db.Map
         /// Linear scan over AttachGuardian. The list must be non-null, which holds only for rows
         /// loaded with it, not for the stand-alone enemies that Search builds.
         /// </summary>
-        public bool IsExistAttachGuardian(Guardian.GuardianType type)
+        public bool IsExistAttachGuardian(T.Guardian.GuardianType type)
         {
             for (int i = 0; i < AttachGuardian.Count; i++)
             {
@@ -141,7 +141,7 @@ namespace T.Db.Map
 
         }
 
-        public override void Assign(IBsData rhsRaw, Melvania.AssignPolicy policy = Melvania.AssignPolicy.Full)
+        public override void Assign(IBsData rhsRaw, T.Bs.AssignPolicy policy = T.Bs.AssignPolicy.Full)
         {
 			base.Assign(rhsRaw);
 
@@ -268,7 +268,7 @@ namespace T.Db.Map
 		{
 		}
 
-        public override void Assign(IBsData rhsRaw, Melvania.AssignPolicy policy = Melvania.AssignPolicy.Full)
+        public override void Assign(IBsData rhsRaw, T.Bs.AssignPolicy policy = T.Bs.AssignPolicy.Full)
 		{
 			base.Assign(rhsRaw);
 
@@ -311,7 +311,7 @@ namespace T.Db.Map
 			return RegionList[regionIndex];
 		}
 		
-		public override void Assign(IBsData rhsRaw, Melvania.AssignPolicy policy = Melvania.AssignPolicy.Full)
+		public override void Assign(IBsData rhsRaw, T.Bs.AssignPolicy policy = T.Bs.AssignPolicy.Full)
 		{
 			base.Assign(rhsRaw);
 			var rhs          = rhsRaw as Stage;
@@ -382,7 +382,7 @@ namespace T.Db.Map
 		{
 		}
 
-		public override void Assign(IBsData rhsRaw, Melvania.AssignPolicy policy = Melvania.AssignPolicy.Full)
+		public override void Assign(IBsData rhsRaw, T.Bs.AssignPolicy policy = T.Bs.AssignPolicy.Full)
 		{
 			base.Assign(rhsRaw);
 
@@ -431,7 +431,7 @@ namespace T.Db.Map
 
 		}
 
-        public override void Assign(IBsData rhsRaw, Melvania.AssignPolicy policy = Melvania.AssignPolicy.Full)
+        public override void Assign(IBsData rhsRaw, T.Bs.AssignPolicy policy = T.Bs.AssignPolicy.Full)
 		{
 			base.Assign(rhsRaw);
 
@@ -499,11 +499,11 @@ namespace T.Db.Map
         {
             if (_id == -1)
             {
-                _id = Id.ToId(T.Map.Enemy.EnemyType.SeasonChampion, cType);
+                _id = Api.Id.ToId(T.Map.Enemy.EnemyType.SeasonChampion, cType);
             }
             return _id;
         }
-        public override void Assign(IBsData rhsRaw, Melvania.AssignPolicy policy = Melvania.AssignPolicy.Full)
+        public override void Assign(IBsData rhsRaw, T.Bs.AssignPolicy policy = T.Bs.AssignPolicy.Full)
 		{
 			base.Assign(rhsRaw);
 
@@ -534,7 +534,7 @@ namespace T.Db.Map
 		{
 		}
 
-		public override void Assign(IBsData rhsRaw, Melvania.AssignPolicy policy = Melvania.AssignPolicy.Full)
+		public override void Assign(IBsData rhsRaw, T.Bs.AssignPolicy policy = T.Bs.AssignPolicy.Full)
 		{
 			base.Assign(rhsRaw);
 

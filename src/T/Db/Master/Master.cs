@@ -13,10 +13,11 @@ namespace T.Db.Master
     {
         public Damage Damage;
         public Skills Skills;
+        public Blessings Blessings;
 
         public Master() : base(IBsData.Kind.Db_Master) { }
 
-        public override void Assign(IBsData rhsRaw)
+        public override void Assign(IBsData rhsRaw, Bs.AssignPolicy policy = Bs.AssignPolicy.Full)
         {
             base.Assign(rhsRaw);
             Master rhs = rhsRaw as Master;
@@ -38,6 +39,15 @@ namespace T.Db.Master
             else
             {
                 Skills.Assign(rhs.Skills);
+            }
+
+            if (Blessings == null)
+            {
+                Blessings = rhs.Blessings;
+            }
+            else
+            {
+                Blessings.Assign(rhs.Blessings);
             }
         }
 
@@ -63,7 +73,7 @@ namespace T.Db.Master
 
         public Damage() : base(IBsData.Kind.DbPiece_Master) { }
 
-        public override void Assign(IBsData rhsRaw)
+        public override void Assign(IBsData rhsRaw, Bs.AssignPolicy policy = Bs.AssignPolicy.Full)
         {
             base.Assign(rhsRaw);
             Damage rhs = rhsRaw as Damage;
@@ -157,7 +167,7 @@ namespace T.Db.Master
             return sType.Equals(other.sType);
         }
 
-        public override void Assign(IBsData rhsRaw)
+        public override void Assign(IBsData rhsRaw, Bs.AssignPolicy policy = Bs.AssignPolicy.Full)
         {
             base.Assign(rhsRaw);
             Skill rhs = rhsRaw as Skill;
@@ -238,7 +248,7 @@ namespace T.Db.Master
 
         public Skills() : base(IBsData.Kind.DbPiece_Master) { }
 
-        public override void Assign(IBsData rhsRaw)
+        public override void Assign(IBsData rhsRaw, Bs.AssignPolicy policy = Bs.AssignPolicy.Full)
         {
             base.Assign(rhsRaw);
             Skills rhs = rhsRaw as Skills;
@@ -269,6 +279,42 @@ namespace T.Db.Master
             {
                 SkillList[i].GetDifferenceMemberNames(check.SkillList[i]);
             }
+        }
+    }
+
+    /// 축복 하나에 대한 데이터이다. Values holds one entry per level starting at level 0.
+    public sealed class Blessing : IBsData
+    {
+        public T.Master.BlessingKind bType;
+        public List<double> Values;
+
+        public Blessing() : base(IBsData.Kind.DbPiece_Master) { }
+
+        public override void Assign(IBsData rhsRaw, Bs.AssignPolicy policy = Bs.AssignPolicy.Full)
+        {
+            base.Assign(rhsRaw);
+            Blessing rhs = rhsRaw as Blessing;
+
+            bType = rhs.bType;
+            Values = rhs.Values;
+        }
+    }
+
+    /// 축복들과 그 강화 가격에 대한 데이터이다.
+    public sealed class Blessings : IBsData
+    {
+        public List<Blessing> BlessingList;
+        public List<int> Prices;
+
+        public Blessings() : base(IBsData.Kind.DbPiece_Master) { }
+
+        public override void Assign(IBsData rhsRaw, Bs.AssignPolicy policy = Bs.AssignPolicy.Full)
+        {
+            base.Assign(rhsRaw);
+            Blessings rhs = rhsRaw as Blessings;
+
+            BlessingList = rhs.BlessingList;
+            Prices = rhs.Prices;
         }
     }
 }

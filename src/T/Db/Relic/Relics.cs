@@ -19,9 +19,9 @@ namespace T.Db.Relic
         }
 
 
-        public override void Assign(IBsData rhsRaw, Melvania.AssignPolicy policy = Melvania.AssignPolicy.Full)
+        public override void Assign(IBsData rhsRaw, T.Bs.AssignPolicy policy = T.Bs.AssignPolicy.Full)
         {
-            base.Assign(rhsRaw, Melvania.AssignPolicy.Full);
+            base.Assign(rhsRaw, T.Bs.AssignPolicy.Full);
 
             var rhs = rhsRaw as Relic;
             Type = rhs.Type;
@@ -100,9 +100,9 @@ namespace T.Db.Relic
         {
         }
 
-        public override void Assign(IBsData rhsRaw, Melvania.AssignPolicy policy = Melvania.AssignPolicy.Full)
+        public override void Assign(IBsData rhsRaw, T.Bs.AssignPolicy policy = T.Bs.AssignPolicy.Full)
         {
-            base.Assign(rhsRaw, Melvania.AssignPolicy.Full);
+            base.Assign(rhsRaw, T.Bs.AssignPolicy.Full);
 
             var rhs = rhsRaw as Relics;
             Prices = rhs.Prices;
@@ -121,7 +121,7 @@ namespace T.Db.Relic
 
                 for (int i = 1; i < length; i++)
                 {
-                    RelicInfo[i].Assign(rhs.RelicInfo[i], Melvania.AssignPolicy.Full);
+                    RelicInfo[i].Assign(rhs.RelicInfo[i], T.Bs.AssignPolicy.Full);
                 }
             }
         }

@@ -14,7 +14,7 @@ namespace T.Db.Storage
         {
         }
 
-        public override void Assign(IBsData rhsRaw, Melvania.AssignPolicy policy = Melvania.AssignPolicy.Full)
+        public override void Assign(IBsData rhsRaw, T.Bs.AssignPolicy policy = T.Bs.AssignPolicy.Full)
         {
             // rhsRaw must be a GoldStorage. Otherwise the as cast yields null and the field reads
             // below throw NullReferenceException.

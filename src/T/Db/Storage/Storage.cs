@@ -17,7 +17,7 @@ namespace T.Db.Storage
         {
         }
 
-        public override void Assign(IBsData rhsRaw, Melvania.AssignPolicy policy = Melvania.AssignPolicy.Full)
+        public override void Assign(IBsData rhsRaw, T.Bs.AssignPolicy policy = T.Bs.AssignPolicy.Full)
         {
             base.Assign(rhsRaw);          
             Storage rhs = rhsRaw as Storage;

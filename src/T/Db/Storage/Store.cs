@@ -27,7 +27,7 @@ namespace T.Db.Storage
         {
         }
 
-        public override void Assign(IBsData rhsRaw, Melvania.AssignPolicy policy = Melvania.AssignPolicy.Full)
+        public override void Assign(IBsData rhsRaw, T.Bs.AssignPolicy policy = T.Bs.AssignPolicy.Full)
         {
             base.Assign(rhsRaw);
             // rhsRaw must be a Store. Otherwise the as cast yields null and the first field read

@@ -36,7 +36,7 @@ namespace T.Db.Story
         }
 
 
-        public override void Assign(IBsData rhsRaw, Melvania.AssignPolicy policy = Melvania.AssignPolicy.Full)
+        public override void Assign(IBsData rhsRaw, T.Bs.AssignPolicy policy = T.Bs.AssignPolicy.Full)
         {
             base.Assign(rhsRaw);
 
@@ -72,7 +72,7 @@ namespace T.Db.Story
             }
 
 
-            public override void Assign(IBsData rhsRaw, Melvania.AssignPolicy policy = Melvania.AssignPolicy.Full)
+            public override void Assign(IBsData rhsRaw, T.Bs.AssignPolicy policy = T.Bs.AssignPolicy.Full)
             {
                 base.Assign(rhsRaw);
 
@@ -110,7 +110,7 @@ namespace T.Db.Story
             }
 
 
-            public override void Assign(IBsData rhsRaw, Melvania.AssignPolicy policy = Melvania.AssignPolicy.Full)
+            public override void Assign(IBsData rhsRaw, T.Bs.AssignPolicy policy = T.Bs.AssignPolicy.Full)
             {
                 base.Assign(rhsRaw);
 
@@ -148,7 +148,7 @@ namespace T.Db.Story
             }
 
 
-            public override void Assign(IBsData rhsRaw, Melvania.AssignPolicy policy = Melvania.AssignPolicy.Full)
+            public override void Assign(IBsData rhsRaw, T.Bs.AssignPolicy policy = T.Bs.AssignPolicy.Full)
             {
                 base.Assign(rhsRaw);
 
@@ -179,7 +179,7 @@ namespace T.Db.Story
             }
 
 
-            public override void Assign(IBsData rhsRaw, Melvania.AssignPolicy policy = Melvania.AssignPolicy.Full)
+            public override void Assign(IBsData rhsRaw, T.Bs.AssignPolicy policy = T.Bs.AssignPolicy.Full)
             {
                 base.Assign(rhsRaw);
 
@@ -215,7 +215,7 @@ namespace T.Db.Story
             }
 
 
-            public override void Assign(IBsData rhsRaw, Melvania.AssignPolicy policy = Melvania.AssignPolicy.Full)
+            public override void Assign(IBsData rhsRaw, T.Bs.AssignPolicy policy = T.Bs.AssignPolicy.Full)
             {
                 base.Assign(rhsRaw);
 
@@ -275,7 +275,7 @@ namespace T.Db.Story
             }
 
 
-            public override void Assign(IBsData rhsRaw, Melvania.AssignPolicy policy = Melvania.AssignPolicy.Full)
+            public override void Assign(IBsData rhsRaw, T.Bs.AssignPolicy policy = T.Bs.AssignPolicy.Full)
             {
                 base.Assign(rhsRaw);
 
@@ -326,7 +326,7 @@ namespace T.Db.Story
             }
 
 
-            public override void Assign(IBsData rhsRaw, Melvania.AssignPolicy policy = Melvania.AssignPolicy.Full)
+            public override void Assign(IBsData rhsRaw, T.Bs.AssignPolicy policy = T.Bs.AssignPolicy.Full)
             {
                 base.Assign(rhsRaw);
 

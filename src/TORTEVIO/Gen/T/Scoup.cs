@@ -135,7 +135,7 @@ namespace TORTEVIO.Gen.T
           Root.Deepest.Buffer.Append($"#if {Define}\r\n");
         }
       }
-      if(InitText is not null)
+      if(InitText != null)
       {
         AddIndent(0);
         Root.Deepest.Buffer.Append(text + "\r\n");
@@ -162,17 +162,17 @@ namespace TORTEVIO.Gen.T
     }
     public string GetCurrentIndex(int addCount)
     {
-      StringBuilder buf = new ();
+      StringBuilder buf = new StringBuilder();
       if(IsUseSpaceindent)
       {
         int   count = Root.Deepest.Indent + addCount;
-        count = Math.Max(0, count);
+        count = System.Math.Max(0, count);
         buf.Append(' ', count * SpaceLength);
       }
       else
       {
         int   count = Root.Deepest.Indent + addCount;
-        count = Math.Max(0, count);
+        count = System.Math.Max(0, count);
         buf.Append('\t', count);
       }
       return buf.ToString();
@@ -240,7 +240,7 @@ namespace TORTEVIO.Gen.T
           }
         }
       }
-      if(InitText is not null&&  IsAddBrace)
+      if(InitText != null&&  IsAddBrace)
       {
         AddIndent(0);
         Root.Deepest.Buffer.Append("}");

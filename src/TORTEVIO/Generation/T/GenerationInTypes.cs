@@ -16,16 +16,13 @@ using System.Text;
 using System.IO;
 using System.Security.Cryptography;
 using System.Reflection;
-using TORTEVIO.Extensions;
 using TORTEVIO.Collections;
 using TORTEVIO.IO;
-using TORTEVIO.Json;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using TORTEVIO.Reflection;
 using TORTEVIO.Reflection.T;
 using TORTEVIO.Text;
-using TORTEVIO.Attribute;
 using System.Linq.Expressions;
 using TORTEVIO.Generation.T;
 

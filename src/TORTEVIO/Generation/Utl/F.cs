@@ -202,7 +202,7 @@ namespace TORTEVIO.Generation.Utl
 						{
 							for (int i = 0; i < enums.Count; i++)
 							{
-								using (Scoup eachScope = TORTEVIO.Gen.T.Scoup.New(builder, scope.Deepest.Indent).Init(null))
+								using (Scoup eachScope = TORTEVIO.Gen.T.Scoup.New(builder, scope.Deepest.Indent, 1).Init(null))
 								{
 									int loopIndex = 0;
 									KindFunction(eachScope, tempList, ref loopIndex, enums, i);

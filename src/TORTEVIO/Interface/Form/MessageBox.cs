@@ -8,8 +8,7 @@
 using UnityEngine;
 using TORTEVIO.Window;
 using TORTEVIO.Window.Form;
-using TORTEVIO.Window.Form.K;
-using TORTEVIO.Window.Form.T;
+using static TORTEVIO.Window.Form.K;
 using TORTEVIO.UnityShare;
 using TORTEVIO.Client;
 using TORTEVIO.Client.K;

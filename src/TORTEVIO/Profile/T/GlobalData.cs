@@ -4,14 +4,13 @@
  */
 using System.Collections.Generic;
 using UnityEngine;
-using TORTEVIO.CSVParse;
 namespace TORTEVIO.Profile.T
 {
 	public sealed class GlobalData
 	{
 		public GlobalData()
 		{
-			Infos = new();
+			Infos = new List<Info>();
 		}
 
 		public List<Info> Infos { get; private set; }
@@ -25,12 +24,12 @@ namespace TORTEVIO.Profile.T
 	// Profile 정보는 Json유틸 사용전제므로, JsonIgnore 없음.
 	public sealed class Info
 	{
-		public string cat = default!;
+		public string cat = default;
 		public int pid = default;
 		public int tid = default;
 		public int ts = default;
-		public string ph = default!; // begin:B, end:E
-		public string name = default!;
-		public Dictionary<string, string>? args = default;
+		public string ph = default; // begin:B, end:E
+		public string name = default;
+		public Dictionary<string, string> args = default;
 	}
 }

@@ -7,7 +7,6 @@
  */
 using System;
 
-using TORTEVIO.VVEnum;
 
 namespace TORTEVIO.R.T
 {

@@ -2,9 +2,6 @@
  * Declares plain atlas data holders: SpriteAtlasProperty pairs a sprite group kind with its load
  * policy through settable properties, and SpriteAtlasRuntion carries no state.
  */
-using TORTEVIO.VVEnum;
-using TORTEVIO.VVCSV;
-using TORTEVIO.VVResource;
 using UnityEngine;
 using TORTEVIO.VVAttribute.T;
 

@@ -4,7 +4,6 @@
  * call runs GameManager.DelayPauseWindowThreeMinute first.
  */
 using UnityEngine;
-using TORTEVIO.Json;
 
 namespace TORTEVIO.ThirdPary.NaverCafe
 {

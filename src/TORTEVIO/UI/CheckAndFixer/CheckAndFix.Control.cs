@@ -165,7 +165,7 @@ namespace TORTEVIO.UI.CheckAndFixer
             var textControl = control as SITextControl;
             if (textControl != null)
             {
-                resultList.Add(typeof(Text));
+                resultList.Add(typeof(UnityEngine.UI.Text));
                 resultList.Add(typeof(CanvasRenderer));
                 // A ContentSizeFitter is listed only when the text already has one, so an existing
                 // fitter counts as required instead of being demanded on every text.

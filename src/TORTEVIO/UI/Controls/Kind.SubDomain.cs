@@ -1,11 +1,11 @@
 /*
- * Scroll axes for UI controls; Verical is 0 and so is the default.
+ * Scroll axes for UI controls; Vertical is 0 and so is the default.
  */
 namespace TORTEVIO.UI.Controls
 {
     public enum ScrollDirection
     {
-        Verical,
+        Vertical,
         Horizontal
     }
 }

@@ -33,11 +33,11 @@ namespace TORTEVIO.UI.Controls
             }
         }
 
-        private Text _placeholder;
+        private UnityEngine.UI.Text _placeholder;
         /// <summary>
         /// Placeholder(Text)
         /// </summary>
-        public Text Placeholder
+        public UnityEngine.UI.Text Placeholder
         {
             get
             {
@@ -45,17 +45,17 @@ namespace TORTEVIO.UI.Controls
                 {
                     // The placeholder is read as a legacy Text. If it is some other graphic, this
                     // yields null and the placeholder setters throw.
-                    _placeholder = InputField.placeholder.GetComponent<Text>();
+                    _placeholder = InputField.placeholder.GetComponent<UnityEngine.UI.Text>();
                 }
                 return _placeholder;
             }
         }
 
-        private Text _textComponent;
+        private UnityEngine.UI.Text _textComponent;
         /// <summary>
         /// TextComponent(Text)
         /// </summary>
-        public Text TextComponent
+        public UnityEngine.UI.Text TextComponent
         {
             get
             {

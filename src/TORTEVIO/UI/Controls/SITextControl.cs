@@ -12,18 +12,18 @@ namespace TORTEVIO.UI.Controls
     /// 
     /// 주의! 예전 방식으로 로직으로 제어하는 경우에 사용합니다.
     /// </summary>
-    [RequireComponent(typeof(Text))]
+    [RequireComponent(typeof(UnityEngine.UI.Text))]
     [RequireComponent(typeof(CanvasRenderer))]
     public abstract class SITextControl : SIPanelControl
     {
-        private Text _text;
-        protected Text Text
+        private UnityEngine.UI.Text _text;
+        protected UnityEngine.UI.Text Text
         {
             get
             {
                 if (_text == null)
                 {
-                    _text = GetComponent<Text>();
+                    _text = GetComponent<UnityEngine.UI.Text>();
                 }
                 return _text;
             }

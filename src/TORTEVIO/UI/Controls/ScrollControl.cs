@@ -14,7 +14,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.Events;
 using UnityEngine.UI;
-using TORTEVIO.Extensions;
 using TORTEVIO.Sprite.T;
 
 namespace TORTEVIO.UI.Controls
@@ -261,9 +260,9 @@ namespace TORTEVIO.UI.Controls
         /// <summary>
         /// 스크롤 영역을 나타낸다.
         /// </summary>
-        public TORTEVIO.T.Range ShowControlRange()
+        public global::Utl.Common.Range ShowControlRange()
         {
-            return new TORTEVIO.T.Range() { Begin = 0, End = 0 };
+            return new global::Utl.Common.Range() { Begin = 0, End = 0 };
         }
 
         /// <summary>

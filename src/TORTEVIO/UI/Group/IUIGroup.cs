@@ -451,7 +451,7 @@ namespace TORTEVIO.UI.Group
             // registers, so the manager's table never holds it.
             if (GroupIndex() == 0)
             {
-                Debug.Log($"{string.Format("{0}는 잘못된 UI Group 이름이다.", name)}{TORTEVIO.Client.Act.StackText}");
+                Debug.Log($"{string.Format("{0}는 잘못된 UI Group 이름이다.", name)}{TORTEVIO.App.Act.StackText}");
                 return;
             }
 

@@ -30,7 +30,7 @@ namespace TORTEVIO.Unity.Hierarchy
             return null;
         }
 
-        static public GameObject FindGameObjectByName(Scene scene, string name)
+        static public GameObject FindGameObjectByName(UnityEngine.SceneManagement.Scene scene, string name)
         {
             // Only root objects are compared, so a child with this name is not found. An unloaded
             // scene gives null before its roots are read.
@@ -75,7 +75,7 @@ namespace TORTEVIO.Unity.Hierarchy
         /// scene 루트 GameObjects 아래의 활성화된
         /// GameObjects의 Component들을 가져온다.
         /// </summary>
-        public static List<T> GetComponentsInChildren<T>(Scene scene) where T : MonoBehaviour
+        public static List<T> GetComponentsInChildren<T>(UnityEngine.SceneManagement.Scene scene) where T : MonoBehaviour
         {
             List<T> res = new List<T>();
             GameObject[] sceneRootObjs = scene.GetRootGameObjects();

@@ -6,7 +6,7 @@
  */
 namespace ValidData.T.Global
 {
-    using ValidTypes;
+    using static ValidTypes;
     using T = global::T.Global;
 
     public sealed class Client

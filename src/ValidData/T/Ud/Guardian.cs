@@ -6,8 +6,8 @@
  */
 namespace ValidData.T.Ud
 {
-    using ValidTypes;
-    using C = global::Constants;
+    using static ValidTypes;
+    using C = global::C;
     using T = global::T.Ud;
     using GT = global::T.Guardian;
 

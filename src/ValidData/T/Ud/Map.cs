@@ -4,7 +4,7 @@
  */
 namespace ValidData.T.Ud
 {
-    using ValidTypes;
+    using static ValidTypes;
     using GT = global::T.Guardian;
 
     public sealed class Map

@@ -6,12 +6,9 @@
  */
 namespace ValidData.T.Ud
 {
-    using ValidTypes;
-    using C   = global::Constants;
+    using static ValidTypes;
     using T   = global::T.Ud;
-    using L   = global::T.Localization;
     using GT  = global::T.Guardian;
-    using GD  = global::T.GameData;
     using UIT = global::T.UI;
 
     public sealed class Master

@@ -3,7 +3,7 @@
  */
 namespace ValidData.T.Ud
 {
-    using ValidTypes;
+    using static ValidTypes;
 
     public sealed class Relics
     {

@@ -5,7 +5,7 @@
  */
 namespace ValidData.T.Ud
 {
-    using ValidTypes;
+    using static ValidTypes;
 
     public sealed class MsgData
     {

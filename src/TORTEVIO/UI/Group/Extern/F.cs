@@ -5,7 +5,6 @@
  * delegate is stored.
  */
 using UnityEngine;
-using TORTEVIO.Extern;
 using TORTEVIO.VVAttribute.T;
 
 namespace TORTEVIO.UI.Group.Extern

@@ -215,7 +215,7 @@ namespace TORTEVIO.UI.Group.Tutorial
         /// Acts only while the overlay is Visible, so focus requests arriving after a skip or hide
         /// are dropped.
         /// </summary>
-        public void SetFocusFollowrAndLaycastBgTransparent(GameObject go, bool isFocusRect, bool viewArrow = false, bool scale = false)
+        public void SetFocusFollowrAndLaycastBgTransparent(GameObject go, bool isFocusRect = true, bool viewArrow = false, bool scale = false)
         {
             if (ViewState == ViewState.Visible)
                 SetFocusFollowrAndFocusTarget(go.transform as RectTransform, isFocusRect, viewArrow, scale);
@@ -225,7 +225,7 @@ namespace TORTEVIO.UI.Group.Tutorial
         /// Same as the GameObject overload; the control is cast to Component, and the cast throws
         /// if it is not one.
         /// </summary>
-        public void SetFocusFollowrAndLaycastBgTransparent(Controls.IControl control, bool isFocusRect, bool viewArrow = false, bool scale = false)
+        public void SetFocusFollowrAndLaycastBgTransparent(Controls.IControl control, bool isFocusRect = true, bool viewArrow = false, bool scale = false)
         {
             if (ViewState == ViewState.Visible)
                 SetFocusFollowrAndFocusTarget(((Component)control).transform as RectTransform, isFocusRect, viewArrow, scale);
@@ -502,8 +502,8 @@ namespace TORTEVIO.UI.Group.Tutorial
             // scaleY 0.9, so the circle becomes 2.1 by 2.1.
             if (!_isRectFocus)
             {
-                scaleX = Math.Max(scaleX, scaleY);
-                scaleY = Math.Max(scaleX, scaleY);
+                scaleX = System.Math.Max(scaleX, scaleY);
+                scaleY = System.Math.Max(scaleX, scaleY);
             }
 
             // Without an arrow it is parked 1,000,000 units away.
@@ -621,7 +621,7 @@ namespace TORTEVIO.UI.Group.Tutorial
         /// to another step, hides the overlay once ReadingIndex reaches R.Lang.TextLength, and
         /// otherwise starts typing the next line.
         /// </summary>
-        public void ReadingTextOrDestoryTutorial(TORTEVIO.Tutorial.Tutorial kind, bool isBottom, bool isRaycastBgTransparent = false)
+        public void ReadingTextOrDestoryTutorial(TORTEVIO.Tutorial.Tutorial kind, bool isBottom = true, bool isRaycastBgTransparent = false)
         {
             if (IsReadingText) return;
             
@@ -712,7 +712,7 @@ namespace TORTEVIO.UI.Group.Tutorial
         /// Hiding moves the background 100000 units away instead of deactivating it. Transparent
         /// sets alpha to 0; otherwise the alpha captured on the first call is restored.
         /// </summary>
-        public void ShowRaycastBG(bool isShow, bool isTransparent)
+        public void ShowRaycastBG(bool isShow, bool isTransparent = false)
         {
             if (_alphaBackup <= -1) _alphaBackup = ForLayDisable.Image.color.a;
             ForLayDisable.transform.localPosition = isShow ? Vector3.zero : Vector3.one * 100000f;

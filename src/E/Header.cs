@@ -1,0 +1,197 @@
+/*
+ * Event headers: one member per event class, named like the class (S.EventManager finds a
+ * header by class name). A header is an Event id in the Api.Id layout, main type Event,
+ * sub type the T.SubId.Event channel the event is filtered by, then a running index, so
+ * S.EventManager.HeaderToSubIdEvent reads the channel back out of the header.
+ */
+namespace E
+{
+    public enum Header
+    {
+        None = 0,
+
+        ResponsePacket = (int)global::T.Id.MainType.Event * 10000000 + (int)global::T.SubId.Event.Packet * 100000,
+        BeginSendPacket,
+        EndSendPacket,
+
+        BeginTouch = (int)global::T.Id.MainType.Event * 10000000 + (int)global::T.SubId.Event.Touch * 100000,
+        EndTouch,
+        Touching,
+        TouchEnemyPanelArea,
+        TouchLoadingPanel,
+
+        ButtonClick = (int)global::T.Id.MainType.Event * 10000000 + (int)global::T.SubId.Event.UI * 100000,
+        ClosePopup,
+        CompleteOpenPopup,
+        ConfirmPopupRequest,
+        DisplayLoading,
+        LogoOff,
+        MenuSetting,
+        MenuWindow,
+        MyInfoMenu,
+        PopupConfirm,
+        PopupUIRequest,
+        PopupWindowRequest,
+        PopupWindowResponse,
+        PushState,
+        SavedToast,
+        SelectMenu,
+        SetNewIcon,
+        ShowEventPopup,
+        BalloonMessage,
+        ViewPartyMenu,
+        PlayCutIn,
+        PlaySkillStoneCutIn,
+        PlayWarning,
+        PlayResult,
+        PlayBossThema,
+        ProduceAnimState,
+        GuideUpdate,
+        SelectCountry,
+        UpdateSceneStart,
+        EndMiniGame,
+        GameOverMiniGame,
+        BuyMiniGameStore,
+
+        ChangeEnemyName = (int)global::T.Id.MainType.Event * 10000000 + (int)global::T.SubId.Event.Map * 100000,
+        EnemyDamagedEvent,
+        EnemyDead,
+        ForceAreaMoveRequest,
+        ForceStageAndAreaMoveRequest,
+        UpdateAreaStatus,
+        UpdateEnemyStatus,
+        UpdateStageStatus,
+        WarpEndRequest,
+        Rebirth,
+        TimerOff,
+        MonsterScript,
+
+        ActiveSkillRequest = (int)global::T.Id.MainType.Event * 10000000 + (int)global::T.SubId.Event.Master * 100000,
+        MasterLevelUpRequest,
+        MasterSkillUpgradeRequest,
+        RequestMasterCostume,
+        SetCashSkill,
+        ChangeMainUnit,
+        CoolTimeReset,
+        UpgradeBlessingRequest,
+        UpgradeMagicStickRequest,
+        ActiveBuff,
+        AwakenChangeRequest,
+        ChangeAwakenGageRequest,
+        RequestAuto,
+        RequestPush,
+
+        AllGuardianLevelUpRequest = (int)global::T.Id.MainType.Event * 10000000 + (int)global::T.SubId.Event.Guardians * 100000,
+        GuardianUpgradeRequest,
+        OpenGuardianRequest,
+        RankUpGuardianRequest,
+        RequestChangeEquipment,
+        RequestGuardianCostume,
+        RequestGuardianCrew,
+        RequestGuardianUpgrade,
+        SelectMagicStoneUpgrade,
+        SortGuardiansRequest,
+        SortServantsRequest,
+        SortedGuardians,
+        SortedServants,
+        UpgradeDPSByBuff,
+        GetOrUpgradeServant,
+        RequestServantSelect,
+
+        RelicUpgradeRequest = (int)global::T.Id.MainType.Event * 10000000 + (int)global::T.SubId.Event.Relic * 100000,
+        SummonRelicRequest,
+
+        AddInventoryItem = (int)global::T.Id.MainType.Event * 10000000 + (int)global::T.SubId.Event.Storage * 100000,
+        AddSealedInventoryItem,
+        ConvertAwakeGage,
+        ConvertGacha,
+        MakeAlchemyEvent,
+        OpenGacha,
+        RequestExpansionStorage,
+        RequestUseMsg,
+        UpdateInventory,
+        UpdateSealedInventory,
+        UpdateStorageStatus,
+        UpdateStoreHaveItem,
+        UpgradeGoldStorage,
+        UsedMsg,
+        UseFreeItem,
+
+        AddSkillInventoryItem = (int)global::T.Id.MainType.Event * 10000000 + (int)global::T.SubId.Event.SkillStorage * 100000,
+        RequestChangeSkillStone,
+        RequestPartyMember,
+        RequestSKillInventorySort,
+        RequestUpdateEquipSkill,
+        SelectSkillStoneUpgrade,
+        UpdateSkillInventory,
+
+        BuyCostumeBg = (int)global::T.Id.MainType.Event * 10000000 + (int)global::T.SubId.Event.CostumeState * 100000,
+        ChangedHaveBg,
+        UpgradeCostume,
+
+        AddAchievementCount = (int)global::T.Id.MainType.Event * 10000000 + (int)global::T.SubId.Event.Achievement * 100000,
+        RewardAchievementRequest,
+        RewardChallengeMissionRequest,
+        RewardEventAchievementRequest,
+        RewardMissionRequest,
+        RewardTranscendenceRequest,
+        UpdateAchievement,
+        UpdateChallengeMission,
+        UpdateEventAchievement,
+        UpdateMission,
+
+        RaidAcceptRequest = (int)global::T.Id.MainType.Event * 10000000 + (int)global::T.SubId.Event.Raid * 100000,
+        RaidInfoRequest,
+        RaidRemainTime,
+        TapDamageCount,
+        ServantRaidCombo,
+
+        GoldHUD = (int)global::T.Id.MainType.Event * 10000000 + (int)global::T.SubId.Event.Gold * 100000,
+        SpawnGold,
+        TouchGold,
+        RewardGold,
+
+        LoadUserData = (int)global::T.Id.MainType.Event * 10000000 + (int)global::T.SubId.Event.UserData * 100000,
+        UpdateRepresentation,
+
+        ChangeAdsCount = (int)global::T.Id.MainType.Event * 10000000 + (int)global::T.SubId.Event.Ads * 100000,
+        ResultUnityAds,
+        ShowUnityAds,
+
+        LogOut = (int)global::T.Id.MainType.Event * 10000000 + (int)global::T.SubId.Event.Account * 100000,
+        Reconnect,
+
+        PaymentItem = (int)global::T.Id.MainType.Event * 10000000 + (int)global::T.SubId.Event.Payment * 100000,
+
+        SetOption = (int)global::T.Id.MainType.Event * 10000000 + (int)global::T.SubId.Event.Option * 100000,
+        ChangeLanguage,
+
+        ServerLogin = (int)global::T.Id.MainType.Event * 10000000 + (int)global::T.SubId.Event.Server * 100000,
+        UpdateServerConnectUI,
+
+        ReadyToPlay = (int)global::T.Id.MainType.Event * 10000000 + (int)global::T.SubId.Event.ReadyToPlay * 100000,
+
+        UpdateConfigs = (int)global::T.Id.MainType.Event * 10000000 + (int)global::T.SubId.Event.UpdateConfigs * 100000,
+
+        UpdateCash = (int)global::T.Id.MainType.Event * 10000000 + (int)global::T.SubId.Event.Cash * 100000,
+
+        RewardStory = (int)global::T.Id.MainType.Event * 10000000 + (int)global::T.SubId.Event.Story * 100000,
+        RewardStoryRequest,
+        UpdateStoryStatus,
+
+        ShowTutorial = (int)global::T.Id.MainType.Event * 10000000 + (int)global::T.SubId.Event.Tutorial * 100000,
+        TutorialAction,
+        TutorialMessage,
+
+        ChangeLobbyBg = (int)global::T.Id.MainType.Event * 10000000 + (int)global::T.SubId.Event.GameLobby * 100000,
+        ShowGameLobby,
+        ShowLobbyMenu,
+        ShowLobbyPopup,
+
+        ReprintAcceptRequest = (int)global::T.Id.MainType.Event * 10000000 + (int)global::T.SubId.Event.Reprint * 100000,
+        RewardReprintMission,
+
+        PlayVoice = (int)global::T.Id.MainType.Event * 10000000 + (int)global::T.SubId.Event.Voice * 100000,
+        StopVoice,
+    }
+}

@@ -1,0 +1,66 @@
+// Stand-in for the Facebook SDK (Facebook.Unity): sign-in answers at once, as a user made from the device id.
+using System.Collections.Generic;
+using UnityEngine;
+
+namespace Facebook.Unity
+{
+    public delegate void InitDelegate();
+    public delegate void HideUnityDelegate(bool isUnityShown);
+    public delegate void FacebookDelegate<T>(T result) where T : IResult;
+
+    public enum HttpMethod { GET }
+
+    public interface IResult
+    {
+        string Error { get; }
+        string RawResult { get; }
+    }
+
+    public interface ILoginResult : IResult { }
+
+    public interface IGraphResult : IResult { }
+
+    internal sealed class Result : ILoginResult, IGraphResult
+    {
+        public Result(string error, string rawResult) { Error = error; RawResult = rawResult; }
+        public string Error { get; private set; }
+        public string RawResult { get; private set; }
+    }
+
+    public static class FB
+    {
+        public static bool IsInitialized { get; private set; }
+        public static bool IsLoggedIn { get; private set; }
+
+        private static string UserId { get { return SystemInfo.deviceUniqueIdentifier; } }
+
+        public static void Init(InitDelegate onInitComplete, HideUnityDelegate onHideUnity)
+        {
+            IsInitialized = true;
+            if (onInitComplete != null) onInitComplete();
+        }
+
+        public static void LogInWithReadPermissions(IEnumerable<string> permissions, FacebookDelegate<ILoginResult> callback)
+        {
+            IsLoggedIn = true;
+            var raw = string.Format("{{\"user_id\":\"{0}\",\"access_token\":\"fb.{0}\"}}", UserId);
+            if (callback != null) callback(new Result(null, raw));
+        }
+
+        public static void LogOut()
+        {
+            IsLoggedIn = false;
+        }
+
+        /// <summary>
+        /// Answers only the signed-in user's own node ("/me"), with its id; the stand-in user has no e-mail.
+        /// </summary>
+        public static void API(string query, HttpMethod method, FacebookDelegate<IGraphResult> callback, IDictionary<string, string> formData)
+        {
+            var result = IsLoggedIn && query.StartsWith("/me")
+                ? new Result(null, string.Format("{{\"id\":\"{0}\",\"email\":\"\"}}", UserId))
+                : new Result(IsLoggedIn ? "unsupported query" : "not logged in", string.Empty);
+            if (callback != null) callback(result);
+        }
+    }
+}
