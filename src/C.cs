@@ -403,6 +403,11 @@ public class C
     public sealed class Ui
     {
         /// <summary>
+        /// Suffix per thousands step of a shown value (see Melvania.Game.F.GetGameValueGrade, steps 0 to 4).
+        /// </summary>
+        public static readonly string[] GameValueGrade = { "", "K", "M", "B", "T" };
+
+        /// <summary>
         /// Rich-text tags wrap the level number in the colour #F8E9A0.
         /// </summary>
         public const string LevelFormat = "LEVEL <color=#F8E9A0FF>{0}</color>";
@@ -470,6 +475,11 @@ public class C
     /// </summary>
     public sealed class App
     {
+        /// <summary>
+        /// Screen height over width.
+        /// </summary>
+        public static float RatioScreen { get { return (float)Screen.height / Screen.width; } }
+
         #region App
         public static readonly global::T.App.Plaform Plaform;
         public static readonly global::T.App.Device Device;
@@ -528,6 +538,39 @@ public class C
     public sealed class Events
     {
         /// <summary>
+        /// Bingo boards 1 to 9: seven rows of seven numbers, each of 1 to 49 once.
+        /// </summary>
+        public sealed class Bingo
+        {
+            public static readonly int[][] Board1 = MakeBoard(0);
+            public static readonly int[][] Board2 = MakeBoard(5);
+            public static readonly int[][] Board3 = MakeBoard(10);
+            public static readonly int[][] Board4 = MakeBoard(15);
+            public static readonly int[][] Board5 = MakeBoard(20);
+            public static readonly int[][] Board6 = MakeBoard(25);
+            public static readonly int[][] Board7 = MakeBoard(30);
+            public static readonly int[][] Board8 = MakeBoard(35);
+            public static readonly int[][] Board9 = MakeBoard(40);
+
+            private static int[][] MakeBoard(int start)
+            {
+                var board = new int[7][];
+                for (int row = 0; row < 7; row++)
+                {
+                    board[row] = new int[7];
+                    for (int col = 0; col < 7; col++)
+                        board[row][col] = ((row * 7 + col) * 17 + start) % 49 + 1;
+                }
+                return board;
+            }
+        }
+
+        public sealed class EventShop
+        {
+            public const int EventShopCostumeID = 1;
+        }
+
+        /// <summary>
         /// 기본 수량 
         /// </summary>
         public const int PartEventDetaultCapacity = 16;
@@ -538,6 +581,16 @@ public class C
     /// </summary>
     public sealed class Guardian
     {
+        /// <summary>
+        /// Guardians are numbered 1 to Count.
+        /// </summary>
+        public const int Count = (int)global::T.Guardian.GuardianType.End - 1;
+        /// <summary>
+        /// Attack bonus and skill price discount per T.Guardian.Scale (None, Hero, Myth).
+        /// </summary>
+        public static readonly int[] PromotionATKValue = { 0, 10, 20 };
+        public static readonly int[] PromotionDCValue = { 0, 5, 10 };
+
         public const int HitPerSecond = 10;
 
         /// <summary>
@@ -555,7 +608,10 @@ public class C
         /// </summary>
         public const int MaxCostumeIndex = 18;
 
-        public const int MaxGuardianLevel = 1000;
+        /// <summary>
+        /// The highest level per T.Guardian.Scale (None, Hero, Myth).
+        /// </summary>
+        public static readonly int[] MaxGuardianLevel = { 1000, 2000, 3000 };
 
         public const int MaxRebirthLevel = 1000;
 
@@ -716,6 +772,8 @@ public class C
     /// </summary>
     public sealed class Master
     {
+        public const int StoreOwnCount = 30;
+
         //일반 사냥
         public const string AutoName = "AutoTime";
         /// <summary>
@@ -848,6 +906,16 @@ public class C
         public const int MaxRareBoxBuyCount = 5;  // 하루에 최대로 구입할 수 있는 횟수 
 
         public const int Season = 7;
+
+        public static readonly global::T.Bs.GameStoreInfo[] BeforeStoreList = StoreList(BeforeStoreItemList, BeforeStoreItemPrice);
+        public static readonly global::T.Bs.GameStoreInfo[] CurrentStoreList = StoreList(StoreItemList, StoreItemPrice);
+        public static readonly global::T.Bs.GameStoreInfo[] ServantStoreList =
+        {
+            new global::T.Bs.GameStoreInfo { MsgType = global::T.Server.Msg.루비, Count = 10, Price = 100 },
+            new global::T.Bs.GameStoreInfo { MsgType = global::T.Server.Msg.고급_장비_상자, Count = 1, Price = 500 },
+            new global::T.Bs.GameStoreInfo { MsgType = global::T.Server.Msg.전설_장비_상자, Count = 1, Price = 2000 },
+        };
+        public static readonly Color ServantRaidImageColor = Color.white;
     }
 
     /// <summary>
@@ -855,6 +923,11 @@ public class C
     /// </summary>
     public sealed class Rank
     {
+        /// <summary>
+        /// Hours from UTC of the time zone that day and week resets follow.
+        /// </summary>
+        public const int GameNormUtcOffset = 9;
+
         /// <summary>
         /// 레이드 리그 타입 별 최대 출력 랭킹 수
         /// </summary>
@@ -965,6 +1038,27 @@ public class C
     /// </summary>
     public sealed class Storage
     {
+        public static readonly global::T.Guardian.GuardianSkillType[] SealedStoneType =
+        {
+            global::T.Guardian.GuardianSkillType.루티에_마법봉,
+            global::T.Guardian.GuardianSkillType.마력_변환,
+            global::T.Guardian.GuardianSkillType.가디언_실버링,
+            global::T.Guardian.GuardianSkillType.가디언_골드링,
+            global::T.Guardian.GuardianSkillType.마력_증폭,
+        };
+        /// <summary>
+        /// Per sealed stone level 0 to 10.
+        /// </summary>
+        public static readonly int[] SealedStoneSellPrice = { 0, 100, 200, 300, 400, 500, 600, 700, 800, 900, 1000 };
+        public static readonly int[] SealedStoneUpgradePrice = { 10, 20, 30, 40, 50, 60, 70, 80, 90, 100, 110 };
+        /// <summary>
+        /// Materials of the two sealed stone recipes: 0 normal, 1 high quality.
+        /// </summary>
+        public static readonly int[] UsedRune = { 10, 30 };
+        public static readonly int[] UsedGuardianSoul = { 10, 30 };
+        public static readonly int[] UsedRuby = { 100, 300 };
+        public static readonly int[] UsedSOL = { 0, 10 };
+
         // 메시지 종료 번호 
         public const int EndUserMsgBox = 20;
         public const int EndSpecialMsgBox = 10;
@@ -1061,6 +1155,11 @@ public class C
     /// </summary>
     public sealed class Store
     {
+        public static readonly global::T.Bs.GameStoreInfo[] SpecialCostumeList =
+        {
+            new global::T.Bs.GameStoreInfo { MsgType = global::T.Server.Msg.루비, Count = 100, Price = 1000 },
+        };
+
         /// <summary>
         /// Mixes literal names with enum names turned into strings; the order of entries is the
         /// display order as it stands.
@@ -1091,6 +1190,14 @@ public class C
     /// </summary>
     public sealed class MiniGame
     {
+        public static readonly Vector2 DropObjectHidePos = new Vector2(0f, 2000f);
+        public static readonly global::T.Bs.GameStoreInfo[] StoreList =
+        {
+            new global::T.Bs.GameStoreInfo { MsgType = global::T.Server.Msg.루비, Count = 10, Price = 100 },
+            new global::T.Bs.GameStoreInfo { MsgType = global::T.Server.Msg.고급_장비_상자, Count = 1, Price = 300 },
+            new global::T.Bs.GameStoreInfo { MsgType = global::T.Server.Msg.전설_장비_상자, Count = 1, Price = 1000 },
+        };
+
         /// <summary>
         /// Matched by index with StoreItemPrice below; both hold 8 entries.
         /// </summary>
@@ -1207,5 +1314,192 @@ public class C
         public static readonly string CashDataPacketFormat = @"{0}/CashData";
 
         public static readonly string CheckToolDataChange = @"{0}/CheckToolDataChange";
+    }
+    private static TV[] Table<TV>(int count, Func<int, TV> value)
+    {
+        var table = new TV[count];
+        for (int i = 0; i < count; i++)
+            table[i] = value(i);
+        return table;
+    }
+
+    private static global::T.Bs.GameStoreInfo[] StoreList(global::T.Server.Msg[] items, int[] prices)
+    {
+        return Table(items.Length, i => new global::T.Bs.GameStoreInfo { MsgType = items[i], Count = 1, Price = prices[i] });
+    }
+
+    /// <summary>
+    /// Exploration, per T.Server.AdventureKind (None, Level1 to Level9).
+    /// </summary>
+    public sealed class Adventure
+    {
+        public static readonly int[] AdventureTime = Table(10, i => i * 3600);
+        public static readonly int[] SuccessPercent = Table(10, i => 80 - i * 5);
+        public static readonly int[] AdventureSuccessExp = Table(10, i => i * 100);
+        public static readonly int[] GetSummonStonePercent = Table(10, i => i * 5);
+        public static readonly int[] GetRunePercent = Table(10, i => i * 5);
+        public static readonly int[] GetRareBoxPercent = Table(10, i => i * 2);
+        public static readonly int[] GetMinReinforcementCount = Table(10, i => i * 10);
+        public static readonly int[] GetMaxReinforcementCount = Table(10, i => i * 20);
+        /// <summary>
+        /// Added success percent per number of servants owned, 0 to Servant.Count.
+        /// </summary>
+        public static readonly int[] DefaultPercent = Table(Servant.Count + 1, i => i);
+        /// <summary>
+        /// Added success percent per servant grade 0 to 9.
+        /// </summary>
+        public static readonly int[] GradeIncreasePercentByGrade = Table(10, i => i * 2);
+    }
+
+    /// <summary>
+    /// Anniversary event missions, per T.Achievement.EventAchievementType: reward item, goals and
+    /// rewards per step.
+    /// </summary>
+    public sealed class AniversityEvent
+    {
+        public static readonly global::T.Server.Msg[] MsgType = Table((int)global::T.Achievement.EventAchievementType.End, i => global::T.Server.Msg.루비);
+        public static readonly int[][] Value = Table((int)global::T.Achievement.EventAchievementType.End, i => new int[] { 1, 3, 5 });
+        public static readonly int[][] Reward = Table((int)global::T.Achievement.EventAchievementType.End, i => new int[] { 10, 20, 30 });
+    }
+
+    /// <summary>
+    /// Buff values per T.Master.BuffKind; the two Newbi buffs grow with the stage.
+    /// </summary>
+    public sealed class Buff
+    {
+        public static readonly int[] Values = { 0, 10, 10, 100, 10, 100, 10, 0, 0 };
+
+        public static int NewbiTotalDPSplus(int stage)
+        {
+            return stage * 10;
+        }
+
+        public static int NewbiTAPplus(int stage)
+        {
+            return stage * 2;
+        }
+    }
+
+    /// <summary>
+    /// The items of each gacha, one per member of its item enum, in enum order.
+    /// </summary>
+    public sealed class Gacha
+    {
+        public sealed class SpecialGuardianGacha
+        {
+            public static readonly global::T.Server.GachaInfo[] ItemList = Items(typeof(global::T.Server.SpecialGuardianGachaItem));
+        }
+        public sealed class EventGacha
+        {
+            public static readonly global::T.Server.GachaInfo[] ItemList = Items(typeof(global::T.Server.EventGachaItem));
+        }
+        public sealed class SeasonCostumeGacha
+        {
+            public static readonly global::T.Server.GachaInfo[] ItemList = Items(typeof(global::T.Server.SeasonCostumeGachaItem));
+        }
+
+        private static global::T.Server.GachaInfo[] Items(Type itemEnum)
+        {
+            return Table(Enum.GetValues(itemEnum).Length, i => new global::T.Server.GachaInfo { ItemType = global::T.Server.Msg.루비, ItemCount = 1 });
+        }
+    }
+
+    public sealed class Inventory
+    {
+        public const int InventoryCount = 100;
+        public const int SealedInventoryCount = 50;
+    }
+
+    public sealed class Lobby
+    {
+        public static readonly int[] BannerSpriteId = { 0, 1, 2 };
+    }
+
+    /// <summary>
+    /// Magic stick steps 0 to 15: the kind of each step, its price and its value, and the price per level.
+    /// </summary>
+    public sealed class MagicStick
+    {
+        public static readonly global::T.Master.MagicStickKind[] MagicStickTypes = Table(16, i => (global::T.Master.MagicStickKind)(i % 4 + 1));
+        public static readonly int[] StepUpPrices = Table(16, i => (i + 1) * 10);
+        public static readonly int[] LevelUpPrices = Table(100, i => (i + 1) * 5);
+        public static readonly int[] StrikeUpValues = Table(16, i => (i + 1) * 10);
+        public static readonly int[] TapUpValues = Table(16, i => (i + 1) * 10);
+        public static readonly int[] CriticalDamageUpValues = Table(16, i => (i + 1) * 10);
+        public static readonly int[] TapToDpsValues = Table(16, i => (i + 1));
+    }
+
+    public sealed class MissionPoint
+    {
+        public static readonly int[] CostumePoint = { 0, 10, 20, 30, 40, 50 };
+    }
+
+    public sealed class Relic
+    {
+        /// <summary>
+        /// Every relic type, in enum order.
+        /// </summary>
+        public static readonly global::T.Relic.RelicType[] AlignRelics = Table((int)global::T.Relic.RelicType.End - 1, i => (global::T.Relic.RelicType)(i + 1));
+    }
+
+    /// <summary>
+    /// Replay dungeon, per level 0 to 10 and per mission 0 to 10.
+    /// </summary>
+    public sealed class ReprintDungeon
+    {
+        public static readonly int[] BossHpStage = Table(11, i => i * 100);
+        public static readonly int[] MonsterHpStage = Table(11, i => i * 100);
+        public static readonly int[] RewardMoney = Table(11, i => i * 10);
+        public static readonly global::T.Bs.GameStoreInfo[] RewardItemList = Table(11, i => new global::T.Bs.GameStoreInfo { MsgType = global::T.Server.Msg.샛별, Count = i, Price = 0 });
+        public static readonly int[] SessionJoinRuby = Raid.SessionJoinRuby;
+        public static readonly global::T.Bs.GameStoreInfo[] CostumeStoreList =
+        {
+            new global::T.Bs.GameStoreInfo { MsgType = global::T.Server.Msg.전설_장비_상자, Count = 1, Price = 1000 },
+        };
+        public static readonly global::T.Bs.GameStoreInfo[] ItemStoreList =
+        {
+            new global::T.Bs.GameStoreInfo { MsgType = global::T.Server.Msg.루비, Count = 10, Price = 100 },
+            new global::T.Bs.GameStoreInfo { MsgType = global::T.Server.Msg.고급_장비_상자, Count = 1, Price = 300 },
+        };
+    }
+
+    /// <summary>
+    /// Replay seasons are numbered 1 to Count.
+    /// </summary>
+    public sealed class SeasonReprint
+    {
+        public const int Count = 30;
+    }
+
+    /// <summary>
+    /// Servants are numbered 1 to Count.
+    /// </summary>
+    public sealed class Servant
+    {
+        public const int Count = 20;
+    }
+
+    public sealed class SkillStone
+    {
+        public const int PartyMemberCount = 5;
+        public const int InventoryCount = 100;
+    }
+
+    /// <summary>
+    /// Skill stones: value and rate per T.SkillStorage.SkillType and level 0 to 10, and the
+    /// materials per level.
+    /// </summary>
+    public sealed class SkillStorage
+    {
+        public static readonly long[][] SkillValue = Table((int)global::T.SkillStorage.SkillType.End, t => Table(11, l => (long)l * 10));
+        public static readonly float[][] SkillRate = Table((int)global::T.SkillStorage.SkillType.End, t => Table(11, l => l * 0.01f));
+        public static readonly int[] SkillStoneIndex = Table((int)global::T.SkillStorage.SkillType.End, t => t);
+        public static readonly global::T.SkillStorage.SkillType[] SkillStoneType = Table((int)global::T.SkillStorage.SkillType.End - 1, t => (global::T.SkillStorage.SkillType)(t + 1));
+        public static readonly int[] SkillStoneSellPrice = Table(11, l => l * 100);
+        public static readonly int[] UsedGuardianSoul = Table(11, l => (l + 1) * 10);
+        public static readonly int[] UsedMPCristal = Table(11, l => (l + 1) * 10);
+        public static readonly int[] UsedRuby = Table(11, l => (l + 1) * 100);
+        public static readonly int[] UsedSOL = Table(11, l => l * 10);
+        public static readonly int[] UsedSealedCrystal = Table(11, l => l * 10);
     }
 }

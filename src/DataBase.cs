@@ -284,7 +284,7 @@ public class DataBase
 			if (level == 0)
 				return 0;
 
-			int max = Mathf.Min(C.Guardian.MaxGuardianLevel, level);
+			int max = Mathf.Min(C.Guardian.MaxGuardianLevel[C.Guardian.MaxGuardianLevel.Length - 1], level);
 			long pay = DataBase.Instance.GuardiansValue.LevelUpgradePrices[max];
 			if (pay < 0) return 0;
 			return pay;

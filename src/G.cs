@@ -1,7 +1,10 @@
 using UnityEngine;
 using Melvania;
 
-public class G
+/// <summary>
+/// Derives from UI.G so that G.X and UI.G.X name the same settings.
+/// </summary>
+public class G : UI.G
 {
 	/// <summary>
 	/// Has an empty body, so calling it changes no state.
@@ -17,7 +20,6 @@ public class G
     }
 
     public static bool IsEditTime = false;
-    public static bool IsLoginSuccess = false;
     public static bool IsBlockId = false;
     public static bool IsInvalidGoogleToken = false;
     public static bool IsDestoryLoadingPanel = false;
@@ -37,10 +39,6 @@ public class G
     /// </summary>
     public static System.DateTime LastSendUseMsgPacket = C.Time.BeginTime;
     public static System.DateTime LastSendUseHaveStoreItemPacket = C.Time.BeginTime;
-    /// <summary>
-    /// One flag per master skill slot, six slots, all usable at start.
-    /// </summary>
-    public static bool[] CanUseMasterSkill = new bool[]{true, true, true, true, true, true};
 
     public static string IdToken = string.Empty;
     public static string EMail = string.Empty;
@@ -90,4 +88,29 @@ public class G
         public int Level;
     }
     public static ReprintDungeonInfo ReprintDungeon = new ReprintDungeonInfo();
+    public static T.Server.RaidType PlayRaidType = T.Server.RaidType.None;
+    /// <summary>
+    /// Tap counts of the servant raid in progress; ServantRaidPanel resets them when it opens.
+    /// </summary>
+    public sealed class ServantRaidInfo
+    {
+        public int NormalCount;
+        public int CriticalCount;
+        public int MissCount;
+        public int MaxCombo;
+
+        public void Init()
+        {
+            NormalCount = 0;
+            CriticalCount = 0;
+            MissCount = 0;
+            MaxCombo = 0;
+        }
+    }
+    public static ServantRaidInfo ServantRaid = new ServantRaidInfo();
+    public static bool IsTimeOut = false;
+    public static bool StoryView = false;
+    public static bool ResourceView = false;
+    public static T.Bs.AdsType ViewAdsType = T.Bs.AdsType.None;
+    public static T.Storage.FreeSeasonPackage FreeSeasonType = T.Storage.FreeSeasonPackage.None;
 }

@@ -35,6 +35,7 @@ public class Server : MonoBehaviour
         public byte[] Data;
         public int TriesLeft;
         public int TimeOutMillisecond;
+        public int LimitLength;
         public CancellationTokenSource Cancel;
         public Task<string> Reply;
     }
@@ -58,8 +59,9 @@ public class Server : MonoBehaviour
 
     /// <summary>
     /// Queues the request and returns its packet, which callers keep while it is in flight.
+    /// A packet given limitLength has its reply written to the log, cut to that many characters.
     /// </summary>
-    public P.Packet AddPacket(P.IReq req, Action<P.IRes> callback, int repeatSendTimes = -1, int timeOutMillisecond = -1)
+    public P.Packet AddPacket(P.IReq req, Action<P.IRes> callback, int repeatSendTimes = -1, int timeOutMillisecond = -1, int limitLength = -1)
     {
         req.UserId = G.UserId;
         req.Token = G.Token;
@@ -79,6 +81,7 @@ public class Server : MonoBehaviour
         packet.Data = MakeData(req, true);
         packet.TriesLeft = repeatSendTimes > 0 ? repeatSendTimes : gDefaultPolicy.MaxTryCount;
         packet.TimeOutMillisecond = timeOutMillisecond > 0 ? timeOutMillisecond : gDefaultPolicy.TimeOut;
+        packet.LimitLength = limitLength;
         _queue.Enqueue(packet);
 
         Api.Events.AddEvent(E.BeginSendPacket.GetFromPool(req));
@@ -178,6 +181,8 @@ public class Server : MonoBehaviour
 
     private static void Complete(QueuedPacket packet, string text)
     {
+        if (text != null && packet.LimitLength > 0)
+            Debug.Log(packet.Url + ": " + (text.Length > packet.LimitLength ? text.Substring(0, packet.LimitLength) : text));
         P.IRes res = text != null ? packet.Req.ParseRes(text) : null;
         if (res != null)
         {

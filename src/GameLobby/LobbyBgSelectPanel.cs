@@ -540,9 +540,9 @@ namespace GameLobby
         {
             UI.G.SelectedLobbyBgId = _bgIds[index];
 
-            Api.Events.AddEvent(T.E.ButtonClick.GetFromPool(ButtonClickType.EnableButton));
+            Api.Events.AddEvent(E.ButtonClick.GetFromPool(ButtonClickType.EnableButton));
 
-            Api.Events.AddEvent(T.E.PopupUIRequest.GetFromPool(E.WindowType.UnEquipWindow, E.PopupUIRequest.OpenType.AddPopup));
+            Api.Events.AddEvent(E.PopupUIRequest.GetFromPool(E.WindowType.UnEquipWindow, E.PopupUIRequest.OpenType.AddPopup));
         }
         #endregion SelectButton End
         #endregion External End
@@ -551,7 +551,7 @@ namespace GameLobby
         private void SetEventHandler()
         {
             _gameObjectEvents = new T.GameObjectEvents(this)
-            .Registe<T.E.UpdateSceneStart>(e =>
+            .Registe<E.UpdateSceneStart>(e =>
             {
                 // The first build waits until startup reaches the step that waits for the in-game
                 // loading panel.
@@ -560,21 +560,21 @@ namespace GameLobby
                     SetDataList();
                 }
             })
-            .Registe<T.E.ChangeLobbyBg>(e =>
+            .Registe<E.ChangeLobbyBg>(e =>
             {
                 // When the event's Send flag is false, the toggle is resynced to the cached lobby
                 // background.
                 if (!e.Send) SetToggle(UI.G.LobbyBgId);
 
             })
-            .Registe<T.E.ChangedHaveBg>(e =>
+            .Registe<E.ChangedHaveBg>(e =>
             {
                 // Every panel receives ChangedHaveBg, but only the one whose select type matches
                 // rebuilds.
                 if (_selectType == e.SType)
                     SetDataList();
             })
-            .Registe<T.E.LogOut>(e =>
+            .Registe<E.LogOut>(e =>
             {
                 // Setting _count back to -1 forces the next SetDataList to rebuild, and clearing
                 // _bgIds drops the previous user's ids.

@@ -33,7 +33,7 @@ namespace GameLobby
         private void Start() 
         {
             _gameObjectEvents = new T.GameObjectEvents(this)
-                .Registe<T.E.UpdateSceneStart>(e =>
+                .Registe<E.UpdateSceneStart>(e =>
                 {
                     if (e.IsUpdateType && Melvania.Starter.GetStartStep() == Melvania.StartStep.Step10_WaitLoadingPanelToInGame)
                         SetButtonImage();
@@ -114,7 +114,7 @@ namespace GameLobby
         #region RefreshButton
         public void ButtonClick(int index)
         {
-            Api.Events.AddEvent(T.E.ButtonClick.GetFromPool(ButtonClickType.EnableButton));
+            Api.Events.AddEvent(E.ButtonClick.GetFromPool(ButtonClickType.EnableButton));
 
             ViewPanel(index);
         }

@@ -1757,12 +1757,12 @@ namespace LanveVio
                     // The selection is stored in UI.G before SelectMenu is raised, because detail
                     // rows read UI.G.SeasonMission and UI.G.CultivateMission when they draw.
                     UI.G.SeasonMission = _transcendenceIndex;
-                    menu = (int)UI.MainList.MenuType.SeasonMissionDetail;
+                    menu = (int)MissionTypes.SeasonDetail;
                     break;
 
                 case MissionTypes.CultivateMission:
                     UI.G.CultivateMission = _gType;
-                    menu = (int)UI.MainList.MenuType.CultivateMissionDetail;
+                    menu = (int)MissionTypes.CultivateDetail;
                     break;
 
                 default:

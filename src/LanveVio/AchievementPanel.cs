@@ -302,8 +302,8 @@ namespace LanveVio
                         (e =>
                         {
                             // Packet results that arrive before the starter has reached
-                            // DataReceived are ignored.
-                            if(Melvania.Starter.GetStartStep() < T.Authentication.Step.DataReceived)
+                            // the server login step are ignored.
+                            if(Melvania.Starter.GetStartStep() < Melvania.StartStep.Step8_LoginBsServer)
                                 return;
 
                             // A null response still triggers a sort; otherwise only an

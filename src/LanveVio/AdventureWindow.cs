@@ -126,7 +126,7 @@ namespace LanveVio
             else
                 _time -= Duration;
 
-            col.a = Melvania.Game.F.Alpha(_time, Duration);
+            col.a = Melvania.Game.F.Alpha(_time, Duration, 1f);
             _arrow.color = col;
         }
 
@@ -139,7 +139,7 @@ namespace LanveVio
             else
                 _subTime -= Duration;
 
-            col.a = Melvania.Game.F.Alpha(_subTime, Duration);
+            col.a = Melvania.Game.F.Alpha(_subTime, Duration, 1f);
             _subArrow.color = col;
         }
 

@@ -19,11 +19,11 @@ using UnitInfo = Api.Unit.Info;
 using GuardianType = T.Guardian.GuardianType;
 using Grade = T.Guardian.Grade;
 using SpecialCostumeType = T.Guardian.SpecialCostumeType;
-using G = UI.G;
 using AlbumType = UI.AlbumType;
 
 namespace LanveVio
 {
+    using G = UI.G;
     /// <summary>
     /// Overrides the PopupWindow hooks for frame update, event registration, button images, opening
     /// and closing, and each override also calls the base version.
@@ -230,7 +230,7 @@ namespace LanveVio
                     if (TORTEVIO.App.Act.Publisher == TORTEVIO.App.K.Publisher.CalmeRix)
                     {
                         Api.Events.AddEvent(E.MonsterScript.GetFromPool(true, _unitInfo.UnitIndex,
-                            _unitInfo.UnitType == Type.중간_보스_하이));
+                            _unitInfo.UnitType == T.Unit.Type.중간_보스_하이));
                     }
                 }
             }
@@ -243,19 +243,19 @@ namespace LanveVio
                     // hit sprite.
                     switch (_unit.UnitType())
                     {
-                        case Type.마스터:
+                        case T.Unit.Type.마스터:
                         {
                             Api.Events.AddEvent(E.PlayVoice.GetFromPool(VoiceType.Costume, _unit.UnitId(),
                                 _costumeIndex));
                             break;
                         }
-                        case Type.가디언:
+                        case T.Unit.Type.가디언:
                         {
                             Api.Events.AddEvent(E.PlayVoice.GetFromPool(VoiceType.Costume, _unit.UnitId(),
                                 _costumeIndex));
                             break;
                         }
-                        case Type.스토리:
+                        case T.Unit.Type.스토리:
                         {
                             if (_unit.UnitIndex() == 1)
                             {
@@ -285,7 +285,7 @@ namespace LanveVio
         {
             _loadComplete = false;
 
-            var unitType = Type.None;
+            var unitType = T.Unit.Type.None;
             var unitIndex = 0;
             var unitRace = Race.None;
             // Local costume used for loading the sprites and choosing the 마스터 background; the
@@ -299,14 +299,14 @@ namespace LanveVio
                 unitType = _unit.UnitType();
                 unitIndex = _unit.UnitIndex();
                 unitRace = _unit.UnitRace();
-                if (unitType == Type.마스터)
+                if (unitType == T.Unit.Type.마스터)
                 {
                     // A 마스터 counts as unlocked only when it owns the costume.
                     _interactable = _unit.HasCostume(_costumeIndex);
                     arrowEnable = true;
                     albumBgEnable = true;
                 }
-                else if (unitType == Type.가디언)
+                else if (unitType == T.Unit.Type.가디언)
                 {
                     var type = (GuardianType) unitIndex;
                     var gd = Api.Query.Guardian.GetGameData(type);
@@ -351,7 +351,7 @@ namespace LanveVio
                 var userGuardian = UserData.Instance.GuardiansValue;
                 // A 중간_보스_하이 enemy unlocks when its servant grade is above Rank1; any other enemy
                 // unlocks when its servant is open.
-                if (unitType == Type.중간_보스_하이)
+                if (unitType == T.Unit.Type.중간_보스_하이)
                 {
                     var grade = userGuardian.GetServantGrade(unitIndex);
                     _interactable = grade > Grade.Rank1;
@@ -393,7 +393,7 @@ namespace LanveVio
                 // case marks the background as owned and asks for GuardianType.선택안함 costume 0. For
                 // example, under the first publisher check, costume 5 looks up GuardianType.올리비에
                 // costume 6.
-                if (unitType == Type.마스터)
+                if (unitType == T.Unit.Type.마스터)
                 {
                     if (TORTEVIO.App.Act.Publisher == TORTEVIO.App.K.Publisher.CalmeRix)
                     {
@@ -446,7 +446,7 @@ namespace LanveVio
                             _haveBg));
                     }
                 }
-                else if (unitType == Type.가디언)
+                else if (unitType == T.Unit.Type.가디언)
                 {
                     var costumeStateUd = UserData.Instance.CostumeStateValue;
                     var guardianType = (GuardianType) unitIndex;
@@ -799,7 +799,7 @@ namespace LanveVio
                     if (!_haveBg)
                     {
                         Api.Events.AddEvent(E.ButtonClick.GetFromPool(ButtonClickType.DisableButton));
-                        if (_unit.UnitType() == Type.가디언 && _bgId != -1)
+                        if (_unit.UnitType() == T.Unit.Type.가디언 && _bgId != -1)
                         {
                             G.SelectedLobbyBgId = _bgId;
                             Api.Events.AddEvent(E.PopupUIRequest.GetFromPool(E.WindowType.UnEquipWindow,
@@ -858,7 +858,7 @@ namespace LanveVio
         /// </summary>
         private void SetCostumeText()
         {
-            var unitType = Type.None;
+            var unitType = T.Unit.Type.None;
             var unitIndex = 0;
             if (G.FocusAlbumType == AlbumType.Adventure)
             {
@@ -900,7 +900,7 @@ namespace LanveVio
             {
                 var enemy = DataBase.Map.Enemy(G.FocusUnitId);
                 _unitInfo = Api.Unit.EnemyDbToUnitInfo(enemy);
-                _costumeIndex = _unitInfo.UnitType == Type.중간_보스_하이 ? 1 : 0;
+                _costumeIndex = _unitInfo.UnitType == T.Unit.Type.중간_보스_하이 ? 1 : 0;
             }
 
             // The rank label is shown only for the KR, JP and TW language options; any other

@@ -199,7 +199,7 @@ namespace LanveVio
                         if (i < costumeLength)
                         {
                             SetSlotActive(i, true);
-                            if (specialCostumeInfo[i].UnitType == Type.마스터)
+                            if (specialCostumeInfo[i].UnitType == T.Unit.Type.마스터)
                             {
                                 _images[i].sprite = R.UI.Sprite(Api.Id.ToId(SubId.GetSpriteAtMainUI.UIPanelList__IconMaster,
                                                                             (Master.Type)specialCostumeInfo[i].UnitIndex,
@@ -217,7 +217,7 @@ namespace LanveVio
                                 else                    grade = Guardian.Grade.Platinum;
                                 AlbumFrame(i, grade);
                             }
-                            else if (specialCostumeInfo[i].UnitType == Type.가디언)
+                            else if (specialCostumeInfo[i].UnitType == T.Unit.Type.가디언)
                             {
                                 var guardianType = (Guardian.GuardianType)specialCostumeInfo[i].UnitIndex;
                                 var get = Api.Query.Guardian.GetGameData(guardianType);
@@ -240,7 +240,7 @@ namespace LanveVio
                 case 3: // 메인스토리
                     // 나
                     SetSlotActive(start, true);
-                    _images[start].sprite = R.UI.Sprite(Api.Id.ToId(SubId.GetSpriteAtMainUI.UIPanelList__IconMaster, Master.Type.루티에, 0));
+                    _images[start].sprite = R.UI.Sprite(Api.Id.ToId(SubId.GetSpriteAtMainUI.UIPanelList__IconMaster, Master.Type.루티에, 0, false));
                     _scales[start].enabled = false;
                     var rebirth2 = UserData.Instance.ServerValue.RebirthCount;
                     var grade2 = Melvania.Game.F.GetMasterGrade(rebirth2);
@@ -265,7 +265,7 @@ namespace LanveVio
                             // A story portrait is locked until IsRewardStory reports its reward
                             // index as earned.
                             bool isClosed = !Melvania.Ask.Master.IsRewardStory(masterValue, storyInfo[i].RewardIndex);
-                            _images[start].sprite = R.UI.Sprite(Api.Id.ToId(SubId.GetSpriteAtLanveVio.UIPanelList__IconStoryUnit, storyInfo[i].UnitIndex(), 0, isClosed));
+                            _images[start].sprite = R.UI.Sprite(Api.Id.ToId(SubId.GetSpriteAtLanveVio.UIPanelList__IconStoryUnit, (Story.UnitType)storyInfo[i].UnitIndex(), 0, isClosed));
                             AlbumFrame(start, Guardian.Grade.Normal);
                             _scales[start].enabled = false;
                         }
@@ -420,13 +420,13 @@ namespace LanveVio
             {
                 case 2: // 잔향의 가디언
                     var specialCostumeInfo = DataBase.Instance.GuardiansValue.SpecialCostume;
-                    if (specialCostumeInfo[index].UnitType == Type.마스터) // 마스터
+                    if (specialCostumeInfo[index].UnitType == T.Unit.Type.마스터) // 마스터
                     {
                         var get = Api.Query.Master.GetGameData;
                         G.FocusUnitId = get.UnitId();
                         G.FocusCostume = specialCostumeInfo[index].CostumeIndex;
                     }
-                    else if (specialCostumeInfo[index].UnitType == Type.가디언) // 가디언
+                    else if (specialCostumeInfo[index].UnitType == T.Unit.Type.가디언) // 가디언
                     {
                         var type = (Guardian.GuardianType)specialCostumeInfo[index].UnitIndex;
                         var get = Api.Query.Guardian.GetGameData(type);

@@ -22,6 +22,7 @@ using Vt = TORTEVIO.Tutorial.Tutorial;
 
 namespace LanveVio
 {
+    using ConvertType = E.ConvertType;
     public class AlchemyWindow : PopupWindow
     {
         /// <summary>
@@ -86,7 +87,7 @@ namespace LanveVio
 
         protected override void Start()
         {
-            SetContentGuide(ContentsGuide.연금술공방);
+            SetContentGuide(T.Server.ContentsGuide.연금술공방);
             base.Start();
         }
 

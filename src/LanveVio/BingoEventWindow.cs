@@ -17,6 +17,8 @@ using TORTEVIO;
 
 namespace LanveVio
 {
+    using Time = UnityEngine.Time;
+    using Ud = T.Ud;
     public class BingoEventWindow : PopupWindow
     {
         /// <summary>
@@ -127,7 +129,7 @@ namespace LanveVio
                 {
                     // Responses are ignored until startup is complete, and also when no response
                     // object arrives.
-                    if (Melvania.Starter.GetStartStep() < Melvania.Starter.StarterStep.Complete)
+                    if (Melvania.Starter.GetStartStep() < Melvania.StartStep.Step11_CompleteAll)
                     {
                         return;
                     }

@@ -14,6 +14,7 @@ using Storage = T.Storage;
 
 namespace LanveVio
 {
+    using Ud = T.Ud;
     using Server = T.Server;
     public class BuyMultipleWindow : PopupWindow
     {

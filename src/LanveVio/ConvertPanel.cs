@@ -16,7 +16,7 @@ namespace LanveVio
 	{
 		protected override void Awake()
 		{
-            _svg = GetComponent<LanveVio.ScrollViewGrid>();
+            _svg = GetComponent<ScrollViewGrid>();
             _content = _svg._content.GetComponent<RectTransform>();
 			base.Awake();
 		}

@@ -107,7 +107,7 @@ namespace LanveVio
 
         public override void SetImage()
         {
-            Melvania.Game.F.SetAlbumIcons(_data.UnitType(), _data.UnitIndex(), _data.UnitRace(), _costumeIndex, isBoss: true, _image);
+            Melvania.Game.F.SetAlbumIcons(_data.UnitType(), _data.UnitIndex(), _data.UnitRace(), _costumeIndex, useSilhoutte: true, _image);
         }
 
         protected override void SetMenu()

@@ -25,6 +25,9 @@ using static UnityEngine.UI.Image;
 
 namespace LanveVio
 {
+    using Time = UnityEngine.Time;
+    using Lang = T.Lang;
+    using Guardian = T.Guardian;
     using Server = T.Server;
     /// <summary>
     /// Relies on _panels from PopupWindow: panel 0 is re-initialised after each slot change, and

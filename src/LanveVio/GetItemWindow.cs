@@ -213,8 +213,8 @@ namespace LanveVio
                         // count of 1.
                         case Tx.Server.Msg.가디언_코스튬:
                             var guardianCostume = Bs.Ask.Msg.MsgTypeAndMsgCountToGuardianCostumeResult(G.GachaItem, G.GachaCount);
-                            string t1, t2, t3, t4;
-                            Bs.Game.F.SetAlbumDetail(guardianCostume.UnitType, guardianCostume.UnitIndex, guardianCostume.CostumeIndex, out t1, out t2, out t3, out t4);
+                            string t1 = null, t2 = null, t3 = null, t4 = null;
+                            Bs.Game.F.SetAlbumDetail(guardianCostume.UnitType, guardianCostume.UnitIndex, guardianCostume.CostumeIndex, ref t1, ref t2, ref t3, ref t4);
                             _rank.text = t2;
                             _info.text = Utl.Common.StringFormat(R.Lang.Text(Tx.Lang.UI.Common.개수), 1);
                             break;
@@ -263,7 +263,7 @@ namespace LanveVio
             bool isDif = false;
             _aniStateInfo = _animator.GetCurrentAnimatorStateInfo(0);
             bool state = _aniStateInfo.IsName(_valueName);
-            Utl.Common.IsDifference(_isPlaying,state, out isDif);
+            Utl.Common.IsDifference(_isPlaying,state, ref isDif);
             if(isDif)
             {
                 _isPlaying = state;

@@ -196,7 +196,7 @@ namespace LanveVio
         if(Api.Query.Guardian.SelectCrewCount > 0)
         {
           MyInfoWindow.CrewIndex = index;
-          Api.Events.AddEvent(E.SelectMenu.GetFromPool(SelectMenuType.Guardian));
+          Api.Events.AddEvent(E.SelectMenu.GetFromPool(1)); // MyInfoWindow panel 1: the crew selection list
         }
         else
         {

@@ -69,7 +69,7 @@ namespace LanveVio
         SetItem(i, type);
       }
       Api.Events.AddEvent(
-        E.UpdateStorageStatus.GetFromPool(T.Storage.UpdateStorageKind.None));
+        E.UpdateStorageStatus.GetFromPool(T.Storage.UpdateStorageKind.None, 0, 0));
       // Setting becomes true only one frame after the slots are filled and the storage status
       // event has been posted.
       yield return null;
@@ -98,7 +98,7 @@ namespace LanveVio
       _listItems[index].EndSetting();
       _listItems[index].SetGuardianMenu();
       Api.Events.AddEvent(
-        E.UpdateStorageStatus.GetFromPool(T.Storage.UpdateStorageKind.None));
+        E.UpdateStorageStatus.GetFromPool(T.Storage.UpdateStorageKind.None, 0, 0));
     }
   }
 }

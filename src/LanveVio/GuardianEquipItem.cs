@@ -462,8 +462,8 @@ namespace LanveVio
             }
             _lockClick = true;
             Api.Events.AddEvent(E.RequestGuardianUpgrade.GetFromPool
-            ((_isLock == false ? E.RequestGuardianUpgrade.RequestKind.MagicStoneLock
-              : E.RequestGuardianUpgrade.RequestKind.MagicStoneUnLock), g.Type, 0));
+            ((_isLock == false ? E.RequestGuardianUpgrade.RequestKind.EquipLock
+              : E.RequestGuardianUpgrade.RequestKind.EquipUnlock), g.Type, 0));
           }
           break;
           case Telranor.Storage.InventoryType.SealedStone:
@@ -478,8 +478,8 @@ namespace LanveVio
             }
             _lockClick = true;
             Api.Events.AddEvent(E.RequestGuardianUpgrade.GetFromPool
-            ((_isLock == false ? E.RequestGuardianUpgrade.RequestKind.SealedStoneLock
-              : E.RequestGuardianUpgrade.RequestKind.SealedStoneUnLock), g.Type, 0));
+            ((_isLock == false ? E.RequestGuardianUpgrade.RequestKind.SealedLock
+              : E.RequestGuardianUpgrade.RequestKind.SealedUnlock), g.Type, 0));
           }
           break;
         }

@@ -309,7 +309,7 @@ namespace LanveVio
             {
                 if (_time < _hitViewTime)
                 {
-                    _time += Timer.DeltaTime();
+                    _time += Timer.DeltaTime(T.Timer.Type.Default);
                 }
                 else
                 {

@@ -356,10 +356,10 @@ namespace LanveVio
 
                         // A Normal grade picks one servant unit type and passes 0 as the grade
                         // flag for the icon; any other grade picks the other type and passes 1.
-                        var unitType = grade == T.Guardian.Grade.Normal ? T.Unit.Type.서번트 : T.Unit.Type.트랜센던스_서번트;
+                        var unitType = grade == T.Guardian.Grade.Normal ? T.Unit.Type.중간_보스 : T.Unit.Type.중간_보스_하이;
                         var unitId = G.FocusUnitId;
                         
-                        var race = T.Unit.Race.Event;
+                        var race = T.Unit.Race.None;
                         var guardianGraze = grade != T.Guardian.Grade.Normal ? 1 : 0;
 
                         SetAlbumIcons(unitType, unitId, race, guardianGraze, true, _servantIcon, _servantFrame, null);

@@ -76,8 +76,8 @@ namespace LanveVio
                 Registe<E.EndSendPacket>(e =>
                 {
                     // Packet results are ignored while the start step is still before
-                    // T.Starter.Step.Stage2.
-                    if (T.Starter.Step.Stage2 > Melvania.Starter.GetStartStep())
+                    // Step2_GameSystemComplete.
+                    if (Melvania.StartStep.Step2_GameSystemComplete > Melvania.Starter.GetStartStep())
                         return;
                     if (_setting)
                     {

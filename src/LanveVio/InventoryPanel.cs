@@ -43,9 +43,9 @@ namespace LanveVio
             _gameObjectEvents.
                 Registe<E.EndSendPacket>(e =>
                 {
-                    // Packet results are ignored before start step Stage2; a result without Res,
+                    // Packet results are ignored before start step Step2_GameSystemComplete; a result without Res,
                     // or the update packet of this panel's type, rebuilds the list.
-                    if (T.Starter.Step.Stage2 > Melvania.Starter.GetStartStep())
+                    if (Melvania.StartStep.Step2_GameSystemComplete > Melvania.Starter.GetStartStep())
                         return;
                     if (e.Res == null)
                         SetInventory();

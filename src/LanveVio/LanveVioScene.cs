@@ -431,10 +431,9 @@ namespace LanveVio
                             SetDisablePanel(false);
                         }
 
-                        // Normal opens on top of the current popup. StandAlone first sends a close
-                        // request for the current top. Any other open type, such as the AddPopup
-                        // used by ShowStartPopup, is not opened by this handler.
-                        if(e.OType == E.PopupUIRequest.OpenType.Normal)
+                        // AddPopup opens on top of the current popup. StandAlone first sends a
+                        // close request for the current top.
+                        if(e.OType == E.PopupUIRequest.OpenType.AddPopup)
                         {
                             PopupOpen(e.Type);
                         }
@@ -1718,7 +1717,7 @@ namespace LanveVio
 
         /// <summary>
         /// Switches to ShowEvent mode before choosing, so any CheckStartPopup that runs afterward
-        /// uses forced view flags. Newbie requests pick the newbie board while NewbiAttendPosition
+        /// uses forced view flags. Reward (attendance) requests pick the newbie board while NewbiAttendPosition
         /// is 20 or less (20 gives the newbie board, 21 the regular one). Daily-event requests show
         /// SpecialEvent only when EventAttend is on; otherwise nothing is sent.
         /// </summary>
@@ -1726,7 +1725,7 @@ namespace LanveVio
         {
             var serverValue = UserData.Instance.ServerValue;
             _type = EventPopupType.ShowEvent;
-            if(eventType == E.ShowEventPopup.EventType.NewbieDailyCheckPopup)
+            if(eventType == E.ShowEventPopup.EventType.RewardPopup)
             {
                 if (serverValue.NewbiAttendPosition <= 20)
                 {

@@ -122,7 +122,7 @@ namespace LanveVio
             else
                 time -= _duration;
 
-            newColor.a = Bs.Game.F.Alpha(time, _duration);
+            newColor.a = Bs.Game.F.Alpha(time, _duration, 1f);
             arrow.color = newColor;
         }
 

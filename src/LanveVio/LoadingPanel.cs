@@ -293,8 +293,8 @@ namespace LanveVio
 
             // An invalid stored id resets both keys to the default unit with costume 0 and writes
             // them back.
-            _unitId = Api.Disk.GetInt("Representation");
-            int costumeIndex = Api.Disk.GetInt("Costume");
+            _unitId = Api.Disk.GetInt("Representation", 0);
+            int costumeIndex = Api.Disk.GetInt("Costume", 0);
 
             if (Api.Unit.IsValidId(_unitId) == false)
             {
@@ -412,7 +412,7 @@ namespace LanveVio
                 // The bar moves toward the download percent but never past it. It reaches exactly
                 // 1 only when that percent is at least 1, which then ends download mode.
                 _downloadBar.value += speed;
-                _downloadBar.value = Bs.Math.Min(_downloadBar.value, AssetBundleManager.GetDowndLoadPercent());
+                _downloadBar.value = Mathf.Min(_downloadBar.value, AssetBundleManager.GetDowndLoadPercent());
                 _downloadText.text = Utl.Common.StringFormat(LoadingFormat[_formatIndex], R.Lang.Text(T.Lang.UI.Common.루티에가_가방을_싸는_중), (int)(_downloadBar.value * 100));
 
                 if (_downloadBar.value == 1.0f)
@@ -424,7 +424,7 @@ namespace LanveVio
                 // truncated, so 0.999 shows 99. A value of exactly 1 calls LoadComplete, after
                 // which Update stops calling this method.
                 _loadingBar.value += speed;
-                _loadingBar.value = Bs.Math.Min(_loadingBar.value, Bs.Starter.GetCurrentPercent());
+                _loadingBar.value = Mathf.Min(_loadingBar.value, Bs.Starter.GetCurrentPercent());
                 _loadingText.text = Utl.Common.StringFormat(LoadingFormat[_formatIndex], R.Lang.Text(T.Lang.UI.Common.루티에가_가방을_싸는_중), (int)(_loadingBar.value * 100));
 
                 if (_loadingBar.value == 1.0f)

@@ -277,8 +277,8 @@ namespace LanveVio
 
             // The click sound goes out before the popup request, and the album opens as an added
             // popup on top of the store.
-            Api.Events.AddEvent(Api.E.ButtonClick.GetFromPool(ButtonClickType.EnableButton));
-            Api.Events.AddEvent(Api.E.PopupUIRequest.GetFromPool(Api.E.WindowType.AlbumDetailWindow, Api.E.PopupUIRequest.OpenType.AddPopup));
+            Api.Events.AddEvent(E.ButtonClick.GetFromPool(ButtonClickType.EnableButton));
+            Api.Events.AddEvent(E.PopupUIRequest.GetFromPool(E.WindowType.AlbumDetailWindow, E.PopupUIRequest.OpenType.AddPopup));
         }
 
         /// <summary>
@@ -343,7 +343,7 @@ namespace LanveVio
 
             // The click event goes out before any check, so a disabled button still plays its
             // disabled click feedback.
-            Api.Events.AddEvent(Api.E.ButtonClick.GetFromPool(
+            Api.Events.AddEvent(E.ButtonClick.GetFromPool(
                 (_interactable == false) ? ButtonClickType.UnableButton : ButtonClickType.EnableButton));
             
             if (_interactable == false)
@@ -354,7 +354,7 @@ namespace LanveVio
             {
                 // CanAddUserMsg(1) checks room for one more item. When it fails, the purchase
                 // stops here and a notice is shown.
-                Api.Events.AddEvent(Api.E.ConfirmPopupRequest.GetFromPool(Api.E.ConfirmPopupType.NotEnoughMsgBox));
+                Api.Events.AddEvent(E.ConfirmPopupRequest.GetFromPool(E.ConfirmPopupType.NotEnoughMsgBox));
                 return;
             }
 
@@ -369,10 +369,10 @@ namespace LanveVio
             case T.Server.Msg.이그드라실열매:
             case T.Server.Msg.마력_결정:
             case T.Server.Msg.룬:
-                Api.Events.AddEvent(Api.E.PopupUIRequest.GetFromPool(Api.E.WindowType.BuyMultipleWindow, Api.E.PopupUIRequest.OpenType.AddPopup));
+                Api.Events.AddEvent(E.PopupUIRequest.GetFromPool(E.WindowType.BuyMultipleWindow, E.PopupUIRequest.OpenType.AddPopup));
                 break;
             default:
-                Api.Events.AddEvent(Api.E.ConfirmPopupRequest.GetFromPool(Api.E.ConfirmPopupType.BuyMiniGameStoreItem));
+                Api.Events.AddEvent(E.ConfirmPopupRequest.GetFromPool(E.ConfirmPopupType.BuyMiniGameStoreItem));
                 break;
             }
         }

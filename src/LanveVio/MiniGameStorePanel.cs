@@ -139,7 +139,7 @@ namespace LanveVio
             _gameObjectEvents = new T.GameObjectEvents(this);
             // Any server connection UI update rebuilds the panel, which sorts again and refreshes
             // prices and sold-out states.
-            _gameObjectEvents.Registe<Api.E.UpdateServerConnectUI>((e) =>
+            _gameObjectEvents.Registe<E.UpdateServerConnectUI>((e) =>
             {
                 SetPanel();
             });

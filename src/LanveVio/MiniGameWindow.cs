@@ -16,6 +16,7 @@ using Api;
 
 namespace LanveVio
 {
+    using SaveLoad = S;
     public class MiniGameWindow : PopupWindow
     {
         /// <summary>
@@ -121,7 +122,7 @@ namespace LanveVio
         {
             // The click feedback is sent before the index is checked, so an unknown index still
             // plays a sound before it returns.
-            Api.Events.AddEvent(Api.E.ButtonClick.GetFromPool(
+            Api.Events.AddEvent(E.ButtonClick.GetFromPool(
                 (_interactables[index] == false) ? ButtonClickType.UnableButton : ButtonClickType.EnableButton));
             
             switch (index)
@@ -154,29 +155,29 @@ namespace LanveVio
                 // This call also rewrites the slot's cost label as it checks.
                 if (CanAcceptMiniGame(index))
                 {
-                    Api.Events.AddEvent(Api.E.ConfirmPopupRequest.GetFromPool(Api.E.ConfirmPopupType.CantBossRound));
+                    Api.Events.AddEvent(E.ConfirmPopupRequest.GetFromPool(E.ConfirmPopupType.CantBossRound));
                 }
                 else if(isSeasonGame == false)
                 {
-                    Api.Events.AddEvent(Api.E.ConfirmPopupRequest.GetFromPool(Api.E.ConfirmPopupType.NotSeasonMiniGame));
+                    Api.Events.AddEvent(E.ConfirmPopupRequest.GetFromPool(E.ConfirmPopupType.NotSeasonMiniGame));
                 }
                 else if (miniGameCount < 5)
                 {
-                    Api.Events.AddEvent(Api.E.PopupUIRequest.GetFromPool(E.WindowType.NotEnoughRubyWindow, E.PopupUIRequest.OpenType.StandAlone));
+                    Api.Events.AddEvent(E.PopupUIRequest.GetFromPool(E.WindowType.NotEnoughRubyWindow, E.PopupUIRequest.OpenType.StandAlone));
                 }
                 else
                 {
-                    Api.Events.AddEvent(Api.E.ConfirmPopupRequest.GetFromPool(Api.E.ConfirmPopupType.AcceptOver));
+                    Api.Events.AddEvent(E.ConfirmPopupRequest.GetFromPool(E.ConfirmPopupType.AcceptOver));
                 }
             }
             else if (miniGameCount < 5)
             {
                 // Only an enabled button under 5 plays opens the entry confirm.
-                Api.Events.AddEvent(Api.E.ConfirmPopupRequest.GetFromPool(Api.E.ConfirmPopupType.MiniGameAccept));
+                Api.Events.AddEvent(E.ConfirmPopupRequest.GetFromPool(E.ConfirmPopupType.MiniGameAccept));
             }
             else
             {
-                Api.Events.AddEvent(Api.E.ConfirmPopupRequest.GetFromPool(Api.E.ConfirmPopupType.AcceptOver));
+                Api.Events.AddEvent(E.ConfirmPopupRequest.GetFromPool(E.ConfirmPopupType.AcceptOver));
             }
         }
 

@@ -1,4 +1,6 @@
 // The goal-list kinds that an AchievementPanel and its AchievementItem rows show (set on each in the inspector).
+// Up to CultivateDetail they are also MissionsWindow's panel indexes: the three mission-point tabs follow
+// Transcendence in sub-button order, then the two detail menus.
 namespace LanveVio
 {
     public enum MissionTypes
@@ -6,11 +8,11 @@ namespace LanveVio
         Achievement,
         Mission,
         Transcendence,
-        EventAchievement,
-        ChallengeMission,
         SeasonMission,
-        SeasonDetail,
         CultivateMission,
+        ChallengeMission,
+        SeasonDetail,
         CultivateDetail,
+        EventAchievement,
     }
 }

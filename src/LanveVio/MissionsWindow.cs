@@ -453,7 +453,7 @@ namespace LanveVio
 				return;
 			// The offset from SeasonMission picks the lit sub-button, so SeasonMission lights slot
 			// 0.
-			index = index - MissionTypes.SeasonMission;
+			index = (MissionTypes)(index - MissionTypes.SeasonMission);
 			int buttonCount = _subMenuBtns.Length;
 			for (int i = 0; i < buttonCount; ++i)
 			{

@@ -168,7 +168,7 @@ namespace LanveVio
                         if (child.name == "Icon")
                         {
                             _langIcons[i] = child.GetComponent<Image>();
-                            Utl.Resource.Icon.Country.Set(T.SubId.UICountry.Language, (Define.Table.Option.SupportLanguge)i, _langIcons[i]);
+                            Utl.Resource.Icon.Country.Set(T.SubId.UICountry.Language, (T.Option.SupportLanguge)i, _langIcons[i]);
                         }
                     }
                 }
@@ -227,7 +227,7 @@ namespace LanveVio
             {
                 if (_showTime < _timeLimit)
                 {
-                    _showTime += Melvania.Timer.DeltaTime();
+                    _showTime += Melvania.Timer.DeltaTime(T.Timer.Type.Default);
                 }
                 else
                 {
@@ -250,7 +250,7 @@ namespace LanveVio
                     // until the next opening.
                     if (_credits.anchoredPosition.y < ((_credits.rect.height) - 300))
                     {
-                        _credits.anchoredPosition += Vector2.up * _scrollSpeed * Melvania.Timer.DeltaTime();
+                        _credits.anchoredPosition += Vector2.up * _scrollSpeed * Melvania.Timer.DeltaTime(T.Timer.Type.Default);
                     }
                     else
                     {
@@ -697,7 +697,7 @@ namespace LanveVio
             {
                 // The callback requests the SavedSuccessFully popup whatever isSuccess is. The new
                 // timestamp is written without waiting for the callback.
-                Melvania.Game.F.GameDataBackUp(Melvania.Game.F.SendStrategy.TryOne, 0, delegate (bool isSuccess)
+                Melvania.Game.F.GameDataBackUp(Melvania.Game.F.SendStrategy.PullBackUp_CallBack, 0, delegate (bool isSuccess)
                 {
                     Api.Events.AddEvent(E.ConfirmPopupRequest.GetFromPool(E.ConfirmPopupType.SavedSuccessFully));
                 });

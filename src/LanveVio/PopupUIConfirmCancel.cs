@@ -195,7 +195,7 @@ namespace LanveVio
                         // A request whose kind is None opens nothing while no login type is set.
                         // Once any login type is set, even a None request still opens the info
                         // window below.
-                        if (UI.G.LoginType == E.LoginType.None)
+                        if (UI.G.LoginType == Api.Game.LogInType.None)
                         {
                             if (_popupType == ConfirmPopupType.None)
                             {
@@ -665,7 +665,7 @@ namespace LanveVio
                     {
                         // The save strategy goes through an int and back to the enum, together
                         // with a platform value of 0.
-                        int saveStrategy = (int)Melvania.Game.F.SendStrategy.CurrentPlatform;
+                        int saveStrategy = (int)Melvania.Game.F.SendStrategy.PullBackUp_CallBack;
                         int platform = 0;
                         // Backs up game data first. The logout event, with flag false, is raised
                         // only if the backup reports success, and on failure no further event is
@@ -690,7 +690,7 @@ namespace LanveVio
                         // A same-element rebirth requests a Normal rebirth and needs only
                         // CanRebirth. If CanRebirth is false, nothing is requested, but the popup
                         // still closes below.
-                        if (UI.G.FocusRebirthType == RebirthType.SameElement)
+                        if (UI.G.FocusRebirthType == T.Bs.RebirthType.Normal)
                         {
                             //같은 속성으로 다시 환생
                             if (Api.Query.Master.CanRebirth())
@@ -1218,14 +1218,14 @@ namespace LanveVio
                         // Special summon of the focused guardian, paid with the summon gage.
                         Api.Events.AddEvent(ButtonClick.GetFromPool(ButtonClickType.EnableButton));
                         Api.Events.AddEvent(PopupUIRequest.GetFromPool(PopupUIRequest.CloseType.PressUI));
-                        Api.Events.AddEvent(RequestGuardianUpgrade.GetFromPool(RequestGuardianUpgrade.RequestKind.SpecialGuardianSummon, UI.G.FocusSummonGuardian));
+                        Api.Events.AddEvent(RequestGuardianUpgrade.GetFromPool(RequestGuardianUpgrade.RequestKind.SpecialGuardianSummon, UI.G.FocusSummonGuardian, 0));
                     }
                     break;
                 case ConfirmPopupType.UseSummonGageToAwaken:
                     {
                         Api.Events.AddEvent(ButtonClick.GetFromPool(ButtonClickType.EnableButton));
                         Api.Events.AddEvent(PopupUIRequest.GetFromPool(PopupUIRequest.CloseType.PressUI));
-                        Api.Events.AddEvent(RequestGuardianUpgrade.GetFromPool(RequestGuardianUpgrade.RequestKind.SpecialGuardianAwakenBySummonGage, UI.G.FocusSummonGuardian));
+                        Api.Events.AddEvent(RequestGuardianUpgrade.GetFromPool(RequestGuardianUpgrade.RequestKind.SpecialGuardianAwakenBySummonGage, UI.G.FocusSummonGuardian, 0));
                     }
                     break;
                 case ConfirmPopupType.RandomAwakenServant:
@@ -1715,7 +1715,7 @@ namespace LanveVio
                             raidAcceptValue = RaidAcceptRequest.RequestKind.AcceptServantRaid;
                         }
                         Api.Events.AddEvent(RaidAcceptRequest.GetFromPool(raidAcceptValue));
-                        Api.Events.AddEvent(MenuWindow.GetFromPool());
+                        Api.Events.AddEvent(MenuWindow.GetFromPool(-1, false));
 
                         //광고 재화 선 처리
                         if (result.CurrentFreeRuby != -1)
@@ -1767,10 +1767,10 @@ namespace LanveVio
                         // The returned key is stored, and FromKey writes its season and level back
                         // into G.ReprintDungeon, so they come from the server's key.
                         G.ReprintDungeon.Key = result.ReprintKey;
-                        Ask.ReprintDungeon.FromKey(result.ReprintKey, out G.ReprintDungeon.Season, out G.ReprintDungeon.Level);
+                        Ask.ReprintDungeon.FromKey(result.ReprintKey, ref G.ReprintDungeon.Season, ref G.ReprintDungeon.Level);
                         Api.Events.AddEvent(ClosePopup.GetFromPool());
                         Api.Events.AddEvent(ReprintAcceptRequest.GetFromPool(ReprintAcceptRequest.RequestKind.AcceptReprint));
-                        Api.Events.AddEvent(MenuWindow.GetFromPool());
+                        Api.Events.AddEvent(MenuWindow.GetFromPool(-1, false));
                     }
                 }, 3, 4000);
         }
@@ -1921,9 +1921,9 @@ namespace LanveVio
                     break;
             }
 
-            // A guardian that has already reached rank SS cannot be awakened further, even when
-            // the resource is sufficient.
-            isEnable = isEnable && guardianInfo.Rank < T.Guardian.Rank.SS;
+            // A guardian that has already reached the top grade (Platinum) cannot be awakened
+            // further, even when the resource is sufficient.
+            isEnable = isEnable && guardianInfo.Rank < T.Guardian.Grade.Platinum;
             // The button state is posted before the early return, so a refused attempt still
             // disables the button.
             Api.Events.AddEvent(ButtonClick.GetFromPool(isEnable ? ButtonClickType.EnableButton : ButtonClickType.DisableButton));

@@ -244,7 +244,7 @@ namespace LanveVio
             }
 
             // 컨텐츠 타입 설정
-            if (_cGuide <= T.Server.ContentsGuide.None || _cGuide >= T.Server.ContentsGuide.Max)
+            if (_cGuide <= T.Server.ContentsGuide.None || _cGuide >= T.Server.ContentsGuide.End)
             {
                 return;
             }

@@ -27,7 +27,7 @@ namespace LanveVio
             // Requires a ScrollViewGrid on the same object; its content holds the item children.
             this._svg = this.GetComponent<ScrollViewGrid>();
 
-            this._content = this._svg._content.transform;
+            this._content = this._svg._content.GetComponent<RectTransform>();
 
             this._langSetting = true;
 
@@ -40,17 +40,18 @@ namespace LanveVio
 
             int season = Api.Query.Raid.GetSeasonInfo().SeasonInt;
 
-            Msg[] list = null;
+            T.Bs.GameStoreInfo[] list = null;
 
             int end = 0;
 
-            if (season < 7)
+            // The same season rule as RaidStoreItem.GetItemIndex and RaidStoreComparer.
+            if (season < 46)
             {
-                list = C.Raid.BeforeStoreItemList;
+                list = C.Raid.BeforeStoreList;
             }
             else
             {
-                list = C.Raid.StoreItemList;
+                list = C.Raid.CurrentStoreList;
             }
 
             end = list.Length;

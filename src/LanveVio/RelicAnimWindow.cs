@@ -24,6 +24,7 @@ using Utl;
 
 namespace LanveVio
 {
+    using F = Melvania.Game.F;
     public class RelicAnimWindow : PopupWindow
     {
         #region Field

@@ -17,6 +17,9 @@ using Utl;
 
 namespace LanveVio
 {
+    using F = Melvania.Game.F;
+    using Common = Utl.Common;
+    using Relic = Telranor.Relic.Relic;
     public class RelicUpgradeWindow : PopupWindow
     {
         #region Field
@@ -28,7 +31,7 @@ namespace LanveVio
         public Text _after = null;
         public GameObject ButtonObj = null;
 
-        private Relic _data;
+        private Telranor.Relic.Relic _data;
         private T.Master.BlessingKind _bData = T.Master.BlessingKind.None;
         #endregion Field
 

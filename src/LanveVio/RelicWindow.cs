@@ -15,6 +15,8 @@ using Relic = T.Relic;
 
 namespace LanveVio
 {
+    using Id = Api.Id;
+    using Game = Melvania.Game;
     public class RelicWindow : PopupWindow
     {
         public Image          _frame;

@@ -13,6 +13,7 @@ using UnityEngine.UI;
 
 namespace LanveVio
 {
+    using Game = Melvania.Game;
     public class ReprintListWindow : PopupWindow
     {
         public enum MenuType

@@ -11,6 +11,7 @@ using UnityEngine.UI;
 
 namespace LanveVio
 {
+    using Id = Api.Id;
     public class ReprintSeasonItem : MonoBehaviour
     {
         private Image _icon;

@@ -30,7 +30,7 @@ namespace LanveVio
         protected override void OpenWinodw()
         {
             base.OpenWinodw();
-            if( UI.G.FocusStoryType == StoryClassify.Main )
+            if( UI.G.FocusStoryType == T.Story.Type.Main )
             {
                 Ud.Master data = UserData.Instance.MasterValue;
                 // MainStoryRead counts chapters, not indexes. Reading index 4 records 5, and it

@@ -84,7 +84,7 @@ namespace LanveVio
             _listItems = new List<SelectCrewItem>();
             _datas = new List<Telranor.Guardian.Guardian>();
             _svg = GetComponent< ScrollViewGrid >();
-            _content = _svg._content.transform;
+            _content = _svg._content.GetComponent<RectTransform>();
             _langSetting = true;
             base.Awake();
         }

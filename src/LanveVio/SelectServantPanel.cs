@@ -47,7 +47,7 @@ namespace LanveVio
             if (ExplorationWindow.isInExploration(y))
                 return -1;
 
-            if (sType == T.Guardian.ServantSortType.StandardServant)
+            if (sType == T.Guardian.ServantSortType.Standard)
                 return StandardSort(x, y, asc);
 
             if (sType == T.Guardian.ServantSortType.ServantGrade)
@@ -227,7 +227,7 @@ namespace LanveVio
             _disableStates = new SpriteState[size];
 
             Utl.Resource.SetStateButton(T.SubId.GetSpriteAtMainUI.UIStateButton__SortStandard,
-               (int)T.Guardian.ServantSortType.StandardServant, _disableStates, _enableStates);
+               (int)T.Guardian.ServantSortType.Standard, _disableStates, _enableStates);
             Utl.Resource.SetStateButton(T.SubId.GetSpriteAtMainUI.UIStateButton__SortGrade,
                 (int)T.Guardian.ServantSortType.ServantGrade, _disableStates, _enableStates);
             Utl.Resource.SetStateButton(T.SubId.GetSpriteAtMainUI.UIStateButton__SortGuardian,

@@ -327,7 +327,7 @@ namespace LanveVio
 
                     // Gage requests the awaken by summon gauge, and any other type uses another
                     // momentum; both target UI.G.FocusSummonGuardian.
-                    if (specialAwakenType == UI.AwakenType.Gage)
+                    if (specialAwakenType == UI.AwakenType.UseGage)
                     {
                         Api.Events.AddEvent(E.RequestGuardianUpgrade.GetFromPool(
                             E.RequestGuardianUpgrade.RequestKind.SpecialGuardianAwakenBySummonGage,

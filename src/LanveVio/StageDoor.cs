@@ -59,8 +59,8 @@ namespace LanveVio
 
         private IEnumerator Start()
         {
-            // Events are subscribed only after the starter has reached the Main step.
-            while (Melvania.Starter.GetStartStep() < Starter.Step.Main)
+            // Events are subscribed only after the starter has reached the scene-load step.
+            while (Melvania.Starter.GetStartStep() < Melvania.StartStep.Step3_LoadScene)
                 yield return null;
 
             _gameObjectEvents = new GameObjectEvents(this)

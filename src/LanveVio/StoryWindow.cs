@@ -297,12 +297,12 @@ namespace LanveVio
             {
                 if (align == T.Story.AlignType.Left)
                 {
-                    // RotateType None gives the C.Story.Left rotation, and any other value gives
+                    // RotateType Standard gives the C.Story.Left rotation, and any other value gives
                     // C.Story.Right.
                     _leftRotateType = script.Rotate;
                     // 회전 시키기
                     _charactorsPos[0].rotation =
-                        (_leftRotateType == T.Story.RotateType.None) ?
+                        (_leftRotateType == T.Story.RotateType.Standard) ?
                             C.Story.Left : C.Story.Right;
                 }
                 else
@@ -310,7 +310,7 @@ namespace LanveVio
                     _rightRotateType = script.Rotate;
                     // 회전 시키기
                     _charactorsPos[1].rotation =
-                        (_rightRotateType == T.Story.RotateType.None) ?
+                        (_rightRotateType == T.Story.RotateType.Standard) ?
                             C.Story.Left : C.Story.Right;
                 }
             }
@@ -325,9 +325,9 @@ namespace LanveVio
                 face = _faces[1];
             }
 
-            // A face of None hides the expression overlay; any other value indexes the speaker's
+            // A face of Standard hides the expression overlay; any other value indexes the speaker's
             // sprite array and plays the matching emotion voice.
-            if (script.Face == T.Story.FaceType.None)
+            if (script.Face == T.Story.FaceType.Standard)
             {
                 if (face.enabled == true)
                 {

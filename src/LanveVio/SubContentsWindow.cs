@@ -230,7 +230,7 @@ namespace LanveVio {
             else {
                 _time -= _duration;
             }
-            color.a = Melvania.Game.F.Alpha(_time, _duration);
+            color.a = Melvania.Game.F.Alpha(_time, _duration, 1f);
             _arrow.color = color;
         }
 
@@ -350,7 +350,7 @@ namespace LanveVio {
         /// </summary>
         private void SetSummonInfo() {
             Telranor.Guardian.Guardian _gd = Api.Query.Guardian.GetGameData(UI.G.FocusSummonGuardian);
-            _summonCharactor.sprite = R.UI.Sprite(Api.Id.ToId(T.SubId.GetSpriteAtMainUI.UIPanelList__IconGuardian, _gd.Type, _gd.IsOpen ? 1 : 0));
+            _summonCharactor.sprite = R.UI.Sprite(Api.Id.ToId(T.SubId.GetSpriteAtMainUI.UIPanelList__IconGuardian, _gd.Type, _gd.IsOpen ? 1 : 0, false));
             T.Guardian.Grade _calGrade = T.Guardian.Grade.Normal;
             if(_gd.IsOpen && _gd.Rank < T.Guardian.Grade.Rare) {
                 _calGrade = _gd.Rank + 1;
@@ -368,7 +368,7 @@ namespace LanveVio {
         /// </summary>
         private void SetGuardianMapInfo() {
             T.Guardian.GuardianType _type = UserData.Instance.MapValue.GuardianBoss;
-            _charactor.sprite = R.UI.Sprite(Api.Id.ToId(T.SubId.GetSpriteAtMainUI.UIPanelList__IconGuardian, _type, 1));
+            _charactor.sprite = R.UI.Sprite(Api.Id.ToId(T.SubId.GetSpriteAtMainUI.UIPanelList__IconGuardian, _type, 1, false));
             Telranor.Guardian.Guardian _gd = Api.Query.Guardian.GetGameData(_type);
             T.Guardian.Grade _calGrade = _gd.Rank;
             if(_gd.Rank < T.Guardian.Grade.Rare) {

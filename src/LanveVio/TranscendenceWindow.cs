@@ -110,7 +110,7 @@ namespace LanveVio
 			base.OpenWinodw();
 
 			T.Ud.Server server = UserData.Instance.ServerValue;
-			if (G.FocusUnitUpgradeType == UI.UnitUpgradeType.Transcendence)
+			if (G.FocusUnitUpgradeType == UI.UnitUpgradeType.GuardianTrans)
 			{
 				var unit = Api.Unit.GetById(G.FocusUnitId);
 				if (unit.UnitType() != T.Unit.Type.가디언)
@@ -221,7 +221,7 @@ namespace LanveVio
 			}
 			_btnClick = true;
 
-			if (G.FocusUnitUpgradeType == UI.UnitUpgradeType.Transcendence)
+			if (G.FocusUnitUpgradeType == UI.UnitUpgradeType.GuardianTrans)
 			{
 				// The request carries the cost computed in OpenWinodw, so OpenWinodw must run
 				// before OKBtn.

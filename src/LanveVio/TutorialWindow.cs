@@ -74,7 +74,7 @@ namespace LanveVio
 
 			SetTutorialPanel();
 
-			if(G.ShowTutorialType == E.ShowTutorialType.ByTimeout)
+			if(G.ShowTutorialType == E.ShowTutorial.ShowType.fromEvent)
 			{
 				Bs.Timer.SetState(T.Timer.State.OpenTutorial);
 			}
@@ -105,25 +105,25 @@ namespace LanveVio
 			switch (TutorialManager.TutorialType)
 			{
 				case E.TutorialType.MainView:
-					_valradex[0].text = Lang.Text(M.Name, (int)T.Master.Type.Valradex);
+					_valradex[0].text = Lang.Text(M.Name, (int)T.Master.Type.루티에);
 					_relic[0].text = Bs.Game.F.GetRelicText(T.SubId.LangRelic.Name, Relic.RelicType.None);
 					break;
 				case E.TutorialType.GameFlow:
 					break;
 				case E.TutorialType.MagicStoneEquip:
-					_guardian[0].text = Lang.Text(T.SubId.LangGuardian.Name, (int)T.Guardian.Type.BorisMegiton);
+					_guardian[0].text = Lang.Text(T.SubId.LangGuardian.Name, (int)T.Guardian.GuardianType.리리엘);
 					break;
 				case E.TutorialType.MagicStoneGrade:
-					// Equip grade labels use consecutive ids from Magic_Normal upward.
+					// Equip grade labels use consecutive ids from 일반마석 upward.
 					for (int i = 0; i < 3; i++)
 					{
-						_grade[i].text = Lang.Text(T.SubId.LangEquip.Grade, i + (int)T.Unit.Equip.Magic_Normal);
+						_grade[i].text = Lang.Text(T.SubId.LangEquip.Grade, i + (int)T.Storage.Equip.일반마석);
 					}
-					_storeItem[0].text = Lang.Text(T.SubId.LangStoreItem.Title, (int)T.StoreData.ItemID.UpgradeStone);
-					_storeItem[1].text = Lang.Text(T.SubId.LangStoreItem.Explain, (int)T.StoreData.ItemID.UpgradeStone);
+					_storeItem[0].text = Lang.Text(T.SubId.LangStoreItem.Title, (int)T.Storage.StoreItemType.고급_장비_상자);
+					_storeItem[1].text = Lang.Text(T.SubId.LangStoreItem.Explain, (int)T.Storage.StoreItemType.고급_장비_상자);
 					break;
 				case E.TutorialType.ValradexSkill:
-					_valradex[1].text = Lang.Text(M.Name, (int)T.Master.Type.Valradex);
+					_valradex[1].text = Lang.Text(M.Name, (int)T.Master.Type.루티에);
 					var skillName = Lang.Text(M.SkillName, 2);
 					var skillDetail = Lang.Text(M.SkillDetail, 2);
 					_skillName[0].text = skillName;
@@ -141,7 +141,7 @@ namespace LanveVio
 					_relic[3].text = relicDetail;
 					break;
 				case E.TutorialType.Guardian:
-					_guardian[1].text = Lang.Text(T.SubId.LangGuardian.Name, (int)T.Guardian.Type.YetiKapellan);
+					_guardian[1].text = Lang.Text(T.SubId.LangGuardian.Name, (int)T.Guardian.GuardianType.올리비에);
 					var vookSkillName = Lang.Text(T.SubId.LangGuardian.SkillName, 3);
 					var vookSkillDetail = Lang.Text(T.SubId.LangGuardian.SkillDetail, 3);
 					_skillName[2].text = vookSkillName;
@@ -164,7 +164,7 @@ namespace LanveVio
 					_ranking[3].text = Utl.Common.StringFormat(Lang.Text(Ranking.기록_점), "100,000");
 					_ranking[4].text = Lang.Text(Ranking.플레이어);
 					_ranking[5].text = Lang.Text(Ranking.스테이지);
-					_valradex[2].text = Lang.Text(M.Name, (int)T.Master.Type.Valradex);
+					_valradex[2].text = Lang.Text(M.Name, (int)T.Master.Type.루티에);
 					break;
 			}
 

@@ -94,7 +94,7 @@ namespace LanveVio
             {
                 // The unowned id is split into type and grade, which drive both the price and the
                 // preview resource.
-                Api.Id.FromId(bgId, out var loadType, out var type, out var grade);
+                Api.Id.FromId(bgId, out T.SubId.BgLoadResource loadType, out T.Guardian.GuardianType type, out int grade);
                 _dataSetting = false;
                 var haveCoinId = 0;
                 var price = -1;

@@ -209,7 +209,7 @@ namespace LanveVio
                     // The portrait id combines the unit index, cast as a guardian type, with the
                     // equipped costume.
                     _image.sprite = R.UI.Sprite(Api.Id.ToId(SubId.GetSpriteAtMainUI.UIPanelList__IconGuardian, 
-                        (T.Guardian.GuardianType)iunit.UnitIndex(), _data.EquipCostume));
+                        (T.Guardian.GuardianType)iunit.UnitIndex(), _data.EquipCostume, false));
                     
                     _isDiff = false;
                     Common.IsDifference((int)_race, (int)iunit.UnitRace(), ref _isDiff);

@@ -60,7 +60,7 @@ namespace LanveVio
                 SetItem(i, data);
             }
             // Once all slots are set, an UpdateStorageStatus event with kind None is posted.
-            Api.Events.AddEvent(E.UpdateStorageStatus.GetFromPool(T.Storage.UpdateStorageKind.None));
+            Api.Events.AddEvent(E.UpdateStorageStatus.GetFromPool(T.Storage.UpdateStorageKind.None, 0, 0));
             yield return null;
             Setting = true;
         }

@@ -780,7 +780,7 @@ namespace LanveVio
 				string rebirthText = string.Empty;
 				// Only the Normal rebirth type gets the first label. Any other type, current or
 				// added later, gets the second one.
-				if (G.FocusRebirthType == Creature.RebirthType.Normal)
+				if (G.FocusRebirthType == T.Bs.RebirthType.Normal)
 				{
 					rebirthText = Utl.Common.StringFormat("<color=#FFB3BDFF>{0}</color> {1}", new object[]
 					{

@@ -8,6 +8,7 @@
  * stage-floor achievements take their count from the current stage instead of storage.
  */
 using TORTEVIO.App;
+using K = TORTEVIO.App.K;
 using U = T.Ud;
 
 namespace Melvania

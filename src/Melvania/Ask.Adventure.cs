@@ -217,11 +217,11 @@ namespace Melvania
 				return false;
 			}
             /// <summary>
-            /// Covers every kind from Level1 up to Count, Level9 included.
+            /// Covers every kind from Level1 up to End, Level9 included.
             /// </summary>
             public static bool IsAdventuringServant(T.Ud.Server serverUd, int servantIndex)
             {
-                for (int i = (int)T.Server.AdventureKind.Level1; i < (int)T.Server.AdventureKind.Count; i++)
+                for (int i = (int)T.Server.AdventureKind.Level1; i < (int)T.Server.AdventureKind.End; i++)
                 {
                     long info = serverUd.GetAdventureServantInfo(i);
                     bool isAdventurigServant = IsAdventuringServant(info, servantIndex);
@@ -299,7 +299,7 @@ namespace Melvania
                 {
                     return false;
                 }
-                else if (kind >= T.Server.AdventureKind.Count)
+                else if (kind >= T.Server.AdventureKind.End)
                 {
                     return false;
                 }

@@ -10,6 +10,7 @@
 using U = T.Ud;
 using System;
 using TORTEVIO.App;
+using K = TORTEVIO.App.K;
 
 namespace Melvania
 {

@@ -409,7 +409,7 @@ namespace Melvania
                 // MsgBackUpStrategies is indexed by the numeric message value, which the range
                 // check above keeps inside None+1 to End-1.
                 var strategy = T.Server.MsgManager.MsgBackUpStrategies[(int)msg];
-                if (strategy.MsgDirectAddPolicy != T.Server.MsgDirectAddPolicy.직접_추가_가능)
+                if (strategy.MsgDirectAddPolicy != T.Server.MsgDirectAddPolicy.Can)
                 {
                     return false;
                 }

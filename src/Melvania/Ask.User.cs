@@ -14,11 +14,11 @@ namespace Melvania
             }
 
             /// <summary>
-            /// True only for None and NotRegisteRanking; every other state returns false.
+            /// True only for Normal and NotRegisteRanking; every other state returns false.
             /// </summary>
             public static bool IsChangeToCautionStateUser(T.Server.UserState state)
             {
-                if(state == T.Server.UserState.None ||
+                if(state == T.Server.UserState.Normal ||
                     state == T.Server.UserState.NotRegisteRanking)
                 {
                     return true;

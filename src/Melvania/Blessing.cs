@@ -12,11 +12,11 @@ namespace Melvania
         {
 			public static int GetAllLevel(T.Ud.Master masterUd)
 			{
-				var blessingMinKind = (int)T.Master.BlessingKind.MP_5_UP;
-				var blessingMaxKind = (int)T.Master.BlessingKind.RocketLinkSearch;
+				var blessingMinKind = (int)T.Master.BlessingKind.TotalDpsIncrease;
+				var blessingMaxKind = (int)T.Master.BlessingKind.End;
 
 				int retVal = 0;
-				// Sums kinds from MP_5_UP up to, but not including, RocketLinkSearch.
+				// Sums kinds from TotalDpsIncrease up to, but not including, End.
 				for (int i = blessingMinKind; i < blessingMaxKind; ++i)
 					retVal = retVal + GetLevel(masterUd, (T.Master.BlessingKind)i);
 

@@ -160,7 +160,7 @@ namespace Melvania
                     }
 
                     // 일반_퍼뎀 collects percent bonuses. Silver and gold rings are always read, and
-                    // 여신의_가호 counts only from rank 제작_무기_2랭크 upward.
+                    // 여신의_가호 counts only from rank Silver upward.
                     guardianCash_.일반_퍼뎀 = (int)Ask.Guardian.GetSkillValue(GuardianSkillType.가디언_실버링, guardianType, guardiansUd, guardianDb_);
                     guardianCash_.일반_퍼뎀 += (int)Ask.Guardian.GetSkillValue(GuardianSkillType.가디언_골드링, guardianType, guardiansUd, guardianDb_);
                     sealedStoneSkill = Ask.Equip.SealedStoneGetSkillValue(sealedStoneId, GuardianSkillType.가디언_골드링, guardianDb);
@@ -169,7 +169,7 @@ namespace Melvania
                         // 룬
                         guardianCash_.일반_퍼뎀 += (int)sealedStoneSkill;
                     }
-                    if ((int)guardiansUd.GetRank(guardianType) >= (int)CharacterRank.제작_무기_2랭크)
+                    if ((int)guardiansUd.GetRank(guardianType) >= (int)T.Guardian.Grade.Silver)
                     {
                         guardianCash_.일반_퍼뎀 += (int)Ask.Guardian.GetSkillValue(GuardianSkillType.여신의_가호, guardianType, guardiansUd, guardianDb_);
                     }
@@ -266,11 +266,11 @@ namespace Melvania
                         _ => 0,
                     };
                     // Three conditional bonuses follow. The crew relic needs a rebirth level above
-                    // 0, the awaken relic needs a rank above 제작_악세서리_4랭크, and the platinum
-                    // blessing needs a rank above 제작_갑옷_5랭크.
+                    // 0, the awaken relic needs a rank above Normal, and the platinum
+                    // blessing needs a rank above Gold.
                     guardianCash_.유물_퍼뎀 += guardiansUd.GetRebirthLevel(guardianType) <= 0 ? 0 : (int)(Ask.Relic.GetValue(RelicType.GuardianCrewTotalDPSUp, relicsDb, relicsUd));
-                    guardianCash_.유물_퍼뎀 += guardiansUd.GetRank(guardianType) <= CharacterRank.제작_악세서리_4랭크 ? 0 : (int)(Ask.Relic.GetValue(RelicType.AwakenGuardianTotalDPSUp, relicsDb, relicsUd));
-                    guardianCash_.유물_퍼뎀 += (int)guardiansUd.GetRank(guardianType) <= (int)CharacterRank.제작_갑옷_5랭크 ? 0 : (int)Ask.Blessing.GetValue(masterUd, BlessingKind.PlatinumDPSUp);
+                    guardianCash_.유물_퍼뎀 += guardiansUd.GetRank(guardianType) <= T.Guardian.Grade.Normal ? 0 : (int)(Ask.Relic.GetValue(RelicType.AwakenGuardianTotalDPSUp, relicsDb, relicsUd));
+                    guardianCash_.유물_퍼뎀 += (int)guardiansUd.GetRank(guardianType) <= (int)T.Guardian.Grade.Gold ? 0 : (int)Ask.Blessing.GetValue(masterUd, BlessingKind.PlatinumDPSUp);
 
                     //각성 퍼센트 줄폐 올림(ver 0.1.85) 
                     guardianCash_.각성_퍼뎀 = C.Guardian.RankPercentDamageUp[(int)guardiansUd.GetRank(guardianType)];
@@ -812,7 +812,7 @@ namespace Melvania
                     // 룬
                     guardianCash_.일반_퍼뎀 += (int)sealedStoneSkill;
                 }
-                if ((int)guardiansUd.GetRank(guardianType) >= (int)CharacterRank.제작_무기_2랭크)
+                if ((int)guardiansUd.GetRank(guardianType) >= (int)T.Guardian.Grade.Silver)
                 {
                     guardianCash_.일반_퍼뎀 += (int)Ask.Guardian.GetSkillValue(GuardianSkillType.여신의_가호, guardianType, guardiansUd, guardianDb_);
                 }
@@ -891,8 +891,8 @@ namespace Melvania
                     _ => 0,
                 };
                 guardianCash_.유물_퍼뎀 += guardiansUd.GetRebirthLevel(guardianType) <= 0 ? 0 : (int)(Ask.Relic.GetValue(RelicType.GuardianCrewTotalDPSUp, relicsDb, relicsUd));
-                guardianCash_.유물_퍼뎀 += guardiansUd.GetRank(guardianType) <= CharacterRank.제작_악세서리_4랭크 ? 0 : (int)(Ask.Relic.GetValue(RelicType.AwakenGuardianTotalDPSUp, relicsDb, relicsUd));
-                guardianCash_.유물_퍼뎀 += (int)guardiansUd.GetRank(guardianType) <= (int)CharacterRank.제작_갑옷_5랭크 ? 0 : (int)Ask.Blessing.GetValue(masterUd, BlessingKind.PlatinumDPSUp);
+                guardianCash_.유물_퍼뎀 += guardiansUd.GetRank(guardianType) <= T.Guardian.Grade.Normal ? 0 : (int)(Ask.Relic.GetValue(RelicType.AwakenGuardianTotalDPSUp, relicsDb, relicsUd));
+                guardianCash_.유물_퍼뎀 += (int)guardiansUd.GetRank(guardianType) <= (int)T.Guardian.Grade.Gold ? 0 : (int)Ask.Blessing.GetValue(masterUd, BlessingKind.PlatinumDPSUp);
 
                 //각성 퍼센트 줄폐 올림(ver 0.1.85)
                 guardianCash_.각성_퍼뎀 = C.Guardian.RankPercentDamageUp[(int)guardiansUd.GetRank(guardianType)];

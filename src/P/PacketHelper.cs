@@ -774,25 +774,30 @@ namespace P
 
         public sealed class Req : IReq
         {
+            public T.Server.RaidType RaidType;
+
             /// <summary>
             /// Must be the RaidKey from the matching StartRaid reply.
             /// </summary>
-            public int RaidKey;
+            public long RaidKey;
 
             public long RaidTapCount;
             public long RaidDamage;
             public float RaidClearTime;
 
             public long MaxRaidTapCount;
+            public int CriticalCount;
 
             public T.Ranking.UserDetail UserDetail;
 
             public Req() : base(Packet.ResultRaid) { }
 
-            public static Req GetFromPool(int raidKey, long raidTapCount, long raidDamage, float raidClearTime, 
-                long maxRaidTapCount, T.Ranking.UserDetail userDetail)
+            public static Req GetFromPool(T.Server.RaidType raidType, long raidKey, long raidTapCount, long raidDamage, float raidClearTime, 
+                long maxRaidTapCount, int criticalCount, T.Ranking.UserDetail userDetail)
             {
+                gReq.RaidType = raidType;
                 gReq.RaidKey = raidKey;
+                gReq.CriticalCount = criticalCount;
 
                 gReq.RaidTapCount = raidTapCount;
                 gReq.RaidDamage = raidDamage;
@@ -844,12 +849,14 @@ namespace P
         public sealed class Req : IReq
         {
             public T.Map.RaidRewardType RewardType;
+            public T.Server.RaidType RaidType;
 
             public Req() : base(Packet.RewardRaid) { }
 
-            public static Req GetFromPool(T.Map.RaidRewardType rewardType)
+            public static Req GetFromPool(T.Map.RaidRewardType rewardType, T.Server.RaidType raidType)
             {
                 gReq.RewardType = rewardType;
+                gReq.RaidType = raidType;
 
                 return gReq;
             }
@@ -922,10 +929,11 @@ namespace P
         public sealed class Res : IRes
         {
             /// <summary>
-            /// Only one of these two members is expected per reply. The other remains null.
+            /// Only one of these members is expected per reply. The others remain null.
             /// </summary>
             public T.Ranking.ClearStages SData;
             public T.Ranking.Raids RData;
+            public T.Ranking.MissionPoints MData;
 
             public Res() : base(Packet.GetRanking, null) { }
             public Res(JObject serverUd) : base(Packet.GetRanking, serverUd)

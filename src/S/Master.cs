@@ -1427,7 +1427,7 @@ namespace S
                                                         Api.Cash.Update(T.Cash.Type.Master_StoryRead); 
                                                         Api.Events.AddEvent(RewardStory.GetFromPool(e.StoryType, (int)e.StoryIndex)); 
 
-                                                        if(e.StoryType == P.ReadMainStory.Req.StoryType.Beginning)
+                                                        if(e.StoryType == T.Story.Type.Main)
                                                         {
                                                             // Beginning stories with indices 2, 4, 6 or 8 also
                                                             // light the album-story new icon. StoryIndex is

@@ -952,7 +952,7 @@ namespace S
                                             // SecretBoxExpansion, and 1.
                                             if (-1 != res.ResultSize)
                                             {
-                                                if (P.ExpansionStorage.ExpansionType.인벤 == e.Type)
+                                                if (P.ExpansionStorage.ExpansionType.InventorySlot == e.Type)
                                                 {
                                                     Melvania.Ask.Storage.SetCurrentInventorySize(GameData.Ud, res.ResultSize);
                                                     Api.Events.AddEvent(E.UpdateInventory.GetFromPool(T.Storage.ChangeInventoryKind.IncreaseInventory, -1, T.Storage.AddInventoryItemKind.None));

@@ -353,6 +353,7 @@ namespace T
 			langStory.SetSubProperty(SubId.LangStory.SubTitle,		0, 21);
 			langStory.SetSubProperty(SubId.LangStory.SubScript,		0, 601);
 			langStory.SetSubProperty(SubId.LangStory.SubPlace,		0, 21);
+			langStory.SetSubProperty(SubId.LangStory.MainPlace,		0, 17);
 			
 			Property langMessage = Property.Create(MainType.LangMessage,	Category.Lang,	typeof(SubProperty));
 			langMessage.SetSubProperty(SubId.LangMessage.Name,		typeof(Server.Msg));

@@ -598,8 +598,7 @@ namespace T
         }
 
         /// <summary>
-        /// Values run from Name at 0 to SubPlace at 8. SubPlace is written without a trailing
-        /// comma, so a member added after it needs that comma first or the enum does not compile.
+        /// Values run from Name at 0 to MainPlace at 9.
         /// </summary>
         public enum LangStory
         {
@@ -611,7 +610,8 @@ namespace T
             MainScript,
             SubTitle,
             SubScript,
-            SubPlace
+            SubPlace,
+            MainPlace,
         }
 
         public enum LangTutorial
@@ -1013,6 +1013,9 @@ namespace T
             Warning,
             WingStar,
             WinParts,
+            CostumeGuardian,
+            Ending,
+            FinishCard,
         }
 
         /// <summary>

@@ -27,6 +27,7 @@ namespace T
             PlayingCompleteOrTimeoutAnim,
             OpenTutorial,     //튜토리얼 기간동안 타이머 교체하여 동작 중지
             StageChange,
+            Ready = Default,
         }
     }
 }

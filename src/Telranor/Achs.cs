@@ -252,7 +252,7 @@ namespace Telranor
 				get 
 				{
 					// 패키지 구매
-					if(TORTEVIO.App.Act.Publisher == TORTEVIO.App.K.Publisher.LandeVoGames)
+					if(TORTEVIO.App.Act.Publisher == TORTEVIO.App.K.Publisher.CalmeRix)
 					{
 						var eventCount = Ask.GameEvent.GetEventCount(UserData.Instance.ServerValue, Ask.GameEvent.EventType.패키지_구매제한);	// 이벤트
 						var limit = Ask.Achievement.GetEventAchievementLimit(Type);																// 업적	
@@ -289,7 +289,7 @@ namespace Telranor
 				set 
 				{
 					// 패키지 구매
-					if(TORTEVIO.App.Act.Publisher == TORTEVIO.App.K.Publisher.LandeVoGames)
+					if(TORTEVIO.App.Act.Publisher == TORTEVIO.App.K.Publisher.CalmeRix)
 					{
 						var eventCount = Ask.GameEvent.GetEventCount(UserData.Instance.ServerValue, Ask.GameEvent.EventType.패키지_구매제한);	// 이벤트
 						var limit = Ask.Achievement.GetEventAchievementLimit(Type);																// 업적	

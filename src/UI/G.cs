@@ -2,7 +2,7 @@ using UnityEngine;
 
 namespace UI
 {
-    public sealed class G
+    public class G
     {
         /// <summary>
         /// A const, so switching package type needs a rebuild, not a runtime change.
@@ -73,5 +73,65 @@ namespace UI
         public static long[] ContentsGuide = null;
         public static long[] BannerLobbyArray = new long[0];
         public static double DownloadSize = 0;
+
+        public static bool IsLoginSuccess = false;
+        /// <summary>
+        /// One flag per master skill slot, six slots, all usable at start.
+        /// </summary>
+        public static bool[] CanUseMasterSkill = new bool[]{true, true, true, true, true, true};
+
+        // What the player has focused in the open window, read by the window it opens.
+        public static int FocusPartyIndex = 0;
+        public static int PartySkillId = 0;
+        public static int GuardianSealedId = 0;
+        public static int FocusItemLevel = 0;
+        public static int LobbyBgId = 0;
+        public static int SelectedLobbyBgId = 0;
+        public static int SeasonMission = 0;
+        public static int CostumeSeason = 0;
+        public static int ConvertAmount = 0;
+        public static T.Guardian.GuardianType CultivateMission = T.Guardian.GuardianType.None;
+        public static T.Guardian.GuardianType FocusSummonGuardian = T.Guardian.GuardianType.None;
+        public static T.Server.RaidType FocusRaidType = T.Server.RaidType.None;
+        public static T.Server.AdventureKind FocusAdventureKind = T.Server.AdventureKind.None;
+        public static bool IsExploreReset = false;
+        public static T.Bs.GameStoreInfo FocusSubStoreItemInfo = null;
+        public static T.Server.ReprintStore FocusReprintStoreType = T.Server.ReprintStore.None;
+        public static Telranor.Storage.InventoryType FocusInventory = Telranor.Storage.InventoryType.None;
+        public static T.Storage.AddSealedInventoryItemKind FocusAddSealedEquipKind = T.Storage.AddSealedInventoryItemKind.None;
+        public static T.SkillStorage.AddInventoryItemKind FocusAddSkillEquipKind = T.SkillStorage.AddInventoryItemKind.None;
+        public static T.Storage.BienesType FocusBienesType = T.Storage.BienesType.None;
+        public static T.Storage.WeekGoods FocusWeekGoods = T.Storage.WeekGoods.None;
+        public static T.Master.BlessingKind FocusBlessing = T.Master.BlessingKind.None;
+        public static T.Master.BuffKind FocusBuff = T.Master.BuffKind.None;
+        public static T.Master.SkillKind FocusSkillKind = T.Master.SkillKind.None;
+        public static Melvania.Ask.Server.EventType FocusEventType = Melvania.Ask.Server.EventType.None;
+        public static AnimationType FocusAnimationType = AnimationType.None;
+        public static ItemUpgradeType FocusItemUpgradeType = ItemUpgradeType.None;
+        public static UnitUpgradeType FocusUnitUpgradeType = UnitUpgradeType.None;
+        public static UpgradeType FocusUpgradeType = UpgradeType.None;
+        public static AlchemyMakeType FocusMakeType = AlchemyMakeType.None;
+
+        // Set from the last gacha reply, read by the reward windows.
+        public static T.Server.GachaType FocusGachaType = T.Server.GachaType.None;
+        public static T.PlayLog.OpenGacha.OpenType FocusGacha;
+        public static T.Server.GachaInfo[] GachaInfos = null;
+        public static T.Server.Msg GachaItem = T.Server.Msg.None;
+        public static int GachaCount = 0;
+        public static T.Server.Msg GachaConvertItem = T.Server.Msg.None;
+        public static int GachaConvertCount = 0;
+
+        // Set from the last exploration reply, read by MiniGameResultWindow.
+        public static int RewardSummonPotion = 0;
+        public static int RewardMPCristal = 0;
+        public static int RewardRareBox = 0;
+        public static int RewardRune = 0;
+
+        public static string RaidURL = string.Empty;
+        /// <summary>
+        /// Two flags each, like StageClear: callers index 0 and 1 only.
+        /// </summary>
+        public static bool[] MissionPoint = new bool[2];
+        public static bool[] ServantRaidResult = new bool[2];
     }
 }

@@ -704,14 +704,14 @@ namespace Melvania.Game {
                     break;
             }
             // A value of -1 in CurrentFreeRuby or CurrentPaidRuby skips that balance. The change
-            // kind follows addRuby: a positive amount is BuyRuby, and zero or negative is UseRuby.
-            // For example, addRuby 0 with CurrentFreeRuby 500 passes 500 with UseRuby.
+            // kind follows addRuby: a positive amount is BuyRuby, and zero or negative is UseRubyActionByStoreItem.
+            // For example, addRuby 0 with CurrentFreeRuby 500 passes 500 with UseRubyActionByStoreItem.
             if (currentFreeRuby != -1)
                 Ask.Storage.SetFreeRuby(
-                    UserData.Instance.StorageValue, (addRuby > 0 ? T.Storage.ChangeRubyKind.BuyRuby : T.Storage.ChangeRubyKind.UseRuby), currentFreeRuby, addRuby);
+                    UserData.Instance.StorageValue, (addRuby > 0 ? T.Storage.ChangeRubyKind.BuyRuby : T.Storage.ChangeRubyKind.UseRubyActionByStoreItem), currentFreeRuby, addRuby);
             if (currentPaidRuby != -1)
                 Ask.Storage.SetPaidRuby(
-                    UserData.Instance.StorageValue, (addRuby > 0 ? T.Storage.ChangeRubyKind.BuyRuby : T.Storage.ChangeRubyKind.UseRuby), currentPaidRuby, addRuby);
+                    UserData.Instance.StorageValue, (addRuby > 0 ? T.Storage.ChangeRubyKind.BuyRuby : T.Storage.ChangeRubyKind.UseRubyActionByStoreItem), currentPaidRuby, addRuby);
             // The store inventory is updated only when both the index and the data are not -1. The
             // count is decoded from the data with ItemToCount and written for req.Item at that
             // user-data index.
@@ -780,9 +780,9 @@ namespace Melvania.Game {
                         UI.G.FocusAnimationType = UI.AnimationType.GuardianAwake;
                         Api.Events.AddEvent(E.PopupUIRequest.GetFromPool(E.WindowType.RandomAwakenWindow, E.PopupUIRequest.OpenType.StandAlone));
                     }
-                    // The cash type follows the caller: R_Guardian_Rarity for random awakens,
-                    // Guardian_Rarity otherwise.
-                    Api.Cash.Update(isRandomAwaken ? T.Cash.Type.R_Guardian_Rarity : T.Cash.Type.Guardian_Rarity, rankUpGuardian);
+                    // The cash type follows the caller: Guardian_RandomRankUp for random awakens,
+                    // Guardian_RankUp otherwise.
+                    Api.Cash.Update(isRandomAwaken ? T.Cash.Type.Guardian_RandomRankUp : T.Cash.Type.Guardian_RankUp, rankUpGuardian);
                 }
             }
         }
@@ -805,11 +805,11 @@ namespace Melvania.Game {
             // is disabled and the not-enough-ruby window opens.
             if ((purchaseInfo.StoreItemType == T.Storage.StoreItemType.누르기) || (purchaseInfo.StoreItemType == T.Storage.StoreItemType.자동_사냥) || (purchaseInfo.StoreItemType == T.Storage.StoreItemType.쿨타임_초기화))
             {
-                if (purchaseInfo.StoreItemType == T.Storage.StoreItemType.누르기 && Api.Query.Master.CanUsePushBuff != T.Result.Success)
+                if (purchaseInfo.StoreItemType == T.Storage.StoreItemType.누르기 && Api.Query.Master.CanUsePushBuff != T.Result.Master.Success)
                     return;
-                if (purchaseInfo.StoreItemType == T.Storage.StoreItemType.자동_사냥 && Api.Query.Master.CanUseAutoHunt != T.Result.Success)
+                if (purchaseInfo.StoreItemType == T.Storage.StoreItemType.자동_사냥 && Api.Query.Master.CanUseAutoHunt != T.Result.Master.Success)
                     return;
-                if (purchaseInfo.StoreItemType == T.Storage.StoreItemType.쿨타임_초기화 && Api.Query.Master.CanUseSkillCoolTimeReset != T.Result.Success)
+                if (purchaseInfo.StoreItemType == T.Storage.StoreItemType.쿨타임_초기화 && Api.Query.Master.CanUseSkillCoolTimeReset != T.Result.Master.Success)
                     return;
                 if (S.Storage.Instance.GameData.GetStoreItem(UI.G.FocusStoreItemType).CanUse != T.Result.Storage.Success)
                 {

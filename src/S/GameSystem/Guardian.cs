@@ -13,6 +13,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using T;
+using Skill = Telranor.Guardian.Skill;
 
 namespace S.GameSystem
 {

@@ -76,7 +76,7 @@ namespace S.GameSystem
 
         int DamageSort(int x, int y, bool asc)
         {
-            Master ud = UserData.Instance.MasterValue;
+            T.Ud.Master ud = UserData.Instance.MasterValue;
             Guardians gud = UserData.Instance.GuardiansValue;
             T.Db.Guardian.Guardians dbg = DataBase.Instance.GuardiansValue;
 
@@ -87,8 +87,8 @@ namespace S.GameSystem
 
             // Damage is derived from each servant's level and grade together with the database and
             // master data, and is then compared in the same swapped order.
-            long xdmg = Servant.Damage(dbg, ud, xl, xg);
-            long ydmg = Servant.Damage(dbg, ud, yl, yg);
+            long xdmg = Melvania.Ask.Servant.Damage(dbg, ud, xl, xg);
+            long ydmg = Melvania.Ask.Servant.Damage(dbg, ud, yl, yg);
 
             return asc ? ydmg.CompareTo(xdmg) : xdmg.CompareTo(ydmg);
         }

@@ -38,6 +38,8 @@ namespace T.Bs
         MissionPoint,
         Puzzle,
         End,
+        Servant = ServantRaid,
+        Infinite = Stage,
     }
 
     public enum RankingViewType

@@ -18,6 +18,7 @@ namespace T.Cash
         SkillStorage,
         CostumeState,
         End,
+        None,
     }
 
     /// <summary>
@@ -115,5 +116,13 @@ namespace T.Cash
         CostumeState_Update,
         CostumeState_End,
         End,
+        Map_Start = Map_None,
+        Master_Start = Master_None,
+        Master_SkillStorage_End = Master_End,
+        Guardian_Start = Guardian_None,
+        Guardian_CostumeStorage_End = Guardian_End,
+        Relic_Start = Relic_None,
+        SkillStorage_Start = SkillStorage_None,
+        CostumeState_Start = CostumeState_None,
     }
 }

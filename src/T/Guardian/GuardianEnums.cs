@@ -104,6 +104,11 @@ namespace T.Guardian
         나자르,
         애드워드,
         End,
+        Empty = 선택안함,
+        Null = 선택안함,
+        Max = End,
+        Hyeru = 시그룬,
+        BirthRain = 시그룬,
     }
 
     public enum Scale
@@ -140,5 +145,7 @@ namespace T.Guardian
         SpecialLimit,
         SpecialGuardianCostume,
         End,
+        Rarity,
+        Event = Rarity,
     }
 }

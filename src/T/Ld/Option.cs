@@ -14,6 +14,8 @@ namespace T.Ld
         public bool IsPushMsg = true; //푸시 메세지
         public bool IsVibrate = true; //폰진동
         public bool IsDamageClip = true; //데미지로그
+        public bool IsShootingStar = true;
+        public bool IsVoice = true;
 
 		public Option() {}
 	}

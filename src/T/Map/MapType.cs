@@ -44,6 +44,7 @@ namespace T.Map
 
         // ---
         End,
+        Normal = Free,
     };
 
 	/// <summary>
@@ -60,5 +61,13 @@ namespace T.Map
 		End,
 	};
 
-
+    /// <summary>
+    /// Area numbers the map compares with: from area 10 the boss can be challenged, and a boss
+    /// area is the area number plus 10000000.
+    /// </summary>
+    public static class Area
+    {
+        public const int Num_10 = 10;
+        public const int Num_10000000 = 10000000;
+    }
 }

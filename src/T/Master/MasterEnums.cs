@@ -40,6 +40,8 @@ namespace T.Master
         NewbiTotalDPSplus,
         NewbiTAPplus,
         End,
+        MaxValue = End,
+        InitialBuff = NewbiTotalDPSplus,
     }
 
     public enum MagicStickKind
@@ -61,6 +63,12 @@ namespace T.Master
         GuardanPowerUpBuff,
         TapDamageUp,
         End,
+        TapValue = StrikeAttack,
+        Bonus = StrikeAttack,
+        Sacrifice = CountinuousAttack,
+        Skill_Up = CriticalBuff,
+        Minigame = GuardanPowerUpBuff,
+        RankUp = TapDamageUp,
     }
 
     /// <summary>

@@ -57,5 +57,7 @@ namespace T.Relic
         MasterRelic,
         사신TotalDPSUp,
         End,
+        MAX = End,
+        SpecialOption = MasterRelic,
     }
 }

@@ -129,6 +129,10 @@ namespace T.Server
         /// bound.
         /// </summary>
         End = 109,
+        미등록 = None,
+        일반_마석 = 마석_일반,
+        고급_마석 = 마석_고급,
+        전설_마석 = 마석_전설,
     }
 
     /// <summary>
@@ -145,7 +149,8 @@ namespace T.Server
         Month1,
         Month4,
         Month8,
-        Year1
+        Year1,
+        Inf,
     }
 
     /// <summary>

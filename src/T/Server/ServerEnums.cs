@@ -133,6 +133,10 @@ namespace T.Server
         FailAdvanture,
 
         Success = 0,
+        None = Success,
+        Non = Success,
+        OK = Success,
+        SUCCESS = Success,
     }
 
     public enum EventGachaItem
@@ -151,6 +155,7 @@ namespace T.Server
         각성_물약_2_퍼센트,
         고급_마석_상자,
         End,
+        MAX = End,
     }
 
     public enum GachaType

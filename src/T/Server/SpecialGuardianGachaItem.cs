@@ -20,6 +20,7 @@ namespace T.Server
         일반_아이템_상자,
         특수_재료_상자,
         강화_재료_상자,
-        End
+        End,
+        MAX = End,
     }
 }

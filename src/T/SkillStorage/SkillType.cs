@@ -16,6 +16,7 @@ namespace T.SkillStorage
         행운,
         TAP,
         DPS,
-        End
+        End,
+        MAX = End,
 	}
 }

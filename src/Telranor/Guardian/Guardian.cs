@@ -334,7 +334,7 @@ namespace Telranor.Guardian
                 addLevel = maxGuardianLevel - currentLevel;
             }
 
-            if (currentLevel > Db.SkillDatas[(int)GuardianSkillType.이능].LimitLevel)
+            if (currentLevel > Db.SkillDatas[(int)Skill.Type.이능].LimitLevel)
             {
                 return addLevel;
             }
@@ -360,12 +360,12 @@ namespace Telranor.Guardian
         {
             int nextIndex = GetSkillIndex(currentLevel);
 
-            if (nextIndex == (int)GuardianSkillType.도핑 && RebirthLevel < 1)
+            if (nextIndex == (int)Skill.Type.도핑 && RebirthLevel < 1)
             {
                 return false;
             }
 
-            if (nextIndex == (int)GuardianSkillType.이능)
+            if (nextIndex == (int)Skill.Type.이능)
             {
                 return false;
             }

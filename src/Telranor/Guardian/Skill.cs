@@ -14,6 +14,9 @@ namespace Telranor.Guardian
 {
     public class Skill
     {
+        // slot indexes of Guardian.Skills: 도핑 opens with a rebirth, 이능 (Brave) is the last slot, End the slot count
+        public enum Type { 도핑 = 5, 이능, End, Brave = 이능 }
+
         GuardianSkillType _sType;
         int _index;
 

@@ -562,7 +562,7 @@ namespace Melvania.Lib.Ranking
                         if (crewDamage == null || i >= crewDamage.Length)
                             detail.SetCrewDPS(i, 0);
                         else
-                            detail.SetCrewDPS(i, (long)crewDamage[i]);
+                            detail.SetCrewDPS(i, crewDamage[i]);
                     }
                 }
             }

@@ -1,1 +1,0 @@
-// Stand-in for the game's server (in progress).
