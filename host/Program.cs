@@ -3,18 +3,22 @@ using System.IO;
 using UnityEngine;
 
 // The start: does the engine's part and no more. It makes the launch scene's objects as the engine would load
-// them, runs frames, and prints the start steps and then the game state.
+// them, points the client's server setting at the server stand-in on this machine, feeds the player's taps
+// through the project's own handlers, runs frames, and prints the start steps and then the game state.
 static class Program
 {
     static int Main(string[] args)
     {
-        int frames = args.Length > 0 ? int.Parse(args[0]) : 3000;
+        int frames = args.Length > 0 ? int.Parse(args[0]) : 4000;
         string baseDir = AppContext.BaseDirectory;
-        EngineLoop.Reset(Path.Combine(baseDir, "data"));
-        EngineLoop.StreamingAssetsPath = Path.Combine(baseDir, "StreamingAssets");
-        EngineLoop.ResourcesPath = Path.Combine(baseDir, "Resources");
-        EngineLoop.Frames(frames);
-        Console.WriteLine("frames run: " + Time.frameCount);
+        using (var server = new GameServer())
+        {
+            server.Log = line => Console.WriteLine("server: " + line);
+            server.Start();
+            var play = new Play(Path.Combine(baseDir, "data"), server.Url);
+            play.Run(frames, Console.WriteLine);
+            Console.WriteLine(string.Format("frames {0}, packets {1}", Time.frameCount, server.Requests));
+        }
         return 0;
     }
 }

@@ -19,10 +19,28 @@ static class Scenes
             var camera = new GameObject("Main Camera") { tag = "MainCamera" };
             camera.AddComponent<Camera>().orthographicSize = 5;
             // SceneStarter looks its scene component up on its own GameObject.
-            Place(new GameObject("LanveVio"), "S.SceneStarter", "LanveVio.LanveVioScene");
+            var launch = new GameObject("LanveVio");
+            Place(launch, "S.SceneStarter", "LanveVio.LanveVioScene");
+            // The loading panel and the popup windows wait, inactive, until the scene shows them.
+            var loading = Linked(launch, "LanveVio.LanveVioScene", "_loadingPanel");
+            loading.SetActive(false);
+            Place(loading, "LanveVio.LoadingPanel");
+            Set(launch, "LanveVio.LanveVioScene", "_shadowPanels", new[] { Child(launch, "ShadowPanel"), Child(launch, "FullShadowPanel") });
+            var signIn = Child(launch, "SelectLoginWindow");
+            signIn.SetActive(false);
+            Place(signIn, "LanveVio.SelectLoginWindow");
+            Set(launch, "LanveVio.LanveVioScene", "_popupWindows", new[] { signIn });
+            Place(new GameObject("LanveVioSprite"), "LanveVio.LanveVioSprite");
+            Place(new GameObject("ExtendSprite"), "ExtendSprite");
         });
         EngineLoop.RegisterScene("Main", s => Place(new GameObject("Main"), "MainScene"));
-        EngineLoop.RegisterScene("MainUI", s => Place(new GameObject("MainUI"), "MainUI.MainUIScene"));
+        EngineLoop.RegisterScene("MainUI", s =>
+        {
+            var mainUI = new GameObject("MainUI");
+            Place(mainUI, "MainUI.MainUIScene");
+            Place(Linked(mainUI, "MainUI.MainUIScene", "_cBtn"), "UnityEngine.UI.Button", "MainUI.ChallengeBtn");
+            Place(new GameObject("MainUISprites"), "MainUI.MainUISprites");
+        });
         EngineLoop.RegisterScene("GameLobby", s => Place(new GameObject("GameLobby"), "GameLobby.GameLobbyScene"));
         EngineLoop.RegisterScene("GameMain", s =>
         {
@@ -33,11 +51,32 @@ static class Scenes
             Place(Child(root, "Enemy"), "UnityEngine.SpriteRenderer", "Enemy");
             var stage = Child(root, "Stage");
             Place(stage, "Stage");
-            Child(stage, "StageSprite").tag = "StageSpriteRenderer";
-            Child(stage, "StageSprite").AddComponent<SpriteRenderer>();
+            var stageSprite = Child(stage, "StageSprite");
+            stageSprite.tag = "StageSpriteRenderer";
+            stageSprite.AddComponent<SpriteRenderer>();
             Place(Child(root, "Bg"), "UnityEngine.SpriteRenderer", "Bg");
         });
         EngineLoop.RegisterScene("Scene_UI", s => Place(new GameObject("UIVVMgr"), "TORTEVIO.UI.UIVVMgr"));
+    }
+
+    static void Set(GameObject go, string typeName, string field, object value)
+    {
+        var component = go.GetComponent(gGame.GetType(typeName));
+        component.GetType().GetField(field, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).SetValue(component, value);
+    }
+
+    /// <summary>The object that a serialized field of a placed component holds.</summary>
+    static GameObject Linked(GameObject go, string typeName, string field)
+    {
+        var component = go.GetComponent(gGame.GetType(typeName));
+        var f = component.GetType().GetField(field, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+        var value = f.GetValue(component);
+        if (value is GameObject linked)
+            return linked;
+        var child = Child(go, field.TrimStart('_'));
+        Place(child, f.FieldType.FullName);
+        f.SetValue(component, child.GetComponent(f.FieldType));
+        return child;
     }
 
     static GameObject Child(GameObject parent, string name)
@@ -58,20 +97,33 @@ static class Scenes
                 Console.WriteLine("host: no class " + name + " in the build; " + go.name + " goes without it");
                 continue;
             }
-            Fill(go.GetComponent(type) ?? go.AddComponent(type), 0);
+            var c = Blank(go, type);
+            if (type.Assembly == gGame)
+                Fill(c);
         }
+    }
+
+    /// <summary>An engine component as the editor makes it: a button with its image, a raycaster with its canvas.</summary>
+    static Component Blank(GameObject go, Type type)
+    {
+        var c = go.GetComponent(type) ?? go.AddComponent(type);
+        if (c is UnityEngine.UI.Selectable selectable)
+            selectable.targetGraphic = go.GetComponent<UnityEngine.UI.Image>() ?? go.AddComponent<UnityEngine.UI.Image>();
+        if (c is UnityEngine.UI.GraphicRaycaster && go.GetComponent<Canvas>() == null)
+            go.AddComponent<Canvas>();
+        return c;
     }
 
     static IEnumerable<FieldInfo> SerializedFields(Type type)
     {
         for (var t = type; t != null && t.Assembly == gGame; t = t.BaseType)
             foreach (var f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
-                if (f.IsPublic ? !f.IsNotSerialized : f.IsDefined(typeof(SerializeField)))
+                if (f.IsPublic ? (f.Attributes & FieldAttributes.NotSerialized) == 0 : f.IsDefined(typeof(SerializeField)))
                     yield return f;
     }
 
     // Blank placeholders: a child object for each object field, empty arrays and lists, empty strings.
-    static void Fill(Component component, int depth)
+    static void Fill(Component component)
     {
         foreach (var f in SerializedFields(component.GetType()))
         {
@@ -84,19 +136,17 @@ static class Scenes
                 f.SetValue(component, Array.CreateInstance(type.GetElementType(), 0));
             else if (typeof(IList).IsAssignableFrom(type) && type.GetConstructor(Type.EmptyTypes) != null)
                 f.SetValue(component, Activator.CreateInstance(type));
-            else if (depth < 3 && (type == typeof(GameObject) || typeof(Component).IsAssignableFrom(type)) && !type.IsAbstract)
+            else if (type == typeof(GameObject) || typeof(Component).IsAssignableFrom(type) && type.Assembly != gGame && !type.IsAbstract)
             {
+                // Engine objects only: a field of one of the game's own components points at an object
+                // the scene would have placed, or is set by the code; it stays empty.
                 var child = Child(component.gameObject, f.Name.TrimStart('_'));
                 if (type == typeof(GameObject))
                     f.SetValue(component, child);
                 else if (type == typeof(Transform))
                     f.SetValue(component, child.transform);
                 else
-                {
-                    var c = child.AddComponent(type);
-                    f.SetValue(component, c);
-                    Fill(c, depth + 1);
-                }
+                    f.SetValue(component, Blank(child, type));
             }
         }
     }

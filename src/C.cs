@@ -497,20 +497,20 @@ public class C
         static App()
         {
             // Any platform other than Android, iPhone or the Windows and macOS editor and player
-            // falls through to None, so code that branches on Plaform needs a path for None.
+            // falls through to Unknown, so code that branches on Plaform needs a path for Unknown.
             Plaform = (Application.platform == RuntimePlatform.Android) ? global::T.App.Plaform.Android :
                 ((Application.platform == RuntimePlatform.IPhonePlayer) ? global::T.App.Plaform.IOS :
                 ((Application.platform == RuntimePlatform.WindowsEditor || Application.platform == RuntimePlatform.WindowsPlayer ||
-                Application.platform == RuntimePlatform.OSXPlayer || Application.platform == RuntimePlatform.OSXEditor) ? global::T.App.Plaform.PCPlayers :
-                global::T.App.Plaform.None));
+                Application.platform == RuntimePlatform.OSXPlayer || Application.platform == RuntimePlatform.OSXEditor) ? global::T.App.Plaform.PC :
+                global::T.App.Plaform.Unknown));
 
             // Mapping is kept parallel to Plaform: both mobile platforms give Mobile, the desktop
-            // set gives PC, everything else None.
+            // set gives PC, everything else Unknown.
             Device = (Application.platform == RuntimePlatform.Android) ? global::T.App.Device.Mobile :
                 ((Application.platform == RuntimePlatform.IPhonePlayer) ? global::T.App.Device.Mobile :
                 ((Application.platform == RuntimePlatform.WindowsEditor || Application.platform == RuntimePlatform.WindowsPlayer ||
                 Application.platform == RuntimePlatform.OSXPlayer || Application.platform == RuntimePlatform.OSXEditor) ? global::T.App.Device.PC :
-                global::T.App.Device.None));
+                global::T.App.Device.Unknown));
 
             // Payment is fixed to GooglePlay regardless of the platform found above.
             Payment = global::T.App.Payment.GooglePlay;

@@ -603,7 +603,7 @@ public class Enemy : MonoBehaviour
                 {
                     // At rank Three or higher, the awakened boss is always used, whatever the
                     // stage flag says.
-                    if (UserData.Instance.GuardiansValue.GetRank(ud.GuardianBoss) >= Guardian.Rank.Three)
+                    if (UserData.Instance.GuardiansValue.GetRank(ud.GuardianBoss) >= T.Guardian.Grade.Gold)
                     {
                         enemyId = _awakenGuardianBossId;
                     }

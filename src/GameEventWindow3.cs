@@ -199,11 +199,11 @@ public class GameEventWindow3 : PopupWindow
     /// </summary>
     protected override void SetButtonImage()
     {
-        Utl.Resource.SetStateButton(SubId.GetSpriteAtLanveVio.UIStateButton__ButtonInfo, out _disableState, out _enableState);
+        Utl.Resource.SetStateButton(SubId.GetSpriteAtLanveVio.UIStateButton__ButtonInfo, ref _disableState, ref _enableState);
         _levelBtn.spriteState = _disableState;
         _levelBtn.image.sprite = _disableState.highlightedSprite;
 
-        Utl.Resource.SetStateButton(SubId.GetSpriteAtMainUI.UIStateButton__ButtonBuy, out _gachaDisableState, out _gachaEnableState);
+        Utl.Resource.SetStateButton(SubId.GetSpriteAtMainUI.UIStateButton__ButtonBuy, ref _gachaDisableState, ref _gachaEnableState);
         _gachaBtn.spriteState = _gachaDisableState;
         _gachaBtn.image.sprite = _gachaDisableState.highlightedSprite;
     }

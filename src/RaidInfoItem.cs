@@ -25,7 +25,7 @@ public class RaidInfoItem : RaidRewardItem
 
     protected override void SetButtonImage()
     {
-        Utl.Resource.SetButton(T.SubId.GetSpriteAtLanveVio.UIButton__ButtonRaidCostume, out _enableState);
+        Utl.Resource.SetButton(T.SubId.GetSpriteAtLanveVio.UIButton__ButtonRaidCostume, ref _enableState);
         _button.image.sprite = _enableState.highlightedSprite;
         _button.spriteState = _enableState;
     }

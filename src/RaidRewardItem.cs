@@ -66,7 +66,7 @@ public class RaidRewardItem : MonoBehaviour
 
     protected virtual void SetButtonImage()
     {
-        Utl.Resource.SetStateButton(T.SubId.GetSpriteAtLanveVio.UIStateButton__ButtonRaidReward, out _disableState, out _enableState);
+        Utl.Resource.SetStateButton(T.SubId.GetSpriteAtLanveVio.UIStateButton__ButtonRaidReward, ref _disableState, ref _enableState);
 
         // The complete state uses a single sprite for both highlighted and pressed.
         _completeState.highlightedSprite = R.UI.Sprite(Api.Id.ToId(T.SubId.GetSpriteAtLanveVio.UIPanel__IconComplete, 0));

@@ -75,7 +75,7 @@ public class TutorialManager : MonoBehaviour
     {
         // Stage-clear requests go through the filters below, while any other show type always
         // opens.
-        if(type == ShowTutorial.ShowType.WhenClear)
+        if(type == ShowTutorial.ShowType.fromEvent)
         {
             // Nothing opens before the start step passes StartStep.더미_4, or while another tutorial
             // is already active.
@@ -153,7 +153,7 @@ public class TutorialManager : MonoBehaviour
 
         G.ShowTutorialType = type;
         var windowType = (int)WindowType.Tutorial;
-        var openType = type == E.ShowTutorial.ShowType.WhenClear ? PopupUIRequest.OpenType.First : PopupUIRequest.OpenType.PassedFill;
+        var openType = type == E.ShowTutorial.ShowType.fromEvent ? PopupUIRequest.OpenType.StandAlone : PopupUIRequest.OpenType.AddPopup;
         Api.Events.AddEvent(PopupUIRequest.GetFromPool((WindowType)windowType, openType));
     }
 }

@@ -447,7 +447,7 @@ namespace Api {
 						subType = (subType == T.SubId.UnitLoadResource.MapChampion) ? T.SubId.UnitLoadResource.MapGuardian :
 							(subType == T.SubId.UnitLoadResource.UIMiddleChampion) ? T.SubId.UnitLoadResource.UIMiddleGuardian :
 							(subType == T.SubId.UnitLoadResource.UILargeChampion) ? T.SubId.UnitLoadResource.UILargeGuardian :
-							(subType == T.SubId.UnitLoadResource.PopupLargeChampion) ? T.SubId.UnitLoadResource.PopoupLargeGuardian :
+							(subType == T.SubId.UnitLoadResource.PopupLargeChampion) ? T.SubId.UnitLoadResource.PopupLargeGuardian :
 							T.SubId.UnitLoadResource.MapGuardian;
 					}
 					// Returns before the round-trip assert, because the swapped sub-type and the

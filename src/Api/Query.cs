@@ -535,7 +535,7 @@ namespace Api
             }
             /// <summary>
             /// Starts from the servant count reported by Melvania.Ask.Servant.HaveCount and
-            /// subtracts each document id from 1 to 30 that is at least Human grade and is either
+            /// subtracts each document id from 1 to 30 that is at least Normal grade and is either
             /// in exploration or cannot adventure under UI.G.FocusAdventureKind. Example: a count
             /// of 5 with two such busy ids gives 3. Before Init the result is 0.
             /// </summary>
@@ -553,8 +553,8 @@ namespace Api
 
                         for (int documentId = 1; documentId <= 30; documentId++)
                         {
-                            // Ids below Human grade never reduce the count.
-                            if (guardianData.GetServantGrade(documentId) < T.Guardian.ServantGradeLevel.Human)
+                            // Ids below Normal grade (no servant) never reduce the count.
+                            if (guardianData.GetServantGrade(documentId) < T.Guardian.Grade.Normal)
                                 continue;
 
                             bool isAdventure = ExplorationWindow.isInExploration(documentId);

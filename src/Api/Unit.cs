@@ -77,7 +77,7 @@ namespace Api
                 case T.Map.Enemy.EnemyType.MBoss: unitInfo.UnitType = T.Unit.Type.중간_보스; break;
                 case T.Map.Enemy.EnemyType.MBossHigh: unitInfo.UnitType = T.Unit.Type.중간_보스_하이; break;
                 case T.Map.Enemy.EnemyType.GBoss: unitInfo.UnitType = T.Unit.Type.가디언; break;
-                // Uses the map's current guardian boss: at rank Specialization or above its
+                // Uses the map's current guardian boss: at rank Gold or above its
                 // equipped costume is used, with 0 raised to 1; below that rank the costume is
                 // always 1.
                 case T.Map.Enemy.EnemyType.AGBoss:
@@ -85,7 +85,7 @@ namespace Api
                         unitInfo.UnitType = T.Unit.Type.가디언;
 
                         var guardian = Query.Guardian.GetGameData(UserData.Instance.MapValue.GuardianBoss);
-                        if (guardian.Rank >= Telranor.Guardian.Guardian.Specialization)
+                        if (guardian.Rank >= T.Guardian.Grade.Gold)
                         {
                             int costume = guardian.EquipCostume();
                             if (costume == 0)

@@ -39,6 +39,7 @@ namespace E {
             ExplorEx = 103,         //탐사 EX
             BuffEx = 104,           //버프 EX
             SkillStoneDPS = 105,    //강화석 DPS 증가율
+            QuestMission,
             End,
         }
         /// <summary>

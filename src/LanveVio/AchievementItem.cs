@@ -796,10 +796,10 @@ namespace LanveVio
                 case MissionTypes.CultivateDetail:
                     if( _cultivateType == Achievement.CultivateMissionType.가디언_획득 )
                     {
-                        // For 가디언_획득, guardians up to 달의검사 in enum order use the kind's own text
+                        // For 가디언_획득, guardians up to 레이너 in enum order use the kind's own text
                         // and later guardians fall back to text 0; other kinds always use their
                         // own text.
-                        if( UI.G.CultivateMission <= Guardian.GuardianType.달의검사 )
+                        if( UI.G.CultivateMission <= Guardian.GuardianType.레이너 )
                         {
                             title = R.Lang.Text( Sid.LangAchievement.CultivateMission, (int)_cultivateType );
                         }
@@ -1783,7 +1783,7 @@ namespace LanveVio
             // A click event is raised for every remaining tap, with a different type for a
             // disabled button, before the lock checks below.
             Api.Events.AddEvent( E.ButtonClick.GetFromPool(
-                _interactable ? ButtonClickType.RewardMissionButton : ButtonClickType.DisableButton ) );
+                _interactable ? ButtonClickType.EnableButton : ButtonClickType.DisableButton ) );
 
             // No request goes out for a disabled button, or while an earlier request is still
             // waiting for the redraw that clears _clicked.

@@ -1,5 +1,5 @@
 /*
- * Shows one album entry in a popup, in one of two modes chosen by G.FocusAlbumType. In Adventure
+ * Shows one album entry in a popup, in one of two modes chosen by G.FocusAlbumType. In Guardian
  * mode the entry is an IUnit held in _unit; in the other mode it is an enemy UnitInfo held in
  * _unitInfo, so every method branches on the mode before touching either field. Opening the popup
  * fills the texts through SetCostumeText and starts the SetSpriteAndName coroutine, which loads
@@ -294,7 +294,7 @@ namespace LanveVio
             var albumBgEnable = false;
             var arrowEnable = false;
 
-            if (G.FocusAlbumType == AlbumType.Adventure)
+            if (G.FocusAlbumType == AlbumType.Guardian)
             {
                 unitType = _unit.UnitType();
                 unitIndex = _unit.UnitIndex();
@@ -386,7 +386,7 @@ namespace LanveVio
             // LoadAlbumGuardianBg raises it to All.
             _viewType = ViewType.Charactor;
 
-            if (G.FocusAlbumType == AlbumType.Adventure)
+            if (G.FocusAlbumType == AlbumType.Guardian)
             {
                 // A 마스터 background depends on VV.App.Act.Publisher. Certain costume indexes borrow
                 // a fixed guardian costume's background and check whether it is owned. Every other
@@ -860,7 +860,7 @@ namespace LanveVio
         {
             var unitType = T.Unit.Type.None;
             var unitIndex = 0;
-            if (G.FocusAlbumType == AlbumType.Adventure)
+            if (G.FocusAlbumType == AlbumType.Guardian)
             {
                 unitType = _unit.UnitType();
                 unitIndex = _unit.UnitIndex();
@@ -891,7 +891,7 @@ namespace LanveVio
             // In Adventure mode G.FocusUnitId names a player unit and G.FocusCostume the starting
             // costume. Otherwise G.FocusUnitId is an enemy id that is converted to UnitInfo, with
             // costume 1 for 중간_보스_하이 and 0 for any other type.
-            if (G.FocusAlbumType == AlbumType.Adventure)
+            if (G.FocusAlbumType == AlbumType.Guardian)
             {
                 _unit = Api.Unit.GetById(G.FocusUnitId);
                 _costumeIndex = G.FocusCostume;

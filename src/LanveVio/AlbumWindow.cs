@@ -363,7 +363,7 @@ namespace LanveVio
         {
             // Loads the album toggle sprite pair; SetButtonState later swaps between them for each
             // tab.
-            Utl.Resource.SetStateButton(SubId.GetSpriteAtLanveVio.UIStateButton__ButtonAlbum, out _disableState, out _enableState);
+            Utl.Resource.SetStateButton(SubId.GetSpriteAtLanveVio.UIStateButton__ButtonAlbum, ref _disableState, ref _enableState);
             int length = _btns.Length;
             for (var i = 0; i < length; i++)
             {

@@ -104,7 +104,7 @@ namespace LanveVio
                 })
                 .Registe<E.UpdateSkillInventory>(e =>
                 {
-                    if (e.AddKind == SkillStorage.AddInventoryItemKind.MakeNormalSkillStone)
+                    if (e.AddKind == T.SkillStorage.AddInventoryItemKind.MakeNormalSkillStone)
                     {
                         SetBienesText(true);
                     }

@@ -136,7 +136,7 @@ namespace LanveVio
 				bIsChecked = i < _index;
 				_checkedImages[i].enabled = bIsChecked;
 				_bgs[i].sprite = R.UI.Sprite(Api.Id.ToId(GetSpriteAtMainUI.UIPanelList__IconRewardBg, bIsChecked ? 3 : 1));
-				_rewards[i].sprite = R.UI.Sprite(Api.Id.ToId(bIsChecked ? GetSpriteAtMainUI.OutGameRewardsEmpty : GetSpriteAtMainUI.OutGameRewards, rewardKinds[i]));
+				_rewards[i].sprite = R.UI.Sprite(Api.Id.ToId(bIsChecked ? GetSpriteAtMainUI.UIPanelList__IconRewardItemB : GetSpriteAtMainUI.UIPanelList__IconRewardItem, rewardKinds[i]));
 				_outlines[i].effectColor = bIsChecked ? _outGray : _outGreen;
 				_countTexts[i].color = bIsChecked ? _gray : _green;
 

@@ -563,7 +563,7 @@ namespace LanveVio
         /// </summary>
         public void FillBtn()
         {
-            Api.Events.AddEvent(E.ButtonClick.GetFromPool(_fillInteractable ? ButtonClickType.EnableButton : ButtonClickType.InactiveSEWithLock));
+            Api.Events.AddEvent(E.ButtonClick.GetFromPool(_fillInteractable ? ButtonClickType.EnableButton : ButtonClickType.DisableButton));
 
             if(!_fillInteractable)
             {
@@ -584,7 +584,7 @@ namespace LanveVio
 
         public void RandomBtn()
         {
-            Api.Events.AddEvent(E.ButtonClick.GetFromPool(_randomInteractable ? ButtonClickType.EnableButton : ButtonClickType.InactiveSEWithLock));
+            Api.Events.AddEvent(E.ButtonClick.GetFromPool(_randomInteractable ? ButtonClickType.EnableButton : ButtonClickType.DisableButton));
 
             if(!_randomInteractable)
             {

@@ -589,7 +589,7 @@ namespace LanveVio
 		private void GameStart()
 		{
 			// Sets the stored flag and saves player preferences at once, before play begins.
-			Api.Disk.SetBool(Api.Disk.Keys.IsIncCatchGameCount, true);
+			Api.Disk.SetBool(C.Disk.IsIncCatchGameCount, true);
 			PlayerPrefs.Save();
 
 			ReadyToPlay();
@@ -654,7 +654,7 @@ namespace LanveVio
 			{
 				_equal = _gemList[Center] == _board[index];
 
-				Api.Events.AddEvent(E.ButtonClick.GetFromPool((_equal) ? ButtonClickType.BackButton : ButtonClickType.DefaultButton));
+				Api.Events.AddEvent(E.ButtonClick.GetFromPool((_equal) ? ButtonClickType.EnableButton : ButtonClickType.DisableButton));
 
 
 				if (_equal)

@@ -158,7 +158,7 @@ namespace LanveVio
             }
             // The click sound event is queued in both cases: confirm if the equip went through,
             // deny otherwise.
-            Api.Events.AddEvent(E.ButtonClick.GetFromPool(_interactable ? ButtonClickType.ConfirmButton : ButtonClickType.DenyButton));
+            Api.Events.AddEvent(E.ButtonClick.GetFromPool(_interactable ? ButtonClickType.EnableButton : ButtonClickType.DisableButton));
         }
 
         private IEnumerator SetSpriteAndName()

@@ -64,7 +64,7 @@ namespace LanveVio
         {
             // The click sound is queued before the lock check, so taps on locked buttons still
             // play the deny sound.
-            Api.Events.AddEvent(E.ButtonClick.GetFromPool(_interactable ? ButtonClickType.ConfirmButton : ButtonClickType.DenyButton));
+            Api.Events.AddEvent(E.ButtonClick.GetFromPool(_interactable ? ButtonClickType.EnableButton : ButtonClickType.DisableButton));
             if (!_interactable)
             {
                 return;

@@ -270,7 +270,7 @@ namespace LanveVio
                 return;
             }
 
-            Api.Events.AddEvent(E.ButtonClick.GetFromPool(_interactable ? ButtonClickType.ConfirmButton : ButtonClickType.DenyButton));
+            Api.Events.AddEvent(E.ButtonClick.GetFromPool(_interactable ? ButtonClickType.EnableButton : ButtonClickType.DisableButton));
             if (!_interactable)
             {
                 return;

@@ -517,7 +517,7 @@ namespace LanveVio
     /// </summary>
     public override void ButtonClick()
     {
-      Api.Events.AddEvent(E.ButtonClick.GetFromPool((_interactable) ? ButtonClickType.SUCCESS : ButtonClickType.FAIL));
+      Api.Events.AddEvent(E.ButtonClick.GetFromPool((_interactable) ? ButtonClickType.EnableButton : ButtonClickType.DisableButton));
 
       if(!_interactable) return;
 
@@ -552,7 +552,7 @@ namespace LanveVio
     {
       if(_data.Index >= 7) return;
 
-      Api.Events.AddEvent(E.ButtonClick.GetFromPool(_mulInteractables[index] ? ButtonClickType.SUCCESS : ButtonClickType.FAIL));
+      Api.Events.AddEvent(E.ButtonClick.GetFromPool(_mulInteractables[index] ? ButtonClickType.EnableButton : ButtonClickType.DisableButton));
 
       if(!_mulInteractables[index]) return;
 

@@ -252,7 +252,7 @@ namespace LanveVio
             if (_complete)
                 return;
 
-            Api.Events.AddEvent(E.ButtonClick.GetFromPool(_rewardInteractable ? ButtonClickType.ResponseButton : ButtonClickType.DisableButton));
+            Api.Events.AddEvent(E.ButtonClick.GetFromPool(_rewardInteractable ? ButtonClickType.EnableButton : ButtonClickType.DisableButton));
 
             if (false == _rewardInteractable)
                 return;

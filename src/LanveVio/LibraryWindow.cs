@@ -237,18 +237,18 @@ namespace LanveVio
         void SetNewIcon()
         {
             bool bNew = false;
-            // The first button shows its new icon if any of the four album flags stored on disk is
-            // set.
-            bNew |= Api.Disk.GetBool(C.Ui.NewIconDiskKey[(int)UI.AlbumType.Adventure]);
-            bNew |= Api.Disk.GetBool(C.Ui.NewIconDiskKey[(int)UI.AlbumType.Fever]);
-            bNew |= Api.Disk.GetBool(C.Ui.NewIconDiskKey[(int)UI.AlbumType.Sauron]);
-            bNew |= Api.Disk.GetBool(C.Ui.NewIconDiskKey[(int)UI.AlbumType.Grand]);
+            // The first button shows its new icon if any of the four guardian album flags stored on
+            // disk (keys 6 to 9, as AlbumWindow reads them) is set.
+            bNew |= Api.Disk.GetBool(C.Ui.NewIconDiskKey[6], false);
+            bNew |= Api.Disk.GetBool(C.Ui.NewIconDiskKey[7], false);
+            bNew |= Api.Disk.GetBool(C.Ui.NewIconDiskKey[8], false);
+            bNew |= Api.Disk.GetBool(C.Ui.NewIconDiskKey[9], false);
             _newIcons[0].enabled = bNew;
 
             bNew = false;
-            // The second button covers the Rune and Sale albums in the same way.
-            bNew |= Api.Disk.GetBool(C.Ui.NewIconDiskKey[(int)UI.AlbumType.Rune]);
-            bNew |= Api.Disk.GetBool(C.Ui.NewIconDiskKey[(int)UI.AlbumType.Sale]);
+            // The second button covers the two servant album flags (keys 10 and 11) in the same way.
+            bNew |= Api.Disk.GetBool(C.Ui.NewIconDiskKey[10], false);
+            bNew |= Api.Disk.GetBool(C.Ui.NewIconDiskKey[11], false);
             _newIcons[1].enabled = bNew;
 
 

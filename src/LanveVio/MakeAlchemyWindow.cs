@@ -491,7 +491,7 @@ namespace LanveVio
 		{
 			// The click event is posted before the gate, so a disabled press still gives the fail
 			// feedback.
-			Api.Events.AddEvent(E.ButtonClick.GetFromPool(_interactable ? ButtonClickType.PopupButton : ButtonClickType.Fail));
+			Api.Events.AddEvent(E.ButtonClick.GetFromPool(_interactable ? ButtonClickType.EnableButton : ButtonClickType.DisableButton));
 
 			if (false == _interactable) { return; }
 

@@ -118,7 +118,7 @@ namespace LanveVio
 			// the click sound and the gate.
 			_interactable = Melvania.Ask.Equip.IsValidEquipId(_data);
 
-			Api.Events.AddEvent(E.ButtonClick.GetFromPool(_interactable ? ButtonClickType.PopupButton : ButtonClickType.Fail));
+			Api.Events.AddEvent(E.ButtonClick.GetFromPool(_interactable ? ButtonClickType.EnableButton : ButtonClickType.DisableButton));
 
 			if (false == _interactable) { return; }
 

@@ -451,7 +451,7 @@ namespace LanveVio
 						AddScore();
 					}
 
-					Api.Events.AddEvent(E.ButtonClick.GetFromPool(_equal ? ButtonClickType.Delete : ButtonClickType.PopupButton));
+					Api.Events.AddEvent(E.ButtonClick.GetFromPool(_equal ? ButtonClickType.EnableButton : ButtonClickType.DisableButton));
 				}
 				else if (_touched == 2)
 				{
@@ -473,7 +473,7 @@ namespace LanveVio
 						AddScore();
 					}
 
-					Api.Events.AddEvent(E.ButtonClick.GetFromPool(_equal ? ButtonClickType.Delete : ButtonClickType.PopupButton));
+					Api.Events.AddEvent(E.ButtonClick.GetFromPool(_equal ? ButtonClickType.EnableButton : ButtonClickType.DisableButton));
 				}
 				else
 				{

@@ -126,13 +126,13 @@ namespace LanveVio
             switch (_data.MsgType)
             {
             case T.Server.Msg.누르기:
-                nameText = R.Lang.Text(T.SubId.LangStoreItem.Title, (int)T.SubId.LangStoreItem.Refuel);
+                nameText = R.Lang.Text(T.SubId.LangStoreItem.Title, (int)T.Storage.StoreItemType.누르기);
                 break;
             case T.Server.Msg.자동_사냥:
-                nameText = R.Lang.Text(T.SubId.LangStoreItem.Title, (int)T.SubId.LangStoreItem.Auto);
+                nameText = R.Lang.Text(T.SubId.LangStoreItem.Title, (int)T.Storage.StoreItemType.자동_사냥);
                 break;
             case T.Server.Msg.쿨타임_초기화:
-                nameText = R.Lang.Text(T.SubId.LangStoreItem.Title, (int)T.SubId.LangStoreItem.Reset);
+                nameText = R.Lang.Text(T.SubId.LangStoreItem.Title, (int)T.Storage.StoreItemType.쿨타임_초기화);
                 break;
             case T.Server.Msg.이그드라실열매:
             case T.Server.Msg.마력_결정:
@@ -184,22 +184,22 @@ namespace LanveVio
             switch (_data.MsgType)
             {
             case T.Server.Msg.누르기:
-                infoText = R.Lang.Text(T.SubId.LangStoreItem.Explain, (int)T.SubId.LangStoreItem.Refuel);
+                infoText = R.Lang.Text(T.SubId.LangStoreItem.Explain, (int)T.Storage.StoreItemType.누르기);
                 break;
             case T.Server.Msg.자동_사냥:
-                infoText = R.Lang.Text(T.SubId.LangStoreItem.Explain, (int)T.SubId.LangStoreItem.Auto);
+                infoText = R.Lang.Text(T.SubId.LangStoreItem.Explain, (int)T.Storage.StoreItemType.자동_사냥);
                 break;
             case T.Server.Msg.쿨타임_초기화:
-                infoText = R.Lang.Text(T.SubId.LangStoreItem.Explain, (int)T.SubId.LangStoreItem.Reset);
+                infoText = R.Lang.Text(T.SubId.LangStoreItem.Explain, (int)T.Storage.StoreItemType.쿨타임_초기화);
                 break;
             case T.Server.Msg.이그드라실열매:
-                infoText = R.Lang.Text(T.SubId.LangStoreItem.Explain, (int)T.SubId.LangStoreItem.YggdrasilFruits);
+                infoText = R.Lang.Text(T.SubId.LangStoreItem.Explain, (int)T.Storage.StoreItemType.이그드라실열매_50);
                 break;
             case T.Server.Msg.마력_결정:
-                infoText = R.Lang.Text(T.SubId.LangStoreItem.Explain, (int)T.SubId.LangStoreItem.MPCrystal);
+                infoText = R.Lang.Text(T.SubId.LangStoreItem.Explain, (int)T.Storage.StoreItemType.마력결정_110);
                 break;
             case T.Server.Msg.룬:
-                infoText = R.Lang.Text(T.SubId.LangStoreItem.Explain, (int)T.SubId.LangStoreItem.Rune);
+                infoText = R.Lang.Text(T.SubId.LangStoreItem.Explain, (int)T.Storage.StoreItemType.룬);
                 break;
             default:
                 T.Db.Guardian.SpecialCostume specialCostume = null;
@@ -344,7 +344,7 @@ namespace LanveVio
             // The click event goes out before any check, so a disabled button still plays its
             // disabled click feedback.
             Api.Events.AddEvent(E.ButtonClick.GetFromPool(
-                (_interactable == false) ? ButtonClickType.UnableButton : ButtonClickType.EnableButton));
+                (_interactable == false) ? ButtonClickType.DisableButton : ButtonClickType.EnableButton));
             
             if (_interactable == false)
             {

@@ -123,7 +123,7 @@ namespace LanveVio
             // The click feedback is sent before the index is checked, so an unknown index still
             // plays a sound before it returns.
             Api.Events.AddEvent(E.ButtonClick.GetFromPool(
-                (_interactables[index] == false) ? ButtonClickType.UnableButton : ButtonClickType.EnableButton));
+                (_interactables[index] == false) ? ButtonClickType.DisableButton : ButtonClickType.EnableButton));
             
             switch (index)
             {

@@ -1615,7 +1615,7 @@ namespace LanveVio
                                        {
                                            // The ruby-change kind is taken from UI.G.FocusAdsType,
                                            // not from G.ViewAdsType.
-                                           T.Storage.ChangeRubyKind kind = UI.G.FocusAdsType == T.Bs.AdsType.FreeAds ? T.Storage.ChangeRubyKind.UseRubyAdsFree : T.Storage.ChangeRubyKind.UseRubyAdsChange;
+                                           T.Storage.ChangeRubyKind kind = UI.G.FocusAdsType == T.Bs.AdsType.FreeAds ? T.Storage.ChangeRubyKind.RewardFreeAds : T.Storage.ChangeRubyKind.RewardTinkerBellAds;
                                            UI.G.RewardRuby = res.AddRuby; //보상 결과
                                            // Worked example: a gage of 400 captured before the
                                            // request and 500 when the reply arrives gives 100 in

@@ -325,7 +325,7 @@ namespace LanveVio
         protected override void SetButtonImage()
         {
             // The buy button starts on its enabled sprites until SetButtonState decides otherwise.
-            Utl.Resource.SetStateButton(T.SubId.GetSpriteAtMainUI.UIStateButton__ButtonBuy, out _disableState, out _enableState);
+            Utl.Resource.SetStateButton(T.SubId.GetSpriteAtMainUI.UIStateButton__ButtonBuy, ref _disableState, ref _enableState);
             _button.spriteState = _enableState;
             _button.image.sprite = _enableState.highlightedSprite;
         }
@@ -354,7 +354,7 @@ namespace LanveVio
 
             // Click feedback comes first. The checks then run in order: enabled button, room for
             // one more user message, season rule.
-            Api.Events.AddEvent(E.ButtonClick.GetFromPool(_interactable ? ButtonClickType.EnableButton : ButtonClickType.NotBuyButton));
+            Api.Events.AddEvent(E.ButtonClick.GetFromPool(_interactable ? ButtonClickType.EnableButton : ButtonClickType.DisableButton));
 
             if (_interactable == false)
                 return;

@@ -365,7 +365,7 @@ namespace LanveVio
         public void EngraveBtn()
         {
             // Plays the normal or the disabled click sound, depending on the current state.
-            Api.Events.AddEvent(E.ButtonClick.GetFromPool(_interactable ? ButtonClickType.DefaultButton : ButtonClickType.DisableButton));
+            Api.Events.AddEvent(E.ButtonClick.GetFromPool(_interactable ? ButtonClickType.EnableButton : ButtonClickType.DisableButton));
 
             if (!_interactable)
             {
@@ -389,7 +389,7 @@ namespace LanveVio
 
         public void EngraveUpBtn()
         {
-            Api.Events.AddEvent(E.ButtonClick.GetFromPool(_upInteractable ? ButtonClickType.DefaultButton : ButtonClickType.DisableButton));
+            Api.Events.AddEvent(E.ButtonClick.GetFromPool(_upInteractable ? ButtonClickType.EnableButton : ButtonClickType.DisableButton));
 
             if (!_upInteractable)
             {
@@ -413,7 +413,7 @@ namespace LanveVio
 
         public void SealedUpgradeBtn()
         {
-            Api.Events.AddEvent(E.ButtonClick.GetFromPool(_sealedInteractable ? ButtonClickType.DefaultButton : ButtonClickType.DisableButton));
+            Api.Events.AddEvent(E.ButtonClick.GetFromPool(_sealedInteractable ? ButtonClickType.EnableButton : ButtonClickType.DisableButton));
 
             if (!_sealedInteractable)
             {

@@ -183,7 +183,7 @@ namespace LanveVio
                         // Allowed only when the relic query permits the upgrade and the relic is
                         // not at max level.
                         bool hasRuby = Api.Query.Relic.CanUpgrade(_data.Type) && !isMax;
-                        Api.Events.AddEvent(E.ButtonClick.GetFromPool(hasRuby ? ButtonClickType.DefaultButton : ButtonClickType.DisableButton));
+                        Api.Events.AddEvent(E.ButtonClick.GetFromPool(hasRuby ? ButtonClickType.EnableButton : ButtonClickType.DisableButton));
                         if (hasRuby)
                         {
                             Api.Events.AddEvent(E.RelicUpgradeRequest.GetFromPool(_data.Type, P.UpdateRelic.UpdateKind.Upgrade));
@@ -201,7 +201,7 @@ namespace LanveVio
                         // Passes the negative price to ask whether spending that amount is
                         // possible.
                         bool hasVenus = S.Storage.Instance.GameData.CanChangeVenus(-price) && !isMax;
-                        Api.Events.AddEvent(E.ButtonClick.GetFromPool(hasVenus ? ButtonClickType.DefaultButton : ButtonClickType.DisableButton));
+                        Api.Events.AddEvent(E.ButtonClick.GetFromPool(hasVenus ? ButtonClickType.EnableButton : ButtonClickType.DisableButton));
                         if (hasVenus)
                         {
                             Api.Events.AddEvent(E.UpgradeBlessingRequest.GetFromPool(_bData));

@@ -369,7 +369,7 @@ namespace LanveVio
         {
             if (_complete == true) return;
 
-            Api.Events.AddEvent(E.ButtonClick.GetFromPool(_interactable == false ? ButtonClickType.DisableButton : ButtonClickType.BuyableButton));
+            Api.Events.AddEvent(E.ButtonClick.GetFromPool(_interactable == false ? ButtonClickType.DisableButton : ButtonClickType.EnableButton));
 
             if (_interactable == false) return;
             if (_clicked == true) return;

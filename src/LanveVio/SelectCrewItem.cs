@@ -41,7 +41,7 @@ namespace LanveVio
                         
                         if( e.GuardianType == _data.Type )
                         {
-                            Telranor.Guardian.Guardian data = Api.Query.Guardian.GetGuardianGameData( e.GuardianType );
+                            Telranor.Guardian.Guardian data = Api.Query.Guardian.GetGameData( e.GuardianType );
                             this.SetData( data );
                             this.SetGuardianMenu();
                             this.SetMenu();
@@ -100,7 +100,7 @@ namespace LanveVio
             Utl.Resource.Icon.Guardian.Set( _data, _image, _frame, _grade );
             _gdLevelText.color = _nameText.color;
             
-            Utl.Resource.Icon.Equip.SetText( _data.MagicStoneId, null, null, null, _wpLevelText, null );
+            Utl.Resource.Icon.Equip.SetText( Telranor.Storage.InventoryType.MagicStone, _data.MagicStoneId, null, null, null, null, _wpLevelText, null );
 
             // The old DPS is read back from the label text. A label formatted with "n0" separators
             // fails to parse and leaves _dps at 0, which makes the difference test below true.

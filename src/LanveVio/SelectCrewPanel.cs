@@ -121,7 +121,7 @@ namespace LanveVio
                     _svg.AddChild( item );                    
                     _listItems.Add( script );
 
-                    Telranor.Guardian.Guardian data = Api.Query.Guardian.GetGuardianGameData( (T.Guardian.GuardianType)( i + 1) );
+                    Telranor.Guardian.Guardian data = Api.Query.Guardian.GetGameData( (T.Guardian.GuardianType)( i + 1) );
                     _datas.Add( data );
                     script.SetData( data );
                     script.EndSetting();
@@ -139,7 +139,7 @@ namespace LanveVio
                 {
                     // The data is reloaded in type order before the re-sort, because earlier sorts
                     // left _datas in a different order.
-                    _datas[ i ] = Api.Query.Guardian.GetGuardianGameData( (T.Guardian.GuardianType)( i + 1) );
+                    _datas[ i ] = Api.Query.Guardian.GetGameData( (T.Guardian.GuardianType)( i + 1) );
                 }
                 ResetSort();
                 
@@ -188,19 +188,19 @@ namespace LanveVio
             _enableStates = new SpriteState[max];
             _disableStates = new SpriteState[max];
 
-            Utl.Resource.SetStateButton( SubId.GetSpriteAtLanveVio.UIStateButton__SortStandard, 
+            Utl.Resource.SetStateButton( SubId.GetSpriteAtMainUI.UIStateButton__SortStandard, 
                 (int)Guardian.GuardianSortType.Standard,
                 _disableStates,
                 _enableStates );
-            Utl.Resource.SetStateButton( SubId.GetSpriteAtLanveVio.UIStateButton__SortGuardian, 
+            Utl.Resource.SetStateButton( SubId.GetSpriteAtMainUI.UIStateButton__SortGuardian, 
                 (int)Guardian.GuardianSortType.GuardianLevel,
                 _disableStates,
                 _enableStates );
-            Utl.Resource.SetStateButton( SubId.GetSpriteAtLanveVio.UIStateButton__SortItem, 
+            Utl.Resource.SetStateButton( SubId.GetSpriteAtMainUI.UIStateButton__SortItem, 
                 (int)Guardian.GuardianSortType.MagicStonePower,
                 _disableStates,
                 _enableStates );
-            Utl.Resource.SetStateButton( SubId.GetSpriteAtLanveVio.UIStateButton__SortGuardianDPS, 
+            Utl.Resource.SetStateButton( SubId.GetSpriteAtMainUI.UIStateButton__SortGuardianDPS, 
                 (int)Guardian.GuardianSortType.GuardianDPS,
                 _disableStates,
                 _enableStates );

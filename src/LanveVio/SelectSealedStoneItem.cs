@@ -113,7 +113,7 @@ namespace LanveVio
 		{
 			_interactable = Melvania.Ask.Equip.IsValidEquipId(_data);
 
-			Api.Events.AddEvent(E.ButtonClick.GetFromPool(_interactable ? ButtonClickType.PopupButton : ButtonClickType.Fail));
+			Api.Events.AddEvent(E.ButtonClick.GetFromPool(_interactable ? ButtonClickType.EnableButton : ButtonClickType.DisableButton));
 
 			if (false == _interactable) { return; }
 

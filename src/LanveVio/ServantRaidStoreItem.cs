@@ -329,7 +329,7 @@ namespace LanveVio
         {
             if (_data == null)
                 return;
-            Api.Events.AddEvent(E.ButtonClick.GetFromPool(_interactable ? ButtonClickType.EnableButton : ButtonClickType.UnenableButton));
+            Api.Events.AddEvent(E.ButtonClick.GetFromPool(_interactable ? ButtonClickType.EnableButton : ButtonClickType.DisableButton));
             if (!_interactable)
                 return;
             // A full message box shows its own popup instead of the confirmation.

@@ -78,7 +78,7 @@ namespace LanveVio
 
             switch (UI.G.FocusWeekGoods)
             {
-                case Storage.WeekGoods.Goods0:
+                case Storage.WeekGoods.None:
                     if (UI.G.FocusStoreItemType == Storage.StoreItemType.올리비에_패키지)
                     {
                         if (TORTEVIO.App.Act.Publisher == TORTEVIO.App.K.Publisher.Ludic)

@@ -488,7 +488,7 @@ namespace LanveVio
             // A claimable reward plays the heavy click sound; otherwise the disabled sound plays
             // and nothing is requested.
             Api.Events.AddEvent(E.ButtonClick.GetFromPool((_rewardInteractable) ?
-                ButtonClickType.Heavy : ButtonClickType.DisableButton));
+                ButtonClickType.EnableButton : ButtonClickType.DisableButton));
 
             if (!_rewardInteractable)
             {

@@ -166,7 +166,7 @@ namespace LanveVio
 
                 yield return Utl.Resource.UnitLoadResource.LoadStorySprite(
                     Utl.Resource.UnitLoadResource.LoadType.UILargeUnit, ch.UnitType,
-                    ch.UnitIndex, TORTEVIO.App.K.UnitBg.L);
+                    ch.UnitIndex);
 
                 if (Utl.Resource.UnitLoadResource.StorySprite != null)
                 {

@@ -253,9 +253,9 @@ namespace LanveVio {
             _iconMiniEx.enabled = _flag;
             // 탐험
             _flag = false;
-            int _initType = (int)T.Server.AdventureKind.Leaf;
-            int _lastType = (int)T.Server.AdventureKind.Server;
-            // Checks every adventure kind from Leaf up to, but not including, Server; one
+            int _initType = (int)T.Server.AdventureKind.Level1;
+            int _lastType = (int)T.Server.AdventureKind.End;
+            // Checks every adventure kind from Level1 up to, but not including, End; one
             // collectable reward is enough to light the badge.
             for(int i = _initType; i < _lastType; i++) {
                 _flag = _flag || Melvania.Ask.Adventure.CanTakeItem((T.Server.AdventureKind)i, server);
@@ -318,15 +318,15 @@ namespace LanveVio {
 
             SetGuardianMapInfo();
             // 소환수 확인
-            _initType = (int)T.Guardian.GuardianType.크라레스;
-            _lastType = (int)T.Guardian.GuardianType.가라앉은기억;
+            _initType = (int)T.Guardian.GuardianType.티타니아;
+            _lastType = (int)T.Guardian.GuardianType.End;
             for(int i = _initType; i < _lastType; i++) {
                 UI.G.FocusSummonGuardian = (T.Guardian.GuardianType)i;
                 Telranor.Guardian.Guardian _gd = Api.Query.Guardian.GetGameData(UI.G.FocusSummonGuardian);
                 if(!_gd.IsOpen) {
                     break;
                 }
-                else if(_gd.Rank < T.Guardian.Grade.Rare) {
+                else if(_gd.Rank < T.Guardian.Grade.Gold) {
                     break;
                 }
             }
@@ -345,17 +345,17 @@ namespace LanveVio {
 
         /// <summary>
         /// The icon sprite id takes 1 for an opened guardian and 0 otherwise. The frame shows the
-        /// grade that the next step will reach: an opened guardian below Rare shows rank + 1, Rare
-        /// or higher shows its own rank, and an unopened one below Rare shows Normal.
+        /// grade that the next step will reach: an opened guardian below Gold shows rank + 1, Gold
+        /// or higher shows its own rank, and an unopened one below Gold shows Normal.
         /// </summary>
         private void SetSummonInfo() {
             Telranor.Guardian.Guardian _gd = Api.Query.Guardian.GetGameData(UI.G.FocusSummonGuardian);
             _summonCharactor.sprite = R.UI.Sprite(Api.Id.ToId(T.SubId.GetSpriteAtMainUI.UIPanelList__IconGuardian, _gd.Type, _gd.IsOpen ? 1 : 0, false));
             T.Guardian.Grade _calGrade = T.Guardian.Grade.Normal;
-            if(_gd.IsOpen && _gd.Rank < T.Guardian.Grade.Rare) {
+            if(_gd.IsOpen && _gd.Rank < T.Guardian.Grade.Gold) {
                 _calGrade = _gd.Rank + 1;
             }
-            else if(_gd.Rank >= T.Guardian.Grade.Rare) {
+            else if(_gd.Rank >= T.Guardian.Grade.Gold) {
                 _calGrade = _gd.Rank;
             }
             Utl.Resource.Icon.SetFrame(_calGrade, _summonFrame);
@@ -363,15 +363,15 @@ namespace LanveVio {
         }
 
         /// <summary>
-        /// Shows the guardian bound to the current map boss. Its frame is rank + 1 below Rare and
-        /// its own rank from Rare upward; unlike SetSummonInfo, it always uses the opened icon.
+        /// Shows the guardian bound to the current map boss. Its frame is rank + 1 below Gold and
+        /// its own rank from Gold upward; unlike SetSummonInfo, it always uses the opened icon.
         /// </summary>
         private void SetGuardianMapInfo() {
             T.Guardian.GuardianType _type = UserData.Instance.MapValue.GuardianBoss;
             _charactor.sprite = R.UI.Sprite(Api.Id.ToId(T.SubId.GetSpriteAtMainUI.UIPanelList__IconGuardian, _type, 1, false));
             Telranor.Guardian.Guardian _gd = Api.Query.Guardian.GetGameData(_type);
             T.Guardian.Grade _calGrade = _gd.Rank;
-            if(_gd.Rank < T.Guardian.Grade.Rare) {
+            if(_gd.Rank < T.Guardian.Grade.Gold) {
                 _calGrade = _gd.Rank + 1;
             }
             Utl.Resource.Icon.SetFrame(_calGrade, _frame);
@@ -559,13 +559,13 @@ namespace LanveVio {
                 else {
                     // Reached when the stage and guardian conditions pass but the button is still
                     // off. For other publishers that means a gauge below 50000; for the
-                    // special-cased one it can mean the guardian is already Rare or higher.
+                    // special-cased one it can mean the guardian is already Gold or higher.
                     Api.Events.AddEvent(E.ConfirmPopupRequest.GetFromPool(E.ConfirmPopupType.CantUseAwakenGage));
                 }
             }
             // The click sound is chosen from the same flag as the action, so a refused press
             // always plays the disabled sound.
-            Api.Events.AddEvent(E.ButtonClick.GetFromPool(_activeInteractable ? ButtonClickType.ActionButton : ButtonClickType.DisableButton));
+            Api.Events.AddEvent(E.ButtonClick.GetFromPool(_activeInteractable ? ButtonClickType.EnableButton : ButtonClickType.DisableButton));
         }
 
         /// <summary>
@@ -585,7 +585,7 @@ namespace LanveVio {
             else {
                 Api.Events.AddEvent(E.ConfirmPopupRequest.GetFromPool(E.ConfirmPopupType.NotEnoughAwakenGage));
             }
-            Api.Events.AddEvent(E.ButtonClick.GetFromPool(_conversionInteractable ? ButtonClickType.ActionButton : ButtonClickType.DisableButton));
+            Api.Events.AddEvent(E.ButtonClick.GetFromPool(_conversionInteractable ? ButtonClickType.EnableButton : ButtonClickType.DisableButton));
         }
 
         /// <summary>
@@ -607,7 +607,7 @@ namespace LanveVio {
             else {
                 Api.Events.AddEvent(E.ConfirmPopupRequest.GetFromPool(E.ConfirmPopupType.NotEnoughAwakenGage));
             }
-            Api.Events.AddEvent(E.ButtonClick.GetFromPool(_extractionInteractable ? ButtonClickType.ActionButton : ButtonClickType.DisableButton));
+            Api.Events.AddEvent(E.ButtonClick.GetFromPool(_extractionInteractable ? ButtonClickType.EnableButton : ButtonClickType.DisableButton));
         }
 
         /// <summary>
@@ -615,7 +615,7 @@ namespace LanveVio {
         /// </summary>
         public void SpecialAwakenBtn() {
             // For the special-cased publisher awakening needs no summon gauge, so a refusal can
-            // only mean the guardian is unopened or already at Rare or above.
+            // only mean the guardian is unopened or already at Gold or above.
             if(TORTEVIO.App.Act.Publisher == TORTEVIO.App.K.Publisher.Shark) {
                 if(_awakenInteractable) {
                     UI.G.FocusItemUpgradeType = UI.ItemUpgradeType.SpecialAwaken;
@@ -651,7 +651,7 @@ namespace LanveVio {
                     }
                 }
             }
-            Api.Events.AddEvent(E.ButtonClick.GetFromPool(_awakenInteractable ? ButtonClickType.ActionButton : ButtonClickType.DisableButton));
+            Api.Events.AddEvent(E.ButtonClick.GetFromPool(_awakenInteractable ? ButtonClickType.EnableButton : ButtonClickType.DisableButton));
         }
 
         /// <summary>
@@ -675,9 +675,9 @@ namespace LanveVio {
                     if(TORTEVIO.App.Act.Publisher == TORTEVIO.App.K.Publisher.Shark) {
                         bool isNotSummon = false;
                         // Unless the flag allows it, the special-cased publisher blocks guardians
-                        // at or after type 동, checked before the gauge.
+                        // at or after type 아이린, checked before the gauge.
                         if(!G.ReturnSpecialGuardianGacha) {
-                            isNotSummon = _guardian.Type >= T.Guardian.GuardianType.동; 
+                            isNotSummon = _guardian.Type >= T.Guardian.GuardianType.아이린; 
                         }
                         if(isNotSummon) {
                             isFlag = true;
@@ -694,7 +694,7 @@ namespace LanveVio {
                     }
                 }
             }
-            Api.Events.AddEvent(E.ButtonClick.GetFromPool(_summonInteractable ? ButtonClickType.ActionButton : ButtonClickType.DisableButton));
+            Api.Events.AddEvent(E.ButtonClick.GetFromPool(_summonInteractable ? ButtonClickType.EnableButton : ButtonClickType.DisableButton));
         }
 
         /// <summary>
@@ -718,7 +718,7 @@ namespace LanveVio {
                 // 5000 that this conversion needs.
                 Api.Events.AddEvent(E.ConfirmPopupRequest.GetFromPool(E.ConfirmPopupType.NotEnoughSummonGage));
             }
-            Api.Events.AddEvent(E.ButtonClick.GetFromPool(_conversionsummonInteractable ? ButtonClickType.ActionButton : ButtonClickType.DisableButton));
+            Api.Events.AddEvent(E.ButtonClick.GetFromPool(_conversionsummonInteractable ? ButtonClickType.EnableButton : ButtonClickType.DisableButton));
         }
 
         /// <summary>
@@ -735,10 +735,10 @@ namespace LanveVio {
                 _type = UI.G.FocusSummonGuardian - 1;
             }
 
-            if(_type < T.Guardian.GuardianType.크라레스) {
+            if(_type < T.Guardian.GuardianType.티타니아) {
                 _type = T.Guardian.GuardianType.애드워드;
             }
-            else if(_type >= T.Guardian.GuardianType.가라앉은기억) {
+            else if(_type >= T.Guardian.GuardianType.End) {
                 _type = T.Guardian.GuardianType.티타니아;
             }
             UI.G.FocusSummonGuardian = _type;
@@ -782,10 +782,10 @@ namespace LanveVio {
             T.Ud.Server _server = UserData.Instance.ServerValue;
             Telranor.Guardian.Guardian _guardinData = Api.Query.Guardian.GetGameData(UI.G.FocusSummonGuardian);
             _summonInteractable = _server.SummonGage >= 50000 && !_guardinData.IsOpen;
-            // The same type-동 limit as in SpecialSummonBtn, so the greyed look and the click
+            // The same type-아이린 limit as in SpecialSummonBtn, so the greyed look and the click
             // refusal agree.
             if(TORTEVIO.App.Act.Publisher == TORTEVIO.App.K.Publisher.Shark && !G.ReturnSpecialGuardianGacha) {
-                _summonInteractable &= _guardinData.Type < T.Guardian.GuardianType.동;
+                _summonInteractable &= _guardinData.Type < T.Guardian.GuardianType.아이린;
             }
             if(_summonInteractable) {
                 _summonBtn.spriteState = _enableState;
@@ -799,16 +799,16 @@ namespace LanveVio {
             }
             if(TORTEVIO.App.Act.Publisher == TORTEVIO.App.K.Publisher.Shark) {
                 // The special-cased publisher ignores the summon gauge for awakening and needs
-                // only an opened guardian below Rare; other publishers also require at least 50000
+                // only an opened guardian below Gold; other publishers also require at least 50000
                 // points.
-                _awakenInteractable = _guardinData.IsOpen && _guardinData.Rank < T.Guardian.Grade.Rare;
+                _awakenInteractable = _guardinData.IsOpen && _guardinData.Rank < T.Guardian.Grade.Gold;
             }
             else {
                 if(TORTEVIO.App.Act.Publisher == TORTEVIO.App.K.Publisher.CalmeRix) {
-                    _awakenInteractable = _server.SummonGage >= 50000 && _guardinData.IsOpen && _guardinData.Rank < T.Guardian.Grade.Rare;
+                    _awakenInteractable = _server.SummonGage >= 50000 && _guardinData.IsOpen && _guardinData.Rank < T.Guardian.Grade.Gold;
                 }
                 else {
-                    _awakenInteractable = _server.SummonGage >= 50000 && _guardinData.IsOpen && _guardinData.Rank < T.Guardian.Grade.Rare;
+                    _awakenInteractable = _server.SummonGage >= 50000 && _guardinData.IsOpen && _guardinData.Rank < T.Guardian.Grade.Gold;
                 }
             }
             if(_awakenInteractable) {
@@ -854,14 +854,14 @@ namespace LanveVio {
                 // 2990) and (stage > 3000), so the button stays grey even with a full gauge.
                 _activeInteractable = Api.Query.Stage.CanOtherContents
                     && _guardian.IsOpen
-                    && _guardian.Rank < T.Guardian.Grade.Rare
+                    && _guardian.Rank < T.Guardian.Grade.Gold
                     && (_map.CurrentStage <= 2990 || _map.CurrentStage > 3000);
             }
             else {
                 _activeInteractable = Api.Query.Stage.CanOtherContents
                     && _server.AwakenGage >= 50000
                     && _guardian.IsOpen
-                    && _guardian.Rank < T.Guardian.Grade.Rare
+                    && _guardian.Rank < T.Guardian.Grade.Gold
                     && (_map.CurrentStage <= 2990 || _map.CurrentStage > 3000);
             }
             if(_activeInteractable) {

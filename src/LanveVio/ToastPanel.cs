@@ -26,6 +26,10 @@ namespace LanveVio
 	using Bs = Melvania;
 	using Cash = T.Cash;
 	using SkillStorage = T.SkillStorage;
+	using Storage = T.Storage;
+	using Map = T.Map;
+	using Story = T.Story;
+	using DataBase = global::DataBase;
 
 	public class ToastPanel : MonoBehaviour
 	{
@@ -111,7 +115,7 @@ namespace LanveVio
 			{
 				if (e.Kind == Storage.UpdateStorageKind.ChangeRuby)
 				{
-					if (e.ChangeKind == (int)Storage.ChangeRubyKind.Daily)
+					if (e.ChangeKind == (int)Storage.ChangeRubyKind.GetDailyReward1Month)
 					{
 						var index = GetChangeIndex();
 						PushOldMessage();
@@ -128,21 +132,21 @@ namespace LanveVio
 					// The index is read once for all gold kinds. Gold changes of any other kind
 					// fall through without pushing or showing anything.
 					var index = GetChangeIndex();
-					if (e.ChangeKind == (int)Storage.ChangeGoldKind.TimeGold)
+					if (e.ChangeKind == (int)Storage.ChangeGoldKind.TimeReward)
 					{
 						PushOldMessage();
 						_toasts[index]._type = ToastType.GetTimeGold;
 						_toasts[index].Amount = e.ChangedAmount;
 						_toasts[index].SetValue(0, _defaultViewTime, Ui.Alpha1);
 					}
-					else if (e.ChangeKind == (int)Storage.ChangeGoldKind.StarPowder)
+					else if (e.ChangeKind == (int)Storage.ChangeGoldKind.ShootingStarReward)
 					{
 						PushOldMessage();
 						_toasts[index]._type = ToastType.ShootingStarReward;
 						_toasts[index].Amount = e.ChangedAmount;
 						_toasts[index].SetValue(0, _defaultViewTime, Ui.Alpha1);
 					}
-					else if (e.ChangeKind == (int)Storage.ChangeGoldKind.All_Sell_Equip)
+					else if (e.ChangeKind == (int)Storage.ChangeGoldKind.SellAllItem)
 					{
 						PushOldMessage();
 						_toasts[index]._type = ToastType.AllSellEquip;
@@ -193,9 +197,9 @@ namespace LanveVio
 				{
 					if (e.Type == Cash.Type.Guardian_Open)
 					{
-						// Guardians above PlantDraxel get no toast here; for those, the UsedMsg
+						// Guardians above 아리엘 (the extended ones) get no toast here; for those, the UsedMsg
 						// handler shows GetGuardian when the guardian is at level 1.
-						if(e.GuardianType > Guardian.Type.PlantDraxel)
+						if(e.GuardianType > T.Guardian.GuardianType.아리엘)
 						{
 							return;
 						}
@@ -228,12 +232,12 @@ namespace LanveVio
 			{
 				switch (e.Kind)
 				{
-					// For 가디언_레벨, a guardian above PlantDraxel that is now at level 1 gets a
+					// For 가디언_레벨, a guardian above 아리엘 that is now at level 1 gets a
 					// GetGuardian toast instead of the generic one. In every other case the switch
 					// breaks out to the generic toast below.
 					case Server.Msg.가디언_레벨:
 						var result = Bs.Ask.Msg.MsgTypeAndMsgCountToGuardianLevelResult(e.Kind, e.Count);
-						if (result.GuardianType > Guardian.Type.PlantDraxel)
+						if (result.GuardianType > T.Guardian.GuardianType.아리엘)
 						{
 							var guardian = Api.Query.Guardian.GetGameData(result.GuardianType);
 							if (guardian.Level == 1)

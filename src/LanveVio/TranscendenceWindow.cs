@@ -209,7 +209,7 @@ namespace LanveVio
 		{
 			// A click event goes out whether or not the offer is affordable, marked OK or Cancel
 			// according to _interactable.
-			Api.Events.AddEvent(E.ButtonClick.GetFromPool(_interactable ? ButtonClickType.OK : ButtonClickType.Cancel));
+			Api.Events.AddEvent(E.ButtonClick.GetFromPool(_interactable ? ButtonClickType.EnableButton : ButtonClickType.DisableButton));
 			if (_interactable == false)
 			{
 				return;

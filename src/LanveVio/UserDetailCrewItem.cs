@@ -227,10 +227,10 @@ namespace LanveVio
                     {
                         _gScale = GetCrewScale();
                         // The badge is hidden for scale 0 and shown for any higher scale. Its
-                        // sprite index is 5, or 15 from Mythical upward.
+                        // sprite index is 5, or 15 from Myth upward.
                         _scale.enabled = _gScale > 0;
                         int scaleIndex = 5;
-                        if (_gScale >= T.Guardian.Scale.Mythical)
+                        if (_gScale >= T.Guardian.Scale.Myth)
                         {
                             scaleIndex += 10;
                         }

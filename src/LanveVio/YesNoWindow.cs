@@ -21,6 +21,7 @@ using Lang = R.Lang;
 
 namespace LanveVio
 {
+    using Storage = T.Storage;
     using Server = T.Server;
 	/// <summary>
 	/// One instance serves every popup kind. All per-kind state is rebuilt from _popupType each

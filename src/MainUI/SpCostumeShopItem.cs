@@ -184,8 +184,8 @@ namespace MainUI
         protected override void SetButtonImage()
         {
             Utl.Resource.SetStateButton(T.SubId.GetSpriteAtMainUI.UIStateButton__ButtonBuy
-                                          , out _disableState
-                                          , out _enableState);
+                                          , ref _disableState
+                                          , ref _enableState);
 
             // The button starts with the enabled sprite state, using its highlighted sprite as the
             // resting image.

@@ -138,8 +138,8 @@ namespace MainUI
         protected override void SetButtonImage()
         {
             Utl.Resource.SetStateButton(T.SubId.GetSpriteAtMainUI.UIStateButton__ButtonSummon
-                                          , out _disableState
-                                          , out _enableState);
+                                          , ref _disableState
+                                          , ref _enableState);
 
             // The button starts out showing the disabled sprite state and its highlighted sprite.
             _button.spriteState = _disableState;

@@ -239,14 +239,14 @@ namespace S
               {
                 // ChangeKind is matched against ChangeGoldKind here and against ChangeRubyKind in
                 // the ruby branch, so it is compared by int value in both places.
-                if ((int)e.ChangeKind == (int)ChangeGoldKind.RewardedAdGetGold)
+                if ((int)e.ChangeKind == (int)ChangeGoldKind.TimeReward)
                 {
                   achievement = Achievements.GetAchievement(AchievementType.골드_획득);
-                  // Rewarded-ad gold adds the whole amount gained, so a gain of 500 adds 500. The
-                  // angel pig branches instead add one per reward, whatever the amount.
+                  // Reward gold adds the whole amount gained, so a gain of 500 adds 500. The
+                  // angel pig (tinker bell) branches instead add one per reward, whatever the amount.
                   achievement.Count += e.ChangedAmount;
                 }
-                else if ((int)e.ChangeKind == (int)ChangeGoldKind.AngelPigPopup)
+                else if ((int)e.ChangeKind == (int)ChangeGoldKind.ShootingStarReward)
                 {
                   // The angel pig mission sends its own update and icon here. The angel pig
                   // achievement, incremented just below, is sent through the shared block after
@@ -267,7 +267,7 @@ namespace S
               {
                 // A ruby payout from the angel pig is counted exactly like a gold one, so either
                 // kind of payout advances the same mission and the same achievement.
-                if ((int)e.ChangeKind == (int)ChangeRubyKind.AngelPigGetRuby)
+                if ((int)e.ChangeKind == (int)ChangeRubyKind.RewardTinkerBellAds)
                 {
                   Telranor.Achievement.Mission angelPigMission = Achievements.GetMission(MissionType.엔젤피그_보상_획득);
                   angelPigMission.Count++;

@@ -52,7 +52,7 @@ namespace S
 
             Api.Query.CostumeState.Init(gInstance);
 
-            _gameObjectEvents = new T.GameObjectEvents(this, T.GameObjectEventFlag.SceneDestroy)
+            _gameObjectEvents = new T.GameObjectEvents(this)
             .Registe<E.ReadyToPlay>((e) =>
             {
                 // A new model is built each time ReadyToPlay arrives, replacing any earlier one.

@@ -1103,9 +1103,9 @@ namespace S
             IsAutoHunt = false; 
             IsPushBuff = false;
 
-            // The reset flags are sized by the number of skills in the data table and loaded from
-            // their disk keys. A default of false means no pending reset.
-            _skillReset = new bool[DataBase.Instance.MasterValue.Skills.SkillList.Count]; 
+            // The reset flags, one per skill kind, are loaded from their disk keys (the data table is
+            // not loaded yet at this point of the start). A default of false means no pending reset.
+            _skillReset = new bool[(int)T.Master.SkillKind.End]; 
             for(int i = 0; i < _skillReset.Length; ++i)
                 _skillReset[i] = Api.Disk.GetBool( Utl.Common.StringFormat(MasterSkillKeyFormat, i), false);
 

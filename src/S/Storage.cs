@@ -332,7 +332,7 @@ namespace S
                                                             bool isOpenBeforeRelic = Melvania.Ask.Relic.IsOpen(relicsValue, res.ChangeItemIndex);
                                                             relicsValue.SetLevel(res.ChangeItemIndex, res.CurrentItem);
                                                             Api.Cash.Update(
-                                                                isOpenBeforeRelic ? T.Cash.Type.RelicLevelUp : T.Cash.Type.OpenRelic,
+                                                                isOpenBeforeRelic ? T.Cash.Type.Relic_Update : T.Cash.Type.Relic_Add,
                                                                 (T.Relic.RelicType)res.ChangeItemIndex
                                                             );
                                                         }
@@ -358,7 +358,7 @@ namespace S
                                                             guardianData.Level = res.CurrentItem;// 개방 & 레벨 변경
 
                                                             Api.Cash.Update(
-                                                                before_open ? T.Cash.Type.GuardianUpgrade : T.Cash.Type.OpenGuardian, 
+                                                                before_open ? T.Cash.Type.Guardian_LevelUp : T.Cash.Type.Guardian_Open, 
                                                                 (T.Guardian.GuardianType)res.ChangeItemIndex);
                                                         }
                                                         break;
@@ -579,7 +579,7 @@ namespace S
                                                                     bool isOpenBeforeRelic = Melvania.Ask.Relic.IsOpen(relicsValue, usedMsgInfo.ChangeItemIndex);
                                                                     relicsValue.SetLevel(usedMsgInfo.ChangeItemIndex, usedMsgInfo.CurrentItem);
                                                                     Api.Cash.Update(
-                                                                        isOpenBeforeRelic ? T.Cash.Type.RelicLevelUp : T.Cash.Type.OpenRelic,
+                                                                        isOpenBeforeRelic ? T.Cash.Type.Relic_Update : T.Cash.Type.Relic_Add,
                                                                         (T.Relic.RelicType)usedMsgInfo.ChangeItemIndex
                                                                     );
                                                                 }
@@ -600,7 +600,7 @@ namespace S
                                                                     guardianData.Level = usedMsgInfo.CurrentItem;// 개방 & 레벨 변경
 
                                                                     Api.Cash.Update(
-                                                                        before_open ? T.Cash.Type.GuardianUpgrade : T.Cash.Type.OpenGuardian, 
+                                                                        before_open ? T.Cash.Type.Guardian_LevelUp : T.Cash.Type.Guardian_Open, 
                                                                         (T.Guardian.GuardianType)usedMsgInfo.ChangeItemIndex);
                                                                 }
                                                             }

@@ -65,13 +65,13 @@ public sealed class TypeInfo
                 }
             }
 
-            // Example: names None, A, B, End give Begin 1 and End 3. End is a count of names, not
-            // an enum value.
+            // Example: names None, A, B, End give Begin 1 and End 3. End is the value of End, which counts
+            // the names before it; without End it is the count of names.
             gClientEnumInfo.Add(type.GetHashCode(), new T.ClientEnumInfo()
             {
                 Type = type,
                 Begin = beginOffset,
-                End = isFindEnd == true ? enumNamies.Length - 1 : enumNamies.Length,
+                End = isFindEnd == true ? System.Convert.ToInt32(System.Enum.Parse(type, "End")) : enumNamies.Length,
             });
         }
     }

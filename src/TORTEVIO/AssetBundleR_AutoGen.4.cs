@@ -2,7 +2,6 @@ using UnityEngine;
 using System;
 
 #if UNITY_EDITOR
-using UnityEditor;
 #endif
 
 namespace TORTEVIO

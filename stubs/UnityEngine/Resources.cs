@@ -81,8 +81,18 @@ namespace UnityEngine
         public Object asset { get; internal set; }
     }
 
+    public sealed class AssetBundleCreateRequest : AsyncOperation
+    {
+        public AssetBundle assetBundle { get; internal set; }
+    }
+
     public sealed class AssetBundle : Object
     {
+        // A bundle file loads as a blank placeholder bundle; a missing file gives null, as the engine does.
+        public static AssetBundleCreateRequest LoadFromFileAsync(string path)
+        {
+            return new AssetBundleCreateRequest { isDone = true, assetBundle = System.IO.File.Exists(path) ? new AssetBundle { name = path } : null };
+        }
         public T LoadAsset<T>(string name) where T : Object { return (T)Resources.Placeholder(typeof(T), name); }
     }
 

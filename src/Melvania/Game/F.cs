@@ -1454,14 +1454,14 @@ namespace Melvania.Game {
     /*일반아이템상자 등급 계산*/
         public static void SetGachaResultFrame(T.Server.Msg msgType, Int32 count, UnityEngine.UI.Image icon, UnityEngine.UI.Image frame)
         {
-            // For CalmeRix, an 일반_아이템_상자 result always gets the 고급마석 frame. Grades at 일반 or below
+            // For CalmeRix, an 일반_아이템_상자 result always gets the 고급마석 frame. Grades at 일반마석 or below
             // leave both images untouched.
             var grade = Ask.Gacha.GetGrade(msgType, count);
 			if (App.Act.Publisher == App.K.Publisher.CalmeRix && (msgType == T.Server.Msg.일반_아이템_상자))
 			{
 				grade = T.Storage.Equip.고급마석;
 			}
-            if (grade > T.Storage.Equip.일반) {
+            if (grade > T.Storage.Equip.일반마석) {
                 // For messages other than 가디언_코스튬 and 가디언_레벨, the icon copies frame's sprite
                 // before SetFrame is applied to frame.
                 if ((msgType != T.Server.Msg.가디언_코스튬) && (msgType != T.Server.Msg.가디언_레벨))

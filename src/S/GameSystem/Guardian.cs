@@ -1099,15 +1099,15 @@ namespace S.GameSystem
         }
 
         /// <summary>
-        /// Scans entries by index from 0 up to, but not including, 대천사_파르지엘, which relies on entry
-        /// i holding type i. It returns Success as soon as one non-None guardian ranks below Gold;
+        /// Scans entries by index from 0 up to, but not including, 티타니아 (the first special
+        /// guardian), which relies on entry i holding type i. It returns Success as soon as one non-None guardian ranks below Gold;
         /// otherwise it returns the all-highest-grade failure.
         /// </summary>
         public T.Result.Gurdian CanUseRandomAwakenGurdian
         {
             get{
                 var datas = this.GameDatas;
-                for(int i = 0; i < (int)T.Guardian.GuardianType.대천사_파르지엘; i++)
+                for(int i = 0; i < (int)T.Guardian.GuardianType.티타니아; i++)
                 {
                     var guardian = datas[i];
                     if(guardian.Type == T.Guardian.GuardianType.None)  continue;

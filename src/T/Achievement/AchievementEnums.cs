@@ -58,6 +58,7 @@ namespace T.Achievement
         서번트_처치,
         End,
         Count = End,
+        CarrierPouch_get = None, // no achievement of this version grants a servant
     }
 
     public enum EventAchievementType

@@ -13,6 +13,12 @@ namespace T.Guardian
         Gold,
         Platinum,
         End,
+        Null = None,
+        Rank1 = Normal,
+        타락 = Normal,
+        인챈트 = Silver,
+        힌챈트 = Gold,
+        Local = Normal,
     }
 
     /// <summary>
@@ -109,6 +115,11 @@ namespace T.Guardian
         Max = End,
         Hyeru = 시그룬,
         BirthRain = 시그룬,
+        // Guardians of other versions that callers still name; this version's table holds none of them.
+        레피드 = End + 1,
+        루즈,
+        에르그,
+        대천사_파르지엘,
     }
 
     public enum Scale

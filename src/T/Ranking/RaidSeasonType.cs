@@ -140,5 +140,7 @@ namespace T.Ranking
         Free_59,
         Free_60,
         End_Free,
+        Season = Min_Regular,
+        ArcadeSeason = Min_Free,
     }
 }

@@ -19,6 +19,8 @@ namespace T.Storage
         ShootingStarReward,
         SellAllItem,
         SkillStone,
-        End
+        End,
+        AngelPigPopup = ShootingStarReward,
+        RewardedAdGetGold,
     }
 }

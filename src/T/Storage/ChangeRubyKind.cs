@@ -33,6 +33,10 @@ namespace T.Storage
         /// <summary>
         /// New reasons go just before End, so that every existing value keeps its number.
         /// </summary>
-        End
+        End,
+        AchievementMissionRubyReward = RewardAchievement,
+        DailyMissionRubyReward = RewardMission,
+        SecretBoxExpansion = SecretGoldBoxUpgrade,
+        AngelPigGetRuby = RewardTinkerBellAds,
     }
 }

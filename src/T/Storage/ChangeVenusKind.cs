@@ -12,5 +12,7 @@ namespace T.Storage
         BossClear,
         UpgradeBlessing,
         End,
+        PayRetireRelic = RetireRelic,
+        PaySkillAndRelic = UpgradeRelic,
     }
 }

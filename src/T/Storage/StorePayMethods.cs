@@ -7,6 +7,7 @@ namespace T.Storage
     {
         Cash,
         Ruby,
-        Gold
+        Gold,
+        None,
     }
 }

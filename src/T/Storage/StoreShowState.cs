@@ -12,5 +12,6 @@ namespace T.Storage
         PeriodAndAmountShow = 2,
         ShowButNotShowWhenCanTUse = 3,
         ShowEventLimitTime = 4,
+        None = NotShowButHasItemShow,
     }
 }

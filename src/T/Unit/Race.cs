@@ -1,5 +1,5 @@
 /*
- * Unit races, from None 0 to End 10.
+ * Unit races, from None 0 to End 10; 보스, after End, marks a boss for the race icon.
  */
 namespace T.Unit
 {
@@ -16,5 +16,6 @@ namespace T.Unit
         요정,
         사신,
         End,
+        보스,
 	}
 }

@@ -21,6 +21,7 @@ namespace T.Unit
         중간_보스_하이,
         사신,
         스토리,
-        End
+        End,
+        무효 = None,
 	}
 }

@@ -4,7 +4,6 @@ namespace TORTEVIO.K {
     using System.Collections.Generic;
     using UObject = UnityEngine.Object;
 #if UNITY_EDITOR
-    using UnityEditor;
 #endif
 
     //! 다이얼로그 사운드 사운드 원본 이름

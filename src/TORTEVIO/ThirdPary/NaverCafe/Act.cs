@@ -29,7 +29,7 @@ namespace TORTEVIO.ThirdPary.NaverCafe
 		public static void ExecuteArticlePostWithImage(string path)
 		{
 			GameManager.DelayPauseWindowThreeMinute();
-			GLink.sharedInstance().executeArticlePostWithImage(path);
+			GLink.sharedInstance().executeArticlePostWithImage(10, "스크린샷!!", "제 점수는요~", path);
 		}
 	}
 }

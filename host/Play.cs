@@ -1,0 +1,67 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Threading;
+using UnityEngine;
+
+// One run of the program from the launch scene: the engine's part (scenes, frames) and the player's taps,
+// delivered through the project's own handlers as the engine's input system would call them.
+public sealed class Play
+{
+    public Melvania.StartStep Step { get { return Melvania.Starter.GetStartStep(); } }
+    public long Gold { get { return UserData.Instance.StorageValue.Gold; } }
+    public int Stage { get { return UserData.Instance.MapValue.CurrentStage; } }
+    public int Area { get { return UserData.Instance.MapValue.CurrentArea; } }
+
+    public Play(string dataFolder, string serverUrl)
+    {
+        EngineLoop.Reset(dataFolder);
+        EngineLoop.StreamingAssetsPath = Path.Combine(AppContext.BaseDirectory, "StreamingAssets");
+        EngineLoop.ResourcesPath = Path.Combine(AppContext.BaseDirectory, "Resources");
+        Scenes.Register();
+        C.BSServer.Url = serverUrl;
+    }
+
+    /// <summary>Runs the given number of frames from the launch scene on; prints each start step, then the
+    /// stage, area and gold whenever one of them changes.</summary>
+    public void Run(int frames, Action<string> print)
+    {
+        EngineLoop.LoadLaunchScene("LanveVio");
+        var step = Step;
+        string state = null;
+        // Frames follow the wall clock, as on a device: parts of the code time themselves with DateTime.
+        var clock = Stopwatch.StartNew();
+        for (int i = 0; i < frames && !EngineLoop.QuitRequested; i++)
+        {
+            EngineLoop.Frame();
+            var ahead = (i + 1) * EngineLoop.FrameTime - clock.Elapsed.TotalSeconds;
+            if (ahead > 0)
+                Thread.Sleep(TimeSpan.FromSeconds(ahead));
+            if (Step != step)
+            {
+                step = Step;
+                print("start step: " + step);
+            }
+            Tap();
+            if (step == Melvania.StartStep.Step11_CompleteAll)
+            {
+                var now = string.Format("stage {0}, area {1}, gold {2}", Stage, Area, Gold);
+                if (now != state)
+                    print("frame " + Time.frameCount + ": " + (state = now));
+            }
+        }
+        EngineLoop.SendApplicationQuit();
+    }
+
+    // The player: taps the loading panel when the game waits for it, then taps the enemy now and then.
+    void Tap()
+    {
+        var signIn = UnityEngine.Object.FindObjectOfType<LanveVio.SelectLoginWindow>();
+        if (signIn != null && signIn.gameObject.activeInHierarchy)
+            signIn.SelectLoginBtn("Guest");
+        if (Step == Melvania.StartStep.Step10_WaitLoadingPanelToInGame && LanveVio.LoadingPanel.Instance != null)
+            LanveVio.LoadingPanel.Instance.DisplayLoading();
+        if (Step == Melvania.StartStep.Step11_CompleteAll && Time.frameCount % 9 == 0)
+            UnityEngine.Object.FindObjectOfType<TouchPanel>().OnTouchDown();
+    }
+}
