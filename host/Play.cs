@@ -59,9 +59,25 @@ public sealed class Play
         var signIn = UnityEngine.Object.FindObjectOfType<LanveVio.SelectLoginWindow>();
         if (signIn != null && signIn.gameObject.activeInHierarchy)
             signIn.SelectLoginBtn("Guest");
+        foreach (var name in new[] { "YesNoWindow", "ConfirmWindow" })
+        {
+            var prompt = GameObject.Find(name);
+            if (prompt != null)
+                prompt.GetComponent<LanveVio.YesNoWindow>().OKBtn();
+        }
         if (Step == Melvania.StartStep.Step10_WaitLoadingPanelToInGame && LanveVio.LoadingPanel.Instance != null)
             LanveVio.LoadingPanel.Instance.DisplayLoading();
-        if (Step == Melvania.StartStep.Step11_CompleteAll && Time.frameCount % 9 == 0)
+        if (Step != Melvania.StartStep.Step11_CompleteAll)
+            return;
+        // A tap on the battle field: the finger goes down; in the frame that shows the press the touch panel's
+        // EventTrigger calls OnTouchDown; the finger comes up a frame later.
+        var field = new Vector3(Screen.width / 2, Screen.height / 2, 0);
+        if (Time.frameCount % 9 == 0)
+            EngineLoop.SetMouse(true, field);
+        else if (Time.frameCount % 9 == 1)
+        {
             UnityEngine.Object.FindObjectOfType<TouchPanel>().OnTouchDown();
+            EngineLoop.SetMouse(false, field);
+        }
     }
 }

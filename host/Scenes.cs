@@ -14,6 +14,9 @@ static class Scenes
 
     public static void Register()
     {
+        // The project's Script Execution Order: GameManager reads the taps before S.EventManager hands out the
+        // frame's events, so the hit that it adds at once (TouchEnemyPanelArea) is delivered in the same frame.
+        EngineLoop.SetExecutionOrder(gGame.GetType("GameManager"), -100);
         EngineLoop.RegisterScene("LanveVio", s =>
         {
             var camera = new GameObject("Main Camera") { tag = "MainCamera" };
@@ -25,11 +28,22 @@ static class Scenes
             var loading = Linked(launch, "LanveVio.LanveVioScene", "_loadingPanel");
             loading.SetActive(false);
             Place(loading, "LanveVio.LoadingPanel");
+            Linked(loading, "LanveVio.LoadingPanel", "_tipPanel");
             Set(launch, "LanveVio.LanveVioScene", "_shadowPanels", new[] { Child(launch, "ShadowPanel"), Child(launch, "FullShadowPanel") });
             var signIn = Child(launch, "SelectLoginWindow");
             signIn.SetActive(false);
             Place(signIn, "LanveVio.SelectLoginWindow");
-            Set(launch, "LanveVio.LanveVioScene", "_popupWindows", new[] { signIn });
+            // The yes/no prompt, and the same prompt with an OK button alone.
+            var yesNo = Child(launch, "YesNoWindow");
+            var confirm = Child(launch, "ConfirmWindow");
+            foreach (var prompt in new[] { yesNo, confirm })
+            {
+                prompt.SetActive(false);
+                Place(prompt, "LanveVio.YesNoWindow");
+            }
+            Set(launch, "LanveVio.LanveVioScene", "_popupWindows", new[] { signIn, yesNo, confirm });
+            // Turns confirmation requests into the yes/no window.
+            Place(new GameObject("PopupUIConfirmCancel"), "LanveVio.PopupUIConfirmCancel");
             Place(new GameObject("LanveVioSprite"), "LanveVio.LanveVioSprite");
             Place(new GameObject("ExtendSprite"), "ExtendSprite");
         });
@@ -40,6 +54,16 @@ static class Scenes
             Place(mainUI, "MainUI.MainUIScene");
             Place(Linked(mainUI, "MainUI.MainUIScene", "_cBtn"), "UnityEngine.UI.Button", "MainUI.ChallengeBtn");
             Place(new GameObject("MainUISprites"), "MainUI.MainUISprites");
+            // The panel over the battle field that takes the player's taps.
+            Place(new GameObject("TouchPanel"), "TouchPanel");
+            // The boss warning and the stage-end banner report their animations' ends; their controllers hold only
+            // the states and parameters that the code names, at a length of a second or so.
+            Animated(Child(mainUI, "Warning"), "MainUI.Warning", new RuntimeAnimatorController()
+                .AddTransition("", "Warning", "Active", 0).AddTransition("Warning", "BossCutIn", "GuardianBoss", 1.5f)
+                .AddTransition("Warning", "", null, 1.5f).AddTransition("BossCutIn", "", "Exception", 0).AddTransition("BossCutIn", "", null, 1.5f));
+            Animated(Child(mainUI, "ImageTexts"), "MainUI.ImageTexts", new RuntimeAnimatorController()
+                .AddTransition("", "Complete", "Complete", 0).AddTransition("", "TimeOut", "TimeOut", 0)
+                .AddTransition("Complete", "", null, 1f).AddTransition("TimeOut", "", null, 1f));
         });
         EngineLoop.RegisterScene("GameLobby", s => Place(new GameObject("GameLobby"), "GameLobby.GameLobbyScene"));
         EngineLoop.RegisterScene("GameMain", s =>
@@ -57,6 +81,12 @@ static class Scenes
             Place(Child(root, "Bg"), "UnityEngine.SpriteRenderer", "Bg");
         });
         EngineLoop.RegisterScene("Scene_UI", s => Place(new GameObject("UIVVMgr"), "TORTEVIO.UI.UIVVMgr"));
+    }
+
+    static void Animated(GameObject go, string typeName, RuntimeAnimatorController controller)
+    {
+        Place(go, "UnityEngine.Animator", typeName);
+        go.GetComponent<Animator>().runtimeAnimatorController = controller;
     }
 
     static void Set(GameObject go, string typeName, string field, object value)

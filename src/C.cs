@@ -1170,7 +1170,8 @@ public class C
             T.Bs.StartPopup.EventPopup2.ToString(),
             T.Bs.StartPopup.EventPopup3.ToString(),
             "WeekGoods",
-            T.Bs.StartPopup.EventPopup1.ToString()
+            T.Bs.StartPopup.EventPopup1.ToString(),
+            T.Bs.StartPopup.EventInfoPopup.ToString()
         };
 
         public static readonly T.Server.OneTimeEvent[] EventPackages =

@@ -91,15 +91,30 @@ namespace UnityEngine
         public bool IsName(string name) { return state == name; }
     }
 
-    // Animations finish at once: the current state is the last one played, at normalized time 1.
+    // Animations finish at once: the current state is the last one played, at normalized time 1. With a controller the
+    // animator takes its transitions once a frame, after Update.
     public sealed class Animator : Behaviour
     {
         string state = "";
+        float stateTime;
         readonly Dictionary<string, bool> bools = new Dictionary<string, bool>();
         readonly HashSet<string> triggers = new HashSet<string>();
         public RuntimeAnimatorController runtimeAnimatorController { get; set; }
         public AnimatorStateInfo GetCurrentAnimatorStateInfo(int layerIndex) { return new AnimatorStateInfo { state = state, normalizedTime = 1f }; }
-        public void Play(string stateName, int layer, float normalizedTime) { state = stateName; }
+        public void Play(string stateName, int layer, float normalizedTime) { state = stateName; stateTime = 0; }
+        internal void Advance(float deltaTime)
+        {
+            if (runtimeAnimatorController == null || !enabled || !go.activeInHierarchy) return;
+            stateTime += deltaTime;
+            foreach (RuntimeAnimatorController.Transition t in runtimeAnimatorController.transitions)
+            {
+                if ((t.from != null && t.from != state) || stateTime < t.afterSeconds) continue;
+                if (t.parameter != null && !(bools.TryGetValue(t.parameter, out bool on) && on) && !triggers.Remove(t.parameter)) continue;
+                state = t.to;
+                stateTime = 0;
+                return;
+            }
+        }
         public void SetBool(string name, bool value) { bools[name] = value; }
         public void SetTrigger(string name) { triggers.Add(name); }
         public void ResetTrigger(string name) { triggers.Remove(name); }

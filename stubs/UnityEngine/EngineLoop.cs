@@ -35,13 +35,15 @@ namespace UnityEngine
         }
 
         public static void RegisterScene(string sceneName, Action<Scene> build) { SceneManager.builders[sceneName] = build; }
+        // The project's Script Execution Order setting: a class with a lower order gets Start and Update before the others.
+        public static void SetExecutionOrder(Type type, int order) { Engine.executionOrder[type] = order; }
         public static Scene LoadLaunchScene(string sceneName) { return new Scene(SceneManager.Load(sceneName, LoadSceneMode.Additive, true)); }
 
         public static void Frame()
         {
             Time.Advance(FrameTime);
             Input.NextFrame();
-            foreach (MonoBehaviour mb in Engine.behaviours.ToArray())
+            foreach (MonoBehaviour mb in Engine.Ordered())
                 if (!mb.started && mb.live)
                 {
                     mb.started = true;
@@ -50,6 +52,7 @@ namespace UnityEngine
             Engine.Broadcast("FixedUpdate");
             Engine.Broadcast("Update");
             Coroutines.Resume(false);
+            foreach (GameObject g in Engine.objects.ToArray()) foreach (Animator a in g.components.OfType<Animator>().ToArray()) a.Advance(Time.deltaTime);
             Engine.Broadcast("LateUpdate");
             SceneManager.ProcessPending();
             Coroutines.Resume(true);
@@ -75,6 +78,7 @@ namespace UnityEngine
         internal static readonly List<GameObject> objects = new List<GameObject>();
         internal static readonly List<MonoBehaviour> behaviours = new List<MonoBehaviour>();
         internal static readonly List<Object> pendingDestroy = new List<Object>();
+        internal static readonly Dictionary<Type, int> executionOrder = new Dictionary<Type, int>();
         internal static int suspend, order;
         static readonly Dictionary<(Type, string, int), MethodInfo> methods = new Dictionary<(Type, string, int), MethodInfo>();
 
@@ -84,6 +88,7 @@ namespace UnityEngine
         internal static void Track(GameObject g) { objects.Add(g); }
         internal static List<GameObject> LiveObjects() { return objects; }
         internal static void Register(MonoBehaviour mb) { mb.order = ++order; behaviours.Add(mb); }
+        internal static MonoBehaviour[] Ordered() { return behaviours.OrderBy(mb => executionOrder.TryGetValue(mb.GetType(), out int o) ? o : 0).ToArray(); }
 
         static MethodInfo Method(Type type, string name, int argc)
         {
@@ -106,7 +111,7 @@ namespace UnityEngine
 
         internal static void Broadcast(string name)
         {
-            foreach (MonoBehaviour mb in behaviours.ToArray())
+            foreach (MonoBehaviour mb in Ordered())
                 if (mb.started && mb.live && Method(mb.GetType(), name, 0) != null) Send(mb, name);
         }
         internal static void SendAll(string name, params object[] args)

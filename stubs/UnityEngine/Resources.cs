@@ -221,8 +221,17 @@ namespace UnityEngine
     public class Motion : Object { }
     public sealed class AnimationClip : Motion { }
 
+    // An animator controller's state machine: from a state (null: any), once it has played afterSeconds and its
+    // parameter (a bool that is true or a trigger, which it uses up) is set, the animator goes to the next state.
     public class RuntimeAnimatorController : Object
     {
+        internal struct Transition { internal string from, to, parameter; internal float afterSeconds; }
+        internal readonly List<Transition> transitions = new List<Transition>();
         public AnimationClip[] animationClips { get { return new AnimationClip[0]; } }
+        public RuntimeAnimatorController AddTransition(string from, string to, string parameter, float afterSeconds)
+        {
+            transitions.Add(new Transition { from = from, to = to, parameter = parameter, afterSeconds = afterSeconds });
+            return this;
+        }
     }
 }

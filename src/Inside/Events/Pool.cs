@@ -5,11 +5,11 @@ using UnityEngine;
 
 namespace Inside.Events {
     public class Pool {
-        public static List<E.Event>[] _events = new List<E.Event>[ 22 ];
+        public static List<E.Event>[] _events = new List<E.Event>[ (int)T.SubId.Event.End ];
 
         public static T GetFromPool<T>( E.Header header ) where T : E.Event, new() {
             // The bucket is the digit pair at the 100000s place of the header; for example header
-            // 1234567 lands in bucket 12. The bucket must stay below 22, the size of the array.
+            // 1234567 lands in bucket 12, the header's event channel; there is one bucket per channel.
             int headerClass = ( (int)header / 100000 ) % 100;
             if ( _events[ headerClass ] == null ) {
                 _events[ headerClass ] = new List<E.Event>( 16 );

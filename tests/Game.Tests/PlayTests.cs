@@ -1,0 +1,99 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Threading;
+using UnityEngine;
+using Xunit;
+
+namespace Game.Tests
+{
+    /// <summary>One start of the program, from the launch scene to play, against the server stand-in.</summary>
+    public sealed class StartedGame : IDisposable
+    {
+        public readonly GameServer Server = new GameServer();
+        public readonly Play Play;
+        public readonly Melvania.StartStep StepAfterStart;
+        public readonly long GoldAfterStart;
+        public readonly int AreaAfterStart, StageAfterStart;
+
+        public StartedGame()
+        {
+            Server.Start();
+            string data = Path.Combine(Path.GetTempPath(), "game-tests-" + Path.GetRandomFileName());
+            Play = new Play(data, Server.Url);
+            Play.Run(900, line => { });
+            StepAfterStart = Play.Step;
+            GoldAfterStart = Play.Gold;
+            AreaAfterStart = Play.Area;
+            StageAfterStart = Play.Stage;
+        }
+
+        /// <summary>Runs frames, in real time, until the condition holds or five seconds pass.</summary>
+        public static bool Until(Func<bool> condition)
+        {
+            var clock = Stopwatch.StartNew();
+            while (!condition())
+            {
+                if (clock.Elapsed.TotalSeconds > 5)
+                    return false;
+                EngineLoop.Frame();
+                Thread.Sleep(TimeSpan.FromSeconds(EngineLoop.FrameTime));
+            }
+            return true;
+        }
+
+        /// <summary>Posts an event as the game's screens do (Api.Events is internal to the game).</summary>
+        public static void Post(E.Event e)
+        {
+            typeof(UserData).Assembly.GetType("Api.Events").GetMethod("AddEvent").Invoke(null, new object[] { e });
+        }
+
+        public void Dispose() { Server.Dispose(); }
+    }
+
+    public class PlayTests : IClassFixture<StartedGame>
+    {
+        readonly StartedGame _game;
+
+        public PlayTests(StartedGame game) { _game = game; }
+
+        [Fact]
+        public void TheStartRunsToPlayAndTapsKillEnemiesForGold()
+        {
+            Assert.Equal(Melvania.StartStep.Step11_CompleteAll, _game.StepAfterStart);
+            Assert.False(string.IsNullOrEmpty(UserData.Instance.ServerValue.NickName));
+            Assert.True(_game.GoldAfterStart > 1000, "gold " + _game.GoldAfterStart);
+            Assert.True(_game.AreaAfterStart > 1 || _game.StageAfterStart > 1, "area " + _game.AreaAfterStart);
+        }
+
+        [Fact]
+        public void ASignalSentBeforeItsWaitIsNotLost()
+        {
+            Api.Process.SendSignal("test signal");
+            var wait = Wait.Signal("test signal");
+            Assert.False(wait.keepWaiting);
+            Assert.True(Wait.Signal("never sent").keepWaiting);
+        }
+
+        [Fact]
+        public void APacketGoesToTheServerAndItsReplyComesBackOnTheFrameLoop()
+        {
+            P.IRes reply = null;
+            bool answered = false;
+            global::Server.Instance.AddPacket(P.VersionCheck.Req.GetFromPool("2.039.000", T.Server.LoginPlatform.Eidtor), res => { reply = res; answered = true; }, 3, 4000);
+            Assert.True(StartedGame.Until(() => answered));
+            Assert.Equal(T.Server.Err.Success, reply.Result);
+        }
+
+        [Fact]
+        public void TheHeroLevelsUpForGold()
+        {
+            var master = UserData.Instance.MasterValue;
+            int level = master.Level;
+            long gold = _game.Play.Gold;
+            StartedGame.Post(E.MasterLevelUpRequest.GetFromPool(1));
+            Assert.True(StartedGame.Until(() => master.Level == level + 1));
+            Assert.True(_game.Play.Gold < gold, "gold " + gold + " -> " + _game.Play.Gold);
+        }
+    }
+}
