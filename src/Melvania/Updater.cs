@@ -81,7 +81,7 @@ namespace Melvania
                 int sealedStoneId = C.Storage.gNotHasEquipment.Id();
                 // The first pass does not check whether a guardian is open. It relies on the skill
                 // lookups to give the pooled contributions of locked guardians.
-                for (int i = (int)GuardianType.셀리온; i < (int)GuardianType.End; ++i)
+                for (int i = (int)GuardianType.시그룬; i < (int)GuardianType.End; ++i)
                 {
                     var guardianDb_ = guardianDb.GuardianInfo[i];
 
@@ -115,7 +115,7 @@ namespace Melvania
                         }
                     }
                 }
-                for (int i = (int)GuardianType.셀리온; i < (int)GuardianType.End; ++i)
+                for (int i = (int)GuardianType.시그룬; i < (int)GuardianType.End; ++i)
                 {
                     GuardianType guardianType = (GuardianType)i;
 
@@ -395,7 +395,7 @@ namespace Melvania
             double trinityHarmony = Ask.Guardian.GetSkillValue(GuardianSkillType.한여름_밤의_꿈, GuardianType.티타니아, guardiansUd, helios);
             if (trinityHarmony > 0)
             {
-                for (int i = (int)GuardianType.셀리온; i < (int)GuardianType.End; ++i)
+                for (int i = (int)GuardianType.시그룬; i < (int)GuardianType.End; ++i)
                 {
                     var guardianDb_ = guardianDb.GuardianInfo[i];
                     var guardianCash_ = guardianCash.CashingGuardians[i];
@@ -740,7 +740,7 @@ namespace Melvania
             double steadyApproachDps = 0;
 
             int sealedStoneId = C.Storage.gNotHasEquipment.Id();
-            for (int i = (int)GuardianType.셀리온; i < (int)GuardianType.End; ++i)
+            for (int i = (int)GuardianType.시그룬; i < (int)GuardianType.End; ++i)
             {
                 T.Db.Guardian.Guardian guardianDb_ = guardianDb.GuardianInfo[i];
                 var guardianQ = Ask.Guardian.GetSkillValue(GuardianSkillType.가디언_코인, (GuardianType)i, guardiansUd, guardianDb_);
@@ -766,7 +766,7 @@ namespace Melvania
                     }
                 }
             }
-            for (int i = (int)GuardianType.셀리온; i < (int)GuardianType.End; ++i)
+            for (int i = (int)GuardianType.시그룬; i < (int)GuardianType.End; ++i)
             {
                 GuardianType guardianType = (GuardianType)i;
 
@@ -998,7 +998,7 @@ namespace Melvania
             double trinityHarmony = Ask.Guardian.GetSkillValue(GuardianSkillType.한여름_밤의_꿈, GuardianType.티타니아, guardiansUd, helios);
             if (trinityHarmony > 0)
             {
-                for (int i = (int)GuardianType.셀리온; i < (int)GuardianType.End; ++i)
+                for (int i = (int)GuardianType.시그룬; i < (int)GuardianType.End; ++i)
                 {
                     var guardianDb_ = guardianDb.GuardianInfo[i];
                     var guardianCash_ = guardiansCash.CashingGuardians[i];

@@ -1,7 +1,8 @@
 /*
  * The options kept on this device (T.Ld.Option: language, optimization, sound, push, vibration,
  * damage log), stored as JSON in PlayerPrefs under "S.LocalDisk.json". Awake reads them, or starts
- * from the defaults with the device's language; Start sends the ready signal one frame later.
+ * from the defaults with the device's language; Start keeps the on/off options that E.SetOption carries and
+ * sends the ready signal one frame later.
  */
 using System.Collections;
 using System.Globalization;
@@ -42,8 +43,26 @@ namespace S
             }
         }
 
+        private T.GameObjectEvents _gameObjectEvents;
+
         private IEnumerator Start()
         {
+            // The options window's on/off buttons post their new state; the buttons read it back from here.
+            _gameObjectEvents = new T.GameObjectEvents(this)
+                .Registe<E.SetOption>(e =>
+                {
+                    switch (e.Type)
+                    {
+                        case OptionType.PushMsg: OptionValue.IsPushMsg = e.Enabled; break;
+                        case OptionType.Vibrate: OptionValue.IsVibrate = e.Enabled; break;
+                        case OptionType.LowMode: OptionValue.Optimization = e.Enabled ? Optimization.Low : Optimization.Default; break;
+                        case OptionType.DamageClip: OptionValue.IsDamageClip = e.Enabled; break;
+                        default: return;
+                    }
+                    SaveOptionAtDisk();
+                });
+            _gameObjectEvents.EndRegiste();
+
             yield return null;
 
             Api.Process.SendSignal<LocalDisk>();

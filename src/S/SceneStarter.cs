@@ -509,8 +509,9 @@ namespace S
 
         #region == private ==
         /// <summary>
-        /// Adds Ty to the chosen root only when no GameObject is named after Ty's full type name;
-        /// GameObject.Find matches object names, not components. After adding, it waits waitTime
+        /// Adds Ty to the chosen root only when no GameObject other than that root is named after
+        /// Ty's full type name (the PurchaseManager root bears its class's name); GameObject.Find
+        /// matches object names, not components. After adding, it waits waitTime
         /// seconds if positive, otherwise for the signal keyed by Ty, and in every case ends with
         /// one more frame.
         /// </summary>
@@ -520,7 +521,8 @@ namespace S
 
 
             string typeString = typeof(Ty).ToString();
-            bool isExist = GameObject.Find(typeString) != null;
+            var named = GameObject.Find(typeString);
+            bool isExist = named != null && named != root;
             if (!isExist) {
                 root.AddComponent<Ty>();
                 if (waitTime > 0f) {

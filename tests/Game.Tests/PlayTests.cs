@@ -51,7 +51,12 @@ namespace Game.Tests
         public void Dispose() { Server.Dispose(); }
     }
 
-    public class PlayTests : IClassFixture<StartedGame>
+    /// <summary>The engine and the game's singletons are one per process: every test that plays shares one start.</summary>
+    [CollectionDefinition("game")]
+    public class GameCollection : ICollectionFixture<StartedGame> { }
+
+    [Collection("game")]
+    public class PlayTests
     {
         readonly StartedGame _game;
 

@@ -1,0 +1,106 @@
+using System;
+using UnityEngine;
+using Xunit;
+
+namespace Game.Tests
+{
+    [Collection("game")]
+    public class BattleTests
+    {
+        readonly StartedGame _game;
+
+        public BattleTests(StartedGame game) { _game = game; }
+
+        static T.Ud.Map Map { get { return UserData.Instance.MapValue; } }
+
+        static bool InBoss { get { return Map.CurrentArea > T.Map.Area.Num_10000000; } }
+
+        /// <summary>Taps the battle field every frame, as GameManager does on a hit, for up to ten seconds.</summary>
+        static bool TapUntil(Func<bool> done)
+        {
+            Func<bool> tapping = () => { StartedGame.Post(E.TouchEnemyPanelArea.GetFromPool(Vector2.zero)); return done(); };
+            return StartedGame.Until(tapping) || StartedGame.Until(tapping);
+        }
+
+        [Fact]
+        public void ATapTakesTheHerosTapDamageOffTheEnemy()
+        {
+            var enemy = S.Map.Instance.Enemy;
+            long hp = 0;
+            int tapFrame = 0;
+            long[] hits = { };
+            // The tap lands three frames after it is posted; a guardian hit in the same frames spoils a try.
+            Assert.True(StartedGame.Until(() =>
+            {
+                if (tapFrame > 0 && Time.frameCount < tapFrame + 3)
+                    return false;
+                if (tapFrame > 0 && Array.IndexOf(hits, hp - enemy.Hp) >= 0)
+                    return true;
+                tapFrame = 0;
+                if (!Api.Query.CanEnemyDamege())
+                    return false;
+                hp = enemy.Hp;
+                hits = new[] { Math.Min(hp, (long)Api.Cash.Master.총_데미지_크리티컬_미적용), Math.Min(hp, (long)Api.Cash.Master.총_데미지_크리티컬_적용) };
+                StartedGame.Post(E.TouchEnemyPanelArea.GetFromPool(Vector2.zero));
+                tapFrame = Time.frameCount;
+                return false;
+            }), "hp " + hp + " -> " + enemy.Hp + ", tap damage " + string.Join("/", hits));
+            Assert.True(Api.Cash.Master.총_데미지_크리티컬_미적용 >= DataBase.Master.Damage.Value(UserData.Instance.MasterValue.Level));
+        }
+
+        [Fact]
+        public void KillingTheBossOpensTheNextStageAtItsStartArea()
+        {
+            Assert.True(TapUntil(() => InBoss), "area " + Map.CurrentArea);
+            Assert.Equal(T.Map.Area.Num_10000000 + 10, Map.CurrentArea);
+            int stage = Map.CurrentStage;
+            Assert.True(TapUntil(() => Map.CurrentStage != stage), "stage " + Map.CurrentStage);
+            Assert.Equal(stage + 1, Map.CurrentStage);
+            Assert.Equal((int)Api.Cash.Map.시작_구간, Map.CurrentArea);
+        }
+
+        [Fact]
+        public void GivingUpTheBossStepsBackToAreaTenAndChallengingReturnsToIt()
+        {
+            var button = UnityEngine.Object.FindObjectOfType<MainUI.MainUIScene>()._cBtn;
+            // Hired guardians may kill the boss before the press lands; then the next boss is tried.
+            bool gaveUp = false;
+            for (int attempt = 0; attempt < 3 && !gaveUp; attempt++)
+            {
+                Assert.True(TapUntil(() => InBoss), "area " + Map.CurrentArea);
+                Assert.True(StartedGame.Until(() => !Api.Query.Map.IsStageOrAreaMoving()));
+                int stage = Map.CurrentStage;
+                button.ButtonClick();
+                StartedGame.Until(() => Map.CurrentStage != stage || Map.CurrentArea == 10 && !Api.Query.Map.IsStageOrAreaMoving());
+                gaveUp = Map.CurrentStage == stage && Map.CurrentArea == 10;
+            }
+            Assert.True(gaveUp, "area " + Map.CurrentArea);
+            Assert.True(StartedGame.Until(() => button.gameObject.activeSelf));
+            button.ButtonClick();
+            Assert.True(StartedGame.Until(() => Map.CurrentArea == T.Map.Area.Num_10000000 + 10), "area " + Map.CurrentArea);
+        }
+
+        [Fact]
+        public void TheStageClearBannerPlaysAndReportsComplete()
+        {
+            StartedGame.Post(E.PlayResult.GetFromPool(E.PlayResult.Type.Clear));
+            Assert.True(StartedGame.Until(() => Melvania.Timer.GetState() == T.Timer.State.PlayingCompleteOrTimeoutAnim));
+            Assert.True(StartedGame.Until(() => !Wait.Signal("Complete").keepWaiting));
+            Assert.Equal(T.Timer.State.Default, Melvania.Timer.GetState());
+        }
+
+        [Fact]
+        public void ANickNameIsRefusedForAStaffPrefixASymbolOrASpaceAndOutsideItsWeight()
+        {
+            Func<string, T.Server.Err> check = Melvania.Ask.Common.CheckNickName;
+            Assert.Equal(T.Server.Err.Success, check("abcdefghijk1"));
+            Assert.Equal(T.Server.Err.TooLongNickName, check("abcdefghijk12"));
+            Assert.Equal(T.Server.Err.TooLongNickName, check("가나다라마바사아자"));
+            Assert.Equal(T.Server.Err.TooShortNickName, check(""));
+            Assert.Equal(T.Server.Err.InvalidNickName, check("GMhelper"));
+            Assert.Equal(T.Server.Err.InvalidNickName, check("cmhelper"));
+            Assert.Equal(T.Server.Err.InvalidNickName, check("my name"));
+            Assert.Equal(T.Server.Err.InvalidNickName, check("name!"));
+        }
+    }
+}

@@ -1,0 +1,161 @@
+using System.Collections.Generic;
+using UnityEngine;
+using Xunit;
+
+namespace Game.Tests
+{
+    [Collection("game")]
+    public class EconomyTests
+    {
+        readonly List<string> _sent = new List<string>();
+
+        public EconomyTests(StartedGame game)
+        {
+            game.Server.Log = line => { lock (_sent) _sent.Add(line.Split(' ')[0]); };
+        }
+
+        static T.Ud.Storage Storage { get { return UserData.Instance.StorageValue; } }
+
+        bool Sent(string packet) { lock (_sent) return _sent.Contains(packet); }
+
+        /// <summary>Opens the confirmation prompt of the given kind and presses its OK button, as the player does.</summary>
+        static void ConfirmPrompt(E.ConfirmPopupType type)
+        {
+            StartedGame.Post(E.ConfirmPopupRequest.GetFromPool(type));
+            GameObject prompt = null;
+            Assert.True(StartedGame.Until(() => (prompt = GameObject.Find("YesNoWindow")) != null));
+            Frames(5);
+            prompt.GetComponent<LanveVio.YesNoWindow>().OKBtn();
+        }
+
+        /// <summary>Runs frames for the game to answer a request that shows no sign when refused.</summary>
+        static void Frames(int count)
+        {
+            StartedGame.Until(() => --count < 0);
+        }
+
+        static bool PromptShown(string name)
+        {
+            var prompt = GameObject.Find(name);
+            if (prompt == null)
+                return false;
+            prompt.GetComponent<LanveVio.YesNoWindow>().OKBtn();
+            return true;
+        }
+
+        static TORTEVIO.UI.UIVVMgr MainUI { get { return Object.FindObjectOfType<TORTEVIO.UI.UIVVMgr>(); } }
+
+        [Fact]
+        public void IdleGoldRewardIsAddedToGold()
+        {
+            var storage = S.Storage.Instance.GameData;
+            long room = storage.MaxGold(Storage.GoldStorageLevel) - Storage.Gold;
+            G.RewardGold = System.Math.Min(room, 10); // set as the Login reply would: the server stand-in sends none
+            long reward = G.RewardGold, gold = Storage.Gold;
+            Assert.True(MainUI.RewardButton(TORTEVIO.UI.UIVVMgr.RewardType.Gold));
+            Assert.Equal(gold + reward, Storage.Gold);
+            Assert.Equal(0, G.RewardGold);
+        }
+
+        [Fact]
+        public void IdleGoldIsRefusedAndKeptWhenGoldStorageIsFull()
+        {
+            var storage = S.Storage.Instance.GameData;
+            long gold = Storage.Gold;
+            Storage.Gold = storage.MaxGold(Storage.GoldStorageLevel); // setup: a full storage
+            G.RewardGold = 10;
+            Assert.False(MainUI.RewardButton(TORTEVIO.UI.UIVVMgr.RewardType.Gold));
+            Assert.Equal(storage.MaxGold(Storage.GoldStorageLevel), Storage.Gold);
+            Assert.Equal(10, G.RewardGold);
+            Assert.True(StartedGame.Until(() => PromptShown("ConfirmWindow")));
+            Storage.Gold = gold;
+            G.RewardGold = 0;
+        }
+
+        [Fact]
+        public void MonthlyRubyWithoutAPassGrantsNoRuby()
+        {
+            int ruby = Storage.Ruby, paid = Storage.PayedRuby;
+            Assert.True(MainUI.RewardButton(TORTEVIO.UI.UIVVMgr.RewardType.Ruby));
+            Assert.True(StartedGame.Until(() => Sent("SpecialPacket_v2")));
+            Frames(20);
+            Assert.Equal(ruby, Storage.Ruby);
+            Assert.Equal(paid, Storage.PayedRuby);
+        }
+
+        [Fact]
+        public void GoldStorageUpgradeRaisesItsLevel()
+        {
+            int level = Storage.GoldStorageLevel;
+            StartedGame.Post(E.UpgradeGoldStorage.GetFromPool());
+            Assert.True(StartedGame.Until(() => Storage.GoldStorageLevel == level + 1));
+        }
+
+        [Fact]
+        public void AnAdThatIsNotWatchedGivesNoReward()
+        {
+            int count = UserData.Instance.ServerValue.FreeAdsCount, ruby = Storage.Ruby;
+            UI.G.FocusAdsType = T.Bs.AdsType.FreeAds;
+            ConfirmPrompt(E.ConfirmPopupType.ViewUnityAds);
+            Frames(20);
+            Assert.False(Sent("RewardAds_v2"));
+            Assert.Equal(count, UserData.Instance.ServerValue.FreeAdsCount);
+            Assert.Equal(ruby, Storage.Ruby);
+        }
+
+        [Fact]
+        public void AnUnpaidInAppPurchaseGrantsNothingAndFreesTheShop()
+        {
+            UI.G.Purchase = true;
+            StartedGame.Post(E.PaymentItem.GetFromPool(T.Storage.WeekGoods.Goods1));
+            Assert.True(StartedGame.Until(() => PromptShown("ConfirmWindow")));
+            Assert.False(UI.G.Purchase);
+            Assert.False(Sent("Purchase_v2"));
+            Assert.False(Melvania.Ask.User.IsBuyWeekGoods(UserData.Instance.ServerValue, T.Storage.WeekGoods.Goods1));
+        }
+
+        [Fact]
+        public void RubyShopPurchaseRefusedByTheServerKeepsTheRubies()
+        {
+            Storage.Ruby += 100000; // setup: no job path gives rubies without the server
+            int ruby = Storage.Ruby;
+            UI.G.FocusStoreItemType = T.Storage.StoreItemType.자동_사냥;
+            ConfirmPrompt(E.ConfirmPopupType.BuyStoreItem);
+            Assert.True(StartedGame.Until(() => PromptShown("ConfirmWindow")));
+            Assert.True(Sent("Purchase_v2"));
+            Assert.Equal(ruby, Storage.Ruby);
+            Storage.Ruby -= 100000;
+        }
+
+        [Fact]
+        public void RubyShopRefusesAPurchaseWithoutEnoughRubies()
+        {
+            int ruby = Storage.Ruby, paid = Storage.PayedRuby;
+            Storage.Ruby = 0; // setup: a player without rubies
+            Storage.PayedRuby = 0;
+            UI.G.FocusStoreItemType = T.Storage.StoreItemType.자동_사냥;
+            ConfirmPrompt(E.ConfirmPopupType.BuyStoreItem);
+            Frames(20);
+            Assert.False(Sent("Purchase_v2"));
+            Storage.Ruby = ruby;
+            Storage.PayedRuby = paid;
+        }
+
+        [Fact]
+        public void CostumesAreEquippedOnTheHeroAndGuardians()
+        {
+            var master = UserData.Instance.MasterValue;
+            var guardians = UserData.Instance.GuardiansValue;
+            const T.Guardian.GuardianType guardian = T.Guardian.GuardianType.시그룬;
+            int heroCostume = master.EquipCostume, guardianCostume = guardians.GetEquipCostume((int)guardian);
+            StartedGame.Post(E.RequestMasterCostume.GetFromPool(E.RequestMasterCostume.RequestKind.Get, 2));
+            StartedGame.Post(E.RequestMasterCostume.GetFromPool(E.RequestMasterCostume.RequestKind.Equip, 2));
+            StartedGame.Post(E.RequestGuardianCostume.GetFromPool(E.RequestGuardianCostume.RequestKind.Get, guardian, 2));
+            StartedGame.Post(E.RequestGuardianCostume.GetFromPool(E.RequestGuardianCostume.RequestKind.Equip, guardian, 2));
+            Assert.True(StartedGame.Until(() => master.EquipCostume == 2 && guardians.GetEquipCostume((int)guardian) == 2));
+            StartedGame.Post(E.RequestMasterCostume.GetFromPool(E.RequestMasterCostume.RequestKind.Equip, heroCostume));
+            StartedGame.Post(E.RequestGuardianCostume.GetFromPool(E.RequestGuardianCostume.RequestKind.Equip, guardian, guardianCostume));
+            Assert.True(StartedGame.Until(() => master.EquipCostume == heroCostume));
+        }
+    }
+}
