@@ -19,8 +19,6 @@ namespace T.Storage
         ShootingStarReward,
         SellAllItem,
         SkillStone,
-        End,
-        AngelPigPopup = ShootingStarReward,
-        RewardedAdGetGold,
+        End
     }
 }

@@ -37,6 +37,5 @@ namespace T.Storage
         AchievementMissionRubyReward = RewardAchievement,
         DailyMissionRubyReward = RewardMission,
         SecretBoxExpansion = SecretGoldBoxUpgrade,
-        AngelPigGetRuby = RewardTinkerBellAds,
     }
 }
