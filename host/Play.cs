@@ -45,7 +45,7 @@ public sealed class Play
             Tap();
             if (step == Melvania.StartStep.Step11_CompleteAll)
             {
-                var now = string.Format("stage {0}, area {1}, gold {2}", Stage, Area, Gold);
+                var now = string.Format("stage {0}, area {1}, gold {2}, guardian DPS {3:0.#}", Stage, Area, Gold, (double)Api.Cash.Guardians.모든_가디언의_DPS);
                 if (now != state)
                     print("frame " + Time.frameCount + ": " + (state = now));
             }

@@ -58,6 +58,8 @@ internal sealed class Packets
     }
 
     private const long StartGold = 1000;
+    /// <summary>The first and the last of the 40 guardians (T.Guardian.GuardianType): a record's first guardian boss is the first.</summary>
+    private const int FirstGuardian = 1, LastGuardian = 40;
     private readonly Dictionary<string, User> _users = new Dictionary<string, User>();
     private long _raidKeys;
 
@@ -210,7 +212,7 @@ internal sealed class Packets
             ud["DeviceId"] = req["DeviceId"];
 
         res["CurrentStage"] = user.Stage;
-        res["MapGuardianBoss"] = user.Part("Map")["GuardianBoss"] ?? 0;
+        res["MapGuardianBoss"] = user.Part("Map")["GuardianBoss"] ?? FirstGuardian;
         res["IsGetAttendReward"] = false;
         res["RewardGold"] = 0;
         foreach (var multiple in new[] { "Rebirth", "CostumeBg", "LoginAwakenGauge", "ConvertCount", "MimicAppearence", "BossGold", "MimicGold", "MonsterGold", "1400Package" })
@@ -240,7 +242,14 @@ internal sealed class Packets
         res["Type"] = type;
         res["MapCurrentStage"] = next;
         res["MapCurrentArea"] = req["StartStage"];
-        res["MapGuardianBoss"] = map["GuardianBoss"] ?? 0;
+        // The boss of every tenth stage is a guardian; beating it opens that guardian, and the next one takes its place.
+        int guardianBoss = (int?)map["GuardianBoss"] ?? FirstGuardian;
+        if (type == 1 && stage % 10 == 0 && guardianBoss > 0 && !(bool)req["CurrentGuardianIsOpen"])
+        {
+            res["OpenGuardian"] = guardianBoss;
+            map["GuardianBoss"] = guardianBoss < LastGuardian ? guardianBoss + 1 : 0;
+        }
+        res["MapGuardianBoss"] = map["GuardianBoss"] ?? FirstGuardian;
         res["MapIsAwakenGuardianBossStage"] = false;
         res["IsThemeChanged"] = type == 1 && stage % 10 == 0;
         if (type == 2) // the client wipes gold and takes the storage level and venus from the answer
