@@ -470,12 +470,12 @@ namespace T.Ud {
 		/// from an empty slot.
 		/// </summary>
 		public T.Guardian.GuardianType GetGuardianCrew(int index) {
-			switch (index) {
-				case 0: return GuardianCrew1;
-				case 1: return GuardianCrew2;
-				case 2: return GuardianCrew3;
-				default: return T.Guardian.GuardianType.선택안함;
-			}
+			return index switch {
+				0 => GuardianCrew1,
+				1 => GuardianCrew2,
+				2 => GuardianCrew3,
+				_ => T.Guardian.GuardianType.선택안함,
+			};
 		}
 		/// <summary>
 		/// Indices outside 0 to 2 are silently ignored: nothing is stored and nothing is reported.
@@ -493,14 +493,14 @@ namespace T.Ud {
 		/// value unlearned skills 2 to 5 start with.
 		/// </summary>
 		public int GetSkillLevel(int index) {
-			switch (index) {
-				case 1: return SkillLevel1;
-				case 2: return SkillLevel2;
-				case 3: return SkillLevel3;
-				case 4: return SkillLevel4;
-				case 5: return SkillLevel5;
-				default: return default;
-			}
+			return index switch {
+				1 => SkillLevel1,
+				2 => SkillLevel2,
+				3 => SkillLevel3,
+				4 => SkillLevel4,
+				5 => SkillLevel5,
+				_ => default,
+			};
 		}
 		/// <summary>
 		/// Only indices 1 to 5 write anything; SetSkillLevel(0, 3) and SetSkillLevel(6, 3) change
@@ -521,14 +521,14 @@ namespace T.Ud {
 		/// comparing against that value get a fixed sentinel.
 		/// </summary>
 		public System.DateTime GetSkillTime(int index) {
-			switch (index) {
-				case 1: return SkillTime1;
-				case 2: return SkillTime2;
-				case 3: return SkillTime3;
-				case 4: return SkillTime4;
-				case 5: return SkillTime5;
-				default: return C.Time.EndTime;
-			}
+			return index switch {
+				1 => SkillTime1,
+				2 => SkillTime2,
+				3 => SkillTime3,
+				4 => SkillTime4,
+				5 => SkillTime5,
+				_ => C.Time.EndTime,
+			};
 		}
 		public void SetSkillTime(int index, System.DateTime value) {
 			switch (index) {
@@ -545,24 +545,24 @@ namespace T.Ud {
 		/// blessing's starting level.
 		/// </summary>
 		public int GetBlessingLevel(int index) {
-			switch (index) {
-				case 1: return BlessingLevel1;
-				case 2: return BlessingLevel2;
-				case 3: return BlessingLevel3;
-				case 4: return BlessingLevel4;
-				case 5: return BlessingLevel5;
-				case 6: return BlessingLevel6;
-				case 7: return BlessingLevel7;
-				case 8: return BlessingLevel8;
-				case 9: return BlessingLevel9;
-				case 10: return BlessingLevel10;
-				case 11: return BlessingLevel11;
-				case 12: return BlessingLevel12;
-				case 13: return BlessingLevel13;
-				case 14: return BlessingLevel14;
-				case 15: return BlessingLevel15;
-				default: return 0;
-			}
+			return index switch {
+				1 => BlessingLevel1,
+				2 => BlessingLevel2,
+				3 => BlessingLevel3,
+				4 => BlessingLevel4,
+				5 => BlessingLevel5,
+				6 => BlessingLevel6,
+				7 => BlessingLevel7,
+				8 => BlessingLevel8,
+				9 => BlessingLevel9,
+				10 => BlessingLevel10,
+				11 => BlessingLevel11,
+				12 => BlessingLevel12,
+				13 => BlessingLevel13,
+				14 => BlessingLevel14,
+				15 => BlessingLevel15,
+				_ => 0,
+			};
 		}
 		/// <summary>
 		/// Only indices 1 to 15 store the value; other indices are ignored without any signal.
