@@ -12,6 +12,8 @@ public sealed class Play
     public long Gold { get { return UserData.Instance.StorageValue.Gold; } }
     public int Stage { get { return UserData.Instance.MapValue.CurrentStage; } }
     public int Area { get { return UserData.Instance.MapValue.CurrentArea; } }
+    /// <summary>Enemies killed by a tap, and by guardian damage.</summary>
+    public int TapKills, GuardianKills;
 
     public Play(string dataFolder, string serverUrl)
     {
@@ -23,7 +25,7 @@ public sealed class Play
     }
 
     /// <summary>Runs the given number of frames from the launch scene on; prints each start step, then the
-    /// stage, area and gold whenever one of them changes.</summary>
+    /// stage, area, gold and kills whenever one of them changes.</summary>
     public void Run(int frames, Action<string> print)
     {
         EngineLoop.LoadLaunchScene("LanveVio");
@@ -41,11 +43,14 @@ public sealed class Play
             {
                 step = Step;
                 print("start step: " + step);
+                if (step == Melvania.StartStep.Step11_CompleteAll)
+                    new GameObject("Kills").AddComponent<Kills>().Play = this;
             }
             Tap();
             if (step == Melvania.StartStep.Step11_CompleteAll)
             {
-                var now = string.Format("stage {0}, area {1}, gold {2}, guardian DPS {3:0.#}", Stage, Area, Gold, (double)Api.Cash.Guardians.모든_가디언의_DPS);
+                var now = string.Format("stage {0}, area {1}, gold {2}, guardian DPS {3:0.#}, kills by taps {4}, by guardians {5}",
+                    Stage, Area, Gold, (double)Api.Cash.Guardians.모든_가디언의_DPS, TapKills, GuardianKills);
                 if (now != state)
                     print("frame " + Time.frameCount + ": " + (state = now));
             }
@@ -53,7 +58,8 @@ public sealed class Play
         EngineLoop.SendApplicationQuit();
     }
 
-    // The player: taps the loading panel when the game waits for it, then taps the enemy now and then.
+    // The player: taps the loading panel when the game waits for it, then taps the enemy now and then and presses
+    // the guardian menu's level-up button once a second.
     void Tap()
     {
         var signIn = UnityEngine.Object.FindObjectOfType<LanveVio.SelectLoginWindow>();
@@ -69,6 +75,9 @@ public sealed class Play
             LanveVio.LoadingPanel.Instance.DisplayLoading();
         if (Step != Melvania.StartStep.Step11_CompleteAll)
             return;
+        // The button does nothing while no guardian is open or gold falls short.
+        if (Time.frameCount % 45 == 0)
+            UnityEngine.Object.FindObjectOfType<MainUI.GuardianAllLevelUpItem>().ButtonClick();
         // A tap on the battle field: the finger goes down; in the frame that shows the press the touch panel's
         // EventTrigger calls OnTouchDown; the finger comes up a frame later.
         var field = new Vector3(Screen.width / 2, Screen.height / 2, 0);
@@ -78,6 +87,33 @@ public sealed class Play
         {
             UnityEngine.Object.FindObjectOfType<TouchPanel>().OnTouchDown();
             EngineLoop.SetMouse(false, field);
+        }
+    }
+
+    // Listens, as the game's own objects do, for the hits that the map has applied, and counts each kill by the
+    // kind of the hit that made it.
+    sealed class Kills : MonoBehaviour
+    {
+        public Play Play;
+        bool _counted;
+
+        void Start()
+        {
+            new T.GameObjectEvents(this).Registe<E.EnemyDamagedEvent>(e =>
+            {
+                if (e.EventType != E.EnemyDamagedEvent.Type.Response || _counted || !S.Map.Instance.Enemy.IsDead())
+                    return;
+                _counted = true;
+                if (e.EnemyDamageKind == E.EnemyDamageKind.Tap) Play.TapKills++;
+                else if (e.EnemyDamageKind == E.EnemyDamageKind.Guardian) Play.GuardianKills++;
+            }).EndRegiste();
+        }
+
+        void Update()
+        {
+            // The next enemy has come.
+            if (!S.Map.Instance.Enemy.IsDead())
+                _counted = false;
         }
     }
 }

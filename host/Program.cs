@@ -9,7 +9,7 @@ static class Program
 {
     static int Main(string[] args)
     {
-        int frames = args.Length > 0 ? int.Parse(args[0]) : 4000;
+        int frames = args.Length > 0 ? int.Parse(args[0]) : 8000;
         string baseDir = AppContext.BaseDirectory;
         using (var server = new GameServer())
         {

@@ -56,6 +56,8 @@ static class Scenes
             Place(new GameObject("MainUISprites"), "MainUI.MainUISprites");
             // The panel over the battle field that takes the player's taps.
             Place(new GameObject("TouchPanel"), "TouchPanel");
+            // The guardian menu's first row, whose button levels up every open guardian at once.
+            Place(Child(mainUI, "GuardianAllLevelUpItem"), "MainUI.GuardianAllLevelUpItem");
             // The boss warning and the stage-end banner report their animations' ends; their controllers hold only
             // the states and parameters that the code names, at a length of a second or so.
             Animated(Child(mainUI, "Warning"), "MainUI.Warning", new RuntimeAnimatorController()

@@ -69,6 +69,7 @@ namespace Game.Tests
             Assert.False(string.IsNullOrEmpty(UserData.Instance.ServerValue.NickName));
             Assert.True(_game.GoldAfterStart > 1000, "gold " + _game.GoldAfterStart);
             Assert.True(_game.AreaAfterStart > 1 || _game.StageAfterStart > 1, "area " + _game.AreaAfterStart);
+            Assert.True(_game.Play.TapKills > 0, "kills by taps " + _game.Play.TapKills);
         }
 
         [Fact]
