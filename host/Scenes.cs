@@ -41,7 +41,18 @@ static class Scenes
                 prompt.SetActive(false);
                 Place(prompt, "LanveVio.YesNoWindow");
             }
-            Set(launch, "LanveVio.LanveVioScene", "_popupWindows", new[] { signIn, yesNo, confirm });
+            // Every other window that E.WindowType names: its own class where the tree has one, else a bare PopupWindow.
+            var windows = new List<GameObject> { signIn, yesNo, confirm };
+            foreach (var name in Enum.GetNames(gGame.GetType("E.WindowType")).Where(n => n != "None" && windows.All(w => w.name != n)))
+            {
+                var window = Child(launch, name);
+                window.SetActive(false);
+                var type = gGame.GetTypes().FirstOrDefault(t => t.Name == name && t.IsSubclassOf(gGame.GetType("LanveVio.PopupWindow")));
+                Place(window, type != null ? type.FullName : "LanveVio.PopupWindow");
+                Window(window);
+                windows.Add(window);
+            }
+            Set(launch, "LanveVio.LanveVioScene", "_popupWindows", windows.ToArray());
             // Turns confirmation requests into the yes/no window.
             Place(new GameObject("PopupUIConfirmCancel"), "LanveVio.PopupUIConfirmCancel");
             Place(new GameObject("LanveVioSprite"), "LanveVio.LanveVioSprite");
@@ -83,6 +94,14 @@ static class Scenes
             Place(Child(root, "Bg"), "UnityEngine.SpriteRenderer", "Bg");
         });
         EngineLoop.RegisterScene("Scene_UI", s => Place(new GameObject("UIVVMgr"), "TORTEVIO.UI.UIVVMgr"));
+    }
+
+    /// <summary>What a window's scene object holds beyond the blank fill: its panels, rows and the arrays the code indexes.</summary>
+    static void Window(GameObject window)
+    {
+        switch (window.name)
+        {
+        }
     }
 
     static void Animated(GameObject go, string typeName, RuntimeAnimatorController controller)

@@ -147,7 +147,13 @@ namespace UnityEngine
         public Transform parent { get { return parentT; } set { SetParent(value); } }
         internal Transform root { get { Transform t = this; while (t.parentT != null) t = t.parentT; return t; } }
         public int childCount { get { return children.Count; } }
-        public Transform GetChild(int index) { return children[index]; }
+        /// <summary>The engine throws UnityException past the last child; panels catch it to add their rows.</summary>
+        public Transform GetChild(int index)
+        {
+            if (index < 0 || index >= children.Count)
+                throw new UnityException("Transform child out of bounds");
+            return children[index];
+        }
         public IEnumerator GetEnumerator() { return children.ToList().GetEnumerator(); }
 
         public void SetParent(Transform p) { SetParent(p, true); }
