@@ -1,0 +1,50 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+namespace Game.Tests
+{
+    /// <summary>Job 48: every window and menu opens by the code's own path and closes again, with no exception.</summary>
+    [Collection("game")]
+    public class NavigationTests
+    {
+        public NavigationTests(StartedGame game) { }
+
+        /// <summary>Runs the action and the frames until the condition holds; the exceptions the engine printed meanwhile.</summary>
+        static List<string> Thrown(Action action, Func<bool> condition, out bool reached)
+        {
+            var thrown = new List<string>();
+            Action<LogType, string> log = (type, text) => { if (type == LogType.Exception) thrown.Add(text); };
+            EngineLoop.LogMessage += log;
+            try
+            {
+                action();
+                reached = StartedGame.Until(condition);
+                EngineLoop.Frames(3);
+            }
+            finally { EngineLoop.LogMessage -= log; }
+            return thrown;
+        }
+
+        [Fact]
+        public void EveryWindowOpensAndClosesThroughTheScene()
+        {
+            var scene = UnityEngine.Object.FindObjectOfType<LanveVio.LanveVioScene>();
+            var failed = new List<string>();
+            foreach (var window in scene._popupWindows.Where(w => w.name != "YesNoWindow" && w.name != "ConfirmWindow"))
+            {
+                var type = (E.WindowType)Enum.Parse(typeof(E.WindowType), window.name);
+                bool opened, closed;
+                var thrown = Thrown(() => StartedGame.Post(E.PopupUIRequest.GetFromPool(type)), () => window.activeSelf, out opened);
+                thrown.AddRange(Thrown(() => StartedGame.Post(E.PopupUIRequest.GetFromPool(E.PopupUIRequest.CloseType.PressUI)), () => !window.activeSelf, out closed));
+                if (!opened || !closed || thrown.Count > 0)
+                    failed.Add(window.name + (opened ? "" : " did not open") + (closed ? "" : " did not close") + (thrown.Count > 0 ? ": " + thrown[0].Split('\n')[0] : ""));
+                if (!closed)
+                    window.SetActive(false);
+            }
+            Assert.True(failed.Count == 0, string.Join("\n", failed));
+        }
+    }
+}
