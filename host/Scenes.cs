@@ -101,7 +101,114 @@ static class Scenes
     {
         switch (window.name)
         {
+            case "MineGameWindow":
+                Slots(window, "_gemStones", 42); Slots(window, "_frames", 42); Slots(window, "_nazarSprites", 3);
+                break;
+            case "MissionsWindow":
+                Slots(window, "_menuBtns", 4); Slots(window, "_subMenuBtns", 3); Slots(window, "_newIcons", 4);
+                Slots(window, "_daily", 2); Slots(window, "_limit", 2); Slots(window, "_transcendence", 2); Slots(window, "_missionPoint", 1);
+                Slots(window, "_amounts", 3); Slots(window, "_icons", 3);
+                Place(Slot(window, "_rubyText"), "UnityEngine.UI.Text");
+                // One achievement panel for each MissionTypes menu up to CultivateDetail.
+                Slots(window, "_panels", 8, "LanveVio.AchievementPanel", (panel, i) => Set(panel, "_type", i));
+                break;
+            case "OptionWindow":
+                Slots(window, "_langToggles", 10); Slots(window, "_menuBtns", 8);
+                Slots(window, "_evaluationBtns", 5); Slots(window, "_evaluationBtnTexts", 5); Slots(window, "_privacyBtns", 5); Slots(window, "_privacyBtnTexts", 5);
+                break;
+            case "RankingWindow":
+                Slots(window, "_typeMenuBtns", 5); Slots(window, "_viewMenuBtns", 2); Slots(window, "_recordInfoText", 2); Slots(window, "_raidTrans", 3);
+                Slots(window, "_panels", 1, "LanveVio.RankingPanel", (panel, i) => Rows(panel, 21, "LanveVio.RankingListItem"));
+                break;
+            case "RebirthWindow":
+                Slots(window, "_menuBtns", 2);
+                break;
+            case "ReprintListWindow":
+                Slots(window, "_menuBtns", 2);
+                var banner = Slot(window, "_reprintBanner");
+                Place(banner, "UnityEngine.UI.Image");
+                Place(Child(banner, "Icon"), "UnityEngine.UI.Image");
+                Slots(window, "_panels", 2, "LanveVio.ReprintStorePanel", (panel, i) => { Set(panel, "_type", i + 1); Prefab(panel.gameObject, "_menuWindowItem", "LanveVio.ReprintStoreItem"); });
+                break;
         }
+    }
+
+    /// <summary>A serialized array of a component on go, as many placeholders as the code indexes: each on a child of
+    /// its own, of the element type or of the type named (a panel subclass), filled as the scene would.</summary>
+    static void Slots(GameObject go, string field, int count, string typeName = null, Action<Component, int> each = null)
+    {
+        var (component, f) = FieldOf(go, field);
+        var element = f.FieldType.GetElementType();
+        var slots = Array.CreateInstance(element, count);
+        for (var i = 0; i < count; i++)
+        {
+            slots.SetValue(element.IsValueType ? Activator.CreateInstance(element) : Part(Child(go, field.TrimStart('_') + i), typeName != null ? gGame.GetType(typeName) : element), i);
+            if (each != null)
+                each((Component)slots.GetValue(i), i);
+        }
+        f.SetValue(component, slots);
+    }
+
+    /// <summary>The prefab that a field of a component on go holds, with the component that the code takes from its copies.</summary>
+    static GameObject Prefab(GameObject go, string field, params string[] typeNames)
+    {
+        var (component, f) = FieldOf(go, field);
+        var prefab = (GameObject)f.GetValue(component);
+        Place(prefab, typeNames);
+        return prefab;
+    }
+
+    /// <summary>The rows that a panel's scene holds under the content of its ScrollViewGrid.</summary>
+    static void Rows(Component panel, int count, string typeName)
+    {
+        var (grid, f) = FieldOf(panel.gameObject, "_content");
+        for (var i = 0; i < count; i++)
+            Place(Child((GameObject)f.GetValue(grid), typeName + i), typeName);
+    }
+
+    static void Set(Component c, string field, object value)
+    {
+        var f = c.GetType().GetField(field, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+        f.SetValue(c, f.FieldType.IsEnum ? Enum.ToObject(f.FieldType, value) : value);
+    }
+
+    /// <summary>A serialized field of a game component on go that the scene points at an object of its own.</summary>
+    static GameObject Slot(GameObject go, string field, string typeName = null)
+    {
+        var (component, f) = FieldOf(go, field);
+        var child = Child(go, field.TrimStart('_'));
+        f.SetValue(component, Part(child, typeName != null ? gGame.GetType(typeName) : f.FieldType));
+        return child;
+    }
+
+    static (Component, FieldInfo) FieldOf(GameObject go, string field)
+    {
+        foreach (var c in go.GetComponents<MonoBehaviour>())
+            foreach (var f in SerializedFields(c.GetType()))
+                if (f.Name == field)
+                    return (c, f);
+        throw new ArgumentException(go.name + " has no serialized field " + field);
+    }
+
+    static object Part(GameObject child, Type type)
+    {
+        if (type == typeof(GameObject))
+            return child;
+        if (type == typeof(Transform))
+            return child.transform;
+        if (!typeof(Component).IsAssignableFrom(type))
+            return null;
+        if (type.IsSubclassOf(gGame.GetType("LanveVio.PopupPanel")))
+        {
+            // A panel lists its rows through the ScrollViewGrid of its own object, under the content's RectTransform.
+            Place(child, "ScrollViewGrid");
+            Child(child, "content").AddComponent<RectTransform>();
+            Set(child.GetComponent(gGame.GetType("ScrollViewGrid")), "_content", child.transform.GetChild(child.transform.childCount - 1).gameObject);
+        }
+        var c = Blank(child, type);
+        if (type.Assembly == gGame)
+            Fill(c);
+        return c;
     }
 
     static void Animated(GameObject go, string typeName, RuntimeAnimatorController controller)
