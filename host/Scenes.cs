@@ -130,6 +130,18 @@ static class Scenes
                 Place(Child(banner, "Icon"), "UnityEngine.UI.Image");
                 Slots(window, "_panels", 2, "LanveVio.ReprintStorePanel", (panel, i) => { Set(panel, "_type", i + 1); Prefab(panel.gameObject, "_menuWindowItem", "LanveVio.ReprintStoreItem"); });
                 break;
+            case "RelicAnimWindow":
+                Slots(window, "_engraveMenus", 3);
+                break;
+            case "SelectSealedStoneWindow":
+                Slots(window, "_panels", 1, "LanveVio.SelectSealedStonePanel", (panel, i) => Prefab(panel.gameObject, "_menuWindowItem", "LanveVio.SelectSealedStoneItem"));
+                break;
+            case "TutorialWindow":
+                // A panel for each E.TutorialType from None, a chapter for each from MainView.
+                Slots(window, "_tutorialPanels", 11); Slots(window, "_chapters", 10);
+                Slots(window, "_valradex", 3); Slots(window, "_relic", 4); Slots(window, "_guardian", 2); Slots(window, "_grade", 6);
+                Slots(window, "_storeItem", 2); Slots(window, "_skillName", 3); Slots(window, "_skillDetail", 3); Slots(window, "_ranking", 6);
+                break;
         }
     }
 
@@ -144,7 +156,7 @@ static class Scenes
         {
             slots.SetValue(element.IsValueType ? Activator.CreateInstance(element) : Part(Child(go, field.TrimStart('_') + i), typeName != null ? gGame.GetType(typeName) : element), i);
             if (each != null)
-                each((Component)slots.GetValue(i), i);
+                each(slots.GetValue(i) as Component, i);
         }
         f.SetValue(component, slots);
     }
@@ -196,6 +208,14 @@ static class Scenes
             return child;
         if (type == typeof(Transform))
             return child.transform;
+        if (type.IsSerializable && !typeof(UnityEngine.Object).IsAssignableFrom(type))
+        {
+            // A serializable class of the component's: its own arrays empty.
+            var o = Activator.CreateInstance(type);
+            foreach (var f in type.GetFields().Where(f => f.FieldType.IsArray))
+                f.SetValue(o, Array.CreateInstance(f.FieldType.GetElementType(), 0));
+            return o;
+        }
         if (!typeof(Component).IsAssignableFrom(type))
             return null;
         if (type.IsSubclassOf(gGame.GetType("LanveVio.PopupPanel")))

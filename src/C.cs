@@ -466,7 +466,9 @@ public class C
             "AlbumLimit",
             "AlbumStory",
             "AlbumPet",
-            "AlbumAwakenPet"
+            "AlbumAwakenPet",
+            "EventAchievement",
+            "MissionPoint"
         };
     }
 
@@ -1459,7 +1461,7 @@ public class C
         };
         public static readonly global::T.Bs.GameStoreInfo[] ItemStoreList =
         {
-            new global::T.Bs.GameStoreInfo { MsgType = global::T.Server.Msg.루비, Count = 10, Price = 100 },
+            new global::T.Bs.GameStoreInfo { MsgType = global::T.Server.Msg.가디언_소울, Count = 10, Price = 100 },
             new global::T.Bs.GameStoreInfo { MsgType = global::T.Server.Msg.고급_장비_상자, Count = 1, Price = 300 },
         };
     }

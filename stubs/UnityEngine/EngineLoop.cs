@@ -43,12 +43,17 @@ namespace UnityEngine
         {
             Time.Advance(FrameTime);
             Input.NextFrame();
-            foreach (MonoBehaviour mb in Engine.Ordered())
-                if (!mb.started && mb.live)
-                {
-                    mb.started = true;
-                    if (Engine.Send(mb, "Start") is IEnumerator routine && mb.live) mb.StartCoroutine(routine);
-                }
+            // Objects made by a Start get their own Start in the same frame, before any Update.
+            for (bool pending = true; pending; )
+            {
+                pending = false;
+                foreach (MonoBehaviour mb in Engine.Ordered())
+                    if (!mb.started && mb.live)
+                    {
+                        pending = mb.started = true;
+                        if (Engine.Send(mb, "Start") is IEnumerator routine && mb.live) mb.StartCoroutine(routine);
+                    }
+            }
             Engine.Broadcast("FixedUpdate");
             Engine.Broadcast("Update");
             Coroutines.Resume(false);
