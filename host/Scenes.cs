@@ -47,7 +47,8 @@ static class Scenes
             {
                 var window = Child(launch, name);
                 window.SetActive(false);
-                var type = gGame.GetTypes().FirstOrDefault(t => t.Name == name && t.IsSubclassOf(gGame.GetType("LanveVio.PopupWindow")));
+                var script = Scripts.TryGetValue(name, out var other) ? other : name;
+                var type = gGame.GetTypes().FirstOrDefault(t => t.Name == script && t.IsSubclassOf(gGame.GetType("LanveVio.PopupWindow")));
                 Place(window, type != null ? type.FullName : "LanveVio.PopupWindow");
                 Window(window);
                 windows.Add(window);
@@ -96,6 +97,9 @@ static class Scenes
         EngineLoop.RegisterScene("Scene_UI", s => Place(new GameObject("UIVVMgr"), "TORTEVIO.UI.UIVVMgr"));
     }
 
+    /// <summary>The windows whose script goes by another name than the E.WindowType member.</summary>
+    static readonly Dictionary<string, string> Scripts = new Dictionary<string, string> { ["NickNameWindow"] = "InputNickNameWindow" };
+
     /// <summary>What a window's scene object holds beyond the blank fill: its panels, rows and the arrays the code indexes.</summary>
     static void Window(GameObject window)
     {
@@ -130,6 +134,37 @@ static class Scenes
                 Place(Child(banner, "Icon"), "UnityEngine.UI.Image");
                 Slots(window, "_panels", 2, "LanveVio.ReprintStorePanel", (panel, i) => { Set(panel, "_type", i + 1); Prefab(panel.gameObject, "_menuWindowItem", "LanveVio.ReprintStoreItem"); });
                 break;
+            case "MainStoryWindow":
+            case "SubStoryWindow":
+                Slots(window, "_panels", 1, "LanveVio.StoryListPanel", (panel, i) =>
+                {
+                    Set(panel, "_type", window.name == "MainStoryWindow" ? 0 : 1);
+                    Prefab(panel.gameObject, "_menuWindowItem", "LanveVio.StoryMenuItem");
+                });
+                break;
+            case "MakeAlchemyWindow":
+                Slots(window, "_boards", 4); Slots(window, "_icons", 4); Slots(window, "_requireAmounts", 4);
+                break;
+            case "MiniGameWindow":
+                Slots(window, "_banners", 4); Slots(window, "_btns", 4); Slots(window, "_scoreTexts", 4); Slots(window, "_btnTexts", 4);
+                break;
+            case "MyInfoWindow":
+                Slots(window, "_panels", new[] { "LanveVio.PopupPanel", "LanveVio.PopupPanel", "LanveVio.RankingPanel" }, (panel, i) => { if (i == 2) Rows(panel, 21, "LanveVio.RankingListItem"); });
+                break;
+            case "NotEnoughRubyWindow":
+                // Its rows show the store items from 루비_100 to 루비_10000.
+                Slots(window, "_panels", 1, "LanveVio.NotEnoughRubyPanel", (panel, i) => Rows(panel, 6, "MainUI.CashMenuItem"));
+                break;
+            case "RaidResultWindow":
+                Slots(window, "_imageTexts", 2);
+                break;
+            case "SelectUpgradeWindow":
+                Slots(window, "_btns", 2); Slots(window, "_objects", 2); Slots(window, "_texts", 8); Slots(window, "_materialIcons", 2); Slots(window, "_priceIcons", 2);
+                break;
+            case "StoryWindow":
+                Slots(window, "_charactorsPos", 2); Slots(window, "_namePos", 2); Slots(window, "_shadows", 2);
+                Slots(window, "_charactors", 2); Slots(window, "_faces", 2); Slots(window, "_name", 2);
+                break;
             case "RelicAnimWindow":
                 Slots(window, "_engraveMenus", 3);
                 break;
@@ -149,12 +184,19 @@ static class Scenes
     /// its own, of the element type or of the type named (a panel subclass), filled as the scene would.</summary>
     static void Slots(GameObject go, string field, int count, string typeName = null, Action<Component, int> each = null)
     {
+        Slots(go, field, Enumerable.Repeat(typeName, count).ToArray(), each);
+    }
+
+    /// <summary>A serialized array with one placeholder of each type named, in order.</summary>
+    static void Slots(GameObject go, string field, string[] typeNames, Action<Component, int> each = null)
+    {
         var (component, f) = FieldOf(go, field);
         var element = f.FieldType.GetElementType();
+        var count = typeNames.Length;
         var slots = Array.CreateInstance(element, count);
         for (var i = 0; i < count; i++)
         {
-            slots.SetValue(element.IsValueType ? Activator.CreateInstance(element) : Part(Child(go, field.TrimStart('_') + i), typeName != null ? gGame.GetType(typeName) : element), i);
+            slots.SetValue(element.IsValueType ? Activator.CreateInstance(element) : Part(Child(go, field.TrimStart('_') + i), typeNames[i] != null ? gGame.GetType(typeNames[i]) : element), i);
             if (each != null)
                 each(slots.GetValue(i) as Component, i);
         }
@@ -287,6 +329,11 @@ static class Scenes
         var c = go.GetComponent(type) ?? go.AddComponent(type);
         if (c is UnityEngine.UI.Selectable selectable)
             selectable.targetGraphic = go.GetComponent<UnityEngine.UI.Image>() ?? go.AddComponent<UnityEngine.UI.Image>();
+        if (c is UnityEngine.UI.InputField input && input.placeholder == null)
+        {
+            input.placeholder = Child(go, "Placeholder").AddComponent<UnityEngine.UI.Text>();
+            input.textComponent = Child(go, "Text").AddComponent<UnityEngine.UI.Text>();
+        }
         if (c is UnityEngine.UI.GraphicRaycaster && go.GetComponent<Canvas>() == null)
             go.AddComponent<Canvas>();
         return c;
