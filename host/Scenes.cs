@@ -148,6 +148,13 @@ static class Scenes
             case "MiniGameWindow":
                 Slots(window, "_banners", 4); Slots(window, "_btns", 4); Slots(window, "_scoreTexts", 4); Slots(window, "_btnTexts", 4);
                 break;
+            case "MultipleGachaWindow":
+                // A slot for each result of a ten-draw; the box opens on its animator's OpenBox trigger.
+                Slots(window, "_icons", 10); Slots(window, "_frames", 10); Slots(window, "_countIcons", 10); Slots(window, "_amounts", 10);
+                Place(window, "UnityEngine.Animator");
+                window.GetComponent<Animator>().runtimeAnimatorController = new RuntimeAnimatorController()
+                    .AddTransition("", "OpenBox", "OpenBox", 0).AddTransition("OpenBox", "", null, 1f);
+                break;
             case "MyInfoWindow":
                 Slots(window, "_panels", new[] { "LanveVio.PopupPanel", "LanveVio.PopupPanel", "LanveVio.RankingPanel" }, (panel, i) => { if (i == 2) Rows(panel, 21, "LanveVio.RankingListItem"); });
                 break;
@@ -157,6 +164,17 @@ static class Scenes
                 break;
             case "RaidResultWindow":
                 Slots(window, "_imageTexts", 2);
+                break;
+            case "RebirthAskWindow":
+                // A slot for each of the three crew places.
+                Slots(window, "_images", 3); Slots(window, "_frames", 3); Slots(window, "_grades", 3);
+                break;
+            case "SubContentsWindow":
+                Slots(window, "_gagePanels", 2);
+                break;
+            case "TranscendenceWindow":
+                // An icon for each UI.UnitUpgradeType.
+                Slots(window, "_priceIcons", 3);
                 break;
             case "SelectUpgradeWindow":
                 Slots(window, "_btns", 2); Slots(window, "_objects", 2); Slots(window, "_texts", 8); Slots(window, "_materialIcons", 2); Slots(window, "_priceIcons", 2);
