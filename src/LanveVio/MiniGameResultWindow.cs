@@ -46,37 +46,37 @@ namespace LanveVio
                 // and both counts still appear in the text below.
                 if (UI.G.RewardSummonPotion > 0)
                 {
-                    spriteIndex = Api.Id.ToId(T.SubId.GetSpriteAtLanveVio.UIPanelList__IconResult, (int)T.SubId.GetSpriteAtLanveVio.IconResult.소환의_물약);
+                    spriteIndex = Api.Id.ToId(T.SubId.GetSpriteAtLanveVio.UIPanelList__IconResult, (int)T.SubId.IconResult.소환의_물약);
                     // Only the summon potion line is followed by " + ", which separates it from
                     // the lines appended after it.
                     infoText = Utl.Common.StringFormat(R.Lang.Text(T.Lang.UI.Common.탐험_보상_개수), R.Lang.Text(T.SubId.LangMessage.Name, (int)T.Server.Msg.소환의_물약), UI.G.RewardSummonPotion) + " + ";
                 }
                 else if (UI.G.RewardRune > 0)
                 {
-                    spriteIndex = Api.Id.ToId(T.SubId.GetSpriteAtLanveVio.UIPanelList__IconResult, (int)T.SubId.GetSpriteAtLanveVio.IconResult.룬);
+                    spriteIndex = Api.Id.ToId(T.SubId.GetSpriteAtLanveVio.UIPanelList__IconResult, (int)T.SubId.IconResult.룬);
                 }
                 else if (UI.G.RewardRuby > 0)
                 {
-                    spriteIndex = Api.Id.ToId(T.SubId.GetSpriteAtLanveVio.UIPanelList__IconResult, (int)T.SubId.GetSpriteAtLanveVio.IconResult.큰_루비팩);
+                    spriteIndex = Api.Id.ToId(T.SubId.GetSpriteAtLanveVio.UIPanelList__IconResult, (int)T.SubId.IconResult.큰_루비팩);
                 }
                 else if (UI.G.RunningDay > 0)
                 {
-                    spriteIndex = Api.Id.ToId(T.SubId.GetSpriteAtLanveVio.UIPanelList__IconResult, (int)T.SubId.GetSpriteAtLanveVio.IconResult.달력);
+                    spriteIndex = Api.Id.ToId(T.SubId.GetSpriteAtLanveVio.UIPanelList__IconResult, (int)T.SubId.IconResult.달력);
                 }
                 else if (Act.Publisher == K.Publisher.Shark)
                 {
                     if (UI.G.RewardRareBox > 0)
                     {
-                        spriteIndex = Api.Id.ToId(T.SubId.GetSpriteAtLanveVio.UIPanelList__IconResult, (int)T.SubId.GetSpriteAtLanveVio.IconResult.희귀_뽑기권);
+                        spriteIndex = Api.Id.ToId(T.SubId.GetSpriteAtLanveVio.UIPanelList__IconResult, (int)T.SubId.IconResult.희귀_뽑기권);
                     }
                     else
                     {
-                        spriteIndex = Api.Id.ToId(T.SubId.GetSpriteAtLanveVio.UIPanelList__IconResult, (int)T.SubId.GetSpriteAtLanveVio.IconResult.용사_소환서);
+                        spriteIndex = Api.Id.ToId(T.SubId.GetSpriteAtLanveVio.UIPanelList__IconResult, (int)T.SubId.IconResult.용사_소환서);
                     }
                 }
                 else
                 {
-                    spriteIndex = Api.Id.ToId(T.SubId.GetSpriteAtLanveVio.UIPanelList__IconResult, (int)T.SubId.GetSpriteAtLanveVio.IconResult.용사_소환서);
+                    spriteIndex = Api.Id.ToId(T.SubId.GetSpriteAtLanveVio.UIPanelList__IconResult, (int)T.SubId.IconResult.용사_소환서);
                 }
 
                 // Each non-zero reward below is appended in this fixed order with the same count
@@ -115,7 +115,7 @@ namespace LanveVio
                 // Non-exploration games show only the coins earned, which this code formats from
                 // the score.
                 int score = UI.G.MiniGameScore;
-                spriteIndex = Api.Id.ToId(T.SubId.GetSpriteAtLanveVio.UIPanelList__IconResult, (int)T.SubId.GetSpriteAtLanveVio.IconResult.미니게임_코인);
+                spriteIndex = Api.Id.ToId(T.SubId.GetSpriteAtLanveVio.UIPanelList__IconResult, (int)T.SubId.IconResult.미니게임_코인);
                 infoText = Utl.Common.StringFormat(R.Lang.Text(T.Lang.UI.Common.획득_게임_코인), score);
             }
 

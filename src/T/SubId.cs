@@ -309,6 +309,21 @@ namespace T
         }
 
         /// <summary>
+        /// The icons of the UIPanelList__IconResult sheet that the mini-game result window shows.
+        /// </summary>
+        public enum IconResult
+        {
+            None,
+            미니게임_코인,
+            소환의_물약,
+            룬,
+            큰_루비팩,
+            달력,
+            희귀_뽑기권,
+            용사_소환서,
+        }
+
+        /// <summary>
         /// Same naming rule as the other two tables, without a UICountry group; values run from
         /// UIPanel__ButtonSkill at 0 to UIStateButton__SortStore at 97.
         /// </summary>

@@ -124,11 +124,14 @@ namespace T.Server
         빨간망토_로이드 = 106,
         피크닉_로이드 = 107,
         까마귀_루시퍼 = 108,
+        출석 = 109,
+        소환의_물약 = 110,
+        희귀_영웅_소환_아이템 = 111,
         /// <summary>
-        /// End = 109 is one past the last kind, 까마귀_루시퍼 = 108, so it can serve as an exclusive upper
+        /// End = 112 is one past the last kind, 희귀_영웅_소환_아이템 = 111, so it can serve as an exclusive upper
         /// bound.
         /// </summary>
-        End = 109,
+        End = 112,
         미등록 = None,
         일반_마석 = 마석_일반,
         고급_마석 = 마석_고급,
