@@ -23,8 +23,12 @@ internal sealed class Packets
         InValidUserIdOrToken = -99991,
         UnKnownCoupon = -99990,
         InValidRaidkey = -99982,
+        AlreadyRaidReward = -99977,
         TimeSetErr = -49989,
+        NotEnoughMinigameMoney = -49982,
         NotExistPayment = -9993,
+        InValudServant = -9990,
+        FailAdvanture = -9989,
         Success = 0,
     }
 
@@ -58,6 +62,9 @@ internal sealed class Packets
     }
 
     private const long StartGold = 1000;
+    /// <summary>The raid season in play (T.Ranking.RaidSeasonType.Regular_1) and the mini-games in season (T.Server.MiniGame Mine to Avoid).</summary>
+    private const int RaidSeason = 101;
+    private static readonly int[] MiniGames = { 1, 2, 3, 4 };
     /// <summary>The first and the last of the 40 guardians (T.Guardian.GuardianType): a record's first guardian boss is the first.</summary>
     private const int FirstGuardian = 1, LastGuardian = 40;
     private readonly Dictionary<string, User> _users = new Dictionary<string, User>();
@@ -145,6 +152,9 @@ internal sealed class Packets
                     return Held(res, user.Part("Guardians")["SubStoryRead" + (int)req["TargetGuardian"]], "SealedStoneId");
                 case "UpdateEquipSkill":
                     return Held(res, user.Part("SkillStorage")["EquipSkillStone" + ((int)req["EquipIndex"] + 1)], "SkillStoneId");
+                case "RaidInfo":
+                    res["RaidInfo"] = new JObject { ["RaidSeasonType"] = RaidSeason, ["LimitTime"] = NextMonday(), ["RaidNoticeNumber"] = 1 };
+                    break;
                 case "StartRaid_v2":
                     res["RaidKey"] = user.RaidKey = ++_raidKeys;
                     break;
@@ -152,6 +162,10 @@ internal sealed class Packets
                     if ((long)req["RaidKey"] != user.RaidKey || user.RaidKey == 0)
                         return Fail(res, Err.InValidRaidkey);
                     break;
+                case "RewardRaid": return RewardRaid(user, req, res, ud);
+                case "BuyRaidStoreItem":
+                    string currency = (int)req["RaidType"] == 2 ? "Sapphire" : "MemoryPiece"; // ServantRaid pays in sapphires
+                    return Buy(user.Part("Server"), currency, Price(req, 1), res, ud) ?? Changed(user, res, ud);
                 case "StartReprint":
                     res["ReprintKey"] = user.ReprintKey = (int)req["Season"] * 100 + (int)req["Level"];
                     break;
@@ -159,13 +173,25 @@ internal sealed class Packets
                     if ((int)req["Key"] != user.ReprintKey || user.ReprintKey == -1)
                         return Fail(res, Err.InValidRaidkey);
                     break;
+                case "BuyReprintItem":
+                    var reprint = user.Part("Reprint");
+                    if (Buy(reprint, "ReprintMoney", Price(req, 1), res, new JObject()) != null)
+                        return res;
+                    res["AddAmethyst"] = -Price(req, 1);
+                    res["CurrentAmethyst"] = reprint["ReprintMoney"];
+                    break;
+                case "ResultMiniGame":
+                    int game = (int)req["MiniGame"], score = (int)req["Score"];
+                    if (Array.IndexOf(MiniGames, game) < 0 || score < 0)
+                        return Fail(res, Err.InvalidReqValue);
+                    ud["MiniGameMoney"] = ((int?)user.Part("Server")["MiniGameMoney"] ?? 0) + score; // a coin a point, as the result window shows
+                    ud["MiniGameScore"] = score;
+                    break;
+                case "BuyMiniGameItem":
+                    return Buy(user.Part("Server"), "MiniGameMoney", Price(req, (int)req["Count"]), res, ud) ?? Changed(user, res, ud);
+                case "Advanture": return Advanture(user, req, res, ud);
                 case "UseCoupon": return Fail(res, Err.UnKnownCoupon);
                 case "Purchase_v2": return Fail(res, Err.NotExistPayment);
-                case "BuyMiniGameItem":
-                case "BuyRaidStoreItem":
-                case "BuyReprintItem":
-                    res["IsSuccess"] = true;
-                    break;
             }
             return Changed(user, res, ud);
         }
@@ -218,7 +244,7 @@ internal sealed class Packets
         foreach (var multiple in new[] { "Rebirth", "CostumeBg", "LoginAwakenGauge", "ConvertCount", "MimicAppearence", "BossGold", "MimicGold", "MonsterGold", "1400Package" })
             res["Multiple" + multiple] = 1;
         res["RaidPrice"] = res["ReturnPrice"] = res["MiniGamePrice"] = 1;
-        res["MiniGameArray"] = new JArray();
+        res["MiniGameArray"] = new JArray(MiniGames);
         res["ContentsGuideArray"] = new JArray();
         res["BannerLobbyArray"] = new JArray();
         res["Servant"] = new JArray();
@@ -258,6 +284,112 @@ internal sealed class Packets
             res["AddVenus"] = 0;
             res["CurrentVenus"] = req["CurrentVenus"];
         }
+    }
+
+    /// <summary>
+    /// A season raid's daily (1) or season (2) reward, once a day or a season: RaidDailyReset and RaidSeasonReward
+    /// say it is taken. A servant raid's flags are packed into RaidTapCount, which the record does not keep.
+    /// </summary>
+    private static JObject RewardRaid(User user, JObject req, JObject res, JObject ud)
+    {
+        int type = (int)req["RewardType"];
+        if ((int)req["RaidType"] != 1 || (type != 1 && type != 2))
+            return Fail(res, Err.InvalidReqValue);
+        string taken = type == 1 ? "RaidDailyReset" : "RaidSeasonReward";
+        if ((bool?)user.Part("Server")[taken] == true)
+            return Fail(res, Err.AlreadyRaidReward);
+        ud[taken] = true;
+        return Changed(user, res, ud);
+    }
+
+    /// <summary>
+    /// An exploration of one kind (Level1 to Level8): Act sends up to five servants for kind hours (the client's
+    /// C.Adventure.AdventureTime), packed as grade * 100 + servant a thousand apart; Cancel calls them back; GetItem,
+    /// once the time is up, brings kind * 10 reinforcements (GetMinReinforcementCount) and kind * 100 exp to each.
+    /// </summary>
+    private static JObject Advanture(User user, JObject req, JObject res, JObject ud)
+    {
+        int kind = (int)req["AdventureKind"];
+        if (kind < 1 || kind > 8)
+            return Fail(res, Err.InvalidReqValue);
+        var server = user.Part("Server");
+        var guardians = user.Part("Guardians");
+        long info = (long?)server["AdventureServantInfo" + kind] ?? 0;
+        DateTime done = (DateTime?)server["AdventureCompleteTime" + kind] ?? DateTime.MinValue;
+        switch ((int)req["PacketKind"])
+        {
+            case 0: // Act
+                if (info != 0 && DateTime.UtcNow < done)
+                    return Fail(res, Err.FailAdvanture);
+                long packed = 0, place = 1;
+                for (int i = 0; i < 5; i++)
+                {
+                    int servant = (int)req["ServantIndex" + i];
+                    if (servant == 0)
+                        continue;
+                    for (int k = 1; k <= 8; k++)
+                        for (long other = k == kind ? 0 : (long?)server["AdventureServantInfo" + k] ?? 0; other > 0; other /= 1000)
+                            if (other % 100 == servant)
+                                return Fail(res, Err.InValudServant);
+                    // the grade as last backed up; a servant that no backup holds yet counts at the first grade
+                    int grade = Math.Max(1, ((int?)guardians["HaveCostume" + servant + "_2"] ?? 0) % 10);
+                    packed += (grade * 100 + servant) * place;
+                    place *= 1000;
+                }
+                if (packed == 0)
+                    return Fail(res, Err.InValudServant);
+                ud["AdventureServantInfo" + kind] = packed;
+                ud["AdventureCompleteTime" + kind] = DateTime.UtcNow.AddHours(kind);
+                break;
+            case 1: // Cancel
+            case 2: // GetItem
+                if (info == 0 || ((int)req["PacketKind"] == 2 && DateTime.UtcNow < done))
+                    return Fail(res, Err.FailAdvanture);
+                if ((int)req["PacketKind"] == 2)
+                {
+                    var servants = new List<int>();
+                    for (; info > 0; info /= 1000)
+                        servants.Add((int)(info % 100));
+                    res["servantIndexs"] = new JArray(servants);
+                    res["servantLevels"] = new JArray(servants.ConvertAll(i => Math.Max(1, ((int?)guardians["HaveCostume" + i + "_2"] ?? 0) / 1000000)));
+                    res["servantExps"] = new JArray(servants.ConvertAll(i => ((int?)guardians["HaveCostume" + i + "_2"] ?? 0) / 10 % 100000 + kind * 100));
+                    res["AddReinforcement"] = kind * 10;
+                }
+                ud["AdventureServantInfo" + kind] = 0;
+                ud["AdventureCompleteTime" + kind] = new DateTime(2016, 1, 1, 1, 1, 1, DateTimeKind.Utc); // C.Time.BeginTime
+                break;
+            default:
+                return Fail(res, Err.InvalidReqValue);
+        }
+        return Changed(user, res, ud);
+    }
+
+    /// <summary>The price of the store item a purchase names (T.Bs.GameStoreInfo) times the count; 0 when it names none.</summary>
+    private static int Price(JObject req, int count)
+    {
+        return count > 0 ? ((int?)req["ItemType"]?["Price"] ?? 0) * count : 0;
+    }
+
+    /// <summary>
+    /// Charges a purchase to one currency of a part of the record: null when paid (the new balance in ud),
+    /// else the refusal.
+    /// </summary>
+    private static JObject Buy(JObject part, string currency, int price, JObject res, JObject ud)
+    {
+        if (price <= 0)
+            return Fail(res, Err.InvalidReqValue);
+        int money = (int?)part[currency] ?? 0;
+        if (money < price)
+            return Fail(res, Err.NotEnoughMinigameMoney);
+        ud[currency] = part[currency] = money - price;
+        res["IsSuccess"] = true;
+        return null;
+    }
+
+    private static DateTime NextMonday()
+    {
+        var today = DateTime.UtcNow.Date;
+        return today.AddDays(7 - ((int)today.DayOfWeek + 6) % 7);
     }
 
     /// <summary>
