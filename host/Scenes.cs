@@ -105,35 +105,6 @@ static class Scenes
     {
         switch (window.name)
         {
-            case "MineGameWindow":
-                Slots(window, "_gemStones", 42); Slots(window, "_frames", 42); Slots(window, "_nazarSprites", 3);
-                break;
-            case "MissionsWindow":
-                Slots(window, "_menuBtns", 4); Slots(window, "_subMenuBtns", 3); Slots(window, "_newIcons", 4);
-                Slots(window, "_daily", 2); Slots(window, "_limit", 2); Slots(window, "_transcendence", 2); Slots(window, "_missionPoint", 1);
-                Slots(window, "_amounts", 3); Slots(window, "_icons", 3);
-                Place(Slot(window, "_rubyText"), "UnityEngine.UI.Text");
-                // One achievement panel for each MissionTypes menu up to CultivateDetail.
-                Slots(window, "_panels", 8, "LanveVio.AchievementPanel", (panel, i) => Set(panel, "_type", i));
-                break;
-            case "OptionWindow":
-                Slots(window, "_langToggles", 10); Slots(window, "_menuBtns", 8);
-                Slots(window, "_evaluationBtns", 5); Slots(window, "_evaluationBtnTexts", 5); Slots(window, "_privacyBtns", 5); Slots(window, "_privacyBtnTexts", 5);
-                break;
-            case "RankingWindow":
-                Slots(window, "_typeMenuBtns", 5); Slots(window, "_viewMenuBtns", 2); Slots(window, "_recordInfoText", 2); Slots(window, "_raidTrans", 3);
-                Slots(window, "_panels", 1, "LanveVio.RankingPanel", (panel, i) => Rows(panel, 21, "LanveVio.RankingListItem"));
-                break;
-            case "RebirthWindow":
-                Slots(window, "_menuBtns", 2);
-                break;
-            case "ReprintListWindow":
-                Slots(window, "_menuBtns", 2);
-                var banner = Slot(window, "_reprintBanner");
-                Place(banner, "UnityEngine.UI.Image");
-                Place(Child(banner, "Icon"), "UnityEngine.UI.Image");
-                Slots(window, "_panels", 2, "LanveVio.ReprintStorePanel", (panel, i) => { Set(panel, "_type", i + 1); Prefab(panel.gameObject, "_menuWindowItem", "LanveVio.ReprintStoreItem"); });
-                break;
             case "MainStoryWindow":
             case "SubStoryWindow":
                 Slots(window, "_panels", 1, "LanveVio.StoryListPanel", (panel, i) =>
@@ -145,8 +116,19 @@ static class Scenes
             case "MakeAlchemyWindow":
                 Slots(window, "_boards", 4); Slots(window, "_icons", 4); Slots(window, "_requireAmounts", 4);
                 break;
+            case "MineGameWindow":
+                Slots(window, "_gemStones", 42); Slots(window, "_frames", 42); Slots(window, "_nazarSprites", 3);
+                break;
             case "MiniGameWindow":
                 Slots(window, "_banners", 4); Slots(window, "_btns", 4); Slots(window, "_scoreTexts", 4); Slots(window, "_btnTexts", 4);
+                break;
+            case "MissionsWindow":
+                Slots(window, "_menuBtns", 4); Slots(window, "_subMenuBtns", 3); Slots(window, "_newIcons", 4);
+                Slots(window, "_daily", 2); Slots(window, "_limit", 2); Slots(window, "_transcendence", 2); Slots(window, "_missionPoint", 1);
+                Slots(window, "_amounts", 3); Slots(window, "_icons", 3);
+                Place(Slot(window, "_rubyText"), "UnityEngine.UI.Text");
+                // One achievement panel for each MissionTypes menu up to CultivateDetail.
+                Slots(window, "_panels", 8, "LanveVio.AchievementPanel", (panel, i) => Set(panel, "_type", i));
                 break;
             case "MultipleGachaWindow":
                 // A slot for each result of a ten-draw; the box opens on its animator's OpenBox trigger.
@@ -162,19 +144,36 @@ static class Scenes
                 // Its rows show the store items from 루비_100 to 루비_10000.
                 Slots(window, "_panels", 1, "LanveVio.NotEnoughRubyPanel", (panel, i) => Rows(panel, 6, "MainUI.CashMenuItem"));
                 break;
+            case "OptionWindow":
+                Slots(window, "_langToggles", 10); Slots(window, "_menuBtns", 8);
+                Slots(window, "_evaluationBtns", 5); Slots(window, "_evaluationBtnTexts", 5); Slots(window, "_privacyBtns", 5); Slots(window, "_privacyBtnTexts", 5);
+                break;
             case "RaidResultWindow":
                 Slots(window, "_imageTexts", 2);
+                break;
+            case "RankingWindow":
+                Slots(window, "_typeMenuBtns", 5); Slots(window, "_viewMenuBtns", 2); Slots(window, "_recordInfoText", 2); Slots(window, "_raidTrans", 3);
+                Slots(window, "_panels", 1, "LanveVio.RankingPanel", (panel, i) => Rows(panel, 21, "LanveVio.RankingListItem"));
                 break;
             case "RebirthAskWindow":
                 // A slot for each of the three crew places.
                 Slots(window, "_images", 3); Slots(window, "_frames", 3); Slots(window, "_grades", 3);
                 break;
-            case "SubContentsWindow":
-                Slots(window, "_gagePanels", 2);
+            case "RebirthWindow":
+                Slots(window, "_menuBtns", 2);
                 break;
-            case "TranscendenceWindow":
-                // An icon for each UI.UnitUpgradeType.
-                Slots(window, "_priceIcons", 3);
+            case "RelicAnimWindow":
+                Slots(window, "_engraveMenus", 3);
+                break;
+            case "ReprintListWindow":
+                Slots(window, "_menuBtns", 2);
+                var banner = Slot(window, "_reprintBanner");
+                Place(banner, "UnityEngine.UI.Image");
+                Place(Child(banner, "Icon"), "UnityEngine.UI.Image");
+                Slots(window, "_panels", 2, "LanveVio.ReprintStorePanel", (panel, i) => { Set(panel, "_type", i + 1); Prefab(panel.gameObject, "_menuWindowItem", "LanveVio.ReprintStoreItem"); });
+                break;
+            case "SelectSealedStoneWindow":
+                Slots(window, "_panels", 1, "LanveVio.SelectSealedStonePanel", (panel, i) => Prefab(panel.gameObject, "_menuWindowItem", "LanveVio.SelectSealedStoneItem"));
                 break;
             case "SelectUpgradeWindow":
                 Slots(window, "_btns", 2); Slots(window, "_objects", 2); Slots(window, "_texts", 8); Slots(window, "_materialIcons", 2); Slots(window, "_priceIcons", 2);
@@ -183,11 +182,12 @@ static class Scenes
                 Slots(window, "_charactorsPos", 2); Slots(window, "_namePos", 2); Slots(window, "_shadows", 2);
                 Slots(window, "_charactors", 2); Slots(window, "_faces", 2); Slots(window, "_name", 2);
                 break;
-            case "RelicAnimWindow":
-                Slots(window, "_engraveMenus", 3);
+            case "SubContentsWindow":
+                Slots(window, "_gagePanels", 2);
                 break;
-            case "SelectSealedStoneWindow":
-                Slots(window, "_panels", 1, "LanveVio.SelectSealedStonePanel", (panel, i) => Prefab(panel.gameObject, "_menuWindowItem", "LanveVio.SelectSealedStoneItem"));
+            case "TranscendenceWindow":
+                // An icon for each UI.UnitUpgradeType.
+                Slots(window, "_priceIcons", 3);
                 break;
             case "TutorialWindow":
                 // A panel for each E.TutorialType from None, a chapter for each from MainView.
