@@ -68,8 +68,7 @@ static class Scenes
             Place(new GameObject("MainUISprites"), "MainUI.MainUISprites");
             // The panel over the battle field that takes the player's taps.
             Place(new GameObject("TouchPanel"), "TouchPanel");
-            // The guardian menu's first row, whose button levels up every open guardian at once.
-            Place(Child(mainUI, "GuardianAllLevelUpItem"), "MainUI.GuardianAllLevelUpItem");
+            MainScreen(mainUI);
             // The boss warning and the stage-end banner report their animations' ends; their controllers hold only
             // the states and parameters that the code names, at a length of a second or so.
             Animated(Child(mainUI, "Warning"), "MainUI.Warning", new RuntimeAnimatorController()
@@ -79,7 +78,7 @@ static class Scenes
                 .AddTransition("", "Complete", "Complete", 0).AddTransition("", "TimeOut", "TimeOut", 0)
                 .AddTransition("Complete", "", null, 1f).AddTransition("TimeOut", "", null, 1f));
         });
-        EngineLoop.RegisterScene("GameLobby", s => Place(new GameObject("GameLobby"), "GameLobby.GameLobbyScene"));
+        EngineLoop.RegisterScene("GameLobby", s => Lobby());
         EngineLoop.RegisterScene("GameMain", s =>
         {
             Place(new GameObject("GameMain"), "GameMainScene");
@@ -221,6 +220,151 @@ static class Scenes
         f.SetValue(component, slots);
     }
 
+    /// <summary>The main screen's parts: status, skill buttons, side and top buttons, and the bottom menu.</summary>
+    static void MainScreen(GameObject mainUI)
+    {
+        mainUI.AddComponent<RectTransform>();
+        var bar = Placed(mainUI, "StageBar", "MainUI.StageBar");
+        Place(Template(bar, "MainUI.StageBar", "_stageIcon"), "OnOffIcon");
+        Linked(bar, "MainUI.StageBar", "_bossIcon");
+        Place(Child(mainUI, "Round"), "MainUI.Round");
+        var enemy = Child(mainUI, "EnemyStatus");
+        Place(enemy, "MainUI.EnemyStatus");
+        Slots(enemy, "_hpTexts", 4); Slots(enemy, "_hpDots", 4);
+        var timer = Field(enemy, "MainUI.EnemyStatus", "_timer");
+        Place(timer, "UnityEngine.UI.Slider", "MainUI.Timer");
+        Slots(timer, "_timerTexts", 2);
+        foreach (var type in Enum.GetNames(gGame.GetType("MainUI.TextType")))
+            Set(Placed(mainUI, "MainUIText", "UnityEngine.UI.Text", "MainUI.MainUIText"), "_type", type);
+        Place(Child(mainUI, "GetGoldText"), "UnityEngine.UI.Text", "MainUI.GetGoldText");
+        // The skill buttons, one for each hero skill.
+        var skills = Child(mainUI, "SkillBtnPanel");
+        Place(skills, "UnityEngine.Animator", "MainUI.SkillBtnPanel");
+        Slots(skills, "_skillBtns", 5);
+        var buttons = Objects(skills, "_skillBtns");
+        for (var i = 0; i < buttons.Length; i++)
+        {
+            Place(buttons[i], "UnityEngine.UI.Button", "MainUI.SkillBtn"); Set(buttons[i], "_kind", i + 1); Slots(buttons[i], "_texts", 3);
+        }
+        Slots(skills, "_hideBtnSprite", 2);
+        // The side and top buttons.
+        foreach (var type in Enum.GetValues(gGame.GetType("MainUI.RewardBtn+Type")))
+            Set(Placed(mainUI, "RewardBtn", "UnityEngine.Animator", "MainUI.RewardBtn"), "_type", type);
+        Place(Child(mainUI, "AdsRewardBtn"), "UnityEngine.RectTransform", "MainUI.AdsRewardBtn");
+        Slots(Placed(mainUI, "TinkerBellBtn", "UnityEngine.UI.Image", "MainUI.TinkerBellBtn"), "_sprites", 2);
+        // A badge for each target that takes its saved state by its type (ZenDesk's is the desk button's own).
+        foreach (var type in Enum.GetNames(gGame.GetType("E.SetNewIcon+TargetType")).Except(new[] { "ZenDesk", "End" }))
+            Set(Placed(mainUI, "NewIcon", "UnityEngine.UI.Image", "MainUI.NewIcon"), "_type", type);
+        foreach (var button in new[] { "GoldStorageUpgradeBtn", "CafeBtn", "GachaBtn", "GoogleBtn" })
+            Place(Child(mainUI, button), "UnityEngine.UI.Button", "MainUI." + button);
+        Place(Child(mainUI, "EventBtn"), "UnityEngine.UI.Button", "EventBtn");
+        Place(Child(mainUI, "MenuBtnsView"), "UnityEngine.Animator", "MainUI.MenuBtnsView");
+        Menu(mainUI);
+    }
+
+    /// <summary>The bottom menu: a panel for each MenuType that MenuWindow opens, each on a canvas three levels up,
+    /// of the kind whose rows it lists; its header rows and the rows that its kind takes without cloning.</summary>
+    static void Menu(GameObject mainUI)
+    {
+        var window = Child(mainUI, "MenuWindow");
+        Place(window, "UnityEngine.RectTransform");
+        var kinds = new[] { "Guardian", "Master", "Blessing", "Shop", "Post", "Servant", "Relic", "Contact", "Costume", "SpCostume", "SelectParty", "EquipSkillStone", "Labyrinth", "MagicStick", "Buff" };
+        var rows = new Dictionary<string, string[]>
+        {
+            ["Guardian"] = new[] { "GuardianAllLevelUpItem", "GuardianMenuItem" },
+            ["Master"] = new[] { "MasterMenuItem", null, "SkillMenuItem", "SkillMenuItem", "SkillMenuItem", "SkillMenuItem", "SkillMenuItem", "RebirthMenuItem" },
+            ["Blessing"] = new[] { "BlessingAllInfoItem", null }.Concat(Enumerable.Repeat("BlessingMenuItem", 15)).ToArray(),
+            ["Shop"] = new[] { null, "CashMenuItem" },
+            ["Post"] = new[] { null, "PostMenuItem" },
+            ["Servant"] = new[] { "ServantRandomAwakenItem", null }.Concat(Enumerable.Repeat("ServantMenuItem", 30)).ToArray(),
+            ["Relic"] = new[] { "SummonRelicMenuItem", "RelicMenuItem" },
+            ["Costume"] = new[] { null, "CostumeShopItem" },
+            ["SpCostume"] = new[] { null, "SpCostumeShopItem" },
+            ["SelectParty"] = new[] { "GuardianPartyItem", "SelectPartyItem" },
+            ["EquipSkillStone"] = new[] { "SkillEquipItem", "LanveVio.InventoryMenuItem" },
+            ["MagicStick"] = new[] { "MagicStickLevelItem", "MagicStickSkillItem" },
+            ["Buff"] = new string[] { null, null }.Concat(Enumerable.Repeat("BuffMenuItem", 8)).ToArray(),
+        };
+        Place(window, "MainUI.MenuWindow");
+        Slots(window, "_menuObjects", kinds.Length);
+        var panels = Objects(window, "_menuObjects");
+        for (var i = 0; i < panels.Length; i++)
+        {
+            var panel = panels[i];
+            // Canvas / scroll view / viewport / panel; the panel's grid lists the rows under its content.
+            var canvas = Child(window, "Canvas" + i);
+            canvas.AddComponent<Canvas>();
+            panel.name = kinds[i] + "Panel";
+            panel.transform.SetParent(Child(Child(canvas, "ScrollView"), "Viewport").transform);
+            Place(panel, "ScrollViewGrid", "MainUI.MenuPanel");
+            Set(panel, "_type", kinds[i]);
+            string[] row;
+            if (!rows.TryGetValue(kinds[i], out row))
+                continue;
+            var content = Field(panel, "ScrollViewGrid", "_content");
+            // The first entry is the header row, the second the row that the panel clones, the rest rows already there.
+            Action<GameObject, string> place = (go, name) =>
+            {
+                Place(go, name.Contains(".") ? name : "MainUI." + name);
+                // The level-up rows' ten-times and fifty-times buttons.
+                if (name == "MasterMenuItem" || name == "GuardianMenuItem")
+                    foreach (var field in new[] { "_mulBtns", "_mulPriceTexts", "_mulBtnObjs" })
+                        Slots(go, field, 2);
+            };
+            if (row[0] != null)
+                place(Child(content, row[0]), row[0]);
+            if (row[1] != null)
+                place(Template(panel, "MainUI.MenuPanel", "_menuWindowItem"), row[1]);
+            foreach (var name in row.Skip(2))
+                place(Child(content, name), name);
+        }
+        Slots(window, "_menuBtns", kinds.Length); Slots(window, "_texts", kinds.Length);
+        Slots(window, "_sortBtns", 4); Slots(window, "_servantSortBtns", 4); Slots(window, "_partySortBtns", 4); Slots(window, "_skillSortBtns", 2);
+        Slots(window, "_relicSubBtns", 2); Slots(window, "_shopSubBtns", 3); Slots(window, "_masterSubBtns", 3);
+    }
+
+    /// <summary>The lobby: its three panels, the background picker in the popup panel, which waits off-screen.</summary>
+    static void Lobby()
+    {
+        var lobby = new GameObject("GameLobby");
+        lobby.AddComponent<Canvas>();
+        Place(lobby, "GameLobby.GameLobbyScene");
+        var popup = Field(lobby, "GameLobby.GameLobbyScene", "_popupPanel");
+        ((RectTransform)popup.transform).anchoredPosition = Vector2.right * 1000;
+    }
+
+    static GameObject Placed(GameObject parent, string name, params string[] typeNames)
+    {
+        var go = Child(parent, name);
+        Place(go, typeNames);
+        return go;
+    }
+
+    /// <summary>The objects that a serialized array holds.</summary>
+    static GameObject[] Objects(GameObject go, string field)
+    {
+        var (component, f) = FieldOf(go, field);
+        return (GameObject[])f.GetValue(component);
+    }
+
+    /// <summary>The object that a serialized field holds.</summary>
+    static GameObject Field(GameObject go, string typeName, string field)
+    {
+        var component = go.GetComponent(gGame.GetType(typeName));
+        var value = component.GetType().GetField(field, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(component);
+        return value as GameObject ?? ((Component)value).gameObject;
+    }
+
+    /// <summary>A prefab that a field holds, out of the scene's live objects (under an inactive holder) as an asset is: its copies wake, it does not.</summary>
+    static GameObject Template(GameObject go, string typeName, string field)
+    {
+        var prefab = Field(go, typeName, field);
+        var holder = Child(go, "Prefabs");
+        holder.SetActive(false);
+        prefab.transform.SetParent(holder.transform);
+        return prefab;
+    }
+
     /// <summary>The prefab that a field of a component on go holds, with the component that the code takes from its copies.</summary>
     static GameObject Prefab(GameObject go, string field, params string[] typeNames)
     {
@@ -291,6 +435,14 @@ static class Scenes
         return c;
     }
 
+    /// <summary>Sets a serialized field of whichever component on go declares it.</summary>
+    static void Set(GameObject go, string field, object value)
+    {
+        var component = go.GetComponents<Component>().First(c => c.GetType().GetField(field, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic) != null);
+        var f = component.GetType().GetField(field, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+        f.SetValue(component, !f.FieldType.IsEnum ? value : value is string name ? Enum.Parse(f.FieldType, name) : Enum.ToObject(f.FieldType, value));
+    }
+
     static void Animated(GameObject go, string typeName, RuntimeAnimatorController controller)
     {
         Place(go, "UnityEngine.Animator", typeName);
@@ -321,6 +473,9 @@ static class Scenes
     {
         var go = new GameObject(name);
         go.transform.SetParent(parent.transform);
+        // A child of a UI object is one too.
+        if (parent.transform is RectTransform)
+            go.AddComponent<RectTransform>();
         return go;
     }
 

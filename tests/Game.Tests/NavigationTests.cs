@@ -46,5 +46,42 @@ namespace Game.Tests
             }
             Assert.True(failed.Count == 0, string.Join("\n", failed));
         }
+
+        [Fact]
+        public void EveryBottomMenuKindOpensFromItsButtonAndListsItsRows()
+        {
+            var window = UnityEngine.Object.FindObjectOfType<MainUI.MenuWindow>();
+            var items = typeof(MainUI.MenuPanel).GetField("_menuItems", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+            var failed = new List<string>();
+            // The shop stays shut while the tutorial locks it (below stage 11 before any rebirth): as after one rebirth.
+            var rebirths = UserData.Instance.ServerValue.RebirthCount;
+            UserData.Instance.ServerValue.RebirthCount = 1;
+            for (int i = 0; i < window._menuObjects.Length; i++)
+            {
+                var panel = window._menuObjects[i].GetComponent<MainUI.MenuPanel>();
+                var canvas = panel.transform.parent.parent.parent.GetComponent<Canvas>();
+                bool opened, closed;
+                var thrown = Thrown(() => window.MenuButtonClick(i), () => canvas.enabled, out opened);
+                // Every kind but the two empty ones lists rows, past its header where it has one.
+                var rows = ((System.Collections.IList)items.GetValue(panel)).Count;
+                var headless = new[] { MainUI.MenuType.Shop, MainUI.MenuType.Post, MainUI.MenuType.Costume, MainUI.MenuType.SpCostume, MainUI.MenuType.Buff };
+                var listed = panel._type == MainUI.MenuType.Labyrinth || panel._type == MainUI.MenuType.Contact || rows > (headless.Contains(panel._type) ? 0 : 1);
+                thrown.AddRange(Thrown(() => window.MenuButtonClick(i), () => !canvas.enabled, out closed));
+                if (!opened || !closed || !listed || thrown.Count > 0)
+                    failed.Add(panel._type + (opened ? "" : " did not open") + (closed ? "" : " did not close") + (listed ? "" : " lists " + rows + " rows") + (thrown.Count > 0 ? ": " + thrown[0].Split('\n')[0] : ""));
+            }
+            UserData.Instance.ServerValue.RebirthCount = rebirths;
+            Assert.True(failed.Count == 0, string.Join("\n", failed));
+        }
+
+        [Fact]
+        public void TheLobbyOpensFromTheMainScreenAndCloses()
+        {
+            bool opened, closed;
+            var thrown = Thrown(() => UnityEngine.Object.FindObjectOfType<MainUI.MainUIScene>().ShowGameLobby(), () => G.IsLobbyOpen, out opened);
+            Assert.True(opened && thrown.Count == 0, "opened " + opened + " " + string.Join("\n", thrown));
+            thrown = Thrown(() => UnityEngine.Object.FindObjectOfType<GameLobby.GameLobbyScene>().ExitLobby(), () => !G.IsLobbyOpen, out closed);
+            Assert.True(closed && thrown.Count == 0, "closed " + closed + " " + string.Join("\n", thrown));
+        }
     }
 }
