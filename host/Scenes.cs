@@ -93,7 +93,22 @@ static class Scenes
             stageSprite.AddComponent<SpriteRenderer>();
             Place(Child(root, "Bg"), "UnityEngine.SpriteRenderer", "Bg");
         });
-        EngineLoop.RegisterScene("Scene_UI", s => Place(new GameObject("UIVVMgr"), "TORTEVIO.UI.UIVVMgr"));
+        EngineLoop.RegisterScene("Scene_UI", s =>
+        {
+            Place(new GameObject("UIVVMgr"), "TORTEVIO.UI.UIVVMgr");
+            // The tutorial group: its one root child holds a control for each of its keys, named as the key.
+            var tutorial = new GameObject("Tutorial");
+            Place(tutorial, "UnityEngine.RectTransform", "TORTEVIO.UI.Group.Tutorial.Tutorial");
+            var root = Child(tutorial, "Root");
+            Place(root, "TORTEVIO.UI.Controls.PanelControl_AutoGen");
+            foreach (var key in new[] { "CircleFocus", "RectFocus", "UpExplainPosition", "BottomExplainPosition", "BossFocus", "ArrowPosition" })
+                Place(Child(root, key), "TORTEVIO.UI.Controls.PanelControl_AutoGen");
+            foreach (var key in new[] { "ForLayDisable", "ExplainTextBG" })
+                Place(Child(root, key), "UnityEngine.UI.Image", "TORTEVIO.UI.Controls.ImageControl_AutoGen");
+            foreach (var key in new[] { "NameBgText", "NameText", "ExplainText" })
+                Place(Child(root, key), "UnityEngine.UI.Text", "TORTEVIO.UI.Controls.TextControl_AutoGen");
+            Place(Child(root, "SkipBtn"), "UnityEngine.UI.Button", "ButtonControl_AutoGen");
+        });
     }
 
     /// <summary>The windows whose script goes by another name than the E.WindowType member.</summary>
