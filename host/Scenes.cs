@@ -99,9 +99,98 @@ static class Scenes
     /// <summary>What a window's scene object holds beyond the blank fill: its panels, rows and the arrays the code indexes.</summary>
     static void Window(GameObject window)
     {
+        var w = window.GetComponent(gGame.GetType("LanveVio.PopupWindow")).GetType().FullName;
         switch (window.name)
         {
+            case "AdventureWindow":
+                foreach (var field in new[] { "_titles", "_explains", "_counts" })
+                    Sized(window, field, 4);
+                Sized(window, "_timers", Enum.GetNames(typeof(T.Server.AdventureKind)).Length - 1);
+                break;
+            case "AlbumDetailWindow":
+                Sized(window, "_subBtns", Enum.GetNames(typeof(LanveVio.AlbumDetailWindow.ViewType)).Length);
+                Linked(window, w, "_unitScript");
+                Linked(window, w, "_monsterScript");
+                break;
+            case "AlchemyWindow":
+                Sized(window, "_titles", 14);
+                Sized(window, "_infoTexts", 14);
+                Sized(window, "_bienesTexts", 2);
+                Sized(window, "_sortBtns", Enum.GetNames(typeof(LanveVio.AlchemyWindow.SubButtonState)).Length);
+                break;
+            case "AttendRewardWindow":
+                foreach (var field in new[] { "_checkedImages", "_dayImages", "_blinkImages", "_bgs", "_rewards" })
+                    Sized(window, field, 20);
+                Sized(window, "_countTexts", 20, "UnityEngine.UI.Outline");
+                Sized(window, "_titles", 2);
+                Sized(window, "_banners", 2);
+                break;
+            case "AvoidGameWindow":
+                foreach (var runner in Sized(window, "_charactor", 2, "UnityEngine.BoxCollider2D"))
+                    Place(Child(runner, "Image"), "UnityEngine.RectTransform", "UnityEngine.Animator");
+                Sized(window, "_baskets", 2);
+                foreach (var (field, tag) in new[] { ("_goldStars", T.Unity.Tags.GoldStar), ("_silverStars", T.Unity.Tags.SilverStar), ("_badObjects", T.Unity.Tags.BadObject) })
+                    foreach (var drop in Sized(window, field, 5, "UnityEngine.RectTransform", "UnityEngine.CircleCollider2D"))
+                    {
+                        drop.GetComponent<DropObject>()._type = tag;
+                        Place(Child(drop, "Image"), "UnityEngine.RectTransform");
+                    }
+                break;
+            case "CatchGameWindow":
+                Sized(window, "_gemStones", 28);
+                Sized(window, "_frames", 28);
+                Sized(window, "_showList", 5);
+                Sized(window, "_ilenoarSprites", 3);
+                break;
+            case "ChargeGoldWindow":
+                Counter(window, w, "_gold", MainUI.TextType.Gold);
+                break;
+            case "GuardianInfoWindow":
+                Counter(window, w, "_goldText", MainUI.TextType.Gold);
+                Counter(window, w, "_rubyText", MainUI.TextType.Ruby);
+                Sized(window, "_sortBtns", Enum.GetNames(typeof(LanveVio.GuardianInfoWindow.ButtonState)).Length);
+                Sized(window, "_sealedSortBtns", Enum.GetNames(typeof(LanveVio.GuardianInfoWindow.ButtonState)).Length);
+                Sized(window, "_menuBtns", 4);
+                Sized(window, "_texts", 4);
+                break;
+            case "LibraryWindow":
+                Sized(window, "_newIcons", 3);
+                foreach (var field in new[] { "_titles", "_counts" })
+                    Sized(window, field, 7);
+                Sized(window, "_explains", 3);
+                break;
+            case "ExplorationWindow":
+                Sized(window, "_areaInfos", 2);
+                Sized(window, "_percentInfos", 2);
+                break;
         }
+    }
+
+    /// <summary>A MainUIText field of a window: the label of the counter of the given type.</summary>
+    static void Counter(GameObject window, string w, string field, MainUI.TextType type)
+    {
+        var label = Linked(window, w, field);
+        Place(label, "UnityEngine.UI.Text");
+        label.GetComponent<MainUI.MainUIText>()._type = type;
+    }
+
+    /// <summary>A serialized array of one of the object's components, holding count blank placeholders (each with
+    /// the further components named) as the scene's array would; the placeholders' objects.</summary>
+    static GameObject[] Sized(GameObject go, string field, int count, params string[] more)
+    {
+        var c = go.GetComponents<Component>().First(x => SerializedFields(x.GetType()).Any(f => f.Name == field));
+        var f = SerializedFields(c.GetType()).First(x => x.Name == field);
+        var type = f.FieldType.GetElementType();
+        var array = Array.CreateInstance(type, count);
+        var children = new GameObject[count];
+        for (int i = 0; i < count && (type == typeof(GameObject) || typeof(Component).IsAssignableFrom(type)); i++)
+        {
+            children[i] = Child(go, field.TrimStart('_') + i);
+            Place(children[i], more);
+            array.SetValue(Placeholder(children[i], type), i);
+        }
+        f.SetValue(c, array);
+        return children;
     }
 
     static void Animated(GameObject go, string typeName, RuntimeAnimatorController controller)
@@ -191,14 +280,21 @@ static class Scenes
             {
                 // Engine objects only: a field of one of the game's own components points at an object
                 // the scene would have placed, or is set by the code; it stays empty.
-                var child = Child(component.gameObject, f.Name.TrimStart('_'));
-                if (type == typeof(GameObject))
-                    f.SetValue(component, child);
-                else if (type == typeof(Transform))
-                    f.SetValue(component, child.transform);
-                else
-                    f.SetValue(component, Blank(child, type));
+                f.SetValue(component, Placeholder(Child(component.gameObject, f.Name.TrimStart('_')), type));
             }
         }
+    }
+
+    /// <summary>The object itself, its transform, or a component of the type on it (the game's own, filled).</summary>
+    static object Placeholder(GameObject go, Type type)
+    {
+        if (type == typeof(GameObject))
+            return go;
+        if (type == typeof(Transform))
+            return go.transform;
+        var c = Blank(go, type);
+        if (type.Assembly == gGame)
+            Fill(c);
+        return c;
     }
 }
