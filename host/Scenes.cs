@@ -136,6 +136,9 @@ static class Scenes
                         Place(Child(drop, "Image"), "UnityEngine.RectTransform");
                     }
                 break;
+            case "BuyMultipleWindow":
+                Sized(window, "_icons", 2);
+                break;
             case "CatchGameWindow":
                 Sized(window, "_gemStones", 28);
                 Sized(window, "_frames", 28);
@@ -152,6 +155,19 @@ static class Scenes
                 Sized(window, "_sealedSortBtns", Enum.GetNames(typeof(LanveVio.GuardianInfoWindow.ButtonState)).Length);
                 Sized(window, "_menuBtns", 4);
                 Sized(window, "_texts", 4);
+                // Skills (the rebirth row, seven skills, the seal, ed and promotion rows), magic and sealed stones (the
+                // equipped row, then one a slot), costumes (the default row; CostumePanel adds the rest from its prefab).
+                Panels(window, Panel(window, "LanveVio.GuardianSkillPanel", "LanveVio.GuardianRebirthItem", 1, "LanveVio.GuardianSkillMenuItem", 10),
+                    Panel(window, "LanveVio.InventoryPanel", "LanveVio.GuardianEquipItem", 1, "LanveVio.InventoryMenuItem", 50),
+                    Panel(window, "LanveVio.InventoryPanel", "LanveVio.GuardianEquipItem", 1, "LanveVio.InventoryMenuItem", 50),
+                    Panel(window, "LanveVio.CostumePanel", "LanveVio.GuardianCostumeItem", 1));
+                var panels = window.GetComponent<LanveVio.GuardianInfoWindow>()._panels;
+                // A skill row's buttons that level up by 10 and by 50.
+                foreach (var row in panels[0].gameObject.GetComponentsInChildren<LanveVio.GuardianSkillMenuItem>(true))
+                    foreach (var field in new[] { "_mulPriceTexts", "_mulBtns", "_mulBtnObjs" })
+                        Sized(row.gameObject, field, 2);
+                ((LanveVio.InventoryPanel)panels[2])._type = Telranor.Storage.InventoryType.SealedStone;
+                Place(((LanveVio.CostumePanel)panels[3])._costumeListItem, "LanveVio.CostumeListItem");
                 break;
             case "LibraryWindow":
                 Sized(window, "_newIcons", 3);
@@ -172,6 +188,29 @@ static class Scenes
         var label = Linked(window, w, field);
         Place(label, "UnityEngine.UI.Text");
         label.GetComponent<MainUI.MainUIText>()._type = type;
+    }
+
+    /// <summary>A panel of a window: the PopupPanel on a scroll view grid whose content holds the rows, given as
+    /// pairs of a row's class and how many; the rows wait inactive until the grid shows them.</summary>
+    static LanveVio.PopupPanel Panel(GameObject window, string typeName, params object[] rows)
+    {
+        var panel = Child(window, typeName.Substring(typeName.LastIndexOf('.') + 1));
+        Place(panel, "ScrollViewGrid", typeName);
+        var content = panel.GetComponent<ScrollViewGrid>()._content;
+        content.AddComponent<RectTransform>();
+        for (int i = 0; i < rows.Length; i += 2)
+            for (int n = 0; n < (int)rows[i + 1]; n++)
+            {
+                var row = Child(content, "Row");
+                row.SetActive(false);
+                Place(row, (string)rows[i]);
+            }
+        return panel.GetComponent<LanveVio.PopupPanel>();
+    }
+
+    static void Panels(GameObject window, params LanveVio.PopupPanel[] panels)
+    {
+        window.GetComponent<LanveVio.PopupWindow>()._panels = panels;
     }
 
     /// <summary>A serialized array of one of the object's components, holding count blank placeholders (each with

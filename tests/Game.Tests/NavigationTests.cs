@@ -28,6 +28,17 @@ namespace Game.Tests
             return thrown;
         }
 
+        /// <summary>What a window's opener sets before it asks for the window: the unit, item or picture it shows.</summary>
+        internal static readonly Dictionary<string, Action> Focus = new Dictionary<string, Action>
+        {
+            ["AlbumDetailWindow"] = () => UI.G.FocusUnitId = DataBase.Map.Enemies().EnemyList[0].GetId(),
+            ["AttendRewardWindow"] = () => UserData.Instance.ServerValue.AttendPosition = Math.Max(1, UserData.Instance.ServerValue.AttendPosition),
+            ["BuyMultipleWindow"] = () => UI.G.FocusSubStoreItemInfo = new T.Bs.GameStoreInfo { MsgType = T.Server.Msg.이미르_포션, Count = 1, Price = 100 },
+            ["CostumeWindow"] = () => UI.G.FocusUnitId = Api.Query.Guardian.GetGameData((T.Guardian.GuardianType)1).UnitId(),
+            ["FacebookWindow"] = () => UI.G.FocusScreenshot = new Texture2D((int)C.ScWidth, (int)C.ScHeight, TextureFormat.RGB24, false),
+            ["GuardianInfoWindow"] = () => UI.G.FocusUnitId = Api.Query.Guardian.GetGameData((T.Guardian.GuardianType)1).UnitId(),
+        };
+
         [Fact]
         public void EveryWindowOpensAndClosesThroughTheScene()
         {
@@ -37,6 +48,8 @@ namespace Game.Tests
             {
                 var type = (E.WindowType)Enum.Parse(typeof(E.WindowType), window.name);
                 bool opened, closed;
+                if (Focus.TryGetValue(window.name, out var focus))
+                    focus();
                 var thrown = Thrown(() => StartedGame.Post(E.PopupUIRequest.GetFromPool(type)), () => window.activeSelf, out opened);
                 thrown.AddRange(Thrown(() => StartedGame.Post(E.PopupUIRequest.GetFromPool(E.PopupUIRequest.CloseType.PressUI)), () => !window.activeSelf, out closed));
                 if (!opened || !closed || thrown.Count > 0)
