@@ -122,6 +122,7 @@ static class Scenes
     /// <summary>What a window's scene object holds beyond the blank fill: its panels, rows and the arrays the code indexes.</summary>
     static void Window(GameObject window)
     {
+        var w = window.GetComponent(gGame.GetType("LanveVio.PopupWindow")).GetType().FullName;
         switch (window.name)
         {
             case "MainStoryWindow":
@@ -216,6 +217,83 @@ static class Scenes
                 Slots(window, "_tutorialPanels", 11); Slots(window, "_chapters", 10);
                 Slots(window, "_valradex", 3); Slots(window, "_relic", 4); Slots(window, "_guardian", 2); Slots(window, "_grade", 6);
                 Slots(window, "_storeItem", 2); Slots(window, "_skillName", 3); Slots(window, "_skillDetail", 3); Slots(window, "_ranking", 6);
+                break;
+            case "AdventureWindow":
+                foreach (var field in new[] { "_titles", "_explains", "_counts" })
+                    Sized(window, field, 4);
+                Sized(window, "_timers", Enum.GetNames(typeof(T.Server.AdventureKind)).Length - 1);
+                break;
+            case "AlbumDetailWindow":
+                Sized(window, "_subBtns", Enum.GetNames(typeof(LanveVio.AlbumDetailWindow.ViewType)).Length);
+                Linked(window, w, "_unitScript");
+                Linked(window, w, "_monsterScript");
+                break;
+            case "AlchemyWindow":
+                Sized(window, "_titles", 14);
+                Sized(window, "_infoTexts", 14);
+                Sized(window, "_bienesTexts", 2);
+                Sized(window, "_sortBtns", Enum.GetNames(typeof(LanveVio.AlchemyWindow.SubButtonState)).Length);
+                break;
+            case "AttendRewardWindow":
+                foreach (var field in new[] { "_checkedImages", "_dayImages", "_blinkImages", "_bgs", "_rewards" })
+                    Sized(window, field, 20);
+                Sized(window, "_countTexts", 20, "UnityEngine.UI.Outline");
+                Sized(window, "_titles", 2);
+                Sized(window, "_banners", 2);
+                break;
+            case "AvoidGameWindow":
+                foreach (var runner in Sized(window, "_charactor", 2, "UnityEngine.BoxCollider2D"))
+                    Place(Child(runner, "Image"), "UnityEngine.RectTransform", "UnityEngine.Animator");
+                Sized(window, "_baskets", 2);
+                foreach (var (field, tag) in new[] { ("_goldStars", T.Unity.Tags.GoldStar), ("_silverStars", T.Unity.Tags.SilverStar), ("_badObjects", T.Unity.Tags.BadObject) })
+                    foreach (var drop in Sized(window, field, 5, "UnityEngine.RectTransform", "UnityEngine.CircleCollider2D"))
+                    {
+                        drop.GetComponent<DropObject>()._type = tag;
+                        Place(Child(drop, "Image"), "UnityEngine.RectTransform");
+                    }
+                break;
+            case "BuyMultipleWindow":
+                Sized(window, "_icons", 2);
+                break;
+            case "CatchGameWindow":
+                Sized(window, "_gemStones", 28);
+                Sized(window, "_frames", 28);
+                Sized(window, "_showList", 5);
+                Sized(window, "_ilenoarSprites", 3);
+                break;
+            case "ChargeGoldWindow":
+                Counter(window, w, "_gold", MainUI.TextType.Gold);
+                break;
+            case "GuardianInfoWindow":
+                Counter(window, w, "_goldText", MainUI.TextType.Gold);
+                Counter(window, w, "_rubyText", MainUI.TextType.Ruby);
+                Sized(window, "_sortBtns", Enum.GetNames(typeof(LanveVio.GuardianInfoWindow.ButtonState)).Length);
+                Sized(window, "_sealedSortBtns", Enum.GetNames(typeof(LanveVio.GuardianInfoWindow.ButtonState)).Length);
+                Sized(window, "_menuBtns", 4);
+                Sized(window, "_texts", 4);
+                // Skills (the rebirth row, seven skills, the seal, ed and promotion rows), magic and sealed stones (the
+                // equipped row, then one a slot), costumes (the default row; CostumePanel adds the rest from its prefab).
+                Panels(window, Panel(window, "LanveVio.GuardianSkillPanel", "LanveVio.GuardianRebirthItem", 1, "LanveVio.GuardianSkillMenuItem", 10),
+                    Panel(window, "LanveVio.InventoryPanel", "LanveVio.GuardianEquipItem", 1, "LanveVio.InventoryMenuItem", 50),
+                    Panel(window, "LanveVio.InventoryPanel", "LanveVio.GuardianEquipItem", 1, "LanveVio.InventoryMenuItem", 50),
+                    Panel(window, "LanveVio.CostumePanel", "LanveVio.GuardianCostumeItem", 1));
+                var panels = window.GetComponent<LanveVio.GuardianInfoWindow>()._panels;
+                // A skill row's buttons that level up by 10 and by 50.
+                foreach (var row in panels[0].gameObject.GetComponentsInChildren<LanveVio.GuardianSkillMenuItem>(true))
+                    foreach (var field in new[] { "_mulPriceTexts", "_mulBtns", "_mulBtnObjs" })
+                        Sized(row.gameObject, field, 2);
+                ((LanveVio.InventoryPanel)panels[2])._type = Telranor.Storage.InventoryType.SealedStone;
+                Place(((LanveVio.CostumePanel)panels[3])._costumeListItem, "LanveVio.CostumeListItem");
+                break;
+            case "LibraryWindow":
+                Sized(window, "_newIcons", 3);
+                foreach (var field in new[] { "_titles", "_counts" })
+                    Sized(window, field, 7);
+                Sized(window, "_explains", 3);
+                break;
+            case "ExplorationWindow":
+                Sized(window, "_areaInfos", 2);
+                Sized(window, "_percentInfos", 2);
                 break;
         }
     }
@@ -466,6 +544,56 @@ static class Scenes
         f.SetValue(component, !f.FieldType.IsEnum ? value : value is string name ? Enum.Parse(f.FieldType, name) : Enum.ToObject(f.FieldType, value));
     }
 
+    /// <summary>A MainUIText field of a window: the label of the counter of the given type.</summary>
+    static void Counter(GameObject window, string w, string field, MainUI.TextType type)
+    {
+        var label = Linked(window, w, field);
+        Place(label, "UnityEngine.UI.Text");
+        label.GetComponent<MainUI.MainUIText>()._type = type;
+    }
+
+    /// <summary>A panel of a window: the PopupPanel on a scroll view grid whose content holds the rows, given as
+    /// pairs of a row's class and how many; the rows wait inactive until the grid shows them.</summary>
+    static LanveVio.PopupPanel Panel(GameObject window, string typeName, params object[] rows)
+    {
+        var panel = Child(window, typeName.Substring(typeName.LastIndexOf('.') + 1));
+        Place(panel, "ScrollViewGrid", typeName);
+        var content = panel.GetComponent<ScrollViewGrid>()._content;
+        content.AddComponent<RectTransform>();
+        for (int i = 0; i < rows.Length; i += 2)
+            for (int n = 0; n < (int)rows[i + 1]; n++)
+            {
+                var row = Child(content, "Row");
+                row.SetActive(false);
+                Place(row, (string)rows[i]);
+            }
+        return panel.GetComponent<LanveVio.PopupPanel>();
+    }
+
+    static void Panels(GameObject window, params LanveVio.PopupPanel[] panels)
+    {
+        window.GetComponent<LanveVio.PopupWindow>()._panels = panels;
+    }
+
+    /// <summary>A serialized array of one of the object's components, holding count blank placeholders (each with
+    /// the further components named) as the scene's array would; the placeholders' objects.</summary>
+    static GameObject[] Sized(GameObject go, string field, int count, params string[] more)
+    {
+        var c = go.GetComponents<Component>().First(x => SerializedFields(x.GetType()).Any(f => f.Name == field));
+        var f = SerializedFields(c.GetType()).First(x => x.Name == field);
+        var type = f.FieldType.GetElementType();
+        var array = Array.CreateInstance(type, count);
+        var children = new GameObject[count];
+        for (int i = 0; i < count && (type == typeof(GameObject) || typeof(Component).IsAssignableFrom(type)); i++)
+        {
+            children[i] = Child(go, field.TrimStart('_') + i);
+            Place(children[i], more);
+            array.SetValue(Placeholder(children[i], type), i);
+        }
+        f.SetValue(c, array);
+        return children;
+    }
+
     static void Animated(GameObject go, string typeName, RuntimeAnimatorController controller)
     {
         Place(go, "UnityEngine.Animator", typeName);
@@ -561,14 +689,21 @@ static class Scenes
             {
                 // Engine objects only: a field of one of the game's own components points at an object
                 // the scene would have placed, or is set by the code; it stays empty.
-                var child = Child(component.gameObject, f.Name.TrimStart('_'));
-                if (type == typeof(GameObject))
-                    f.SetValue(component, child);
-                else if (type == typeof(Transform))
-                    f.SetValue(component, child.transform);
-                else
-                    f.SetValue(component, Blank(child, type));
+                f.SetValue(component, Placeholder(Child(component.gameObject, f.Name.TrimStart('_')), type));
             }
         }
+    }
+
+    /// <summary>The object itself, its transform, or a component of the type on it (the game's own, filled).</summary>
+    static object Placeholder(GameObject go, Type type)
+    {
+        if (type == typeof(GameObject))
+            return go;
+        if (type == typeof(Transform))
+            return go.transform;
+        var c = Blank(go, type);
+        if (type.Assembly == gGame)
+            Fill(c);
+        return c;
     }
 }
