@@ -112,12 +112,7 @@ static class Scenes
     }
 
     /// <summary>The windows whose script goes by another name than the E.WindowType member.</summary>
-    static readonly Dictionary<string, string> Scripts = new Dictionary<string, string>
-    {
-        ["NickNameWindow"] = "InputNickNameWindow",
-        // TutorialManager opens Tutorial for the TutorialType that TutorialWindow reads; nothing opens TutorialWindow now.
-        ["Tutorial"] = "TutorialWindow",
-    };
+    static readonly Dictionary<string, string> Scripts = new Dictionary<string, string> { ["NickNameWindow"] = "InputNickNameWindow" };
 
     /// <summary>What a window's scene object holds beyond the blank fill: its panels, rows and the arrays the code indexes.</summary>
     static void Window(GameObject window)
@@ -211,7 +206,6 @@ static class Scenes
                 // An icon for each UI.UnitUpgradeType.
                 Slots(window, "_priceIcons", 3);
                 break;
-            case "Tutorial":
             case "TutorialWindow":
                 // A panel for each E.TutorialType from None, a chapter for each from MainView.
                 Slots(window, "_tutorialPanels", 11); Slots(window, "_chapters", 10);
