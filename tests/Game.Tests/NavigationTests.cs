@@ -37,6 +37,9 @@ namespace Game.Tests
             ["CostumeWindow"] = () => UI.G.FocusUnitId = Api.Query.Guardian.GetGameData((T.Guardian.GuardianType)1).UnitId(),
             ["FacebookWindow"] = () => UI.G.FocusScreenshot = new Texture2D((int)C.ScWidth, (int)C.ScHeight, TextureFormat.RGB24, false),
             ["GuardianInfoWindow"] = () => UI.G.FocusUnitId = Api.Query.Guardian.GetGameData((T.Guardian.GuardianType)1).UnitId(),
+            ["RelicWindow"] = () => UI.G.FocusRelicType = T.Relic.RelicType.MasterPercentDamageUp,
+            ["ReprintWindow"] = () => G.ReprintDungeon.Season = 1,
+            ["TutorialWindow"] = () => TutorialManager.TutorialType = E.TutorialType.Rebirth,
         };
 
         [Fact]
