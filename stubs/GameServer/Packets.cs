@@ -1,6 +1,7 @@
 // Stand-in for the game's server: works out each packet's answer from the request and the user's record.
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Text.RegularExpressions;
 using Newtonsoft.Json.Linq;
 
@@ -24,6 +25,9 @@ internal sealed class Packets
         UnKnownCoupon = -99990,
         InValidRaidkey = -99982,
         AlreadyRaidReward = -99977,
+        NoMoreSummonRelic = -49992,
+        NotEnoughVenus = -49991,
+        NotEnoughRuby = -49990,
         TimeSetErr = -49989,
         NotEnoughMinigameMoney = -49982,
         NotExistPayment = -9993,
@@ -124,19 +128,15 @@ internal sealed class Packets
                 case "UpgradeGoldStorage":
                     res["GoldStorageLevel"] = user.Part("Storage")["GoldStorageLevel"] = (int)req["GoldStorageLevel"] + 1;
                     break;
-                case "UpgradeBlessing":
-                    int blessing = (int)req["BlessingIndex"];
-                    res["BlessingIndex"] = blessing;
-                    res["BlessingLevel"] = Raise(user.Part("Master"), "BlessingLevel" + blessing);
+                case "ResetCoolDownSkill": // the price the cooldown reset prompt checks
+                    if (!Pay(user, res, "Ruby", 20))
+                        return Fail(res, Err.NotEnoughRuby);
                     break;
-                case "UpdateRelic":
-                    if ((int)req["Kind"] == 2) // Upgrade
-                    {
-                        int relic = (int)req["RelicIndex"];
-                        res["RelicIndex"] = relic;
-                        res["RelicId"] = Raise(user.Part("Relics"), "Level" + relic);
-                    }
-                    break;
+                case "ActiveBuff": return ActiveBuff(user, req, res);
+                case "UpgradeBlessing": return UpgradeBlessing(user, req, res);
+                case "UpgradeMagicStick": return UpgradeMagicStick(user, req, res);
+                case "UpdateRelic": return UpdateRelic(user, req, res);
+                case "ExpansionStorage": return ExpansionStorage(user, req, res);
                 case "UpdateMagicStone": // Equip = 2, UnEquip = 3
                     Equip(user.Part("Guardians"), "MagicStoneId" + (int)req["TargetGuardian"], (int)req["Type"] - 1, req["MagicStoneId"]);
                     break;
@@ -280,10 +280,249 @@ internal sealed class Packets
         res["IsThemeChanged"] = type == 1 && stage % 10 == 0;
         if (type == 2) // the client wipes gold and takes the storage level and venus from the answer
         {
-            res["GoldStorageLevel"] = user.Part("Storage")["GoldStorageLevel"] ?? 1;
-            res["AddVenus"] = 0;
-            res["CurrentVenus"] = req["CurrentVenus"];
+            var storage = user.Part("Storage");
+            res["GoldStorageLevel"] = storage["GoldStorageLevel"] ?? 1;
+            int venus = RebirthVenus(stage, (int?)user.Part("Master")["Level"] ?? 0);
+            res["AddVenus"] = venus;
+            res["CurrentVenus"] = storage["Venus"] = ((int?)storage["Venus"] ?? 0) + venus;
         }
+    }
+
+    /// <summary>Ask.Relic.RebirthPoint of the Rebirth table: the stage's points, raised by a percentage for the hero's level.</summary>
+    private static int RebirthVenus(int stage, int masterLevel)
+    {
+        var rebirth = Table("Rebirth");
+        var stagePoints = (JArray)rebirth["StageVenusPoints"];
+        var masterPoints = (JArray)rebirth["MasterVenusPoints"];
+        int index = Math.Max(0, (stage - 1) / 10);
+        if (index >= stagePoints.Count)
+            return 0;
+        int points = (int)stagePoints[index];
+        int master = Math.Min(masterLevel / 100, masterPoints.Count - 1);
+        return points + (int)(points * (master > 0 ? (int)masterPoints[master] : 0) * 0.01);
+    }
+
+    /// <summary>
+    /// The newbie buffs cost 10 rubies and are kept as a digit of Wealth; the others cost an hour of the source of
+    /// life (Wealth % 10000) each and run that many hours longer (Buff1 to Buff6).
+    /// </summary>
+    private static JObject ActiveBuff(User user, JObject req, JObject res)
+    {
+        int kind = (int)req["Kind"], hours = (int)req["AddHour"];
+        var server = user.Part("Server");
+        int wealth = (int?)server["Wealth"] ?? 0;
+        var ud = new JObject();
+        if (kind == 7 || kind == 8) // NewbiTotalDPSplus, NewbiTAPplus: Wealth digits 5 and 6
+        {
+            int digit = kind == 7 ? 10000 : 100000;
+            if (wealth / digit % 10 == 1)
+                return Fail(res, Err.InvalidReqValue);
+            if (!Pay(user, res, "Ruby", 10))
+                return Fail(res, Err.NotEnoughRuby);
+            ud["Wealth"] = wealth + digit;
+        }
+        else
+        {
+            if (kind < 1 || kind > 6 || hours <= 0 || hours > wealth % 10000)
+                return Fail(res, Err.InvalidReqValue);
+            var finish = (DateTime?)server["Buff" + kind] ?? DateTime.MinValue;
+            ud["Wealth"] = wealth - hours;
+            ud["Buff" + kind] = (finish > DateTime.UtcNow ? finish : DateTime.UtcNow).AddHours(hours);
+        }
+        return Changed(user, res, ud);
+    }
+
+    /// <summary>The next level of a blessing costs the Blessings table's price of that level in venus.</summary>
+    private static JObject UpgradeBlessing(User user, JObject req, JObject res)
+    {
+        int blessing = (int)req["BlessingIndex"];
+        var prices = (JArray)Table("Master")["Blessings"]["Prices"];
+        int level = (int?)user.Part("Master")["BlessingLevel" + blessing] ?? 0;
+        if (blessing < 1 || blessing > 15 || level + 1 >= prices.Count)
+            return Fail(res, Err.InvalidReqValue);
+        if (!Pay(user, res, "Venus", (int)prices[level + 1]))
+            return Fail(res, Err.NotEnoughVenus);
+        res["BlessingIndex"] = blessing;
+        res["BlessingLevel"] = Raise(user.Part("Master"), "BlessingLevel" + blessing);
+        return res;
+    }
+
+    /// <summary>
+    /// Ask.MagicStick's rules: a level costs (level / 10 + 1) * 5 star dust, up to 150; step s (one past the last,
+    /// at level s * 10) costs (s + 1) * 10 rubies and is kept as bit s of MagicStickSkill; a learned step can be
+    /// selected (MagicStickLevel / 10000).
+    /// </summary>
+    private static JObject UpgradeMagicStick(User user, JObject req, JObject res)
+    {
+        var master = user.Part("Master");
+        int packed = (int?)master["MagicStickLevel"] ?? 0, steps = (int?)master["MagicStickSkill"] ?? 0;
+        int level = packed % 10000, step = (int)req["MagicStickIndex"];
+        int learned = 0;
+        while (learned < 15 && (steps & (1 << (learned + 1))) != 0)
+            learned++;
+        switch ((int)req["UType"])
+        {
+            case 0: // LevelUp
+                var server = user.Part("Server");
+                int dust = (int?)server["StarDust"] ?? 0, price = (Math.Min(level / 10, 99) + 1) * 5;
+                if (level >= 150)
+                    return Fail(res, Err.InvalidReqValue);
+                if (dust < price)
+                    return Fail(res, Err.InvalidReqValue);
+                res["MagicStickLevel"] = level + 1;
+                master["MagicStickLevel"] = packed + 1;
+                return Changed(user, res, new JObject { ["StarDust"] = dust - price });
+            case 1: // StepUp
+                if (step != learned + 1 || step > 15 || level < step * 10)
+                    return Fail(res, Err.InvalidReqValue);
+                if (!Pay(user, res, "Ruby", (step + 1) * 10))
+                    return Fail(res, Err.NotEnoughRuby);
+                res["MagicStickStep"] = master["MagicStickSkill"] = steps | (1 << step);
+                return res;
+            default: // Change
+                if (step < 0 || step > learned)
+                    return Fail(res, Err.InvalidReqValue);
+                master["MagicStickLevel"] = step * 10000 + level;
+                res["MagicStickSelect"] = step;
+                return res;
+        }
+    }
+
+    /// <summary>
+    /// A relic's record is its level plus a rebirth digit (10000) and a lock digit (100000). Summoning opens a
+    /// random closed relic of 1 to 41 for the Relic table's price of the next count in venus; retiring one costs
+    /// the Rubys price of the count and gives back that price and what its levels cost; an upgrade costs the
+    /// relic's price of the next level in venus; the enchant (Rebirth) of a relic at its top level costs 2000
+    /// rubies and opens its higher levels.
+    /// </summary>
+    private static JObject UpdateRelic(User user, JObject req, JObject res)
+    {
+        var relics = user.Part("Relics");
+        var table = Table("Relic");
+        int kind = (int)req["Kind"], index = (int)req["RelicIndex"];
+        int open = 0;
+        var closed = new List<int>();
+        for (int i = 1; i <= 41; i++)
+            if (((int?)relics["Level" + i] ?? 0) > 0)
+                open++;
+            else
+                closed.Add(i);
+        if (kind == 0) // RandomGet
+        {
+            if (closed.Count == 0)
+                return Fail(res, Err.NoMoreSummonRelic);
+            if (!Pay(user, res, "Venus", (int)table["Prices"][open + 1]))
+                return Fail(res, Err.NotEnoughVenus);
+            index = closed[new Random().Next(closed.Count)];
+            return Relic(relics, res, index, 1);
+        }
+        int value = index >= 1 && index <= 42 ? (int?)relics["Level" + index] ?? 0 : 0;
+        int level = value % 10000;
+        bool rebirth = value / 10000 % 10 == 1, locked = value / 100000 % 10 == 1;
+        var info = (JObject)table["RelicInfo"][index];
+        var prices = (JArray)info["Prices"];
+        int max = rebirth ? prices.Count - 1 : (int)info["NonRebirthMaxLevel"];
+        if (level == 0 || index == 42)
+            return Fail(res, Err.InvalidReqValue);
+        switch (kind)
+        {
+            case 1: // Return
+                if (rebirth || locked)
+                    return Fail(res, Err.InvalidReqValue);
+                if (!Pay(user, res, "Ruby", (int)table["Rubys"][open]))
+                    return Fail(res, Err.NotEnoughRuby);
+                int back = (int)table["Prices"][open];
+                for (int i = 0; i <= level; i++)
+                    back += (int)prices[i];
+                Pay(user, res, "Venus", -back);
+                return Relic(relics, res, index, 0);
+            case 2: // Upgrade
+                if (level >= max)
+                    return Fail(res, Err.InvalidReqValue);
+                if (!Pay(user, res, "Venus", (int)prices[level + 1]))
+                    return Fail(res, Err.NotEnoughVenus);
+                return Relic(relics, res, index, value + 1);
+            case 3: // Lock
+            case 4: // UnLock
+                if (locked == (kind == 3))
+                    return Fail(res, Err.InvalidReqValue);
+                return Relic(relics, res, index, value + (kind == 3 ? 100000 : -100000));
+            default: // Rebirth
+                if (rebirth || locked || level < max)
+                    return Fail(res, Err.InvalidReqValue);
+                if (!Pay(user, res, "Ruby", 2000))
+                    return Fail(res, Err.NotEnoughRuby);
+                return Relic(relics, res, index, value + 10000);
+        }
+    }
+
+    private static JObject Relic(JObject relics, JObject res, int index, int value)
+    {
+        relics["Level" + index] = value;
+        res["RelicIndex"] = index;
+        res["RelicId"] = value;
+        return res;
+    }
+
+    /// <summary>
+    /// Five more inventory slots (30 to start, the inventory expansion item's price in rubies, times 1 to 4 as
+    /// the inventory grows), or the next secret gold box level (C.Storage.SecretGoldBoxPrices: 50 rubies a level,
+    /// 20 levels); the two are packed in CurrentInventorySize as level * 1000 + slots.
+    /// </summary>
+    private static JObject ExpansionStorage(User user, JObject req, JObject res)
+    {
+        var storage = user.Part("Storage");
+        int packed = (int?)storage["CurrentInventorySize"] ?? 0;
+        int slots = Math.Max(30, packed % 1000), box = packed / 1000;
+        bool inventory = (int)req["ExpansionType"] == 0;
+        int price = 0;
+        if (inventory)
+        {
+            foreach (var store in (JArray)Table("Storage")["Stores"])
+                if ((int)store["Type"] == 23) // 인벤토리_확장
+                    price = (int)store["Price"] * (slots + 5 <= 50 ? 1 : slots + 5 <= 70 ? 2 : slots + 5 <= 90 ? 3 : 4);
+        }
+        else
+            price = box < 20 ? (box + 1) * 50 : 0;
+        if (price == 0)
+            return Fail(res, Err.InvalidReqValue);
+        if (!Pay(user, res, "Ruby", price))
+            return Fail(res, Err.NotEnoughRuby);
+        res["ResultSize"] = inventory ? slots + 5 : box + 1;
+        storage["CurrentInventorySize"] = inventory ? box * 1000 + slots + 5 : (box + 1) * 1000 + slots;
+        return res;
+    }
+
+    /// <summary>
+    /// Takes a price in rubies (free ones first, then paid) or in venus from the record and puts the change and
+    /// the balances in the answer; false when the record holds too little. A negative price gives.
+    /// </summary>
+    private static bool Pay(User user, JObject res, string currency, int price)
+    {
+        var storage = user.Part("Storage");
+        if (currency == "Venus")
+        {
+            int venus = (int?)storage["Venus"] ?? 0;
+            if (venus < price)
+                return false;
+            res["AddVenus"] = -price;
+            res["CurrentVenus"] = storage["Venus"] = venus - price;
+            return true;
+        }
+        int free = (int?)storage["Ruby"] ?? 0, paid = (int?)storage["PayedRuby"] ?? 0;
+        if (free + paid < price)
+            return false;
+        int fromFree = Math.Min(free, price);
+        res["AddRuby"] = -price;
+        res["CurrentFreeRuby"] = storage["Ruby"] = free - fromFree;
+        res["CurrentPaidRuby"] = storage["PayedRuby"] = paid - (price - fromFree);
+        return true;
+    }
+
+    /// <summary>The shipped database tables (StreamingAssets/DefaultDatas/Db), which the server shares with the client.</summary>
+    private static JObject Table(string name)
+    {
+        return JObject.Parse(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "StreamingAssets", "DefaultDatas", "Db", name + ".json")));
     }
 
     /// <summary>
