@@ -25,6 +25,13 @@ namespace MainUI
 
         #region Method
 
+        protected override void Start()
+        {
+            base.Start();
+
+            EndSetting();
+        }
+
         protected override void SetEventRegiste()
         {
             _gameObjectEvents

@@ -460,24 +460,27 @@ namespace MainUI
                 return;
 
             // A button is enabled only when the gold change for minus its price is allowed and the
-            // level is not at max; the bulk state depends only on the ten-level price.
+            // level is not at max; each bulk button by its own price.
             SetButtonState(Storage.Instance.GameData.CanChangeGold(-_price) && !_isMax);
-            SetMulButtonsState(Storage.Instance.GameData.CanChangeGold(-_mulPrices[0])&& !_isMax, false);
+            SetMulButtonsState(Storage.Instance.GameData.CanChangeGold(-_mulPrices[0])&& !_isMax,
+                Storage.Instance.GameData.CanChangeGold(-_mulPrices[_mulPrices.Length - 1]) && !_isMax);
         }
         
         private void SetMulButtonsState(bool mul10Enable,bool mul50Enable)
         {
-            // Only the ten-level button is switched here.
-            _mulInteractables[0] = mul10Enable;
-            if (_mulInteractables[0])
+            for (int i = 0; i < _mulBtns.Length; i++)
             {
-                _mulBtns[0].spriteState = _mulEnableStates[0];
-                _mulBtns[0].image.sprite = _mulEnableStates[0].highlightedSprite;
-            }
-            else
-            {
-                _mulBtns[0].spriteState = _mulDisableStates[0];
-                _mulBtns[0].image.sprite = _mulDisableStates[0].highlightedSprite;
+                _mulInteractables[i] = i == 0 ? mul10Enable : mul50Enable;
+                if (_mulInteractables[i])
+                {
+                    _mulBtns[i].spriteState = _mulEnableStates[i];
+                    _mulBtns[i].image.sprite = _mulEnableStates[i].highlightedSprite;
+                }
+                else
+                {
+                    _mulBtns[i].spriteState = _mulDisableStates[i];
+                    _mulBtns[i].image.sprite = _mulDisableStates[i].highlightedSprite;
+                }
             }
         }
 

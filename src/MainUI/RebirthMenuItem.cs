@@ -59,10 +59,11 @@ namespace MainUI
 			SetNameStr (R.Lang.Text (T.Lang.UI.Common.발할라_포션));
 		}
 		/// <summary>
-		/// Left empty: the level field holds the rebirth count written by SetText instead.
+		/// The level field holds the rebirth count, written by SetText.
 		/// </summary>
 		protected override void SetLevelText ()
 		{
+			SetText ();
 		}
 		protected override void SetInfoText()
 		{
@@ -72,6 +73,7 @@ namespace MainUI
 
         protected override void SetButtonEnable()
         {
+			SetButtonState (Api.Query.Master.MasterLevel >= 200);
         }
 
 		void SetText()
