@@ -41,6 +41,12 @@ public sealed class GameServer : IDisposable
 
     public int Requests { get { return _requests; } }
 
+    /// <summary>
+    /// Sets one value of a user's record (part as in the record: Server, Storage, Master, ...), as the game's
+    /// operators can: what the server alone changes, such as star dust, is given this way.
+    /// </summary>
+    public void SetRecord(string userId, string part, string key, JToken value) { _packets.SetRecord(userId, part, key, value); }
+
     public void Start()
     {
         _listener.Start();

@@ -197,6 +197,12 @@ internal sealed class Packets
         }
     }
 
+    public void SetRecord(string userId, string part, string key, JToken value)
+    {
+        lock (_users)
+            _users[userId].Part(part)[key] = value;
+    }
+
     private JObject Login(string userId, User user, JObject req, JObject res)
     {
         if (userId.Length == 0)

@@ -107,6 +107,7 @@ namespace Game.Tests
             Assert.True(skill.RemainCoolTime().TotalSeconds > 0);
 
             Storage.Ruby = System.Math.Max(Storage.Ruby, 20);
+            StartedGame.BackUp();
             UI.G.FocusSkillKind = skill.Kind;
             StartedGame.Post(E.ConfirmPopupRequest.GetFromPool(E.ConfirmPopupType.ResetCoolTimeMasterSkill));
             GameObject prompt = null;
@@ -125,6 +126,7 @@ namespace Game.Tests
             var kind = T.Master.BlessingKind.TotalDpsIncrease;
             int level = master.GetBlessingLevel(kind);
             Storage.Venus = System.Math.Max(Storage.Venus, Melvania.Ask.Blessing.UpgradePrice(master, kind));
+            StartedGame.BackUp();
             StartedGame.Post(E.UpgradeBlessingRequest.GetFromPool(kind));
             Assert.True(StartedGame.Until(() => master.GetBlessingLevel(kind) == level + 1));
         }

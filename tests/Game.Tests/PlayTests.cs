@@ -48,6 +48,13 @@ namespace Game.Tests
             typeof(UserData).Assembly.GetType("Api.Events").GetMethod("AddEvent").Invoke(null, new object[] { e });
         }
 
+        /// <summary>Pauses and resumes the application: the game backs its data up to the server as it pauses.</summary>
+        public static void BackUp()
+        {
+            EngineLoop.SendApplicationPause(true);
+            EngineLoop.SendApplicationPause(false);
+        }
+
         public void Dispose() { Server.Dispose(); }
     }
 
