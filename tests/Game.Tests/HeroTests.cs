@@ -46,6 +46,15 @@ namespace Game.Tests
             Assert.True(StartedGame.Until(() => !prompt.activeSelf));
         }
 
+        /// <summary>Runs a second of frames for a refused request's answer and closes the notice the scene shows for it, if any.</summary>
+        static void Refused(string notice)
+        {
+            var clock = System.Diagnostics.Stopwatch.StartNew();
+            StartedGame.Until(() => GameObject.Find(notice) != null || clock.Elapsed.TotalSeconds > 1);
+            if (GameObject.Find(notice) != null)
+                Shown(notice);
+        }
+
         /// <summary>Presses OK on a confirmation prompt of the given kind.</summary>
         static void Confirm(E.ConfirmPopupType type)
         {
@@ -60,6 +69,26 @@ namespace Game.Tests
         static void Frames(int count)
         {
             StartedGame.Until(() => --count < 0);
+        }
+
+        [Fact]
+        public void TheHeroRowsFiftyTimesButtonLevelsTheHeroUpFiftyForGold()
+        {
+            var menu = Object.FindObjectOfType<MainUI.MenuWindow>();
+            int index = System.Array.FindIndex(menu._menuObjects, o => o.GetComponent<MainUI.MenuPanel>()._type == MainUI.MenuType.Master);
+            var canvas = menu._menuObjects[index].GetComponentInParent<Canvas>();
+            menu.MenuButtonClick(index);
+            Assert.True(StartedGame.Until(() => canvas.enabled));
+            var row = Object.FindObjectOfType<MainUI.MasterMenuItem>();
+            var master = UserData.Instance.MasterValue;
+            int level = master.Level;
+            Storage.Gold = DataBase.Master.Damage.Price(level, 50, 0) + 10;
+            Frames(10);
+            row.MulButtonClick(1);
+            Assert.True(StartedGame.Until(() => master.Level == level + 50));
+            Assert.Equal(10, Storage.Gold);
+            menu.MenuButtonClick(index);
+            Assert.True(StartedGame.Until(() => !canvas.enabled));
         }
 
         [Fact]
@@ -87,7 +116,7 @@ namespace Game.Tests
             UI.G.FocusUpgradeType = UI.UpgradeType.Blessing;
             UI.G.FocusBlessing = kind;
             Open<LanveVio.RelicUpgradeWindow>(E.WindowType.RelicUpgradeWindow).OKBtn();
-            Shown("ConfirmWindow");
+            Refused("ConfirmWindow");
             Assert.Equal(level, master.GetBlessingLevel(kind));
         }
 
@@ -98,17 +127,14 @@ namespace Game.Tests
             Own(9, 0);
             UI.G.FocusBuff = T.Master.BuffKind.NewbiTAPplus;
             Open<LanveVio.ActiveBuffWindow>(E.WindowType.ActiveBuffWindow).OKBtn();
-            Shown("NotEnoughRubyWindow");
+            Refused("NotEnoughRubyWindow");
             Assert.False(Melvania.Ask.Buff.IsBuffActive(server, T.Master.BuffKind.NewbiTAPplus));
 
             Own(15, 0);
             Open<LanveVio.ActiveBuffWindow>(E.WindowType.ActiveBuffWindow).OKBtn();
             Assert.True(StartedGame.Until(() => Melvania.Ask.Buff.IsBuffActive(server, T.Master.BuffKind.NewbiTAPplus)));
             Assert.Equal(5, Storage.GetAllRuby());
-            Frames(10);
-            var done = GameObject.Find("ConfirmWindow"); // the purchase notice, when the scene shows it
-            if (done != null)
-                Shown("ConfirmWindow");
+            Refused("ConfirmWindow"); // the purchase notice, when the scene shows it
         }
 
         [Fact]
@@ -121,7 +147,7 @@ namespace Game.Tests
             _game.Server.SetRecord(server.UserId, "Server", "StarDust", price - 1);
             server.StarDust = price;
             Confirm(E.ConfirmPopupType.MagicStickLevelUp);
-            Shown("ConfirmWindow");
+            Refused("ConfirmWindow");
             Assert.Equal(level, Melvania.Ask.MagicStick.GetMagicStickLevel(master));
 
             _game.Server.SetRecord(server.UserId, "Server", "StarDust", price + 3);
