@@ -24,8 +24,13 @@ internal sealed class Packets
         UnKnownCoupon = -99990,
         InValidRaidkey = -99982,
         AlreadyRaidReward = -99977,
+        NotEnoughAwakenGage = -99975,
+        NotEnoughSummonGage = -99974,
+        NotEnoughRuby = -49990,
         TimeSetErr = -49989,
+        HasNotAwakenableGuardian = -49985,
         NotEnoughMinigameMoney = -49982,
+        NotEnoughTranscendenceStone = -49980,
         NotExistPayment = -9993,
         InValudServant = -9990,
         FailAdvanture = -9989,
@@ -65,6 +70,8 @@ internal sealed class Packets
     /// <summary>The raid season in play (T.Ranking.RaidSeasonType.Regular_1) and the mini-games in season (T.Server.MiniGame Mine to Avoid).</summary>
     private const int RaidSeason = 101;
     private static readonly int[] MiniGames = { 1, 2, 3, 4 };
+    /// <summary>The id of no magic stone (C.Storage.gNotHasEquipment: main type Equip, 10000000).</summary>
+    private const int EmptyStone = 10000000;
     /// <summary>The first and the last of the 40 guardians (T.Guardian.GuardianType): a record's first guardian boss is the first.</summary>
     private const int FirstGuardian = 1, LastGuardian = 40;
     private readonly Dictionary<string, User> _users = new Dictionary<string, User>();
@@ -137,17 +144,17 @@ internal sealed class Packets
                         res["RelicId"] = Raise(user.Part("Relics"), "Level" + relic);
                     }
                     break;
-                case "UpdateMagicStone": // Equip = 2, UnEquip = 3
-                    Equip(user.Part("Guardians"), "MagicStoneId" + (int)req["TargetGuardian"], (int)req["Type"] - 1, req["MagicStoneId"]);
-                    break;
+                case "UpgradeGuardianRebirth": return Changed(user, UpgradeGuardianRebirth(user, req, res, ud), ud);
+                case "AwakenGuardianActivation": return Changed(user, Awaken(user, (int)req["AwakeType"], res, ud), ud);
+                case "DropMagicStone_v2": return DropMagicStone(user, req, res);
+                case "UpdateMagicStone": return UpdateMagicStone(user, req, res);
                 case "UpdateSealedStone": // Equip = 1, UnEquip = 2; the sealed stone is kept in SubStoryRead
                     Equip(user.Part("Guardians"), "SubStoryRead" + (int)req["TargetGuardian"], (int)req["Type"], req["SealedStoneId"]);
                     break;
                 case "UpdateSkillStone": // Equip = 1, UnEquip = 2
                     Equip(user.Part("SkillStorage"), "EquipSkillStone" + ((int)req["EquipIndex"] + 1), (int)req["Type"], req["SkillStoneId"]);
                     break;
-                case "UpdateEquip":
-                    return Held(res, user.Part("Guardians")["MagicStoneId" + (int)req["TargetGuardian"]], "MagicStoneId");
+                case "UpdateEquip": return Changed(user, UpdateEquip(user, req, res, ud), ud);
                 case "UpdateEquipSealed":
                     return Held(res, user.Part("Guardians")["SubStoryRead" + (int)req["TargetGuardian"]], "SealedStoneId");
                 case "UpdateEquipSkill":
@@ -155,6 +162,18 @@ internal sealed class Packets
                 case "RaidInfo":
                     res["RaidInfo"] = new JObject { ["RaidSeasonType"] = RaidSeason, ["LimitTime"] = NextMonday(), ["RaidNoticeNumber"] = 1 };
                     break;
+                case "ChangePartyMember": // the five party slots, 0 to 4
+                    int member = (int)req["MemberIndex"];
+                    if (member < 0 || member > 4)
+                        return Fail(res, Err.InvalidReqValue);
+                    user.Part("SkillStorage")["PartyMember" + (member + 1)] = req["GuardianType"];
+                    break;
+                case "ActiveSkillStone":
+                    if (user.Part("SkillStorage")["EquipSkillStone" + ((int)req["EquipIndex"] + 1)] == null)
+                        return Fail(res, Err.InvalidReqValue);
+                    ud["GuardianSoul"] = Int(user.Part("Server"), "GuardianSoul") + (int)(res["AddGuardianSoul"] = 1);
+                    break;
+                case "ServantGetOrUpgrade": return Changed(user, Servant(user, (int)req["Kind"], (int)req["ServantIndex"], res, ud), ud);
                 case "StartRaid_v2":
                     res["RaidKey"] = user.RaidKey = ++_raidKeys;
                     break;
@@ -390,6 +409,259 @@ internal sealed class Packets
     {
         var today = DateTime.UtcNow.Date;
         return today.AddDays(7 - ((int)today.DayOfWeek + 6) % 7);
+    }
+
+    /// <summary>
+    /// Rebirth level-up spends fruit for exp (70 a fruit, twice for Platinum) through the exp table up to the
+    /// transcendence cap; transcendence spends stones to raise that cap (a Gold guardian becomes Platinum);
+    /// promotion spends rubies for the next scale; the special summon and awaken spend the summon gauge or momentum.
+    /// </summary>
+    private static JObject UpgradeGuardianRebirth(User user, JObject req, JObject res, JObject ud)
+    {
+        int g = (int)req["GType"], type = (int)req["Type"], amount = (int)req["Amount"];
+        JObject guardians = user.Part("Guardians"), server = user.Part("Server"), storage = user.Part("Storage");
+        if (g < FirstGuardian || g > LastGuardian)
+            return Fail(res, Err.InvalidReqValue);
+        int rank = Int(guardians, "Rank" + g, 1), grade = Int(guardians, "TranscendenceGrade" + g), level = Int(guardians, "RebirthLevel" + g);
+        res["GuardianScale"] = Int(guardians, "BossKillCount" + g);
+        res["GuardianGrade"] = rank;
+        res["TranscendenceGrade"] = grade;
+        res["RebirthLevel"] = level;
+        res["RebirthExp"] = Int(guardians, "RebirthExp" + g);
+        switch (type)
+        {
+            case 0: // RebirthLevelUp
+                int fruit = Int(storage, "Fruit"), exp = Int(guardians, "RebirthExp" + g), pay = amount * (rank == 4 ? 140 : 70);
+                if (amount <= 0 || amount > fruit || level >= 1000 + 100 * grade)
+                    return Fail(res, Err.InvalidReqValue);
+                var table = Table("Guardian", "MaxRebirthExp");
+                for (; pay > 0 && level < 1000 + 100 * grade; exp = 0, level++)
+                {
+                    int need = level < table.Count ? (int)table[level] : 1;
+                    if (exp + pay < need)
+                        break;
+                    pay -= need - exp;
+                }
+                res["RebirthLevel"] = guardians["RebirthLevel" + g] = level;
+                res["RebirthExp"] = guardians["RebirthExp" + g] = level < 1000 + 100 * grade ? exp + pay : 0;
+                res["CurrentFruit"] = storage["Fruit"] = fruit - amount;
+                break;
+            case 1: // Transcendence
+                var prices = Table("Guardian", "TranscendencePrices");
+                int stones = Int(server, "TranscendenceStone"), price = (int)prices[Math.Min(grade, prices.Count - 1)];
+                if (rank < 3 || level < 1000 + 100 * grade || level >= 2000)
+                    return Fail(res, Err.InvalidReqValue);
+                if (stones < price)
+                    return Fail(res, Err.NotEnoughTranscendenceStone);
+                ud["TranscendenceStone"] = stones - price;
+                res["TranscendenceGrade"] = guardians["TranscendenceGrade" + g] = grade + 1;
+                res["GuardianGrade"] = guardians["Rank" + g] = Math.Max(rank, 4);
+                break;
+            case 4: // Promotion, for 1000 rubies, free ones first
+                int free = Int(storage, "Ruby"), paid = Int(storage, "PayedRuby"), scale = Int(guardians, "BossKillCount" + g);
+                if ((int)req["NextScale"] != scale + 1 || scale + 1 > 2)
+                    return Fail(res, Err.InvalidReqValue);
+                if (free + paid < 1000)
+                    return Fail(res, Err.NotEnoughRuby);
+                res["CurrentFreeRuby"] = storage["Ruby"] = Math.Max(0, free - 1000);
+                res["CurrentPaidRuby"] = storage["PayedRuby"] = paid - Math.Max(0, 1000 - free);
+                res["GuardianScale"] = guardians["BossKillCount" + g] = scale + 1;
+                break;
+            case 2: // SpecialSummon: a guardian not yet opened
+            case 3: // SpecialAwakenBySummonGage: an open guardian under Gold
+            case 5: // SpecialAwakenByAnotherMomentum
+                bool open = (bool?)guardians["IsOpen" + g] ?? false;
+                string gauge = type == 5 ? "AnotherMomentum" : "SummonGage";
+                int have = Int(server, gauge), cost = type == 5 ? 20 : 50000;
+                if (type == 2 ? open : !open || rank >= 3)
+                    return Fail(res, Err.InvalidReqValue);
+                if (have < cost)
+                    return Fail(res, type == 5 ? Err.InvalidReqValue : Err.NotEnoughSummonGage);
+                ud[gauge] = have - cost;
+                if (type == 2)
+                    guardians["IsOpen" + g] = true;
+                else
+                    res["GuardianGrade"] = guardians["Rank" + g] = rank + 1;
+                break;
+            default:
+                return Fail(res, Err.InvalidReqValue);
+        }
+        return res;
+    }
+
+    /// <summary>
+    /// The awaken gauge (50000) or the other momentum (20) raises the current guardian boss one grade, when the
+    /// record holds it open under Platinum; a boss not yet opened is fought first on its awaken boss stage.
+    /// </summary>
+    private static JObject Awaken(User user, int awakeType, JObject res, JObject ud)
+    {
+        JObject guardians = user.Part("Guardians"), map = user.Part("Map");
+        string gauge = awakeType == 0 ? "AwakenGage" : "AnotherMomentum";
+        int have = Int(user.Part("Server"), gauge), cost = awakeType == 0 ? 50000 : 20;
+        int g = Int(map, "GuardianBoss", FirstGuardian), rank = Int(guardians, "Rank" + g, 1);
+        if (g < FirstGuardian || g > LastGuardian || rank >= 4)
+            return Fail(res, Err.HasNotAwakenableGuardian);
+        if (have < cost)
+            return Fail(res, Err.NotEnoughAwakenGage);
+        ud[gauge] = have - cost;
+        if (!((bool?)guardians["IsOpen" + g] ?? false))
+        {
+            res["IsAwakenGuardianBossStage"] = map["IsAwakenGuardianBossStage"] = true;
+            return res;
+        }
+        res["AwakenType"] = g;
+        res["AwakenGrade"] = guardians["Rank" + g] = rank + 1;
+        return res;
+    }
+
+    /// <summary>
+    /// The mimic's stone goes to the first empty slot of the inventory, at the stage's level (at least the
+    /// request's least level); a full inventory gives a fruit instead.
+    /// </summary>
+    private static JObject DropMagicStone(User user, JObject req, JObject res)
+    {
+        var storage = user.Part("Storage");
+        int slot = Slot(storage, EmptyStone);
+        if (slot < 0)
+        {
+            res["AddFruit"] = 1;
+            res["CurrentFruit"] = storage["Fruit"] = Int(storage, "Fruit") + 1;
+            return res;
+        }
+        int level = Math.Min(9999, Math.Max(1, Math.Max((int)req["MinLevel"], (int)req["CurrentStage"])));
+        res["InventoryIndex"] = slot;
+        res["MagicStoneId"] = storage["Inventory" + (slot + 1)] = EmptyStone + 100000 + level; // 일반마석
+        return res;
+    }
+
+    /// <summary>
+    /// Equip swaps the inventory's stone with the guardian's (the slot then holds the old one or none); unequip
+    /// puts the guardian's stone into the first empty slot; lock and unlock set the lock digit of a slot's stone;
+    /// a sale empties the slot of an unlocked stone (all of them for SellAll) for a gold a level. The answer
+    /// names the slot and what it now holds.
+    /// </summary>
+    private static JObject UpdateMagicStone(User user, JObject req, JObject res)
+    {
+        JObject guardians = user.Part("Guardians"), storage = user.Part("Storage");
+        int type = (int)req["Type"], id = (int?)req["MagicStoneId"] ?? 0;
+        string key = "MagicStoneId" + (int)req["TargetGuardian"];
+        int held = Int(guardians, key, EmptyStone), locked = id / 1000000 % 2;
+        if (type == 1) // SellAll
+        {
+            long prices = 0;
+            for (int i = 0, size = Int(storage, "CurrentInventorySize", 30); i < size && i < 100; i++)
+            {
+                int stone = Int(storage, "Inventory" + (i + 1), EmptyStone);
+                if (stone != EmptyStone && stone / 1000000 % 2 == 0)
+                {
+                    prices += stone % 10000;
+                    storage["Inventory" + (i + 1)] = EmptyStone;
+                }
+            }
+            res["Prices"] = prices;
+            return res;
+        }
+        int slot = type >= 4 ? (int?)req["InventoryIndex"] ?? -1 : Slot(storage, type == 3 ? EmptyStone : id);
+        if (type >= 4 && Int(storage, "Inventory" + (slot + 1), EmptyStone) != id)
+            slot = -1;
+        if (type > 5 || slot < 0 || (type == 3 ? held == EmptyStone : id == EmptyStone) || type == 0 && locked == 1)
+            return Fail(res, Err.InvalidReqValue);
+        int now = EmptyStone;
+        if (type == 0)
+            res["Prices"] = id % 10000;
+        else if (type >= 4)
+            now = id + ((type == 4 ? 1 : 0) - locked) * 1000000;
+        else
+        {
+            now = held;
+            // the client keeps an equipped 전설마석 with its lock digit set, any other stone without (Guardian.cs:546)
+            guardians[key] = type == 2 ? id + ((id / 100000 % 10 == 3 ? 1 : 0) - locked) * 1000000 : EmptyStone;
+        }
+        res["InventoryIndex"] = slot;
+        res["MagicStoneId"] = storage["Inventory" + (slot + 1)] = now;
+        return res;
+    }
+
+    /// <summary>
+    /// Reinforce spends magic crystals for levels of the guardian's stone; lock and unlock set its lock digit;
+    /// engrave starts its engraving and engrave-up raises it. The answer is the stone's new id.
+    /// </summary>
+    private static JObject UpdateEquip(User user, JObject req, JObject res, JObject ud)
+    {
+        var guardians = user.Part("Guardians");
+        string key = "MagicStoneId" + (int)req["TargetGuardian"];
+        int id = Int(guardians, key, EmptyStone), amount = (int?)req["MPStoneAmount"] ?? 0, crystals = Int(user.Part("Server"), "Reinforcement");
+        int sub = id / 100000 % 100, engrave = sub / 20 * 10 + id / 10000 % 10;
+        if (id == EmptyStone)
+            return Fail(res, Err.InvalidReqValue);
+        switch ((int)req["Type"])
+        {
+            case 0: // Upgrade
+                if (amount <= 0 || amount > crystals || id % 10000 + amount > 9999)
+                    return Fail(res, Err.InvalidReqValue);
+                ud["Reinforcement"] = crystals - amount;
+                id += amount;
+                break;
+            case 1: if (sub / 10 % 2 == 0) id += 1000000; break; // Lock
+            case 2: if (sub / 10 % 2 == 1) id -= 1000000; break; // UnLock
+            default: // Engrave, EngraveUp
+                if (engrave % 10 == 9 && engrave >= 40)
+                    return Fail(res, Err.InvalidReqValue);
+                engrave = engrave == 0 ? 10 : engrave + 1;
+                id = id % 10000 + (engrave % 10) * 10000 + ((engrave / 10) * 2 + sub / 10 % 2) * 1000000 + sub % 10 * 100000 + EmptyStone;
+                break;
+        }
+        res["MagicStoneId"] = guardians[key] = id;
+        return res;
+    }
+
+    /// <summary>
+    /// Get opens the first servant the record lacks; awaken spends a servant potion for one grade, transcendence
+    /// a Baldr potion (from Platinum up); upgrade raises the lowest-graded servant that is owned.
+    /// </summary>
+    private static JObject Servant(User user, int kind, int index, JObject res, JObject ud)
+    {
+        JObject guardians = user.Part("Guardians"), server = user.Part("Server");
+        Func<int, int> grade = i => Int(guardians, "HaveCostume" + i + "_2") % 10;
+        if (kind == 0 || kind == 1)
+            for (index = 1; index <= LastGuardian && (kind == 0 ? grade(index) != 0 : grade(index) == 0 || grade(index) >= 4); index++) { }
+        // the Baldr potions are AncientRune's digits above the fourth (Melvania.Ask.User.GetBaldrPotion)
+        string potion = kind == 3 ? "AncientRune" : "ServantPotion";
+        int unit = kind == 3 ? 10000 : 1, have = Int(server, potion) / unit, now = index >= 1 && index <= LastGuardian ? grade(index) : -1;
+        if (now < 0 || kind == 0 && now != 0 || kind != 0 && now == 0 || kind == 2 && now >= 4 || kind == 3 && now < 4)
+            return Fail(res, Err.InvalidReqValue);
+        if (kind >= 2)
+        {
+            if (have < 1)
+                return Fail(res, Err.InvalidReqValue);
+            ud[potion] = Int(server, potion) - unit;
+        }
+        int next = kind == 3 ? now : now + 1;
+        guardians["HaveCostume" + index + "_2"] = Int(guardians, "HaveCostume" + index + "_2") / 10 * 10 + next;
+        res["ChangedServant"] = index;
+        res["ChangedGrade"] = next;
+        return res;
+    }
+
+    /// <summary>The first slot of the inventory (of its current size) that holds the id.</summary>
+    private static int Slot(JObject storage, int id)
+    {
+        for (int i = 0, size = Int(storage, "CurrentInventorySize", 30); i < size && i < 100; i++)
+            if (Int(storage, "Inventory" + (i + 1), EmptyStone) == id)
+                return i;
+        return -1;
+    }
+
+    private static int Int(JObject part, string key, int none = 0)
+    {
+        return (int?)part[key] ?? none;
+    }
+
+    /// <summary>A list of the shipped database tables (the server's copy of the game's tables).</summary>
+    private static JArray Table(string kind, string name)
+    {
+        string file = System.IO.Path.Combine(AppContext.BaseDirectory, "StreamingAssets", "DefaultDatas", "Db", kind + ".json");
+        return (JArray)JObject.Parse(System.IO.File.ReadAllText(file))[name];
     }
 
     /// <summary>
