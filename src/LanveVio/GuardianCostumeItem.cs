@@ -1,8 +1,8 @@
 /*
  * Shows the focused guardian's total costume level and costume effect value as one menu list item.
  * Init takes the focused unit as the guardian, and SetMenu then writes the name, the level and the
- * effect text. Later costume-state cache updates rewrite the level and the effect, while the
- * button and image overrides do nothing here.
+ * effect text. Later costume-state cache updates rewrite the level and the effect. Its image is the
+ * guardian's own look and its button stays off, as the row has no upgrade of its own.
  */
 using Melvania;
 using static C;
@@ -38,6 +38,8 @@ namespace LanveVio
 
     public override void SetImage()
     {
+      // The guardian's own look, costume 0, as CostumeListItem shows each costume.
+      Melvania.Game.F.SetAlbumIcons(_data.UnitType(), _data.UnitIndex(), _data.UnitRace(), 0, useSilhoutte: true, _image);
     }
 
     public void SetData(Telranor.Guardian.Guardian data)
@@ -78,10 +80,17 @@ namespace LanveVio
 
     public override void ButtonClick()
     {
+      // As CostumeListItem: a disabled row ignores the click.
+      if (!_interactable)
+      {
+        return;
+      }
+      Api.Events.AddEvent(E.ButtonClick.GetFromPool(ButtonClickType.EnableButton));
     }
 
     protected override void SetMenu()
     {
+      SetImage();
       SetNameText();
       SetLevelText();
       SetInfoText();
@@ -119,14 +128,23 @@ namespace LanveVio
 
     protected override void SetButtonImage()
     {
+      Utl.Resource.SetButton(T.SubId.GetSpriteAtExtend.UIButton__ButtonCos, ref _disableState);
+      Utl.Resource.SetButton(T.SubId.GetSpriteAtExtend.UIButton__ButtonCos, ref _enableState);
+      _button.spriteState = _enableState;
+      _button.image.sprite = _enableState.highlightedSprite;
     }
 
+    /// <summary>
+    /// The row sums every costume of the guardian: it has no upgrade of its own, so its button stays off.
+    /// </summary>
     protected override void SetButtonEnable()
     {
+      SetButtonState(false);
     }
 
     protected override void SetButtonState(bool enable)
     {
+      _interactable = enable;
     }
   }
 }

@@ -49,6 +49,7 @@ namespace LanveVio
             // The transcendence button appears only for rank 3 or higher when the level is exactly
             // at the cap.
             SetTranscendenceButton((int)_data.Rank >= 3 && _data.RebirthLevel == max_level);
+            SetButtonEnable();
         }
         private void SetTranscendenceButton(bool enable)
         {
@@ -136,12 +137,22 @@ namespace LanveVio
         }
         protected override void SetButtonImage()
         {
+            Utl.Resource.SetStateButton(T.SubId.GetSpriteAtMainUI.UIStateButton__ButtonLevel, ref _disableState, ref _enableState);
+            if (_data != null)
+                SetButtonEnable();
+            else
+                SetButtonState(false);
         }
+        /// <summary>
+        /// Pressable while the rebirth level is under the grade's cap and a fruit is owned.
+        /// </summary>
         protected override void SetButtonEnable()
         {
+            SetButtonState(_data.RebirthLevel < 1000 + 100 * _data.TranscendenceGrade && Api.Query.Storage.GetGameData().Ud.Fruit > 0);
         }
         protected override void SetButtonState(bool enable)
         {
+            base.SetButtonState(enable);
         }
     }
 }

@@ -211,7 +211,9 @@ namespace MainUI
         //버튼
         public void MenuClick()
         {
-
+            Api.Events.AddEvent(E.ButtonClick.GetFromPool(ButtonClickType.EnableButton));
+            UI.G.FocusUnitId = _data.UnitId();
+            Api.Events.AddEvent(E.PopupUIRequest.GetFromPool(E.WindowType.GuardianInfoWindow, E.PopupUIRequest.OpenType.AddPopup));
         }
 
         protected override void SetLevelText()

@@ -41,6 +41,12 @@ public sealed class GameServer : IDisposable
 
     public int Requests { get { return _requests; } }
 
+    /// <summary>A part of a user's record, as the server holds it (a test gives a user the server's values here).</summary>
+    public JObject Record(string userId, string part)
+    {
+        return _packets.Record(userId, part);
+    }
+
     public void Start()
     {
         _listener.Start();

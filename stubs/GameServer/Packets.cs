@@ -216,6 +216,13 @@ internal sealed class Packets
         }
     }
 
+    /// <summary>A part of a user's record (Server, Storage, Guardians, ...), as the server holds it.</summary>
+    public JObject Record(string userId, string part)
+    {
+        lock (_users)
+            return _users[userId].Part(part);
+    }
+
     private JObject Login(string userId, User user, JObject req, JObject res)
     {
         if (userId.Length == 0)
@@ -447,8 +454,12 @@ internal sealed class Packets
                 res["CurrentFruit"] = storage["Fruit"] = fruit - amount;
                 break;
             case 1: // Transcendence
-                var prices = Table("Guardian", "TranscendencePrices");
-                int stones = Int(server, "TranscendenceStone"), price = (int)prices[Math.Min(grade, prices.Count - 1)];
+                // the first costs TranscendencePrices by how many guardians are Platinum, the next AdvancementPrices by grade
+                int platinum = 0;
+                for (int i = FirstGuardian; i <= LastGuardian; i++)
+                    platinum += Int(guardians, "Rank" + i, 1) == 4 ? 1 : 0;
+                var prices = Table("Guardian", grade < 1 ? "TranscendencePrices" : "AdvancementPrices");
+                int stones = Int(server, "TranscendenceStone"), price = (int)prices[Math.Min(grade < 1 ? platinum : grade, prices.Count - 1)];
                 if (rank < 3 || level < 1000 + 100 * grade || level >= 2000)
                     return Fail(res, Err.InvalidReqValue);
                 if (stones < price)
@@ -491,7 +502,7 @@ internal sealed class Packets
 
     /// <summary>
     /// The awaken gauge (50000) or the other momentum (20) raises the current guardian boss one grade, when the
-    /// record holds it open under Platinum; a boss not yet opened is fought first on its awaken boss stage.
+    /// record holds it open under Platinum.
     /// </summary>
     private static JObject Awaken(User user, int awakeType, JObject res, JObject ud)
     {
@@ -499,16 +510,11 @@ internal sealed class Packets
         string gauge = awakeType == 0 ? "AwakenGage" : "AnotherMomentum";
         int have = Int(user.Part("Server"), gauge), cost = awakeType == 0 ? 50000 : 20;
         int g = Int(map, "GuardianBoss", FirstGuardian), rank = Int(guardians, "Rank" + g, 1);
-        if (g < FirstGuardian || g > LastGuardian || rank >= 4)
+        if (g < FirstGuardian || g > LastGuardian || rank >= 4 || !((bool?)guardians["IsOpen" + g] ?? false))
             return Fail(res, Err.HasNotAwakenableGuardian);
         if (have < cost)
             return Fail(res, Err.NotEnoughAwakenGage);
         ud[gauge] = have - cost;
-        if (!((bool?)guardians["IsOpen" + g] ?? false))
-        {
-            res["IsAwakenGuardianBossStage"] = map["IsAwakenGuardianBossStage"] = true;
-            return res;
-        }
         res["AwakenType"] = g;
         res["AwakenGrade"] = guardians["Rank" + g] = rank + 1;
         return res;

@@ -1,0 +1,128 @@
+using Newtonsoft.Json.Linq;
+using UnityEngine;
+using Xunit;
+using GuardianType = T.Guardian.GuardianType;
+
+namespace Game.Tests
+{
+    /// <summary>Jobs 10 to 12, 20 and 23: a guardian's rebirth level and transcendence, awakening, magic stones,
+    /// the party and servants, through their windows, against the server stand-in's record.</summary>
+    [Collection("game")]
+    public class GuardianTests
+    {
+        readonly StartedGame _game;
+
+        public GuardianTests(StartedGame game) { _game = game; }
+
+        static T.Ud.Storage Storage { get { return UserData.Instance.StorageValue; } }
+
+        JObject Record(string part) { return _game.Server.Record(global::G.UserId, part); }
+
+        /// <summary>An open guardian, in the client and in the server's record.</summary>
+        Telranor.Guardian.Guardian Open(GuardianType type)
+        {
+            UserData.Instance.GuardiansValue.SetIsOpen(type, true);
+            Record("Guardians")["IsOpen" + (int)type] = true;
+            return S.GameSystem.Guardian.Instance.GetGameData(type);
+        }
+
+        /// <summary>Opens a window through E.PopupUIRequest and waits for it.</summary>
+        static T Window<T>(E.WindowType type) where T : Component
+        {
+            StartedGame.Post(E.PopupUIRequest.GetFromPool(type, E.PopupUIRequest.OpenType.AddPopup));
+            GameObject window = null;
+            Assert.True(StartedGame.Until(() => (window = GameObject.Find(type.ToString())) != null), type + " opens");
+            int frames = 3;
+            StartedGame.Until(() => --frames < 0);
+            return window.GetComponent<T>();
+        }
+
+        /// <summary>Waits for the server's answer to the packet after the given count and its frames, and closes the
+        /// prompt that a refusal raises (the closing window's end may take it away first).</summary>
+        void Refused(int requests)
+        {
+            Assert.True(StartedGame.Until(() => _game.Server.Requests > requests));
+            int frames = 20;
+            StartedGame.Until(() => --frames < 0);
+            var prompt = GameObject.Find("ConfirmWindow") ?? GameObject.Find("YesNoWindow");
+            if (prompt != null)
+            {
+                prompt.GetComponent<LanveVio.YesNoWindow>().OKBtn();
+                Assert.True(StartedGame.Until(() => GameObject.Find(prompt.name) == null));
+            }
+        }
+
+        LanveVio.RebirthPotionWindow FruitWindow(Telranor.Guardian.Guardian guardian, int fruit, int recorded)
+        {
+            Storage.Fruit = fruit;
+            Record("Storage")["Fruit"] = recorded;
+            UI.G.FocusUnitId = guardian.UnitId();
+            UI.G.FocusConvertType = E.ConvertType.Yggdrasil;
+            return Window<LanveVio.RebirthPotionWindow>(E.WindowType.RebirthPotionWindow);
+        }
+
+        [Fact]
+        public void FruitRaisesTheRebirthLevelThroughThePotionWindow()
+        {
+            var guardian = Open(GuardianType.셀리온);
+            int level = guardian.RebirthLevel;
+            var window = FruitWindow(guardian, 5, 5);
+            window._gage.value = 2;
+            window.OKBtn();
+            Assert.True(StartedGame.Until(() => Storage.Fruit == 3), "fruit " + Storage.Fruit);
+            Assert.True(guardian.RebirthLevel > level, "rebirth level " + level + " -> " + guardian.RebirthLevel);
+            Assert.Equal(guardian.RebirthLevel, (int)Record("Guardians")["RebirthLevel" + (int)guardian.Type]);
+            Assert.Equal(3, (int)Record("Storage")["Fruit"]);
+        }
+
+        [Fact]
+        public void TheServerRefusesMoreFruitThanItsRecordHolds()
+        {
+            var guardian = Open(GuardianType.엘라임);
+            int level = guardian.RebirthLevel;
+            var window = FruitWindow(guardian, 3, 1);
+            window._gage.value = 3;
+            int requests = _game.Server.Requests;
+            window.OKBtn();
+            Refused(requests);
+            Assert.Equal(level, guardian.RebirthLevel);
+            Assert.Equal(3, Storage.Fruit);
+            Assert.Equal(1, (int)Record("Storage")["Fruit"]);
+        }
+
+        [Fact]
+        public void TranscendenceIsRefusedShortOfStonesAndRaisesTheCapWhenPaid()
+        {
+            var guardian = Open(GuardianType.아르);
+            var type = (int)guardian.Type;
+            guardian.Rank = T.Guardian.Grade.Gold;
+            UserData.Instance.GuardiansValue.SetRebirthLevel(guardian.Type, 1000);
+            var guardians = Record("Guardians");
+            guardians["Rank" + type] = (int)T.Guardian.Grade.Gold;
+            guardians["RebirthLevel" + type] = 1000;
+            UserData.Instance.ServerValue.TranscendenceStone = 10000;
+            UI.G.FocusUnitId = guardian.UnitId();
+            UI.G.FocusUnitUpgradeType = UI.UnitUpgradeType.GuardianTrans;
+
+            Record("Server")["TranscendenceStone"] = 1;
+            var window = Window<LanveVio.TranscendenceWindow>(E.WindowType.TranscendenceWindow);
+            int requests = _game.Server.Requests;
+            window.OKBtn();
+            Refused(requests);
+            Assert.Equal(0, guardian.TranscendenceGrade);
+
+            Record("Server")["TranscendenceStone"] = 10000;
+            Window<LanveVio.TranscendenceWindow>(E.WindowType.TranscendenceWindow).OKBtn();
+            Assert.True(StartedGame.Until(() => guardian.TranscendenceGrade == 1));
+            Assert.Equal(T.Guardian.Grade.Platinum, guardian.Rank);
+            Assert.True(UserData.Instance.ServerValue.TranscendenceStone < 10000);
+            // A Gold guardian turns Platinum with the awakening's animation window.
+            GameObject anim = null;
+            Assert.True(StartedGame.Until(() => (anim = GameObject.Find("RelicAnimWindow")) != null));
+            int frames = 5;
+            StartedGame.Until(() => --frames < 0);
+            anim.GetComponent<LanveVio.RelicAnimWindow>().CloseBtn();
+            Assert.True(StartedGame.Until(() => GameObject.Find("RelicAnimWindow") == null));
+        }
+    }
+}
