@@ -622,30 +622,34 @@ internal sealed class Packets
     }
 
     /// <summary>
-    /// Get opens the first servant the record lacks; awaken spends a servant potion for one grade, transcendence
-    /// a Baldr potion (from Platinum up); upgrade raises the lowest-graded servant that is owned.
+    /// Get opens the first of the 20 servants (C.Servant.Count) that the record lacks; upgrade spends 25000 of the
+    /// awaken gauge, once all are owned, to awaken the first one under Gold; awaken spends a servant potion for
+    /// one grade up to Gold; transcendence a Baldr potion to take a Gold servant to Platinum.
     /// </summary>
     private static JObject Servant(User user, int kind, int index, JObject res, JObject ud)
     {
         JObject guardians = user.Part("Guardians"), server = user.Part("Server");
         Func<int, int> grade = i => Int(guardians, "HaveCostume" + i + "_2") % 10;
         if (kind == 0 || kind == 1)
-            for (index = 1; index <= LastGuardian && (kind == 0 ? grade(index) != 0 : grade(index) == 0 || grade(index) >= 4); index++) { }
+            for (index = 1; index <= 20 && (kind == 0 ? grade(index) != 0 : grade(index) >= 3); index++) { }
         // the Baldr potions are AncientRune's digits above the fourth (Melvania.Ask.User.GetBaldrPotion)
-        string potion = kind == 3 ? "AncientRune" : "ServantPotion";
-        int unit = kind == 3 ? 10000 : 1, have = Int(server, potion) / unit, now = index >= 1 && index <= LastGuardian ? grade(index) : -1;
-        if (now < 0 || kind == 0 && now != 0 || kind != 0 && now == 0 || kind == 2 && now >= 4 || kind == 3 && now < 4)
+        string potion = kind == 1 ? "AwakenGage" : kind == 3 ? "AncientRune" : "ServantPotion";
+        int unit = kind == 1 ? 25000 : kind == 3 ? 10000 : 1, now = index >= 1 && index <= 20 ? grade(index) : -1;
+        if (now < 0 || (kind == 0 ? now != 0 : kind == 3 ? now != 3 : now == 0 || now >= 3))
             return Fail(res, Err.InvalidReqValue);
-        if (kind >= 2)
+        if (kind == 1)
+            for (int i = 1; i <= 20; i++)
+                if (grade(i) == 0)
+                    return Fail(res, Err.InvalidReqValue);
+        if (kind != 0)
         {
-            if (have < 1)
-                return Fail(res, Err.InvalidReqValue);
+            if (Int(server, potion) / unit < 1)
+                return Fail(res, kind == 1 ? Err.NotEnoughAwakenGage : Err.InvalidReqValue);
             ud[potion] = Int(server, potion) - unit;
         }
-        int next = kind == 3 ? now : now + 1;
-        guardians["HaveCostume" + index + "_2"] = Int(guardians, "HaveCostume" + index + "_2") / 10 * 10 + next;
+        guardians["HaveCostume" + index + "_2"] = Int(guardians, "HaveCostume" + index + "_2") / 10 * 10 + now + 1;
         res["ChangedServant"] = index;
-        res["ChangedGrade"] = next;
+        res["ChangedGrade"] = now + 1;
         return res;
     }
 

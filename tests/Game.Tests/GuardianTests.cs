@@ -116,13 +116,64 @@ namespace Game.Tests
             Assert.True(StartedGame.Until(() => guardian.TranscendenceGrade == 1));
             Assert.Equal(T.Guardian.Grade.Platinum, guardian.Rank);
             Assert.True(UserData.Instance.ServerValue.TranscendenceStone < 10000);
-            // A Gold guardian turns Platinum with the awakening's animation window.
+            CloseAnimation(); // a Gold guardian turns Platinum with the awakening's animation
+        }
+
+        /// <summary>Closes the awakening's animation window that a grade change opens.</summary>
+        static void CloseAnimation()
+        {
             GameObject anim = null;
             Assert.True(StartedGame.Until(() => (anim = GameObject.Find("RelicAnimWindow")) != null));
             int frames = 5;
             StartedGame.Until(() => --frames < 0);
             anim.GetComponent<LanveVio.RelicAnimWindow>().CloseBtn();
             Assert.True(StartedGame.Until(() => GameObject.Find("RelicAnimWindow") == null));
+        }
+
+        [Fact]
+        public void TheSummonGaugeSummonsASpecialGuardianThroughTheSubContentsWindow()
+        {
+            UserData.Instance.ServerValue.SummonGage = 50000;
+            Record("Server")["SummonGage"] = 50000;
+            var window = Window<LanveVio.SubContentsWindow>(E.WindowType.SubContentsWindow);
+            var guardian = S.GameSystem.Guardian.Instance.GetGameData(UI.G.FocusSummonGuardian);
+            Assert.False(guardian.IsOpen);
+            window.SpecialSummonBtn();
+            GameObject prompt = null;
+            Assert.True(StartedGame.Until(() => (prompt = GameObject.Find("YesNoWindow")) != null));
+            int frames = 5;
+            StartedGame.Until(() => --frames < 0);
+            prompt.GetComponent<LanveVio.YesNoWindow>().OKBtn();
+            Assert.True(StartedGame.Until(() => guardian.IsOpen && guardian.Level == 1));
+            Assert.True(StartedGame.Until(() => UserData.Instance.ServerValue.SummonGage == 0));
+            Assert.True((bool)Record("Guardians")["IsOpen" + (int)guardian.Type]);
+            GameObject shown = null;
+            Assert.True(StartedGame.Until(() => (shown = GameObject.Find("RandomAwakenWindow")) != null));
+            frames = 5;
+            StartedGame.Until(() => --frames < 0);
+            shown.GetComponent<LanveVio.PopupWindow>().CloseBtn();
+            Assert.True(StartedGame.Until(() => GameObject.Find("RandomAwakenWindow") == null));
+            var sub = GameObject.Find("SubContentsWindow");
+            if (sub != null)
+                sub.GetComponent<LanveVio.PopupWindow>().CloseBtn();
+            Assert.True(StartedGame.Until(() => GameObject.Find("SubContentsWindow") == null));
+        }
+
+        [Fact]
+        public void ABaldrPotionTranscendsAGoldServantThroughTheTranscendenceWindow()
+        {
+            const int servant = 7;
+            var guardians = UserData.Instance.GuardiansValue;
+            guardians.SetServantGrade(servant, T.Guardian.Grade.Gold);
+            Record("Guardians")["HaveCostume" + servant + "_2"] = (int)T.Guardian.Grade.Gold;
+            Melvania.Ask.User.SetBaldrPotion(UserData.Instance.ServerValue, 1);
+            Record("Server")["AncientRune"] = UserData.Instance.ServerValue.AncientRune;
+            UI.G.FocusUnitId = servant;
+            UI.G.FocusUnitUpgradeType = UI.UnitUpgradeType.ServantTrans;
+            Window<LanveVio.TranscendenceWindow>(E.WindowType.TranscendenceWindow).OKBtn();
+            Assert.True(StartedGame.Until(() => guardians.GetServantGrade(servant) == T.Guardian.Grade.Platinum));
+            Assert.True(StartedGame.Until(() => Melvania.Ask.User.GetBaldrPotion(UserData.Instance.ServerValue) == 0));
+            CloseAnimation();
         }
     }
 }
