@@ -175,5 +175,40 @@ namespace Game.Tests
             Assert.True(StartedGame.Until(() => Melvania.Ask.User.GetBaldrPotion(UserData.Instance.ServerValue) == 0));
             CloseAnimation();
         }
+
+        [Fact]
+        public void TheMimicsMagicStoneGoesToAnEmptySlotAndSellsForGoldThroughItsPrompt()
+        {
+            var storage = UserData.Instance.StorageValue;
+            const int none = 10000000; // C.Storage.gNotHasEquipment
+            int slot = FirstEmpty(storage);
+            StartedGame.Post(E.AddInventoryItem.GetFromPool(T.Storage.AddInventoryItemKind.GetMagicStoneByMimic));
+            Assert.True(StartedGame.Until(() => storage.GetInventory(slot) != none));
+            int id = storage.GetInventory(slot);
+            Assert.Equal(id, (int)Record("Storage")["Inventory" + (slot + 1)]);
+            var shown = GameObject.Find("GetItemWindow");
+            if (shown != null)
+                shown.GetComponent<LanveVio.PopupWindow>().CloseBtn();
+
+            long gold = storage.Gold;
+            UI.G.FocusEquipId = id;
+            StartedGame.Post(E.ConfirmPopupRequest.GetFromPool(E.ConfirmPopupType.EquipSell));
+            GameObject prompt = null;
+            Assert.True(StartedGame.Until(() => (prompt = GameObject.Find("YesNoWindow")) != null));
+            int frames = 5;
+            StartedGame.Until(() => --frames < 0);
+            prompt.GetComponent<LanveVio.YesNoWindow>().OKBtn();
+            Assert.True(StartedGame.Until(() => storage.GetInventory(slot) == none));
+            Assert.Equal(none, (int)Record("Storage")["Inventory" + (slot + 1)]);
+            Assert.True(storage.Gold > gold, "gold " + gold + " -> " + storage.Gold);
+        }
+
+        static int FirstEmpty(T.Ud.Storage storage)
+        {
+            int i = 0;
+            while (storage.GetInventory(i) != 10000000)
+                i++;
+            return i;
+        }
     }
 }
