@@ -46,6 +46,11 @@ public sealed class GameServer : IDisposable
     /// operators can: what the server alone changes, such as star dust, is given this way.
     /// </summary>
     public void SetRecord(string userId, string part, string key, JToken value) { _packets.SetRecord(userId, part, key, value); }
+    /// <summary>A part of a user's record, as the server holds it (a test gives a user the server's values here).</summary>
+    public JObject Record(string userId, string part)
+    {
+        return _packets.Record(userId, part);
+    }
 
     public void Start()
     {
