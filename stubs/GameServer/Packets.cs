@@ -22,9 +22,20 @@ internal sealed class Packets
         AlreadyUseNickName = -99992,
         InValidUserIdOrToken = -99991,
         UnKnownCoupon = -99990,
+        AlreadyUseCoupon = -99989,
+        TooShortTime = -99985,
+        TimeOver = -99984,
+        NotBuyItem = -99983,
         InValidRaidkey = -99982,
         AlreadyRaidReward = -99977,
+        InvalidStoreItem = -99980,
+        AlreadyUsePayInfo = -99978,
+        OverflowFreeAds = -99998,
+        TinkerBellAds = -99997,
+        InValidMsgId = -49993,
+        NotEnoughRuby = -49990,
         TimeSetErr = -49989,
+        NotEnoughUserMsgBox = -49983,
         NotEnoughMinigameMoney = -49982,
         NotExistPayment = -9993,
         InValudServant = -9990,
@@ -51,6 +62,13 @@ internal sealed class Packets
         /// The parts that a GameBackUp sent whole (a change set against a new record), which Login can send back.
         /// </summary>
         public readonly HashSet<string> BackedUp = new HashSet<string>();
+        /// <summary>
+        /// The rubies as the server counts them: only its own answers change them, never a backup.
+        /// </summary>
+        public int Ruby, PaidRuby;
+        public DateTime LastLogin;
+        /// <summary>The coupons and the billing orders that the user has used.</summary>
+        public readonly HashSet<string> Used = new HashSet<string>();
 
         public JObject Part(string name)
         {
@@ -67,7 +85,17 @@ internal sealed class Packets
     private static readonly int[] MiniGames = { 1, 2, 3, 4 };
     /// <summary>The first and the last of the 40 guardians (T.Guardian.GuardianType): a record's first guardian boss is the first.</summary>
     private const int FirstGuardian = 1, LastGuardian = 40;
+    /// <summary>
+    /// The coupons this server knows (a setting): code and the rubies that it sends by mail.
+    /// </summary>
+    public static readonly Dictionary<string, int> Coupons = new Dictionary<string, int> { ["WELCOME100"] = 100 };
+    /// <summary>Idle gold a minute per stage, for at most a day since the last login.</summary>
+    private const long IdleGoldPerStage = 10;
+    /// <summary>T.Server.Msg and T.Server.MsgPurpose values that the mail uses.</summary>
+    private const int MsgRuby = 16, MsgGuardianCostume = 53, ForCoupon = 6, ForSpecialCostume = 7, Bought = 13;
+    private const int NoMsg = 20000000; // C.Storage.NotExistMsgId
     private readonly Dictionary<string, User> _users = new Dictionary<string, User>();
+    private JArray _stores;
     private long _raidKeys;
 
     public JObject Answer(string kind, JObject req)
@@ -109,7 +137,7 @@ internal sealed class Packets
                     var parts = req["AllUd"] as JObject;
                     if (parts != null)
                         foreach (var part in parts.Properties())
-                            if (part.Value is JObject)
+                            if (part.Value is JObject && part.Name != "Post") // the mailbox is the server's own
                             {
                                 user.Part(part.Name).Merge(part.Value);
                                 user.BackedUp.Add(part.Name);
@@ -117,9 +145,17 @@ internal sealed class Packets
                     res["IsSuccess"] = true;
                     break;
                 case "StageChange_v2": StageChange(user, req, res); break;
+                case "UseMsg_v2": return UseMsg(user, req, res);
+                case "UseCoupon": return UseCoupon(user, (string)req["CouponText"] ?? string.Empty, res);
+                case "Purchase_v2": return Purchase(user, req, res, ud);
+                case "OpenGacha": return OpenGacha(user, req, res);
+                case "BuySpeicalCostume": return BuyCostume(user, req, res, ud);
+                case "RewardAds_v2": return RewardAds(user, req, res, ud);
                 case "SpecialPacket_v2":
                     if ((int)req["SpecialPacket"] == 14 && Math.Abs(((DateTime)req["Now"] - DateTime.UtcNow).TotalMinutes) > 10) // CheckTimeSetErr
                         return Fail(res, Err.TimeSetErr);
+                    if ((int)req["SpecialPacket"] == 1) // DailyReward1Month
+                        return DailyReward1Month(user, res, ud);
                     break;
                 case "UpgradeGoldStorage":
                     res["GoldStorageLevel"] = user.Part("Storage")["GoldStorageLevel"] = (int)req["GoldStorageLevel"] + 1;
@@ -190,8 +226,6 @@ internal sealed class Packets
                 case "BuyMiniGameItem":
                     return Buy(user.Part("Server"), "MiniGameMoney", Price(req, (int)req["Count"]), res, ud) ?? Changed(user, res, ud);
                 case "Advanture": return Advanture(user, req, res, ud);
-                case "UseCoupon": return Fail(res, Err.UnKnownCoupon);
-                case "Purchase_v2": return Fail(res, Err.NotExistPayment);
             }
             return Changed(user, res, ud);
         }
@@ -240,7 +274,10 @@ internal sealed class Packets
         res["CurrentStage"] = user.Stage;
         res["MapGuardianBoss"] = user.Part("Map")["GuardianBoss"] ?? FirstGuardian;
         res["IsGetAttendReward"] = false;
-        res["RewardGold"] = 0;
+        res["RewardGold"] = user.LastLogin == default(DateTime) ? 0
+            : (long)Math.Min((DateTime.UtcNow - user.LastLogin).TotalMinutes, 24 * 60) * IdleGoldPerStage * user.Stage;
+        user.LastLogin = DateTime.UtcNow;
+        res["PostUd"] = user.Part("Post").DeepClone();
         foreach (var multiple in new[] { "Rebirth", "CostumeBg", "LoginAwakenGauge", "ConvertCount", "MimicAppearence", "BossGold", "MimicGold", "MonsterGold", "1400Package" })
             res["Multiple" + multiple] = 1;
         res["RaidPrice"] = res["ReturnPrice"] = res["MiniGamePrice"] = 1;
@@ -249,6 +286,222 @@ internal sealed class Packets
         res["BannerLobbyArray"] = new JArray();
         res["Servant"] = new JArray();
         res["ImageCDNId"] = "local";
+        return Changed(user, res, ud);
+    }
+
+    /// <summary>
+    /// Puts a message in the first free slot of the mailbox (T.Ud.Post: MsgId, MsgCount, MsgTakeTime by
+    /// slot 1 to 50) and hands the changed slot back as PostUd; false when the mailbox is full. The id is
+    /// Api.Id.ToId(Msg, purpose, Week1, 0).
+    /// </summary>
+    private static bool Mail(User user, JObject res, int msg, int purpose, int count)
+    {
+        var post = user.Part("Post");
+        for (int n = 1; n <= 50; n++)
+            if (((int?)post["MsgId" + n] ?? NoMsg) == NoMsg)
+            {
+                var slot = new JObject { ["MsgId" + n] = 20000000 + msg * 100000 + purpose * 1000 + 300, ["MsgCount" + n] = count, ["MsgTakeTime" + n] = DateTime.UtcNow };
+                post.Merge(slot);
+                res["PostUd"] = slot;
+                return true;
+            }
+        return false;
+    }
+
+    /// <summary>
+    /// Claims one message by id, or all: rubies are added to the user's (paid ones for a purchase), a
+    /// guardian costume goes to the client as UnitCostume; each claim is one UsedMsgInfo.
+    /// </summary>
+    private static JObject UseMsg(User user, JObject req, JObject res)
+    {
+        var post = user.Part("Post");
+        var cleared = new JObject();
+        var infos = new JArray();
+        for (int n = 1; n <= 60; n++)
+        {
+            int id = (int?)post["MsgId" + n] ?? NoMsg;
+            if (id == NoMsg || !(bool)req["ReceiveAll"] && id != (int)req["MsgId"])
+                continue;
+            int msg = id % 10000000 / 100000, purpose = id % 100000 / 1000, count = (int)post["MsgCount" + n];
+            var info = new JObject { ["MsgType"] = msg, ["MsgPurpose"] = purpose, ["ChangeItemIndex"] = -1, ["AddItem"] = count, ["CurrentItem"] = -1 };
+            if (msg == MsgRuby)
+            {
+                info["ChangeItemKind"] = 1; // Ruby
+                info["CurrentItem"] = purpose == Bought ? user.PaidRuby += count : user.Ruby += count;
+            }
+            else if (msg == MsgGuardianCostume)
+                info["ChangeItemKind"] = 25; // UnitCostume
+            infos.Add(info);
+            cleared["MsgId" + n] = NoMsg;
+            cleared["MsgCount" + n] = 0;
+        }
+        if (infos.Count == 0)
+            return Fail(res, Err.InValidMsgId);
+        post.Merge(cleared);
+        res["PostUd"] = cleared;
+        res["UsedMsgInfos"] = infos;
+        return res;
+    }
+
+    private static JObject UseCoupon(User user, string code, JObject res)
+    {
+        int ruby;
+        if (!Coupons.TryGetValue(code, out ruby))
+            return Fail(res, Err.UnKnownCoupon);
+        if (user.Used.Contains("coupon " + code))
+            return Fail(res, Err.AlreadyUseCoupon);
+        if (!Mail(user, res, MsgRuby, ForCoupon, ruby))
+            return Fail(res, Err.NotEnoughUserMsgBox);
+        user.Used.Add("coupon " + code);
+        res["AddRuby"] = ruby;
+        return res;
+    }
+
+    /// <summary>The store table's row of an item (DefaultDatas/Db/Storage.json, Stores), or null.</summary>
+    private JObject Store(int item)
+    {
+        if (_stores == null)
+            _stores = (JArray)JObject.Parse(System.IO.File.ReadAllText(System.IO.Path.Combine(AppContext.BaseDirectory,
+                "StreamingAssets", "DefaultDatas", "Db", "Storage.json")))["Stores"];
+        foreach (JObject row in _stores)
+            if ((int)row["Type"] == item)
+                return row;
+        return null;
+    }
+
+    /// <summary>Takes the price from the free rubies first, then the paid ones, and reports both.</summary>
+    private static bool Pay(User user, JObject res, int price)
+    {
+        if (user.Ruby + user.PaidRuby < price)
+            return false;
+        int free = Math.Min(user.Ruby, price);
+        user.Ruby -= free;
+        user.PaidRuby -= price - free;
+        res["AddRuby"] = -price;
+        res["CurrentFreeRuby"] = user.Ruby;
+        res["CurrentPaidRuby"] = user.PaidRuby;
+        return true;
+    }
+
+    /// <summary>
+    /// Sells a store item: one paid in rubies for its table price; one paid in cash only with a billing
+    /// order not used before. A ruby pack (T.Storage.StoreItemType 루비_100 to 루비_10000, and the 1+1
+    /// packs at twice the rubies) adds paid rubies; the monthly pass (월_정액) starts its thirty days.
+    /// </summary>
+    private JObject Purchase(User user, JObject req, JObject res, JObject ud)
+    {
+        int item = (int)req["Item"];
+        var row = Store(item);
+        if (row == null)
+            return Fail(res, Err.InvalidStoreItem);
+        if ((int)row["PayMethods"] != 0)
+            return Pay(user, res, (int)row["Price"]) ? res : Fail(res, Err.NotEnoughRuby);
+        string order = (string)req["orderId"];
+        if (string.IsNullOrEmpty(order) || string.IsNullOrEmpty((string)req["purchaseToken"]))
+            return Fail(res, Err.NotExistPayment);
+        if (!user.Used.Add("order " + order))
+            return Fail(res, Err.AlreadyUsePayInfo);
+        int[] packs = { 100, 500, 1000, 3000, 5000, 10000 };
+        int ruby = item >= 26 && item <= 31 ? packs[item - 26] : item >= 41 && item <= 46 ? 2 * packs[item - 41] : 0;
+        if (ruby > 0)
+        {
+            res["AddRuby"] = ruby;
+            res["CurrentPaidRuby"] = user.PaidRuby += ruby;
+        }
+        if (item == 25)
+        {
+            ud["DeadlineCashReward_1"] = DateTime.UtcNow;
+            ud["DeadlineCashReward_2"] = DateTime.UtcNow.AddDays(-1);
+        }
+        return Changed(user, res, ud);
+    }
+
+    /// <summary>
+    /// Draws GachaCount items for the gacha's store price each. The gacha tables (C.Gacha) hold rubies
+    /// alone, so each draw is a roll of 1 to 10 rubies, added to the user's; each draw also gives a
+    /// costume piece (ConvertItem).
+    /// </summary>
+    private JObject OpenGacha(User user, JObject req, JObject res)
+    {
+        int count = (int)req["GachaCount"];
+        int[] items = { 0, 58, 59, 63, 64 }; // GachaType -> StoreItemType: 시즌_코스튬_가챠, 스페셜_가디언_가챠, 리턴_코스튬_가챠, 이벤트_가챠
+        int type = (int)req["GachaType"];
+        var row = type > 0 && type < items.Length ? Store(items[type]) : null;
+        if (row == null || count < 1)
+            return Fail(res, Err.InvalidReqValue);
+        if (!Pay(user, res, (int)row["Price"] * count))
+            return Fail(res, Err.NotEnoughRuby);
+        var infos = new JArray();
+        var random = new Random();
+        int won = 0;
+        for (int i = 0; i < count; i++)
+        {
+            int ruby = random.Next(1, 11);
+            won += ruby;
+            infos.Add(new JObject { ["ItemType"] = MsgRuby, ["ItemCount"] = ruby });
+        }
+        res["AddRuby"] = won - (int)row["Price"] * count;
+        res["CurrentFreeRuby"] = user.Ruby += won;
+        res["GachaInfos"] = infos;
+        res["ConvertItem"] = 0;
+        res["ConvertCount"] = count;
+        var ud = new JObject { ["CostumePiece"] = ((int?)user.Part("Server")["CostumePiece"] ?? 0) + count };
+        return Changed(user, res, ud);
+    }
+
+    /// <summary>Sells a special costume for costume pieces; it arrives by mail.</summary>
+    private static JObject BuyCostume(User user, JObject req, JObject res, JObject ud)
+    {
+        var info = req["ItemType"] as JObject;
+        int pieces = (int?)user.Part("Server")["CostumePiece"] ?? 0;
+        if (info == null || (int)info["MsgType"] != MsgGuardianCostume || (int)info["Price"] < 0)
+            return Fail(res, Err.InvalidReqValue);
+        if (pieces < (int)info["Price"])
+            return Fail(res, Err.NotEnoughMinigameMoney);
+        if (!Mail(user, res, MsgGuardianCostume, ForSpecialCostume, (int)info["Count"]))
+            return Fail(res, Err.NotEnoughUserMsgBox);
+        ud["CostumePiece"] = pieces - (int)info["Price"];
+        return Changed(user, res, ud);
+    }
+
+    /// <summary>
+    /// An ad watched to its end: 5 free ads (T.Bs.AdsType.FreeAds) and 20 Tinker Bell ads a day at most,
+    /// counted in the last three digits of FreeAdsCount and TinkerBellAdsCount; each adds its awaken gage
+    /// and rubies.
+    /// </summary>
+    private static JObject RewardAds(User user, JObject req, JObject res, JObject ud)
+    {
+        bool free = (int)req["AdsType"] == 1;
+        string key = free ? "FreeAdsCount" : "TinkerBellAdsCount";
+        var server = user.Part("Server");
+        int data = (int?)server[key] ?? 0;
+        if (data % 1000 >= (free ? 5 : 20))
+            return Fail(res, free ? Err.OverflowFreeAds : Err.TinkerBellAds);
+        ud[key] = data + 1;
+        ud["AwakenGage"] = ((int?)server["AwakenGage"] ?? 0) + Math.Max(0, (int)req["AddAwakenGage"]);
+        res["AddRuby"] = 10;
+        res["CurrentFreeRuby"] = user.Ruby += 10;
+        return Changed(user, res, ud);
+    }
+
+    /// <summary>
+    /// The monthly pass's rubies of the day: refused without the pass (DeadlineCashReward_1 is when it was
+    /// bought), after its thirty days, and twice in a day (DeadlineCashReward_2 is the last reward).
+    /// </summary>
+    private static JObject DailyReward1Month(User user, JObject res, JObject ud)
+    {
+        var server = user.Part("Server");
+        if (server["DeadlineCashReward_1"] == null)
+            return Fail(res, Err.NotBuyItem);
+        var days = (DateTime.UtcNow - (DateTime)server["DeadlineCashReward_1"]).TotalDays;
+        if (days >= 30)
+            return Fail(res, Err.TimeOver);
+        if ((DateTime.UtcNow - (DateTime)server["DeadlineCashReward_2"]).TotalDays < 1)
+            return Fail(res, Err.TooShortTime);
+        ud["DeadlineCashReward_2"] = DateTime.UtcNow;
+        res["RunningDay"] = (int)days + 1;
+        res["AddRuby"] = 100;
+        res["CurrentFreeRuby"] = user.Ruby += 100;
         return Changed(user, res, ud);
     }
 
