@@ -1159,7 +1159,8 @@ public class C
     {
         public static readonly global::T.Bs.GameStoreInfo[] SpecialCostumeList =
         {
-            new global::T.Bs.GameStoreInfo { MsgType = global::T.Server.Msg.루비, Count = 100, Price = 1000 },
+            new global::T.Bs.GameStoreInfo { MsgType = global::T.Server.Msg.가디언_코스튬, Count = Melvania.Ask.Msg.CostumeID(global::T.Unit.Type.가디언, 8, 2, 1, global::T.Guardian.SpecialCostumeType.Limit), Price = 1 },
+            new global::T.Bs.GameStoreInfo { MsgType = global::T.Server.Msg.가디언_코스튬, Count = Melvania.Ask.Msg.CostumeID(global::T.Unit.Type.가디언, 28, 2, 1, global::T.Guardian.SpecialCostumeType.RaidGrade1), Price = 1 },
         };
 
         /// <summary>

@@ -192,8 +192,16 @@ namespace LanveVio
             _selectBtns.SetActive(b);
         }
 
+        /// <summary>
+        /// Asks for the package's reward of the given stamp (event type None + index), as the event
+        /// windows' reset buttons ask theirs; a disabled button only gives the disabled click.
+        /// </summary>
         public void AskSpecialWindow(int index)
         {
+            Api.Events.AddEvent(ButtonClick.GetFromPool(_interactable ? ButtonClickType.EnableButton : ButtonClickType.DisableButton));
+            if (!_interactable) return;
+            UI.G.FocusEventType = Melvania.Ask.Server.EventType.None + index;
+            Api.Events.AddEvent(ConfirmPopupRequest.GetFromPool(ConfirmPopupType.AskSpecialReward));
         }
 
         /// <summary>

@@ -41,24 +41,28 @@ namespace S
         }
     }
 
-    // Stand-in for the ad service (AdColony); ads are not part of this client, so no ad is ever ready.
+    // Stand-in for the ad service (AdColony): an ad is always ready, shows nothing and is watched to its end.
     public sealed class ShowAds
     {
+        /// <summary>
+        /// Whether the shown ad is watched to its end; false stands for a skipped ad (tests set it).
+        /// </summary>
+        public bool WatchedToEnd = true;
+
         /// <summary>
         /// Whether an ad is loaded and can be shown now.
         /// </summary>
         public bool IsValid
         {
-            get { return false; }
+            get { return true; }
         }
 
         /// <summary>
-        /// Shows the ad and reports whether it was watched to the end; with no ad ready it reports
-        /// false at once.
+        /// Shows the ad and reports whether it was watched to the end.
         /// </summary>
         public void Show(Action<bool> onResult)
         {
-            onResult(IsValid);
+            onResult(IsValid && WatchedToEnd);
         }
     }
 }

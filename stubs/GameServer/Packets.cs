@@ -88,7 +88,7 @@ internal sealed class Packets
     /// <summary>
     /// The coupons this server knows (a setting): code and the rubies that it sends by mail.
     /// </summary>
-    public static readonly Dictionary<string, int> Coupons = new Dictionary<string, int> { ["WELCOME100"] = 100 };
+    public static readonly Dictionary<string, int> Coupons = new Dictionary<string, int> { ["WELCOME40"] = 40 };
     /// <summary>Idle gold a minute per stage, for at most a day since the last login.</summary>
     private const long IdleGoldPerStage = 10;
     /// <summary>T.Server.Msg and T.Server.MsgPurpose values that the mail uses.</summary>
@@ -394,7 +394,7 @@ internal sealed class Packets
         var row = Store(item);
         if (row == null)
             return Fail(res, Err.InvalidStoreItem);
-        if ((int)row["PayMethods"] != 0)
+        if ((int)row["PayMethods"] != 0 && (int?)req["WeekGoods"] == 0)
             return Pay(user, res, (int)row["Price"]) ? res : Fail(res, Err.NotEnoughRuby);
         string order = (string)req["orderId"];
         if (string.IsNullOrEmpty(order) || string.IsNullOrEmpty((string)req["purchaseToken"]))
@@ -500,8 +500,8 @@ internal sealed class Packets
             return Fail(res, Err.TooShortTime);
         ud["DeadlineCashReward_2"] = DateTime.UtcNow;
         res["RunningDay"] = (int)days + 1;
-        res["AddRuby"] = 100;
-        res["CurrentFreeRuby"] = user.Ruby += 100;
+        res["AddRuby"] = 30;
+        res["CurrentFreeRuby"] = user.Ruby += 30;
         return Changed(user, res, ud);
     }
 

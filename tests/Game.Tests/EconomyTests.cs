@@ -96,8 +96,11 @@ namespace Game.Tests
         {
             int count = UserData.Instance.ServerValue.FreeAdsCount, ruby = Storage.Ruby;
             UI.G.FocusAdsType = T.Bs.AdsType.FreeAds;
+            var ads = S.UnityAdsManager.GetAdsKindShowAds(S.UnityAdsManager.AdsKind.AdColony);
+            ads.WatchedToEnd = false; // the player skips the ad
             ConfirmPrompt(E.ConfirmPopupType.ViewUnityAds);
             Frames(20);
+            ads.WatchedToEnd = true;
             Assert.False(Sent("RewardAds_v2"));
             Assert.Equal(count, UserData.Instance.ServerValue.FreeAdsCount);
             Assert.Equal(ruby, Storage.Ruby);
