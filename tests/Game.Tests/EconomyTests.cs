@@ -78,7 +78,7 @@ namespace Game.Tests
             int ruby = Storage.Ruby, paid = Storage.PayedRuby;
             Assert.True(MainUI.RewardButton(TORTEVIO.UI.UIVVMgr.RewardType.Ruby));
             Assert.True(StartedGame.Until(() => Sent("SpecialPacket_v2")));
-            Frames(20);
+            Assert.True(StartedGame.Until(() => PromptShown("ConfirmWindow"))); // NotPurchageMonthly
             Assert.Equal(ruby, Storage.Ruby);
             Assert.Equal(paid, Storage.PayedRuby);
         }
