@@ -56,7 +56,7 @@ namespace Game.Tests
                 var thrown = Thrown(() => StartedGame.Post(E.PopupUIRequest.GetFromPool(type)), () => window.activeSelf, out opened);
                 thrown.AddRange(Thrown(() => StartedGame.Post(E.PopupUIRequest.GetFromPool(E.PopupUIRequest.CloseType.PressUI)), () => !window.activeSelf, out closed));
                 // A window that the close opens in its place (a mini-game's result) closes the same way.
-                foreach (var next in scene._popupWindows.Where(w => w.activeSelf))
+                foreach (var next in scene._popupWindows.Where(w => w != window && w.activeSelf))
                     thrown.AddRange(Thrown(() => StartedGame.Post(E.PopupUIRequest.GetFromPool(E.PopupUIRequest.CloseType.PressUI)), () => !next.activeSelf, out _));
                 if (!opened || !closed || thrown.Count > 0)
                     failed.Add(window.name + (opened ? "" : " did not open") + (closed ? "" : " did not close") + (thrown.Count > 0 ? ": " + thrown[0].Split('\n')[0] : ""));
