@@ -227,6 +227,9 @@ static class Scenes
                 Sized(window, "_infoTexts", 14);
                 Sized(window, "_bienesTexts", 2);
                 Sized(window, "_sortBtns", Enum.GetNames(typeof(LanveVio.AlchemyWindow.SubButtonState)).Length);
+                // The tabs' panels: sealed stones (no panel class of its own), conversions, skill stones.
+                Panels(window, Panel(window, "LanveVio.PopupPanel"), Panel(window, "LanveVio.ConvertPanel"), Panel(window, "LanveVio.MakeSkillStonePanel"));
+                Place(window.GetComponentsInChildren<LanveVio.MakeSkillStonePanel>(true)[0]._makeSkillStoneItem, "LanveVio.MakeSkillStoneItem");
                 break;
             case "AttendRewardWindow":
                 foreach (var field in new[] { "_checkedImages", "_dayImages", "_blinkImages", "_bgs", "_rewards" })
