@@ -291,6 +291,9 @@ static class Scenes
             case "ExplorationWindow":
                 Sized(window, "_areaInfos", 2);
                 Sized(window, "_percentInfos", 2);
+                // The chosen slots (no panel class of its own) and the thirty servants to choose from.
+                Panels(window, Panel(window, "LanveVio.PopupPanel"), Panel(window, "LanveVio.SelectServantPanel", "LanveVio.SelectServantItem", 30));
+                Sized(window.GetComponent<LanveVio.PopupWindow>()._panels[1].gameObject, "_sortBtns", Enum.GetNames(typeof(T.Guardian.ServantSortType)).Length - 1);
                 break;
         }
     }
