@@ -222,6 +222,12 @@ static class Scenes
                 Linked(window, w, "_unitScript");
                 Linked(window, w, "_monsterScript");
                 break;
+            case "AlbumWindow":
+                // Tabs 0 to 3 of the guardian album, 4 and 5 of the servant album; a button panel for each album.
+                foreach (var field in new[] { "_btns", "_btnTexts", "_newIcons" })
+                    Sized(window, field, 6);
+                Sized(window, "_btnPanels", Enum.GetNames(typeof(UI.AlbumType)).Length - 1);
+                break;
             case "AlchemyWindow":
                 Sized(window, "_titles", 14);
                 Sized(window, "_infoTexts", 14);
@@ -281,6 +287,9 @@ static class Scenes
                         Sized(row.gameObject, field, 2);
                 ((LanveVio.InventoryPanel)panels[2])._type = Telranor.Storage.InventoryType.SealedStone;
                 Place(((LanveVio.CostumePanel)panels[3])._costumeListItem, "LanveVio.CostumeListItem");
+                break;
+            case "InventoryWindow":
+                Sized(window, "_bienesTexts", 19);
                 break;
             case "LibraryWindow":
                 Sized(window, "_newIcons", 3);
