@@ -227,6 +227,9 @@ static class Scenes
                 foreach (var field in new[] { "_btns", "_btnTexts", "_newIcons" })
                     Sized(window, field, 6);
                 Sized(window, "_btnPanels", Enum.GetNames(typeof(UI.AlbumType)).Length - 1);
+                // A slot for each guardian type, slot 0 kept for the content reward.
+                foreach (var field in new[] { "_trans", "_images", "_scales", "_frames", "_bgs" })
+                    Sized(window, field, Enum.GetNames(typeof(T.Guardian.GuardianType)).Length);
                 break;
             case "AlchemyWindow":
                 Sized(window, "_titles", 14);

@@ -32,6 +32,7 @@ namespace Game.Tests
         internal static readonly Dictionary<string, Action> Focus = new Dictionary<string, Action>
         {
             ["AlbumDetailWindow"] = () => UI.G.FocusUnitId = DataBase.Map.Enemies().EnemyList[0].GetId(),
+            ["AlbumWindow"] = () => UI.G.FocusAlbumType = UI.AlbumType.Guardian,
             ["AttendRewardWindow"] = () => UserData.Instance.ServerValue.AttendPosition = Math.Max(1, UserData.Instance.ServerValue.AttendPosition),
             ["BuyMultipleWindow"] = () => UI.G.FocusSubStoreItemInfo = new T.Bs.GameStoreInfo { MsgType = T.Server.Msg.이미르_포션, Count = 1, Price = 100 },
             ["CostumeWindow"] = () => UI.G.FocusUnitId = Api.Query.Guardian.GetGameData((T.Guardian.GuardianType)1).UnitId(),
