@@ -222,11 +222,23 @@ static class Scenes
                 Linked(window, w, "_unitScript");
                 Linked(window, w, "_monsterScript");
                 break;
+            case "AlbumWindow":
+                // Tabs 0 to 3 of the guardian album, 4 and 5 of the servant album; a button panel for each album.
+                foreach (var field in new[] { "_btns", "_btnTexts", "_newIcons" })
+                    Sized(window, field, 6);
+                Sized(window, "_btnPanels", Enum.GetNames(typeof(UI.AlbumType)).Length - 1);
+                // A slot for each guardian type, slot 0 kept for the content reward.
+                foreach (var field in new[] { "_trans", "_images", "_scales", "_frames", "_bgs" })
+                    Sized(window, field, Enum.GetNames(typeof(T.Guardian.GuardianType)).Length);
+                break;
             case "AlchemyWindow":
                 Sized(window, "_titles", 14);
                 Sized(window, "_infoTexts", 14);
                 Sized(window, "_bienesTexts", 2);
                 Sized(window, "_sortBtns", Enum.GetNames(typeof(LanveVio.AlchemyWindow.SubButtonState)).Length);
+                // The tabs' panels: sealed stones (no panel class of its own), conversions, skill stones.
+                Panels(window, Panel(window, "LanveVio.PopupPanel"), Panel(window, "LanveVio.ConvertPanel"), Panel(window, "LanveVio.MakeSkillStonePanel"));
+                Place(window.GetComponentsInChildren<LanveVio.MakeSkillStonePanel>(true)[0]._makeSkillStoneItem, "LanveVio.MakeSkillStoneItem");
                 break;
             case "AttendRewardWindow":
                 foreach (var field in new[] { "_checkedImages", "_dayImages", "_blinkImages", "_bgs", "_rewards" })
@@ -279,6 +291,9 @@ static class Scenes
                 ((LanveVio.InventoryPanel)panels[2])._type = Telranor.Storage.InventoryType.SealedStone;
                 Place(((LanveVio.CostumePanel)panels[3])._costumeListItem, "LanveVio.CostumeListItem");
                 break;
+            case "InventoryWindow":
+                Sized(window, "_bienesTexts", 19);
+                break;
             case "LibraryWindow":
                 Sized(window, "_newIcons", 3);
                 foreach (var field in new[] { "_titles", "_counts" })
@@ -288,6 +303,9 @@ static class Scenes
             case "ExplorationWindow":
                 Sized(window, "_areaInfos", 2);
                 Sized(window, "_percentInfos", 2);
+                // The chosen slots (no panel class of its own) and the thirty servants to choose from.
+                Panels(window, Panel(window, "LanveVio.PopupPanel"), Panel(window, "LanveVio.SelectServantPanel", "LanveVio.SelectServantItem", 30));
+                Sized(window.GetComponent<LanveVio.PopupWindow>()._panels[1].gameObject, "_sortBtns", Enum.GetNames(typeof(T.Guardian.ServantSortType)).Length - 1);
                 break;
         }
     }
