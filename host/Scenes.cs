@@ -65,7 +65,15 @@ static class Scenes
             var mainUI = new GameObject("MainUI");
             Place(mainUI, "MainUI.MainUIScene");
             Place(Linked(mainUI, "MainUI.MainUIScene", "_cBtn"), "UnityEngine.UI.Button", "MainUI.ChallengeBtn");
-            Place(new GameObject("MainUISprites"), "MainUI.MainUISprites");
+            // The main screen's sprite sheet, blank: a sprite under each name the skill buttons size themselves by.
+            var sprites = new GameObject("MainUISprites");
+            Place(sprites, "MainUI.MainUISprites");
+            Set(sprites, "SpriteBuffer", new[] { "ButtonSkill" }.Concat(Enumerable.Range(1, 5).Select(i => "MasterSkill_" + i.ToString("D5"))).Select(name =>
+            {
+                var sprite = Sprite.Create(new Texture2D(100, 100, TextureFormat.RGB24, false), new Rect(0, 0, 100, 100), new Vector2(0.5f, 0.5f));
+                sprite.name = name;
+                return sprite;
+            }).ToArray());
             // The panel over the battle field that takes the player's taps.
             Place(new GameObject("TouchPanel"), "TouchPanel");
             MainScreen(mainUI);
@@ -95,7 +103,11 @@ static class Scenes
         });
         EngineLoop.RegisterScene("Scene_UI", s =>
         {
-            Place(new GameObject("UIVVMgr"), "TORTEVIO.UI.UIVVMgr");
+            var manager = new GameObject("UIVVMgr");
+            Place(manager, "TORTEVIO.UI.UIVVMgr");
+            // A button for each ButtonType, its click bound to ButtonEvent as the scene binds it.
+            foreach (TORTEVIO.UI.UIVVMgr.ButtonType type in Enum.GetValues(typeof(TORTEVIO.UI.UIVVMgr.ButtonType)))
+                Blank(Child(manager, type.ToString()), typeof(UnityEngine.UI.Button)).GetComponent<UnityEngine.UI.Button>().onClick.AddListener(() => manager.GetComponent<TORTEVIO.UI.UIVVMgr>().ButtonEvent(type));
             // The tutorial group: its one root child holds a control for each of its keys, named as the key.
             var tutorial = new GameObject("Tutorial");
             Place(tutorial, "UnityEngine.RectTransform", "TORTEVIO.UI.Group.Tutorial.Tutorial");
@@ -426,6 +438,18 @@ static class Scenes
         Place(lobby, "GameLobby.GameLobbyScene");
         var popup = Field(lobby, "GameLobby.GameLobbyScene", "_popupPanel");
         ((RectTransform)popup.transform).anchoredPosition = Vector2.right * 1000;
+        // The picker: a panel of guardian backgrounds (41 slots, three to a row) and one of costume backgrounds.
+        var picker = Placed(popup, "LobbyBgSelectWindow", "GameLobby.LobbyBgSelectWindow");
+        Slots(picker, "_btnTexts", 2); Slots(picker, "_buttons", 2);
+        Slots(picker, "_panels", 2, null, (panel, i) =>
+        {
+            Set(panel, "_selectType", i == 0 ? 0 : 2);
+            Slots(panel.gameObject, "_bgLists", 14); Slots(panel.gameObject, "_toggles", 41); Slots(panel.gameObject, "_icons", 41);
+        });
+        var hall = Field(lobby, "GameLobby.GameLobbyScene", "_lobbyPanel");
+        Place(Child(hall, "LobbyBg"), "GameLobby.LobbyBg");
+        Slots(Placed(hall, "LobbyBanner", "LobbyBanner"), "_banners", 3);
+        Slots(Placed(hall, "MessageBalloon", "GameLobby.MessageBalloon"), "_messageTexts", 1);
     }
 
     static GameObject Placed(GameObject parent, string name, params string[] typeNames)
