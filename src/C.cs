@@ -1415,7 +1415,8 @@ public class C
 
     public sealed class Lobby
     {
-        public static readonly int[] BannerSpriteId = { 0, 1, 2 };
+        public static readonly int[] BannerSpriteId = { Api.Id.ToId(global::T.SubId.GetSpriteAtExtend.UIPanelList__BannerLobby, 0),
+            Api.Id.ToId(global::T.SubId.GetSpriteAtExtend.UIPanelList__BannerLobby, 1), Api.Id.ToId(global::T.SubId.GetSpriteAtExtend.UIPanelList__BannerLobby, 2) };
     }
 
     /// <summary>
