@@ -18,7 +18,15 @@ namespace Game.Tests
         /// <summary>Taps the battle field every frame, as GameManager does on a hit, for up to ten seconds.</summary>
         static bool TapUntil(Func<bool> done)
         {
-            Func<bool> tapping = () => { StartedGame.Post(E.TouchEnemyPanelArea.GetFromPool(Vector2.zero)); return done(); };
+            // A boss whose time ran out leaves the player past area 10 until the challenge button is pressed again.
+            var challenge = UnityEngine.Object.FindObjectOfType<MainUI.MainUIScene>()._cBtn;
+            Func<bool> tapping = () =>
+            {
+                if (Map.CurrentArea > 10 && !InBoss && challenge.gameObject.activeSelf && S.Map.Instance.CanChallenge && !Api.Query.Map.IsStageOrAreaMoving())
+                    challenge.ButtonClick();
+                StartedGame.Post(E.TouchEnemyPanelArea.GetFromPool(Vector2.zero));
+                return done();
+            };
             return StartedGame.Until(tapping) || StartedGame.Until(tapping);
         }
 
