@@ -1,0 +1,131 @@
+using System.Collections.Generic;
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+namespace Game.Tests
+{
+    /// <summary>Jobs 8 and 31 to 34: the boss challenge, raids, the returning dungeon, mini-games and exploration.</summary>
+    [Collection("game")]
+    public class ModeTests
+    {
+        readonly List<string> _answers = new List<string>();
+
+        public ModeTests(StartedGame game)
+        {
+            game.Server.Log = line => { lock (_answers) _answers.Add(line); };
+        }
+
+        /// <summary>The server's answer to a packet: its result code and the reason of a refusal.</summary>
+        string Answer(string packet)
+        {
+            string answer = null;
+            StartedGame.Until(() => { lock (_answers) answer = _answers.LastOrDefault(a => a.StartsWith(packet + " ")); return answer != null; });
+            return answer == null ? null : answer.Substring(answer.IndexOf("-> ") + 3);
+        }
+
+        static T Window<T>(string name) where T : Component
+        {
+            GameObject window = null;
+            Assert.True(StartedGame.Until(() => (window = GameObject.Find(name)) != null && window.activeSelf), name + " did not open");
+            EngineLoop.Frames(5);
+            return window.GetComponent<T>();
+        }
+
+        /// <summary>Presses OK on the prompt the game shows, as the player does.</summary>
+        static void Confirm()
+        {
+            Window<LanveVio.YesNoWindow>("YesNoWindow").OKBtn();
+        }
+
+        static void Close()
+        {
+            StartedGame.Post(E.PopupUIRequest.GetFromPool(E.PopupUIRequest.CloseType.PressUI));
+            EngineLoop.Frames(5);
+        }
+
+        static LanveVio.SubContentsWindow SubContents()
+        {
+            StartedGame.Post(E.PopupUIRequest.GetFromPool(E.WindowType.SubContentsWindow));
+            return Window<LanveVio.SubContentsWindow>("SubContentsWindow");
+        }
+
+        /// <summary>Starts the season raid from its window and enters the raid stage.</summary>
+        void EnterRaid()
+        {
+            System.Func<bool> settled = () => !Api.Query.Map.IsStageOrAreaMoving() && Melvania.Timer.GetState() == T.Timer.State.Default;
+            Assert.True(StartedGame.Until(settled) || StartedGame.Until(settled), "the stage is moving");
+            // The raid's season comes from the server (RaidInfo), kept a minute.
+            SubContents().RaidBtn((int)T.Server.RaidType.SeasonRaid);
+            Window<LanveVio.RaidWindow>("RaidWindow").RaidJoin();
+            Confirm();
+            Assert.Equal("0", Answer("StartRaid_v2"));
+            Assert.True(StartedGame.Until(() => Api.Query.Stage.IsRaidStage), "no raid stage");
+        }
+
+        /// <summary>Gives the raid up with the challenge button, as the player does.</summary>
+        static void QuitRaid()
+        {
+            MainUI.ChallengeBtn button = null;
+            // The raid boss comes after a pause and its warning, some five seconds.
+            System.Func<bool> shown = () => (button = Object.FindObjectOfType<MainUI.ChallengeBtn>()) != null;
+            Assert.True(StartedGame.Until(shown) || StartedGame.Until(shown), "no give-up button");
+            button.ButtonClick();
+            Confirm();
+        }
+
+        [Fact]
+        public void ARaidStartedFromItsWindowEndsWithItsResult()
+        {
+            EnterRaid();
+            QuitRaid();
+            Assert.Equal("0", Answer("ResultRaid"));
+            Assert.True(StartedGame.Until(() => UI.G.RaidResult[0]));
+            Window<LanveVio.RaidResultWindow>("RaidResultWindow");
+            Close();
+            Close();
+            Assert.False(Api.Query.Stage.IsRaidStage);
+        }
+
+        [Fact]
+        public void ARaidResultWithAKeyThatDoesNotMatchIsRefused()
+        {
+            EnterRaid();
+            S.Master.RaidKey++;
+            QuitRaid();
+            Assert.Equal((int)T.Server.Err.InValidRaidkey + " InValidRaidkey", Answer("ResultRaid"));
+            Window<LanveVio.YesNoWindow>("ConfirmWindow");
+            Close();
+            Close();
+            Assert.False(Api.Query.Stage.IsRaidStage);
+        }
+
+        [Fact]
+        public void AReprintStorePurchaseShortOfDungeonMoneyIsRefused()
+        {
+            int money = UserData.Instance.ReprintValue.ReprintMoney;
+            UI.G.FocusSubStoreItemInfo = new T.Bs.GameStoreInfo { MsgType = T.Server.Msg.루비, Count = 1, Price = 1000000 };
+            StartedGame.Post(E.ConfirmPopupRequest.GetFromPool(E.ConfirmPopupType.BuyReprintStoreItem));
+            Confirm();
+            Assert.Equal((int)T.Server.Err.NotEnoughMinigameMoney + " NotEnoughMinigameMoney", Answer("BuyReprintItem"));
+            Assert.Equal(money, UserData.Instance.ReprintValue.ReprintMoney);
+        }
+
+        [Fact]
+        public void AMiniGameStorePurchaseShortOfCoinsIsRefused()
+        {
+            int coins = UserData.Instance.ServerValue.MiniGameMoney;
+            UI.G.FocusSubStoreItemInfo = new T.Bs.GameStoreInfo { MsgType = T.Server.Msg.이그드라실열매, Count = 1, Price = 1000000 };
+            StartedGame.Post(E.ConfirmPopupRequest.GetFromPool(E.ConfirmPopupType.BuyMiniGameStoreItem));
+            Confirm();
+            Assert.Equal((int)T.Server.Err.NotEnoughMinigameMoney + " NotEnoughMinigameMoney", Answer("BuyMiniGameItem"));
+            Assert.Equal(coins, UserData.Instance.ServerValue.MiniGameMoney);
+        }
+
+        [Fact]
+        public void AnExplorationCollectedBeforeItsTimeIsRefused()
+        {
+            Assert.True(false, "todo");
+        }
+    }
+}
