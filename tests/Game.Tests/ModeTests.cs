@@ -44,6 +44,14 @@ namespace Game.Tests
             EngineLoop.Frames(5);
         }
 
+        /// <summary>Closes every window still open, as the player's back presses do.</summary>
+        static void CloseAll()
+        {
+            var windows = Object.FindObjectOfType<LanveVio.LanveVioScene>()._popupWindows;
+            for (int i = 0; i < 5 && windows.Any(w => w.activeSelf); i++)
+                Close();
+        }
+
         static LanveVio.SubContentsWindow SubContents()
         {
             StartedGame.Post(E.PopupUIRequest.GetFromPool(E.WindowType.SubContentsWindow));
@@ -82,8 +90,7 @@ namespace Game.Tests
             Assert.Equal("0", Answer("ResultRaid"));
             Assert.True(StartedGame.Until(() => UI.G.RaidResult[0]));
             Window<LanveVio.RaidResultWindow>("RaidResultWindow");
-            Close();
-            Close();
+            CloseAll();
             Assert.False(Api.Query.Stage.IsRaidStage);
         }
 
@@ -95,8 +102,7 @@ namespace Game.Tests
             QuitRaid();
             Assert.Equal((int)T.Server.Err.InValidRaidkey + " InValidRaidkey", Answer("ResultRaid"));
             Window<LanveVio.YesNoWindow>("ConfirmWindow");
-            Close();
-            Close();
+            CloseAll();
             Assert.False(Api.Query.Stage.IsRaidStage);
         }
 
@@ -122,10 +128,32 @@ namespace Game.Tests
             Assert.Equal(coins, UserData.Instance.ServerValue.MiniGameMoney);
         }
 
+        static LanveVio.ExplorationWindow OpenExploration()
+        {
+            StartedGame.Post(E.PopupUIRequest.GetFromPool(E.WindowType.AdventureWindow));
+            Window<LanveVio.AdventureWindow>("AdventureWindow").AdventureBtn((int)T.Server.AdventureKind.Level1);
+            return Window<LanveVio.ExplorationWindow>("ExplorationWindow");
+        }
+
         [Fact]
         public void AnExplorationCollectedBeforeItsTimeIsRefused()
         {
-            Assert.True(false, "todo");
+            var server = UserData.Instance.ServerValue;
+            var window = OpenExploration();
+            LanveVio.ExplorationWindow.ExplorationArray = new[] { 1, 2, 3, 4, 5 }; // the five servants the rows picked
+            window.StartExploration();
+            Confirm();
+            Assert.Equal("0", Answer("Advanture"));
+            Assert.True(StartedGame.Until(() => server.GetAdventureServantInfo(1) != 0));
+
+            window = OpenExploration(); // the start closed it
+            window.GetRewardExploration(); // the window knows it is early
+            Window<LanveVio.YesNoWindow>("ConfirmWindow").OKBtn();
+            lock (_answers) _answers.Clear();
+            StartedGame.Post(E.PopupConfirm.GetFromPool(E.PopupConfirmState.Confirm, E.ConfirmPopupType.ExplorationComplete));
+            Assert.Equal((int)T.Server.Err.FailAdvanture + " FailAdvanture", Answer("Advanture"));
+            Assert.NotEqual(0, server.GetAdventureServantInfo(1));
+            CloseAll();
         }
     }
 }
