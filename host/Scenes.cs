@@ -289,6 +289,9 @@ static class Scenes
                 Sized(window, "_areaInfos", 2);
                 Sized(window, "_percentInfos", 2);
                 break;
+            case "RunnerGameWindow": // the time-over image starts clear
+                Linked(window, "LanveVio.RunnerGameWindow", "_timeOver").GetComponent<UnityEngine.UI.Image>().color = Color.clear;
+                break;
         }
     }
 

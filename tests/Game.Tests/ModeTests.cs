@@ -107,6 +107,23 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void ARunnerGameEndsWithItsScoreInCoins()
+        {
+            int coins = UserData.Instance.ServerValue.MiniGameMoney;
+            StartedGame.Post(E.PopupUIRequest.GetFromPool(E.WindowType.RunnerGameWindow));
+            var game = Window<LanveVio.RunnerGameWindow>("RunnerGameWindow");
+            game.JumpBtn();
+            Assert.True(StartedGame.Until(() => game._info.text == "1"), "the obstacle was not jumped");
+            game.CloseBtn();
+            Confirm();
+            Assert.Equal("0", Answer("ResultMiniGame"));
+            Window<LanveVio.MiniGameResultWindow>("MiniGameResultWindow");
+            Assert.Equal(T.Server.MiniGame.Runner, UI.G.MiniGameType);
+            Assert.Equal(coins + 1, UserData.Instance.ServerValue.MiniGameMoney);
+            CloseAll();
+        }
+
+        [Fact]
         public void AReprintStorePurchaseShortOfDungeonMoneyIsRefused()
         {
             int money = UserData.Instance.ReprintValue.ReprintMoney;
