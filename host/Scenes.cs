@@ -319,6 +319,9 @@ static class Scenes
                 Panels(window, Panel(window, "LanveVio.PopupPanel"), Panel(window, "LanveVio.SelectServantPanel", "LanveVio.SelectServantItem", 30));
                 Sized(window.GetComponent<LanveVio.PopupWindow>()._panels[1].gameObject, "_sortBtns", Enum.GetNames(typeof(T.Guardian.ServantSortType)).Length - 1);
                 break;
+            case "RunnerGameWindow": // the time-over image starts clear
+                Linked(window, "LanveVio.RunnerGameWindow", "_timeOver").GetComponent<UnityEngine.UI.Image>().color = Color.clear;
+                break;
         }
     }
 
