@@ -14,6 +14,7 @@ public sealed class Play
     public int Area { get { return UserData.Instance.MapValue.CurrentArea; } }
     /// <summary>Enemies killed by a tap, and by guardian damage.</summary>
     public int TapKills, GuardianKills;
+    bool _guest;
 
     public Play(string dataFolder, string serverUrl)
     {
@@ -63,8 +64,12 @@ public sealed class Play
     void Tap()
     {
         var signIn = UnityEngine.Object.FindObjectOfType<LanveVio.SelectLoginWindow>();
-        if (signIn != null && signIn.gameObject.activeInHierarchy)
+        if (!_guest && signIn != null && signIn.gameObject.activeInHierarchy)
+        {
+            // Once: the window stays active for the frame after it closes itself.
+            _guest = true;
             signIn.SelectLoginBtn("Guest");
+        }
         foreach (var name in new[] { "YesNoWindow", "ConfirmWindow" })
         {
             var prompt = GameObject.Find(name);

@@ -33,7 +33,7 @@ namespace UnityEngine
     {
         internal MonoBehaviour owner;
         internal IEnumerator routine;
-        internal bool finished;
+        internal bool finished, failed;
         internal object wait;
         internal int waitFrame;
         internal float waitUntil;
@@ -69,36 +69,50 @@ namespace UnityEngine
             foreach (Coroutine w in c.waiters) if (!w.finished && w.wait == c) Step(w);
         }
 
-        static void Step(Coroutine c)
+        // A wait that is already over goes on within the frame, in a loop rather than by recursion.
+        static void Step(Coroutine c) { while (Advance(c)) { } }
+
+        // One step of the coroutine; true when what it yielded is already over.
+        static bool Advance(Coroutine c)
         {
             c.wait = null;
             bool more;
             try { more = c.routine.MoveNext(); }
             catch (Exception e)
             {
-                c.finished = true;
-                running.Remove(c);
                 Debug.LogError("COROUTINE ABORTED by an exception in " + c.routine.GetType().FullName + " on '" + c.owner?.name + "': " + e);
-                return;
+                Abort(c);
+                return false;
             }
-            if (c.finished) return;
-            if (!more) { Finish(c); return; }
+            if (c.finished) return false;
+            if (!more) { Finish(c); return false; }
             object y = c.routine.Current;
             c.wait = y;
             c.waitFrame = Time.frameCount;
             if (y is WaitForSeconds w) c.waitUntil = Time.time + w.seconds;
-            else if (y is Coroutine other)
-            {
-                if (other.finished) Step(c);
-                else (other.waiters ?? (other.waiters = new List<Coroutine>())).Add(c);
-            }
             else if (y is IEnumerator nested)
             {
-                var child = new Coroutine { owner = c.owner, routine = nested, waiters = new List<Coroutine> { c } };
-                c.wait = child;
+                var child = new Coroutine { owner = c.owner, routine = nested };
+                c.wait = y = child;
                 running.Add(child);
                 Step(child);
             }
+            if (y is Coroutine other)
+            {
+                if (other.failed) Abort(c);
+                else if (other.finished) return true;
+                else (other.waiters ?? (other.waiters = new List<Coroutine>())).Add(c);
+            }
+            return false;
+        }
+
+        // An exception ends the coroutine and, as in the engine, every coroutine that waits on it.
+        static void Abort(Coroutine c)
+        {
+            c.finished = c.failed = true;
+            running.Remove(c);
+            if (c.waiters == null) return;
+            foreach (Coroutine w in c.waiters) if (!w.finished && w.wait == c) Abort(w);
         }
 
         static bool Ready(Coroutine c, bool endOfFrame)
