@@ -4,7 +4,8 @@
  * calls back false after a frame. The id lookups map stage thresholds, guardian counts, levels and
  * the stage leaderboard to achievement ids. For one publisher they return readable resource names,
  * and for the other the same ids GPGSManager holds. Every lookup returns the empty string unless
- * G.LoginType is GameCenter, and the reporting and login methods here return without acting.
+ * G.LoginType is GameCenter. Login and reporting go through Unity's Social API; there is no log-out
+ * from Game Center within the game, so the log-out methods do nothing.
  */
 using System;
 using System.Collections;
@@ -83,15 +84,39 @@ namespace Api
 
 		private void SendAchievement(string achievemntId)
 		{
+			if (!Social.localUser.authenticated) return;
+
+			Social.ReportProgress(achievemntId, 100.0, success => { });
 		}
 
 		private void SendLeaderBoard(long score, string leaderBoardId)
 		{
+			if (!Social.localUser.authenticated) return;
+
+			Social.ReportScore(score, leaderBoardId, success => { });
 		}
 
+		/// <summary>
+		/// Signs in if needed and waits for UserAuthenticated. The player's id, prefixed with
+		/// C.Game.IdPrefixes[2], goes to the callback with a fixed token, as the guest's does; a
+		/// failed sign-in asks for the login-init popup, as FaceBookManager does.
+		/// </summary>
 		public IEnumerator LoginV2(Action<string, string, string> setDiskCallBack)
 		{
-			yield return null;
+			if (!Social.localUser.authenticated)
+			{
+				Social.localUser.Authenticate(result => UserAuthenticated(result.ToString()));
+				yield return Wait.Signal(gTempSignal);
+			}
+
+			if (Social.localUser.authenticated)
+			{
+				setDiskCallBack(C.Game.IdPrefixes[2] + Social.localUser.id, "gamecenter_access_token", string.Empty);
+			}
+			else
+			{
+				Events.AddEvent(E.ConfirmPopupRequest.GetFromPool(E.ConfirmPopupType.GoogleLoginInit));
+			}
 		}
 
 		public void LogOutWhenLogIn2()

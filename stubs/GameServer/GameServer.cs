@@ -52,6 +52,9 @@ public sealed class GameServer : IDisposable
         return _packets.Record(userId, part);
     }
 
+    /// <summary>The client version that the server serves (VersionCheck tells an older client to update).</summary>
+    public string ApkVersion { get { return _packets.ApkVersion; } set { _packets.ApkVersion = value; } }
+
     public void Start()
     {
         _listener.Start();

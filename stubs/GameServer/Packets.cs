@@ -24,14 +24,18 @@ internal sealed class Packets
         InValidUserIdOrToken = -99991,
         UnKnownCoupon = -99990,
         InValidRaidkey = -99982,
+        NotMatchAPKVersion = -99981,
         AlreadyRaidReward = -99977,
-        NoMoreSummonRelic = -49992,
-        NotEnoughVenus = -49991,
         NotEnoughAwakenGage = -99975,
         NotEnoughSummonGage = -99974,
+        AlreadyLinkedAccount = -99973,
+        NoMoreSummonRelic = -49992,
+        NotEnoughVenus = -49991,
         NotEnoughRuby = -49990,
         TimeSetErr = -49989,
+        UserBlockState = -49987,
         HasNotAwakenableGuardian = -49985,
+        InvalidGoogleAccessToken = -49984,
         NotEnoughMinigameMoney = -49982,
         NotEnoughTranscendenceStone = -49980,
         NotExistPayment = -9993,
@@ -39,6 +43,9 @@ internal sealed class Packets
         FailAdvanture = -9989,
         Success = 0,
     }
+
+    /// <summary>The client version that the server serves: an older client is told to update.</summary>
+    public string ApkVersion = "2.039.000";
 
     private sealed class User
     {
@@ -89,10 +96,7 @@ internal sealed class Packets
             User user;
             _users.TryGetValue(userId, out user);
             if (kind == "VersionCheck")
-            {
-                res["ApkVersion"] = req["ApkVersion"];
-                return res;
-            }
+                return new Version((string)req["ApkVersion"]) < new Version(ApkVersion) ? Fail(res, Err.NotMatchAPKVersion) : res;
             if (kind == "Login")
                 return Login(userId, user, req, res);
             if (user == null || (string)req["Token"] != user.Token)
@@ -126,6 +130,7 @@ internal sealed class Packets
                             }
                     res["IsSuccess"] = true;
                     break;
+                case "AccountLink": return AccountLink(userId, user, req, res);
                 case "StageChange_v2": StageChange(user, req, res); break;
                 case "SpecialPacket_v2":
                     if ((int)req["SpecialPacket"] == 14 && Math.Abs(((DateTime)req["Now"] - DateTime.UtcNow).TotalMinutes) > 10) // CheckTimeSetErr
@@ -232,6 +237,12 @@ internal sealed class Packets
     {
         if (userId.Length == 0)
             return Fail(res, Err.InValidUserIdOrToken);
+        if (string.IsNullOrEmpty((string)req["GPGSAccessToken"]) && string.IsNullOrEmpty((string)req["IdToken"]))
+            return Fail(res, Err.InvalidGoogleAccessToken);
+        if (Math.Abs(((DateTime)req["Now"] - DateTime.UtcNow).TotalMinutes) > 10)
+            return Fail(res, Err.TimeSetErr);
+        if (user != null && (int?)user.Part("Server")["UserState"] == 5) // Block
+            return Fail(res, Err.UserBlockState);
         var ud = user != null ? (JObject)user.Part("Server").DeepClone() : new JObject();
         if (user == null)
         {
@@ -242,7 +253,7 @@ internal sealed class Packets
             ud["UserId"] = userId;
             ud["NickName"] = "Guest" + n;
             ud["CreateUserTime"] = DateTime.UtcNow;
-            ud["UserState"] = 0;
+            ud["UserState"] = userId.StartsWith("GU_") ? 7 : 0; // a guest id (C.Game.IdPrefixes) is Guest, else Normal
             ud["OneTimeCoupon"] = 0;
             user.Stage = Math.Max(1, (int)req["CurrentStage"]);
         }
@@ -281,6 +292,21 @@ internal sealed class Packets
         res["Servant"] = new JArray();
         res["ImageCDNId"] = "local";
         return Changed(user, res, ud);
+    }
+
+    /// <summary>
+    /// Moves the user's record to the platform id that the guest signed in with; an id that has a record is taken.
+    /// </summary>
+    private JObject AccountLink(string userId, User user, JObject req, JObject res)
+    {
+        string linkId = (string)req["UserIdForAccountLink"] ?? string.Empty;
+        if (linkId.Length == 0 || linkId.StartsWith("GU_"))
+            return Fail(res, Err.InvalidReqValue);
+        if (_users.ContainsKey(linkId))
+            return Fail(res, Err.AlreadyLinkedAccount);
+        _users.Remove(userId);
+        _users[linkId] = user;
+        return Changed(user, res, new JObject { ["UserId"] = linkId, ["UserState"] = 0 });
     }
 
     /// <summary>

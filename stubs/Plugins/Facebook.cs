@@ -1,4 +1,5 @@
-// Stand-in for the Facebook SDK (Facebook.Unity): sign-in answers at once, as a user made from the device id.
+// Stand-in for the Facebook SDK (Facebook.Unity): sign-in answers at once, as a user made from the device id;
+// the Graph address answers on this machine for that user's token.
 using System.Collections.Generic;
 using UnityEngine;
 
@@ -37,6 +38,11 @@ namespace Facebook.Unity
         public static void Init(InitDelegate onInitComplete, HideUnityDelegate onHideUnity)
         {
             IsInitialized = true;
+            // The user of the access token; any other token is refused.
+            EngineLoop.AnswerWeb("https://graph.facebook.com/me?access_token=", url =>
+                IsLoggedIn && url.EndsWith("=fb." + UserId)
+                    ? string.Format("{{\"id\":\"{0}\",\"name\":\"\"}}", UserId)
+                    : "{\"error\":{\"message\":\"Invalid OAuth access token.\"}}");
             if (onInitComplete != null) onInitComplete();
         }
 

@@ -1,4 +1,5 @@
-// Stand-in for Google Play Games (GooglePlayGames): sign-in answers at once, as a player made from the device id.
+// Stand-in for Google Play Games (GooglePlayGames): sign-in answers at once, as a player made from the device id;
+// Google's token check (tokeninfo) is answered on this machine from that sign-in.
 using System;
 using UnityEngine;
 using UnityEngine.SocialPlatforms;
@@ -60,6 +61,11 @@ namespace GooglePlayGames
         public static void InitializeInstance(PlayGamesClientConfiguration configuration)
         {
             gInstance = new PlayGamesPlatform(configuration);
+            // The token's claims: its subject is the signed-in player's id; any other token is refused.
+            EngineLoop.AnswerWeb("https://www.googleapis.com/oauth2/v3/tokeninfo?id_token=", url =>
+                Uri.UnescapeDataString(url.Substring(url.IndexOf('=') + 1)) == gInstance.GetIdToken()
+                    ? "{\"sub\":\"" + gInstance._localUser.id + "\"}"
+                    : "{\"error_description\":\"Invalid Value\"}");
         }
 
         /// <summary>Makes this platform the one that Social answers through.</summary>
@@ -94,6 +100,11 @@ namespace GooglePlayGames
     internal sealed class PlayGamesLocalUser : ILocalUser
     {
         public bool authenticated { get; private set; }
+
+        public string id
+        {
+            get { return SystemInfo.deviceUniqueIdentifier; }
+        }
 
         public string IdToken
         {

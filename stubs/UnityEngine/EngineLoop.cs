@@ -34,6 +34,11 @@ namespace UnityEngine
             PlayerPrefs.Load(Path.Combine(dataFolder, "PlayerPrefs.json"));
         }
 
+        static readonly Dictionary<string, Func<string, string>> webAnswers = new Dictionary<string, Func<string, string>>();
+        /// <summary>Lets a stand-in service answer, on this machine, the web requests to its own address (the body).</summary>
+        public static void AnswerWeb(string address, Func<string, string> answer) { webAnswers[address] = answer; }
+        internal static string WebAnswer(string url) { foreach (var a in webAnswers) if (url.StartsWith(a.Key, StringComparison.Ordinal)) return a.Value(url); return null; }
+
         public static void RegisterScene(string sceneName, Action<Scene> build) { SceneManager.builders[sceneName] = build; }
         // The project's Script Execution Order setting: a class with a lower order gets Start and Update before the others.
         public static void SetExecutionOrder(Type type, int order) { Engine.executionOrder[type] = order; }

@@ -12,6 +12,7 @@ namespace UnityEngine.SocialPlatforms
     public interface ILocalUser
     {
         bool authenticated { get; }
+        string id { get; }
         void Authenticate(Action<bool> callback);
     }
 
@@ -25,6 +26,7 @@ namespace UnityEngine.SocialPlatforms
     {
         public ILocalUser localUser { get { return this; } }
         public bool authenticated { get { return false; } }
+        public string id { get { return "0"; } }
         public void Authenticate(Action<bool> callback) { callback?.Invoke(false); }
     }
 }
