@@ -155,6 +155,11 @@ static class Scenes
             case "MyInfoWindow":
                 Slots(window, "_panels", new[] { "LanveVio.PopupPanel", "LanveVio.PopupPanel", "LanveVio.RankingPanel" }, (panel, i) => { if (i == 2) Rows(panel, 21, "LanveVio.RankingListItem"); });
                 break;
+            case "NickNameWindow":
+                // Its input field shows a placeholder text.
+                var nickName = window.GetComponent<LanveVio.InputNickNameWindow>()._nickName;
+                nickName.placeholder = Child(nickName.gameObject, "Placeholder").AddComponent<UnityEngine.UI.Text>();
+                break;
             case "NotEnoughRubyWindow":
                 // Its rows show the store items from 루비_100 to 루비_10000.
                 Slots(window, "_panels", 1, "LanveVio.NotEnoughRubyPanel", (panel, i) => Rows(panel, 6, "MainUI.CashMenuItem"));

@@ -667,16 +667,73 @@ namespace LanveVio
         public void LinkBtn()
         {
             Api.Events.AddEvent(E.ButtonClick.GetFromPool(!_linkInteractable ? ButtonClickType.DisableButton : ButtonClickType.EnableButton));
-            // Guests get the login selection window added as a popup; linked users get the
-            // LinkedAccount confirm.
+            // Guests get the login selection window added as a popup, and the link waits for their
+            // pick; linked users get the LinkedAccount confirm.
             if (_linkInteractable)
             {
                 Api.Events.AddEvent(E.PopupUIRequest.GetFromPool(E.WindowType.SelectLoginWindow, E.PopupUIRequest.OpenType.AddPopup));
+                StartCoroutine(Link());
             }
             else
             {
                 Api.Events.AddEvent(E.ConfirmPopupRequest.GetFromPool(E.ConfirmPopupType.LinkedAccount));
             }
+        }
+
+        /// <summary>
+        /// Linking runs in two stages after the picked platform signs in. The full local progress
+        /// is first backed up under the guest id. Only if that succeeds is the account linked, and
+        /// then every record is switched to the new user id.
+        /// </summary>
+        private System.Collections.IEnumerator Link()
+        {
+            yield return Wait.Signal("SelectLogin");
+
+            string userId = string.Empty, accessToken = string.Empty, idToken = string.Empty;
+            Action<string, string, string> signedIn = (id, token, platformIdToken) => { userId = id; accessToken = token; idToken = platformIdToken; };
+            var selectedType = UI.G.LoginType;
+            // The pick is only for this link; the login type stays that of the current id.
+            UI.G.LoginType = Casting.CAToLoginType(Casting.GetCAFromUserId(G.UserId));
+            if (selectedType == Api.Game.LogInType.Google)
+                yield return StartCoroutine(Api.GPGSManager.Instance.LoginV2(signedIn));
+            else if (selectedType == Api.Game.LogInType.FaceBook)
+                yield return StartCoroutine(Api.FaceBookManager.Instance.LoginV2(signedIn));
+            else if (selectedType == Api.Game.LogInType.GameCenter)
+                yield return StartCoroutine(Api.GameCenterManager.Instance.LoginV2(signedIn));
+            else if (selectedType == Api.Game.LogInType.Twitter)
+                yield return StartCoroutine(Api.TwitterManager.Instance.LoginV2(signedIn));
+
+            if (string.IsNullOrEmpty(userId)) yield break;
+
+            Melvania.Game.F.GameDataBackUp(Melvania.Game.F.SendStrategy.PullBackUp_CallBack, 1, delegate (bool isSuccess)
+            {
+                if (!isSuccess) return;
+
+                Server.Instance.AddPacket(P.AccountLink.Req.GetFromPool(userId, accessToken, idToken), res =>
+                {
+                    if (res == null || res.Result != T.Server.Err.Success) return;
+
+                    // Every in-memory record takes the new id, so later packets are sent under
+                    // the linked account; the server's access token stays the session's token.
+                    UserDataRecords.gUserRecord.UserId = userId;
+                    UserData.Instance.ServerValue.UserId = userId;
+                    UserData.Instance.AchievementsValue.UserId = userId;
+                    UserData.Instance.MasterValue.UserId = userId;
+                    UserData.Instance.GuardiansValue.UserId = userId;
+                    UserData.Instance.MapValue.UserId = userId;
+                    UserData.Instance.RelicsValue.UserId = userId;
+                    UserData.Instance.StorageValue.UserId = userId;
+
+                    // The new credentials are written to disk so the next launch logs in with
+                    // the linked account.
+                    Api.LogInManager.Instance.SetLogInInfoAtDisk(userId, accessToken, idToken);
+                    G.Token = UserData.Instance.ServerValue.AccessToken;
+                    UI.G.LoginType = Casting.CAToLoginType(Casting.GetCAFromUserId(G.UserId));
+                    Api.Events.AddEvent(E.ConfirmPopupRequest.GetFromPool(E.ConfirmPopupType.LinkComplete));
+
+                    UserData.OldAssign(false);
+                }, 3, 4000);
+            });
         }
 
         public void SaveData()

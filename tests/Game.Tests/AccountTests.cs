@@ -1,0 +1,190 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+namespace Game.Tests
+{
+    /// <summary>Jobs 1 to 5: the version prompt, sign-in, nickname, log out and account link. Each test leaves the game signed in and playing.</summary>
+    [Collection("game")]
+    public class AccountTests
+    {
+        readonly StartedGame _game;
+
+        public AccountTests(StartedGame game) { _game = game; System.IO.File.WriteAllText("/tmp/acct_ctor", "x"); if (!dbg) { dbg = true; EngineLoop.LogMessage += (t, m) => System.IO.File.AppendAllText("/tmp/acct.log", Time.frameCount + " " + t + " " + m + "\n"); game.Server.Log = m => System.IO.File.AppendAllText("/tmp/acct.log", "server: " + m + "\n"); } }
+        static bool dbg;
+
+        static GameObject Window(string name)
+        {
+            var scene = UnityEngine.Object.FindObjectOfType<LanveVio.LanveVioScene>();
+            return Array.Find(scene._popupWindows, w => w.name == name);
+        }
+
+        /// <summary>Open and in view: PopupWindow.ShowWindow moves a window 1000 left of its place in the scene.</summary>
+        static bool Shown(GameObject window) { return window.activeSelf && window.transform.localPosition.x < 0; }
+
+        static T Open<T>(E.WindowType type) where T : Component
+        {
+            StartedGame.Post(E.PopupUIRequest.GetFromPool(type));
+            Assert.True(StartedGame.Until(() => Shown(Window(type.ToString()))), type + " did not open");
+            return Window(type.ToString()).GetComponent<T>();
+        }
+
+        /// <summary>Presses OK on the prompt of the given kind, as the player would, until the result is reached.</summary>
+        static void Confirm(E.ConfirmPopupType type, Func<bool> done)
+        {
+            Assert.True(StartedGame.Until(() =>
+            {
+                // The prompt takes OK once it has opened for its kind.
+                if (LanveVio.PopupUIConfirmCancel.PopupType == type && Prompt() != null)
+                    Prompt().OKBtn();
+                return done();
+            }), "no result after OK on " + type);
+        }
+
+        static LanveVio.YesNoWindow Prompt()
+        {
+            var prompt = GameObject.Find("YesNoWindow") ?? GameObject.Find("ConfirmWindow");
+            return prompt != null ? prompt.GetComponent<LanveVio.YesNoWindow>() : null;
+        }
+
+        /// <summary>Picks a sign-in in the sign-in window, then plays on: OK on the guest prompt, a tap on the loading panel.</summary>
+        static void SignIn(string type)
+        {
+            var signIn = Window("SelectLoginWindow");
+            Assert.True(StartedGame.Until(() => Shown(signIn)), "no sign-in window");
+            signIn.GetComponent<LanveVio.SelectLoginWindow>().SelectLoginBtn(type);
+            Assert.True(StartedGame.Until(() =>
+            {
+                System.IO.File.AppendAllText("/tmp/acct.log", "dbg " + Time.frameCount + " " + LanveVio.PopupUIConfirmCancel.PopupType + " " + (Prompt() == null ? "-" : Prompt().name) + " " + G.UserId + " " + signIn.activeSelf + " " + string.Join(",", Array.FindAll(UnityEngine.Object.FindObjectOfType<LanveVio.LanveVioScene>()._popupWindows, w => w.activeSelf).Select(w => w.name)) + "\n");
+                if (type == "Guest" && LanveVio.PopupUIConfirmCancel.PopupType == E.ConfirmPopupType.GuestLogin && Prompt() != null)
+                    Prompt().OKBtn();
+                if (Melvania.Starter.GetStartStep() == Melvania.StartStep.Step10_WaitLoadingPanelToInGame)
+                    LanveVio.LoadingPanel.Instance.DisplayLoading();
+                return Melvania.Starter.GetStartStep() == Melvania.StartStep.Step11_CompleteAll;
+            }), "not back in play after " + type + ": " + Melvania.Starter.GetStartStep());
+        }
+
+        /// <summary>Logs out through the option window and its prompt, up to the sign-in window.</summary>
+        static void LogOut()
+        {
+            // The log-out backs the progress up first, and sends nothing while the hero and guardians are unchanged.
+            UserData.Instance.MasterValue.Level++;
+            Open<LanveVio.OptionWindow>(E.WindowType.OptionWindow).LogOut();
+            Confirm(E.ConfirmPopupType.Logout, () => Window("SelectLoginWindow").activeSelf);
+        }
+
+        static void AsGuest()
+        {
+            if (UserData.Instance.ServerValue.UserState == T.Server.UserState.Guest)
+                return;
+            LogOut();
+            SignIn("Guest");
+        }
+
+        [Fact]
+        public void AGuestThenAFacebookUserSignsInFromTheSignInWindow()
+        {
+            AsGuest();
+            Assert.StartsWith("GU_", G.UserId);
+            Assert.Equal(G.UserId, PlayerPrefs.GetString("GPGSID"));
+            Assert.Equal("guest_access_token", PlayerPrefs.GetString("GPGSToken"));
+
+            LogOut();
+            SignIn("FaceBook");
+            Assert.Equal("FB_" + SystemInfo.deviceUniqueIdentifier, G.UserId);
+            Assert.Equal(G.UserId, UserData.Instance.ServerValue.UserId);
+            Assert.Equal("fb." + SystemInfo.deviceUniqueIdentifier, PlayerPrefs.GetString("GPGSToken"));
+            Assert.Equal(T.Server.UserState.Normal, UserData.Instance.ServerValue.UserState);
+        }
+
+        [Fact]
+        public void LoggingOutClearsTheSignInAndAnotherGuestPlays()
+        {
+            string before = G.UserId;
+            LogOut();
+            Assert.Equal(string.Empty, PlayerPrefs.GetString("GPGSID"));
+            Assert.Equal(string.Empty, G.UserId);
+            SignIn("Guest");
+            Assert.StartsWith("GU_", G.UserId);
+            Assert.NotEqual(before, G.UserId);
+            Assert.Equal(T.Server.UserState.Guest, UserData.Instance.ServerValue.UserState);
+        }
+
+        [Fact]
+        public void AGuestLinksTheAccountToGoogleFromTheOptionWindow()
+        {
+            AsGuest();
+            string guest = G.UserId;
+            Open<LanveVio.OptionWindow>(E.WindowType.OptionWindow).LinkBtn();
+            var signIn = Window("SelectLoginWindow");
+            Assert.True(StartedGame.Until(() => Shown(signIn)));
+            signIn.GetComponent<LanveVio.SelectLoginWindow>().SelectLoginBtn("Google");
+            Assert.True(StartedGame.Until(() => LanveVio.PopupUIConfirmCancel.PopupType == E.ConfirmPopupType.LinkComplete));
+            Confirm(E.ConfirmPopupType.LinkComplete, () => Prompt() == null);
+            Assert.Equal(SystemInfo.deviceUniqueIdentifier, G.UserId);
+            Assert.Equal(G.UserId, UserData.Instance.ServerValue.UserId);
+            Assert.Equal(G.UserId, PlayerPrefs.GetString("GPGSID"));
+            Assert.Equal(T.Server.UserState.Normal, UserData.Instance.ServerValue.UserState);
+            Assert.Equal(Api.Game.LogInType.Google, UI.G.LoginType);
+            // The record now answers to the new id alone: the game plays on under it.
+            int stage = UserData.Instance.MapValue.CurrentStage;
+            StartedGame.Post(E.PopupUIRequest.GetFromPool(E.PopupUIRequest.CloseType.PressUI));
+            Assert.NotEqual(guest, UserData.Instance.MapValue.UserId);
+        }
+
+        [Fact]
+        public void TheNickNameWindowChangesTheNickName()
+        {
+            string name = "Tester" + new System.Random().Next(1000, 9999);
+            var window = Open<LanveVio.InputNickNameWindow>(E.WindowType.NickNameWindow);
+            window._nickName.text = name;
+            window.ButtonClick();
+            Assert.True(StartedGame.Until(() => UserData.Instance.ServerValue.NickName == name));
+            Assert.True(StartedGame.Until(() => LanveVio.PopupUIConfirmCancel.PopupType == E.ConfirmPopupType.NickNameChangeComplete));
+            Confirm(E.ConfirmPopupType.NickNameChangeComplete, () => Prompt() == null && !window.gameObject.activeSelf);
+        }
+
+        [Fact]
+        public void TheNickNameWindowRefusesATooShortName()
+        {
+            string before = UserData.Instance.ServerValue.NickName;
+            var window = Open<LanveVio.InputNickNameWindow>(E.WindowType.NickNameWindow);
+            window._nickName.text = "a";
+            window.ButtonClick();
+            Assert.True(window._alertMessage.enabled);
+            Assert.Equal(R.Lang.Text(T.Lang.UI.CheckNickName.이름이_너무_짧습니다), window._alertMessage.text);
+            EngineLoop.Frames(3);
+            Assert.Equal(before, UserData.Instance.ServerValue.NickName);
+            window.CloseBtn();
+            Assert.True(StartedGame.Until(() => !window.gameObject.activeSelf));
+        }
+
+        [Fact]
+        public void AnOlderClientIsAskedToUpdateAndOKOpensTheStore()
+        {
+            _game.Server.ApkVersion = "2.040.000";
+            P.IRes reply = null;
+            try
+            {
+                global::Server.Instance.AddPacket(P.VersionCheck.Req.GetFromPool("2.039.000", T.Server.LoginPlatform.Android), res => reply = res, 3, 4000);
+                Assert.True(StartedGame.Until(() => reply != null));
+            }
+            finally { _game.Server.ApkVersion = "2.039.000"; }
+            Assert.Equal(T.Server.Err.NotMatchAPKVersion, reply.Result);
+
+            // SceneStarter's answer to a mismatch.
+            var opened = new List<string>();
+            Action<LogType, string> log = (type, text) => { if (text.StartsWith("Application.OpenURL: ")) opened.Add(text); };
+            EngineLoop.LogMessage += log;
+            try
+            {
+                StartedGame.Post(E.ConfirmPopupRequest.GetFromPool(E.ConfirmPopupType.UpdateAPK));
+                Confirm(E.ConfirmPopupType.UpdateAPK, () => opened.Count > 0);
+            }
+            finally { EngineLoop.LogMessage -= log; }
+            Assert.Contains("Application.OpenURL: market://details?id=com.norrono.clicker", opened);
+        }
+    }
+}
