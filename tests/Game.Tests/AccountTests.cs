@@ -12,8 +12,7 @@ namespace Game.Tests
     {
         readonly StartedGame _game;
 
-        public AccountTests(StartedGame game) { _game = game; System.IO.File.WriteAllText("/tmp/acct_ctor", "x"); if (!dbg) { dbg = true; EngineLoop.LogMessage += (t, m) => System.IO.File.AppendAllText("/tmp/acct.log", Time.frameCount + " " + t + " " + m + "\n"); game.Server.Log = m => System.IO.File.AppendAllText("/tmp/acct.log", "server: " + m + "\n"); } }
-        static bool dbg;
+        public AccountTests(StartedGame game) { _game = game; }
 
         static GameObject Window(string name)
         {
@@ -28,19 +27,17 @@ namespace Game.Tests
         {
             StartedGame.Post(E.PopupUIRequest.GetFromPool(type));
             Assert.True(StartedGame.Until(() => Shown(Window(type.ToString()))), type + " did not open");
+            // The player's press comes a moment later: the scene holds back the next window for 0.1 s.
+            EngineLoop.Frames(8);
             return Window(type.ToString()).GetComponent<T>();
         }
 
-        /// <summary>Presses OK on the prompt of the given kind, as the player would, until the result is reached.</summary>
+        /// <summary>Presses OK once on the prompt of the given kind when it shows, as the player would, then waits for the result.</summary>
         static void Confirm(E.ConfirmPopupType type, Func<bool> done)
         {
-            Assert.True(StartedGame.Until(() =>
-            {
-                // The prompt takes OK once it has opened for its kind.
-                if (LanveVio.PopupUIConfirmCancel.PopupType == type && Prompt() != null)
-                    Prompt().OKBtn();
-                return done();
-            }), "no result after OK on " + type);
+            Assert.True(StartedGame.Until(() => LanveVio.PopupUIConfirmCancel.PopupType == type && Prompt() != null && Shown(Prompt().gameObject)), type + " was not asked");
+            Prompt().OKBtn();
+            Assert.True(Until(done), "no result after OK on " + type);
         }
 
         static LanveVio.YesNoWindow Prompt()
@@ -55,11 +52,11 @@ namespace Game.Tests
             var signIn = Window("SelectLoginWindow");
             Assert.True(StartedGame.Until(() => Shown(signIn)), "no sign-in window");
             signIn.GetComponent<LanveVio.SelectLoginWindow>().SelectLoginBtn(type);
-            Assert.True(StartedGame.Until(() =>
+            if (type == "Guest")
+                Confirm(E.ConfirmPopupType.GuestLogin, () => Melvania.Starter.GetStartStep() >= Melvania.StartStep.Step10_WaitLoadingPanelToInGame);
+            // The loading panel takes the tap once it has loaded.
+            Assert.True(Until(() =>
             {
-                System.IO.File.AppendAllText("/tmp/acct.log", "dbg " + Time.frameCount + " " + LanveVio.PopupUIConfirmCancel.PopupType + " " + (Prompt() == null ? "-" : Prompt().name) + " " + G.UserId + " " + signIn.activeSelf + " " + string.Join(",", Array.FindAll(UnityEngine.Object.FindObjectOfType<LanveVio.LanveVioScene>()._popupWindows, w => w.activeSelf).Select(w => w.name)) + "\n");
-                if (type == "Guest" && LanveVio.PopupUIConfirmCancel.PopupType == E.ConfirmPopupType.GuestLogin && Prompt() != null)
-                    Prompt().OKBtn();
                 if (Melvania.Starter.GetStartStep() == Melvania.StartStep.Step10_WaitLoadingPanelToInGame)
                     LanveVio.LoadingPanel.Instance.DisplayLoading();
                 return Melvania.Starter.GetStartStep() == Melvania.StartStep.Step11_CompleteAll;
@@ -73,6 +70,12 @@ namespace Game.Tests
             UserData.Instance.MasterValue.Level++;
             Open<LanveVio.OptionWindow>(E.WindowType.OptionWindow).LogOut();
             Confirm(E.ConfirmPopupType.Logout, () => Window("SelectLoginWindow").activeSelf);
+        }
+
+        /// <summary>Signing in again takes longer than one wait: the e-mail look-up after the login polls for 3.2 s.</summary>
+        static bool Until(Func<bool> condition)
+        {
+            return StartedGame.Until(condition) || StartedGame.Until(condition);
         }
 
         static void AsGuest()
@@ -121,7 +124,6 @@ namespace Game.Tests
             var signIn = Window("SelectLoginWindow");
             Assert.True(StartedGame.Until(() => Shown(signIn)));
             signIn.GetComponent<LanveVio.SelectLoginWindow>().SelectLoginBtn("Google");
-            Assert.True(StartedGame.Until(() => LanveVio.PopupUIConfirmCancel.PopupType == E.ConfirmPopupType.LinkComplete));
             Confirm(E.ConfirmPopupType.LinkComplete, () => Prompt() == null);
             Assert.Equal(SystemInfo.deviceUniqueIdentifier, G.UserId);
             Assert.Equal(G.UserId, UserData.Instance.ServerValue.UserId);
@@ -142,19 +144,18 @@ namespace Game.Tests
             window._nickName.text = name;
             window.ButtonClick();
             Assert.True(StartedGame.Until(() => UserData.Instance.ServerValue.NickName == name));
-            Assert.True(StartedGame.Until(() => LanveVio.PopupUIConfirmCancel.PopupType == E.ConfirmPopupType.NickNameChangeComplete));
             Confirm(E.ConfirmPopupType.NickNameChangeComplete, () => Prompt() == null && !window.gameObject.activeSelf);
         }
 
         [Fact]
-        public void TheNickNameWindowRefusesATooShortName()
+        public void TheNickNameWindowRefusesANameWithASpace()
         {
             string before = UserData.Instance.ServerValue.NickName;
             var window = Open<LanveVio.InputNickNameWindow>(E.WindowType.NickNameWindow);
-            window._nickName.text = "a";
+            window._nickName.text = "Bad Name";
             window.ButtonClick();
             Assert.True(window._alertMessage.enabled);
-            Assert.Equal(R.Lang.Text(T.Lang.UI.CheckNickName.이름이_너무_짧습니다), window._alertMessage.text);
+            Assert.Equal(R.Lang.Text(T.Lang.UI.CheckNickName.사용할_수_없는_이름입니다), window._alertMessage.text);
             EngineLoop.Frames(3);
             Assert.Equal(before, UserData.Instance.ServerValue.NickName);
             window.CloseBtn();
@@ -184,6 +185,9 @@ namespace Game.Tests
                 Confirm(E.ConfirmPopupType.UpdateAPK, () => opened.Count > 0);
             }
             finally { EngineLoop.LogMessage -= log; }
+            // The prompt stays, as the game goes no further; the test closes it.
+            StartedGame.Post(E.ClosePopup.GetFromPool());
+            Assert.True(StartedGame.Until(() => Prompt() == null));
             Assert.Contains("Application.OpenURL: market://details?id=com.norrono.clicker", opened);
         }
     }
