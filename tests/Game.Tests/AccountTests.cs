@@ -12,7 +12,15 @@ namespace Game.Tests
     {
         readonly StartedGame _game;
 
-        public AccountTests(StartedGame game) { _game = game; }
+        public AccountTests(StartedGame game)
+        {
+            _game = game;
+            // Each test starts on the bare game screen, with what other tests left open closed.
+            StartedGame.Post(E.ClosePopup.GetFromPool());
+            var scene = UnityEngine.Object.FindObjectOfType<LanveVio.LanveVioScene>();
+            StartedGame.Until(() => Array.TrueForAll(scene._popupWindows, w => !w.activeSelf));
+            EngineLoop.Frames(8);
+        }
 
         static GameObject Window(string name)
         {
