@@ -324,6 +324,8 @@ public class GameManager : MonoBehaviour
 
     public static IEnumerator UpdateLoginPanel() //최초 로그인 체크 
     {
+        // Only a sign-in made below waits for the guest prompt; a reconnect keeps the stored one.
+        UI.G.LoginType = Api.Game.LogInType.None;
         while (Api.LogInManager.Instance.HasValidLogInInfoAtDisk() == false)
         {
             UI.G.LoginType = Api.Game.LogInType.None;

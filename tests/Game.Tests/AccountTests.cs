@@ -62,13 +62,18 @@ namespace Game.Tests
             signIn.GetComponent<LanveVio.SelectLoginWindow>().SelectLoginBtn(type);
             if (type == "Guest")
                 Confirm(E.ConfirmPopupType.GuestLogin, () => Melvania.Starter.GetStartStep() >= Melvania.StartStep.Step10_WaitLoadingPanelToInGame);
-            // The loading panel takes the tap once it has loaded.
+            PlayOn(type);
+        }
+
+        /// <summary>Taps the loading panel, which takes the tap once it has loaded, until the game plays again.</summary>
+        static void PlayOn(string after)
+        {
             Assert.True(Until(() =>
             {
                 if (Melvania.Starter.GetStartStep() == Melvania.StartStep.Step10_WaitLoadingPanelToInGame)
                     LanveVio.LoadingPanel.Instance.DisplayLoading();
                 return Melvania.Starter.GetStartStep() == Melvania.StartStep.Step11_CompleteAll;
-            }), "not back in play after " + type + ": " + Melvania.Starter.GetStartStep());
+            }), "not back in play after " + after + ": " + Melvania.Starter.GetStartStep());
         }
 
         /// <summary>Logs out through the option window and its prompt, up to the sign-in window.</summary>
@@ -142,6 +147,18 @@ namespace Game.Tests
             int stage = UserData.Instance.MapValue.CurrentStage;
             StartedGame.Post(E.PopupUIRequest.GetFromPool(E.PopupUIRequest.CloseType.PressUI));
             Assert.NotEqual(guest, UserData.Instance.MapValue.UserId);
+        }
+
+        [Fact]
+        public void OKOnALostConnectionSignsTheSameUserInAgain()
+        {
+            string user = G.UserId;
+            // What the game asks when the server stays out of reach.
+            StartedGame.Post(E.ConfirmPopupRequest.GetFromPool(E.ConfirmPopupType.DisconnectServer));
+            Confirm(E.ConfirmPopupType.DisconnectServer, () => Melvania.Starter.GetStartStep() != Melvania.StartStep.Step11_CompleteAll);
+            PlayOn("reconnecting");
+            Assert.Equal(user, G.UserId);
+            Assert.Equal(user, PlayerPrefs.GetString("GPGSID"));
         }
 
         [Fact]
