@@ -162,6 +162,21 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void TheFirstLoginOfADayResetsTheDailyMissions()
+        {
+            var achievements = UserData.Instance.AchievementsValue;
+            int today = Melvania.Ask.Achievement.GetLastMissionUpdateDay(achievements);
+            // The last mission update was a day before, and a mission has counted since.
+            Melvania.Ask.Achievement.SetLastMissionUpdateDay(achievements, today - 1);
+            achievements.SetMissionCount(T.Achievement.MissionType.탭_공격_횟수, 5);
+            StartedGame.Post(E.ConfirmPopupRequest.GetFromPool(E.ConfirmPopupType.DisconnectServer));
+            Confirm(E.ConfirmPopupType.DisconnectServer, () => Melvania.Starter.GetStartStep() != Melvania.StartStep.Step11_CompleteAll);
+            PlayOn("reconnecting");
+            Assert.Equal(today, Melvania.Ask.Achievement.GetLastMissionUpdateDay(achievements));
+            Assert.Equal(0, achievements.GetMissionCount(T.Achievement.MissionType.탭_공격_횟수));
+        }
+
+        [Fact]
         public void TheNickNameWindowChangesTheNickName()
         {
             string name = "Tester" + new System.Random().Next(1000, 9999);
