@@ -19,6 +19,8 @@ namespace Game.Tests
             StartedGame.Post(E.ClosePopup.GetFromPool());
             var scene = UnityEngine.Object.FindObjectOfType<LanveVio.LanveVioScene>();
             StartedGame.Until(() => Array.TrueForAll(scene._popupWindows, w => !w.activeSelf));
+            // No prompt is left asking, as when the scene closes one.
+            LanveVio.PopupUIConfirmCancel.PopupType = E.ConfirmPopupType.None;
             EngineLoop.Frames(8);
         }
 
