@@ -45,9 +45,9 @@ namespace Game.Tests
         /// <summary>Presses OK once on the prompt of the given kind when it shows, as the player would, then waits for the result.</summary>
         static void Confirm(E.ConfirmPopupType type, Func<bool> done)
         {
-            Assert.True(StartedGame.Until(() => LanveVio.PopupUIConfirmCancel.PopupType == type && Prompt() != null && Shown(Prompt().gameObject)), type + " was not asked");
+            Assert.True(StartedGame.Until(() => LanveVio.PopupUIConfirmCancel.PopupType == type && Prompt() != null && Shown(Prompt().gameObject)), type + " was not asked; asking: " + LanveVio.PopupUIConfirmCancel.PopupType);
             Prompt().OKBtn();
-            Assert.True(Until(done), "no result after OK on " + type);
+            Assert.True(Until(done), "no result after OK on " + type + "; asking: " + LanveVio.PopupUIConfirmCancel.PopupType + ", step " + Melvania.Starter.GetStartStep());
         }
 
         static LanveVio.YesNoWindow Prompt()
