@@ -161,6 +161,7 @@ namespace Game.Tests
             PlayOn("reconnecting");
             Assert.Equal(user, G.UserId);
             Assert.Equal(user, PlayerPrefs.GetString("GPGSID"));
+            Assert.Equal(E.ConfirmPopupType.None, LanveVio.PopupUIConfirmCancel.PopupType);
         }
 
         [Fact]
