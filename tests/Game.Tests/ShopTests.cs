@@ -22,6 +22,8 @@ namespace Game.Tests
         /// <summary>Opens a window by the code's own path and hands back its script.</summary>
         static W Open<W>(E.WindowType type) where W : Component
         {
+            StartedGame.Post(E.ClosePopup.GetFromPool()); // from a screen without popups
+            EngineLoop.Frames(3);
             StartedGame.Post(E.PopupUIRequest.GetFromPool(type, E.PopupUIRequest.OpenType.AddPopup));
             GameObject window = null;
             Assert.True(StartedGame.Until(() => (window = GameObject.Find(type.ToString())) != null));
@@ -33,6 +35,12 @@ namespace Game.Tests
         {
             StartedGame.Post(E.PopupUIRequest.GetFromPool(E.PopupUIRequest.CloseType.PressUI));
             EngineLoop.Frames(3);
+        }
+
+        /// <summary>Presses OK on the prompt of the given kind once it shows.</summary>
+        static bool Prompted(E.ConfirmPopupType type)
+        {
+            return StartedGame.Until(() => LanveVio.PopupUIConfirmCancel.PopupType == type && (PromptShown("YesNoWindow") || PromptShown("ConfirmWindow")));
         }
 
         /// <summary>Presses OK on the prompt that is open, if any.</summary>
@@ -59,7 +67,7 @@ namespace Game.Tests
             int ruby = Storage.Ruby;
             Coupon("WELCOME40");
             Assert.True(StartedGame.Until(() => UserData.Server.HaveMessage));
-            Assert.True(StartedGame.Until(() => PromptShown("YesNoWindow") || PromptShown("ConfirmWindow")));
+            Assert.True(Prompted(E.ConfirmPopupType.CouponReward));
             Close();
             Object.FindObjectOfType<MainUI.MenuWindow>().ReceiveAllMsg();
             Assert.True(StartedGame.Until(() => Storage.Ruby == ruby + 40));
@@ -86,7 +94,7 @@ namespace Game.Tests
                 UI.G.Purchase = true;
                 StartedGame.Post(E.PaymentItem.GetFromPool(T.Storage.StoreItemType.루비_100));
                 Assert.True(StartedGame.Until(() => Storage.PayedRuby == paid + 100));
-                Assert.True(StartedGame.Until(() => PromptShown("YesNoWindow") || PromptShown("ConfirmWindow")));
+                Assert.True(Prompted(E.ConfirmPopupType.PurchaseComplete));
             }
             finally { Billing.Paid = false; }
             Assert.False(UI.G.Purchase);
@@ -112,7 +120,7 @@ namespace Game.Tests
             Assert.True(PromptShown("YesNoWindow"));
             Assert.True(StartedGame.Until(() => Melvania.Ask.User.GetFreeAdsCount(server) == count + 1));
             Assert.Equal(ruby + 10, Storage.Ruby);
-            Assert.True(StartedGame.Until(() => PromptShown("ConfirmWindow")));
+            Assert.True(Prompted(E.ConfirmPopupType.GetUnityAdsReward));
         }
     }
 }
