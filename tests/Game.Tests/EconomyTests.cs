@@ -21,6 +21,8 @@ namespace Game.Tests
         /// <summary>Opens the confirmation prompt of the given kind and presses its OK button, as the player does.</summary>
         static void ConfirmPrompt(E.ConfirmPopupType type)
         {
+            StartedGame.Post(E.ClosePopup.GetFromPool()); // from a screen without popups
+            Frames(3);
             StartedGame.Post(E.ConfirmPopupRequest.GetFromPool(type));
             GameObject prompt = null;
             Assert.True(StartedGame.Until(() => (prompt = GameObject.Find("YesNoWindow")) != null));
