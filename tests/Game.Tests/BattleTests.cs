@@ -60,7 +60,8 @@ namespace Game.Tests
         public void KillingTheBossOpensTheNextStageAtItsStartArea()
         {
             Assert.True(TapUntil(() => InBoss), "area " + Map.CurrentArea);
-            Assert.Equal(T.Map.Area.Num_10000000 + 10, Map.CurrentArea);
+            // The boss is fought from area 10, or from the area the player farmed on to after its time ran out.
+            Assert.True(Map.CurrentArea >= T.Map.Area.Num_10000000 + 10, "area " + Map.CurrentArea);
             int stage = Map.CurrentStage;
             Assert.True(TapUntil(() => Map.CurrentStage != stage), "stage " + Map.CurrentStage);
             Assert.Equal(stage + 1, Map.CurrentStage);
@@ -68,24 +69,26 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void GivingUpTheBossStepsBackToAreaTenAndChallengingReturnsToIt()
+        public void GivingUpTheBossStepsBackOutOfItAndChallengingReturnsToIt()
         {
             var button = UnityEngine.Object.FindObjectOfType<MainUI.MainUIScene>()._cBtn;
             // Hired guardians may kill the boss before the press lands; then the next boss is tried.
             bool gaveUp = false;
+            int bossArea = 0;
             for (int attempt = 0; attempt < 3 && !gaveUp; attempt++)
             {
                 Assert.True(TapUntil(() => InBoss), "area " + Map.CurrentArea);
                 Assert.True(StartedGame.Until(() => !Api.Query.Map.IsStageOrAreaMoving()));
                 int stage = Map.CurrentStage;
+                bossArea = Map.CurrentArea;
                 button.ButtonClick();
-                StartedGame.Until(() => Map.CurrentStage != stage || Map.CurrentArea == 10 && !Api.Query.Map.IsStageOrAreaMoving());
-                gaveUp = Map.CurrentStage == stage && Map.CurrentArea == 10;
+                StartedGame.Until(() => Map.CurrentStage != stage || Map.CurrentArea == bossArea - T.Map.Area.Num_10000000 && !Api.Query.Map.IsStageOrAreaMoving());
+                gaveUp = Map.CurrentStage == stage && Map.CurrentArea == bossArea - T.Map.Area.Num_10000000;
             }
             Assert.True(gaveUp, "area " + Map.CurrentArea);
             Assert.True(StartedGame.Until(() => button.gameObject.activeSelf));
             button.ButtonClick();
-            Assert.True(StartedGame.Until(() => Map.CurrentArea == T.Map.Area.Num_10000000 + 10), "area " + Map.CurrentArea);
+            Assert.True(StartedGame.Until(() => Map.CurrentArea == bossArea), "area " + Map.CurrentArea);
         }
 
         [Fact]
