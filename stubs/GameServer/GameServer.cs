@@ -41,13 +41,8 @@ public sealed class GameServer : IDisposable
 
     public int Requests { get { return _requests; } }
 
-    /// <summary>
-    /// Sets one value of a user's record (part as in the record: Server, Storage, Master, ...), as the game's
-    /// operators can: what the server alone changes, such as star dust, is given this way.
-    /// </summary>
-    public void SetRecord(string userId, string part, string key, JToken value) { _packets.SetRecord(userId, part, key, value); }
-
-    /// <summary>A part of a user's record, as the server holds it (a test gives a user the server's values here).</summary>
+    /// <summary>A part of a user's record, as the server holds it: a test gives a user here what the server alone
+    /// changes, such as star dust, as the game's operators can.</summary>
     public JObject Record(string userId, string part)
     {
         return _packets.Record(userId, part);

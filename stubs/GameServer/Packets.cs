@@ -253,12 +253,6 @@ internal sealed class Packets
         }
     }
 
-    public void SetRecord(string userId, string part, string key, JToken value)
-    {
-        lock (_users)
-            _users[userId].Part(part)[key] = value;
-    }
-
     /// <summary>A part of a user's record (Server, Storage, Guardians, ...), as the server holds it.</summary>
     public JObject Record(string userId, string part)
     {

@@ -144,13 +144,13 @@ namespace Game.Tests
             var server = UserData.Instance.ServerValue;
             int level = Melvania.Ask.MagicStick.GetMagicStickLevel(master);
             int price = Melvania.Ask.MagicStick.GetLevelUpPrice(master);
-            _game.Server.SetRecord(server.UserId, "Server", "StarDust", price - 1);
+            _game.Server.Record(server.UserId, "Server")["StarDust"] = price - 1;
             server.StarDust = price;
             Confirm(E.ConfirmPopupType.MagicStickLevelUp);
             Refused("ConfirmWindow");
             Assert.Equal(level, Melvania.Ask.MagicStick.GetMagicStickLevel(master));
 
-            _game.Server.SetRecord(server.UserId, "Server", "StarDust", price + 3);
+            _game.Server.Record(server.UserId, "Server")["StarDust"] = price + 3;
             Confirm(E.ConfirmPopupType.MagicStickLevelUp);
             Assert.True(StartedGame.Until(() => Melvania.Ask.MagicStick.GetMagicStickLevel(master) == level + 1));
             Assert.Equal(3, server.StarDust);
