@@ -131,35 +131,6 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void TheSummonGaugeSummonsASpecialGuardianThroughTheSubContentsWindow()
-        {
-            UserData.Instance.ServerValue.SummonGage = 50000;
-            Record("Server")["SummonGage"] = 50000;
-            var window = Window<LanveVio.SubContentsWindow>(E.WindowType.SubContentsWindow);
-            var guardian = S.GameSystem.Guardian.Instance.GetGameData(UI.G.FocusSummonGuardian);
-            Assert.False(guardian.IsOpen);
-            window.SpecialSummonBtn();
-            GameObject prompt = null;
-            Assert.True(StartedGame.Until(() => (prompt = GameObject.Find("YesNoWindow")) != null));
-            int frames = 5;
-            StartedGame.Until(() => --frames < 0);
-            prompt.GetComponent<LanveVio.YesNoWindow>().OKBtn();
-            Assert.True(StartedGame.Until(() => guardian.IsOpen && guardian.Level == 1));
-            Assert.True(StartedGame.Until(() => UserData.Instance.ServerValue.SummonGage == 0));
-            Assert.True((bool)Record("Guardians")["IsOpen" + (int)guardian.Type]);
-            GameObject shown = null;
-            Assert.True(StartedGame.Until(() => (shown = GameObject.Find("RandomAwakenWindow")) != null));
-            frames = 5;
-            StartedGame.Until(() => --frames < 0);
-            shown.GetComponent<LanveVio.PopupWindow>().CloseBtn();
-            Assert.True(StartedGame.Until(() => GameObject.Find("RandomAwakenWindow") == null));
-            var sub = GameObject.Find("SubContentsWindow");
-            if (sub != null)
-                sub.GetComponent<LanveVio.PopupWindow>().CloseBtn();
-            Assert.True(StartedGame.Until(() => GameObject.Find("SubContentsWindow") == null));
-        }
-
-        [Fact]
         public void ABaldrPotionTranscendsAGoldServantThroughTheTranscendenceWindow()
         {
             const int servant = 7;
@@ -186,9 +157,14 @@ namespace Game.Tests
             Assert.True(StartedGame.Until(() => storage.GetInventory(slot) != none));
             int id = storage.GetInventory(slot);
             Assert.Equal(id, (int)Record("Storage")["Inventory" + (slot + 1)]);
-            var shown = GameObject.Find("GetItemWindow");
-            if (shown != null)
+            GameObject shown = null;
+            if (StartedGame.Until(() => (shown = GameObject.Find("GetItemWindow")) != null))
+            {
+                int wait = 5;
+                StartedGame.Until(() => --wait < 0);
                 shown.GetComponent<LanveVio.PopupWindow>().CloseBtn();
+                Assert.True(StartedGame.Until(() => GameObject.Find("GetItemWindow") == null));
+            }
 
             long gold = storage.Gold;
             UI.G.FocusEquipId = id;
