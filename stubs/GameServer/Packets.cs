@@ -59,7 +59,10 @@ internal sealed class Packets
 
     private sealed class User
     {
-        public string Token;
+        public string Id, Token;
+        public int HighestStage = 1;
+        /// <summary>The best raid record of each raid ranking (T.Bs.RankingType): RaidDamage and RaidClearTime.</summary>
+        public readonly Dictionary<int, JObject> Raids = new Dictionary<int, JObject>();
         public long RaidKey;
         public int ReprintKey = -1;
         public int Stage = 1;
@@ -219,6 +222,7 @@ internal sealed class Packets
                 case "ResultRaid":
                     if ((long)req["RaidKey"] != user.RaidKey || user.RaidKey == 0)
                         return Fail(res, Err.InValidRaidkey);
+                    KeepRaid(user, req);
                     break;
                 case "RewardRaid": return RewardRaid(user, req, res, ud);
                 case "BuyRaidStoreItem":
@@ -248,6 +252,15 @@ internal sealed class Packets
                 case "BuyMiniGameItem":
                     return Buy(user.Part("Server"), "MiniGameMoney", Price(req, (int)req["Count"]), res, ud) ?? Changed(user, res, ud);
                 case "Advanture": return Advanture(user, req, res, ud);
+                case "GetRanking": return GetRanking(user, req, res);
+                case "RankingDetail": return RankingDetail(req, res);
+                case "ChangeMainUnit":
+                    foreach (var key in new[] { "MainUnitId", "MainUnitGrade", "MainUnitRebirthLevel", "MainEquipCostume" })
+                        user.Part("Ranking")[key] = req[key];
+                    user.Part("Master")["MainUnit"] = req["MainUnitId"];
+                    res["IsSuccess"] = true;
+                    break;
+                case "ChangeLobbyBg": return ChangeLobbyBg(user, req, res);
             }
             return Changed(user, res, ud);
         }
@@ -279,7 +292,7 @@ internal sealed class Packets
         var ud = user != null ? (JObject)user.Part("Server").DeepClone() : new JObject();
         if (user == null)
         {
-            _users[userId] = user = new User();
+            _users[userId] = user = new User { Id = userId };
             int n = _users.Count;
             while (FindNickName("Guest" + n) != null)
                 n++;
@@ -288,7 +301,7 @@ internal sealed class Packets
             ud["CreateUserTime"] = DateTime.UtcNow;
             ud["UserState"] = userId.StartsWith("GU_") ? 7 : 0; // a guest id (C.Game.IdPrefixes) is Guest, else Normal
             ud["OneTimeCoupon"] = 0;
-            user.Stage = Math.Max(1, (int)req["CurrentStage"]);
+            user.HighestStage = user.Stage = Math.Max(1, (int)req["CurrentStage"]);
         }
         if (!user.Played && user.Stage == 1 && (int)req["CurrentArea"] <= 1 && (int)req["CurrentRebirthCount"] == 0)
         {
@@ -571,6 +584,7 @@ internal sealed class Packets
         int stage = (int)req["CurrentStage"];
         int next = type == 2 ? 1 : type == 3 ? stage + (10 - stage % 10) : Math.Min(stage + 1, 6000);
         user.Stage = next;
+        user.HighestStage = Math.Max(user.HighestStage, next);
         var map = user.Part("Map");
         map["CurrentStage"] = next;
         map["CurrentArea"] = req["StartStage"];
@@ -910,6 +924,123 @@ internal sealed class Packets
                 return Fail(res, Err.InvalidReqValue);
         }
         return Changed(user, res, ud);
+    }
+
+    /// <summary>
+    /// A ranking (T.Bs.RankingType) of the users with a record of its kind, best first: the stage ranking by the
+    /// highest stage reached, a raid's by damage and then by the shorter clear time. View Top answers the first
+    /// hundred, User the 21 around the user, Record the user's own record of this season among the 45 the
+    /// records list holds. Me holds the user's rank and record in the stage, raid and new raid rankings.
+    /// </summary>
+    private JObject GetRanking(User user, JObject req, JObject res)
+    {
+        int type = (int)req["Type"], view = (int)req["viewType"];
+        var ranks = Ranked(type);
+        int mine = ranks.FindIndex(d => (string)d["UserId"] == user.Id);
+        var rows = view == 0 ? ranks.GetRange(0, Math.Min(100, ranks.Count))
+            : view == 1 ? ranks.GetRange(Math.Max(0, mine - 10), Math.Min(21, ranks.Count - Math.Max(0, mine - 10)))
+            : mine >= 0 ? ranks.GetRange(mine, 1) : new List<JObject>();
+        var list = new JArray(rows.ConvertAll(d => new JObject
+        {
+            ["UserId"] = d["UserId"], ["Ranking"] = d["Ranking"], ["UnitGrade"] = d["MainUnitGrade"], ["UnitId"] = d["MainUnitId"],
+            ["EquipCostume"] = d["MainEquipCostume"], ["NickName"] = d["Nickname"], ["RebirthLevel"] = d["MainRebirthLevel"],
+            ["HighestStage"] = d["HighestStage"], ["Damage"] = d["RaidDamage"], ["ClearTime"] = d["RaidClearTime"],
+            ["Season"] = RaidSeason, ["Country"] = d["Country"],
+        }));
+        while (view == 2 && list.Count < 45)
+            list.Add(JValue.CreateNull());
+        var me = new JObject { ["HighestStage"] = user.HighestStage };
+        foreach (var (kind, name) in new[] { (0, "Stage"), (1, "Raid"), (2, "NewRaid") })
+        {
+            var mineOf = Ranked(kind).Find(d => (string)d["UserId"] == user.Id);
+            me[name + "Ranking"] = mineOf?["Ranking"] ?? 0;
+            if (kind > 0)
+            {
+                me[name + "Damage"] = mineOf?["RaidDamage"] ?? 0;
+                me[name + "ClearTime"] = mineOf?["RaidClearTime"] ?? 0;
+            }
+        }
+        res[type == 0 ? "SData" : type == 4 ? "MData" : "RData"] = new JObject { ["Ranks"] = list, ["Me"] = me };
+        return res;
+    }
+
+    /// <summary>The shown data (T.Ranking.UserDetail) of each user with a record of a ranking's kind, ranked best first.</summary>
+    private List<JObject> Ranked(int type)
+    {
+        var ranks = new List<JObject>();
+        foreach (var u in _users.Values)
+            if (type == 0 || u.Raids.ContainsKey(type))
+                ranks.Add(Detail(u, type));
+        ranks.Sort((x, y) => type == 0 ? ((int)y["HighestStage"]).CompareTo((int)x["HighestStage"])
+            : ((long)y["RaidDamage"]).CompareTo((long)x["RaidDamage"]) is int c && c != 0 ? c : ((float)x["RaidClearTime"]).CompareTo((float)y["RaidClearTime"]));
+        for (int i = 0; i < ranks.Count; i++)
+            ranks[i]["Ranking"] = i + 1;
+        return ranks;
+    }
+
+    /// <summary>A user's data as another user is shown it in a ranking of a kind: name, country, main unit and record.</summary>
+    private static JObject Detail(User u, int type)
+    {
+        var server = u.Part("Server");
+        var d = u.Raids.TryGetValue(type, out var raid) ? (JObject)raid.DeepClone() : new JObject { ["RaidDamage"] = 0L, ["RaidClearTime"] = 0f };
+        d["UserId"] = u.Id;
+        d["RankingType"] = type;
+        d["Nickname"] = server["NickName"];
+        d["Country"] = server["Country"] ?? 0;
+        d["HighestStage"] = u.HighestStage;
+        d["MainUnitId"] = u.Part("Master")["MainUnit"] ?? 0;
+        var main = u.Part("Ranking");
+        d["MainUnitGrade"] = main["MainUnitGrade"] ?? 0;
+        d["MainRebirthLevel"] = main["MainUnitRebirthLevel"] ?? 0;
+        d["MainEquipCostume"] = main["MainEquipCostume"] ?? 0;
+        return d;
+    }
+
+    /// <summary>A raid's result kept as the user's record of its ranking (SeasonRaid: Raid, ServantRaid) when it beats the last.</summary>
+    private static void KeepRaid(User user, JObject req)
+    {
+        int type = (int)req["RaidType"] == 2 ? 3 : 1;
+        long damage = (long)req["RaidDamage"];
+        float time = (float)req["RaidClearTime"];
+        if (user.Raids.TryGetValue(type, out var best) && ((long)best["RaidDamage"] > damage || (long)best["RaidDamage"] == damage && (float)best["RaidClearTime"] <= time))
+            return;
+        user.Raids[type] = new JObject { ["RaidDamage"] = damage, ["RaidClearTime"] = time };
+    }
+
+    /// <summary>The shown data of the user a ranking row names, with the user's comment.</summary>
+    private JObject RankingDetail(JObject req, JObject res)
+    {
+        User u;
+        if (!_users.TryGetValue((string)req["RankingUserId"] ?? string.Empty, out u))
+            return Fail(res, Err.InvalidReqValue);
+        int type = (int)req["RankingType"];
+        res["RankingUserDetail"] = Ranked(type).Find(d => (string)d["UserId"] == u.Id) ?? Detail(u, type);
+        res["Comment"] = u.Part("Server")["Comment"];
+        return res;
+    }
+
+    /// <summary>
+    /// A background (BgId: guardian * 1000 + costume * 10 under T.Id.MainType.BgLoadResource) that the user owns becomes
+    /// the lobby's. One not owned is bought in rubies (Pay) at UnEquipWindow's price (300 from the second
+    /// costume on, else 200) and kept as the bit 2^costume (at least 2^1) of CostumeBg(guardian), as Ask.CostumeState reads it.
+    /// </summary>
+    private static JObject ChangeLobbyBg(User user, JObject req, JObject res)
+    {
+        int bgId = (int)req["BgId"], guardian = bgId % 100000 / 1000, costume = bgId % 1000 / 10;
+        var owned = user.Part("CostumeState");
+        int bits = (int?)owned["CostumeBg" + guardian] ?? 0, bit = 1 << Math.Max(1, costume);
+        if (bgId == 0 || (bits & bit) != 0)
+        {
+            user.Part("Master")["LobbyBg"] = bgId;
+            return res;
+        }
+        if (guardian < FirstGuardian || guardian > LastGuardian)
+            return Fail(res, Err.InvalidReqValue);
+        if (!Pay(user, res, costume >= 2 ? 300 : 200))
+            return Fail(res, Err.NotEnoughRuby);
+        res["UnitIndex"] = guardian;
+        res["bgInfo"] = owned["CostumeBg" + guardian] = bits | bit;
+        return res;
     }
 
     /// <summary>The price of the store item a purchase names (T.Bs.GameStoreInfo) times the count; 0 when it names none.</summary>
