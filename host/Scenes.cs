@@ -229,6 +229,17 @@ static class Scenes
                 Slots(window, "_valradex", 3); Slots(window, "_relic", 4); Slots(window, "_guardian", 2); Slots(window, "_grade", 6);
                 Slots(window, "_storeItem", 2); Slots(window, "_skillName", 3); Slots(window, "_skillDetail", 3); Slots(window, "_ranking", 6);
                 break;
+            case "UserDetailWindow":
+                // The crew panel's three slots are its own first children, the other panels' rows under their content.
+                var details = new[] { "UserDetailCrew", "UserDetailRelic", "UserDetailBlessing", "UserDetailMagicStick" };
+                Slots(window, "_panels", details.Select(d => "LanveVio." + d + "Panel").ToArray(), (panel, i) =>
+                {
+                    for (var n = 0; i == 0 && n < 3; n++)
+                        Placed(panel.gameObject, "Crew" + n, "LanveVio.UserDetailCrewItem").transform.SetSiblingIndex(n);
+                    if (i > 0)
+                        Rows(panel, i == 1 ? C.Relic.AlignRelics.Length : 15, "LanveVio." + details[i] + "Item");
+                });
+                break;
             case "AdventureWindow":
                 foreach (var field in new[] { "_titles", "_explains", "_counts" })
                     Sized(window, field, 4);

@@ -2,7 +2,7 @@
  * One row of the ranking list: rank, nickname and record of one RankingDataCommon entry. The panel
  * sets the ranking type and view type, then SetData and SetMenu; the record text follows the type
  * (highest stage, mission points, or raid damage and clear time). SetBannerActive shows the banner
- * that closes a Record list. Clearing _langSetting rebuilds the texts on the next Update.
+ * that closes a Record list; ItemClick opens the row's player's details. Clearing _langSetting rebuilds the texts on the next Update.
  */
 using UnityEngine;
 using UnityEngine.UI;
@@ -59,6 +59,20 @@ namespace LanveVio
         {
             _data = data;
             SetBannerActive(false);
+        }
+
+        /// <summary>
+        /// Opens the row's player's details: UserDetailWindow asks the server for the user G.UserDetail names.
+        /// </summary>
+        public void ItemClick()
+        {
+            if (_data == null)
+            {
+                return;
+            }
+            UI.G.UserDetail = new UserDetail { UserId = _data.UserId, RankingType = _rType };
+            Api.Events.AddEvent(E.ButtonClick.GetFromPool(ButtonClickType.EnableButton));
+            Api.Events.AddEvent(E.PopupUIRequest.GetFromPool(E.WindowType.UserDetailWindow, E.PopupUIRequest.OpenType.AddPopup));
         }
 
         public void SetBannerActive(bool active)

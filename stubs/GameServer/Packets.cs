@@ -950,7 +950,7 @@ internal sealed class Packets
         while (view == 2 && list.Count < 45)
             list.Add(JValue.CreateNull());
         var me = new JObject { ["HighestStage"] = user.HighestStage };
-        foreach (var (kind, name) in new[] { (0, "Stage"), (1, "Raid"), (2, "NewRaid") })
+        foreach (var (kind, name) in new[] { (0, "Stage"), (1, "Raid"), (2, "NewRaid"), (3, "ServantRaid") })
         {
             var mineOf = Ranked(kind).Find(d => (string)d["UserId"] == user.Id);
             me[name + "Ranking"] = mineOf?["Ranking"] ?? 0;
