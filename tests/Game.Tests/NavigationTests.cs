@@ -41,6 +41,7 @@ namespace Game.Tests
             ["RelicWindow"] = () => UI.G.FocusRelicType = T.Relic.RelicType.MasterPercentDamageUp,
             ["ReprintWindow"] = () => G.ReprintDungeon.Season = 1,
             ["TutorialWindow"] = () => TutorialManager.TutorialType = E.TutorialType.Rebirth,
+            ["UserDetailWindow"] = () => UI.G.UserDetail = new T.Ranking.UserDetail { UserId = G.UserId },
         };
 
         [Fact]

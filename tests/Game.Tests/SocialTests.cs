@@ -1,0 +1,104 @@
+using System.Collections.Generic;
+using System.Net.Http;
+using System.Text;
+using Newtonsoft.Json.Linq;
+using UnityEngine;
+using Xunit;
+
+namespace Game.Tests
+{
+    /// <summary>Jobs 39 to 41: rankings and other players' details, profile, lobby background.</summary>
+    [Collection("game")]
+    public class SocialTests
+    {
+        readonly StartedGame _game;
+        readonly List<string> _sent = new List<string>();
+
+        public SocialTests(StartedGame game)
+        {
+            _game = game;
+            game.Server.Log = line => { lock (_sent) _sent.Add(line.Split(' ')[0]); };
+        }
+
+        bool Sent(string packet) { lock (_sent) return _sent.Contains(packet); }
+
+        static T GetWindow<T>(string name) where T : Component
+        {
+            GameObject window = null;
+            Assert.True(StartedGame.Until(() => (window = GameObject.Find(name)) != null && window.activeSelf));
+            EngineLoop.Frames(5);
+            return window.GetComponent<T>();
+        }
+
+        static void Close(string name)
+        {
+            StartedGame.Post(E.PopupUIRequest.GetFromPool(E.PopupUIRequest.CloseType.PressUI));
+            Assert.True(StartedGame.Until(() => GameObject.Find(name) == null || !GameObject.Find(name).activeSelf));
+        }
+
+        /// <summary>Another user of the server stand-in, new at the given stage: its nickname.</summary>
+        string OtherUser(string id, int stage)
+        {
+            using (var http = new HttpClient())
+            {
+                var req = new JObject { ["UserId"] = id, ["CurrentStage"] = stage, ["CurrentArea"] = 1, ["CurrentRebirthCount"] = 0, ["IsNeedAllUserData"] = false };
+                var text = http.PostAsync(_game.Server.Url + "Login", new StringContent(req.ToString(), Encoding.UTF8, "application/json")).Result.Content.ReadAsStringAsync().Result;
+                return (string)JObject.Parse(text)["ServerUd"]["NickName"];
+            }
+        }
+
+        [Fact]
+        public void TheStageRankingPutsTheHigherStageFirstAndARowShowsThatPlayer()
+        {
+            int mine = UserData.Instance.MapValue.CurrentStage;
+            string rival = OtherUser("social-rival", mine + 100);
+            UI.G.StageClear[0] = true; // a stage cleared since the last look: the ranking is fetched again
+            StartedGame.Post(E.PopupUIRequest.GetFromPool(E.WindowType.RankingWindow));
+            var window = GetWindow<LanveVio.RankingWindow>("RankingWindow");
+            window.TypeMenuButtonClick(1);
+            Assert.True(StartedGame.Until(() => Sent("GetRanking")));
+            EngineLoop.Frames(10);
+            window.TypeMenuButtonClick(0);
+            var rows = window.gameObject.GetComponentsInChildren<LanveVio.RankingListItem>(true);
+            Assert.True(StartedGame.Until(() => rows[0]._nameText.text == rival && rows[1]._nameText.text == UserData.Instance.ServerValue.NickName));
+
+            rows[0].ItemClick();
+            GetWindow<LanveVio.UserDetailWindow>("UserDetailWindow");
+            Assert.True(StartedGame.Until(() => UI.G.UserDetail.Nickname == rival));
+            Assert.Equal(mine + 100, UI.G.UserDetail.HighestStage);
+            Close("UserDetailWindow");
+            Close("RankingWindow");
+        }
+
+        [Fact]
+        public void ACountryChosenInItsWindowIsTheServersCountry()
+        {
+            var country = UserData.Instance.ServerValue.Country == T.Option.Country.AUS ? T.Option.Country.ARG : T.Option.Country.AUS;
+            StartedGame.Post(E.PopupUIRequest.GetFromPool(E.WindowType.MyInfoWindow));
+            GetWindow<LanveVio.MyInfoWindow>("MyInfoWindow").OpenSelectcountry();
+            GetWindow<LanveVio.SelectCountryWindow>("SelectCountryWindow").CountryClick((int)country);
+            Assert.True(StartedGame.Until(() => UserData.Instance.ServerValue.Country == country));
+            Close("MyInfoWindow");
+        }
+
+        [Fact]
+        public void ABackgroundBoughtWithoutEnoughRubiesIsRefused()
+        {
+            var storage = UserData.Instance.StorageValue;
+            var state = UserData.Instance.CostumeStateValue;
+            int ruby = storage.Ruby, paid = storage.PayedRuby, owned = state.GetCostumeBg(2);
+            UI.G.SelectedLobbyBgId = Api.Id.AlbumGuardianBgResourceId((T.Guardian.GuardianType)2, 3, true);
+            storage.Ruby = 100; storage.PayedRuby = 0; // less than the 300 of a costume's background
+            StartedGame.Post(E.PopupUIRequest.GetFromPool(E.WindowType.UnEquipWindow));
+            GetWindow<LanveVio.UnEquipWindow>("UnEquipWindow").BuyBtn();
+            GetWindow<LanveVio.PopupWindow>("NotEnoughRubyWindow");
+            Assert.False(Sent("ChangeLobbyBg"));
+            Assert.Equal(owned, state.GetCostumeBg(2));
+            Assert.Equal(100, storage.Ruby);
+            Close("NotEnoughRubyWindow");
+            if (GameObject.Find("UnEquipWindow") != null && GameObject.Find("UnEquipWindow").activeSelf)
+                Close("UnEquipWindow");
+            storage.Ruby = ruby; storage.PayedRuby = paid;
+        }
+    }
+}
