@@ -267,7 +267,8 @@ namespace GameLobby
         // 배너 클릭
         public void BannerClick()
         {
-
+            // The lobby's banner does what its own click does for the banner in view.
+            GetComponentInChildren<LobbyBanner>().BannerClick();
         }
 
         public void OpenPopup(string windowName)
