@@ -41,7 +41,7 @@ namespace Game.Tests
         {
             using (var http = new HttpClient())
             {
-                var req = new JObject { ["UserId"] = id, ["CurrentStage"] = stage, ["CurrentArea"] = 1, ["CurrentRebirthCount"] = 0, ["IsNeedAllUserData"] = false };
+                var req = new JObject { ["UserId"] = id, ["CurrentStage"] = stage, ["CurrentArea"] = 1, ["CurrentRebirthCount"] = 0, ["IsNeedAllUserData"] = false, ["IdToken"] = "social", ["Now"] = System.DateTime.UtcNow };
                 var text = http.PostAsync(_game.Server.Url + "Login", new StringContent(req.ToString(), Encoding.UTF8, "application/json")).Result.Content.ReadAsStringAsync().Result;
                 return (string)JObject.Parse(text)["ServerUd"]["NickName"];
             }
