@@ -141,7 +141,7 @@ static class Scenes
                 });
                 break;
             case "MakeAlchemyWindow":
-                Slots(window, "_boards", 4); Slots(window, "_icons", 4); Slots(window, "_requireAmounts", 4);
+                Slots(window, "_boards", 4); Slots(window, "_icons", 4); Slots(window, "_requireAmounts", 4); Slots(window, "_currentAmounts", 4);
                 break;
             case "MineGameWindow":
                 Slots(window, "_gemStones", 42); Slots(window, "_frames", 42); Slots(window, "_nazarSprites", 3);

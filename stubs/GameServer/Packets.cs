@@ -173,7 +173,7 @@ internal sealed class Packets
                         return Fail(res, Err.TimeSetErr);
                     if ((int)req["SpecialPacket"] == 1) // DailyReward1Month
                         return DailyReward1Month(user, res, ud);
-                    break;
+                    return Conversion(user, (int)req["SpecialPacket"], (int?)req["CurrentConvertFruitCount"] ?? 0, res, ud);
                 case "UpgradeGoldStorage":
                     res["GoldStorageLevel"] = user.Part("Storage")["GoldStorageLevel"] = (int)req["GoldStorageLevel"] + 1;
                     break;
@@ -185,6 +185,8 @@ internal sealed class Packets
                 case "UpgradeBlessing": return UpgradeBlessing(user, req, res);
                 case "UpgradeMagicStick": return UpgradeMagicStick(user, req, res);
                 case "UpdateRelic": return UpdateRelic(user, req, res);
+                case "MakeSealedStone": return Make(user, req, res, false);
+                case "MakeSkillStone": return Make(user, req, res, true);
                 case "ExpansionStorage": return ExpansionStorage(user, req, res);
                 case "UpgradeGuardianRebirth": return Changed(user, UpgradeGuardianRebirth(user, req, res, ud), ud);
                 case "AwakenGuardianActivation": return Changed(user, Awaken(user, (int)req["AwakeType"], res, ud), ud);
@@ -782,6 +784,39 @@ internal sealed class Packets
     }
 
     /// <summary>
+    /// Alchemy (MakeAlchemyWindow): a normal (MakeType 일반_봉인석_상자, 17) or high quality (고급_봉인석_상자, 18) sealed
+    /// stone of a random C.Storage.SealedStoneType skill at level 1 or 2, for the runes, guardian souls, source of life
+    /// (Wealth % 10000) and rubies of C.Storage's row 0 or 1; a skill stone of the asked type at level 1 (MakeLevel 1)
+    /// for the magic crystals, guardian souls and rubies of C.SkillStorage's row 1. It goes into the first empty slot of
+    /// the 50 sealed or 100 skill stone slots.
+    /// </summary>
+    private static JObject Make(User user, JObject req, JObject res, bool skill)
+    {
+        var server = user.Part("Server");
+        int row = skill ? (int)req["MakeLevel"] : (int)req["MakeType"] - 17, type = (int)req["SkillType"];
+        if (skill ? row != 1 || type < 1 || type > 10 : row < 0 || row > 1)
+            return Fail(res, Err.InvalidReqValue);
+        int materials = skill ? 20 : row == 0 ? 10 : 30, life = skill || row == 0 ? 0 : 10, wealth = Int(server, "Wealth");
+        string crystal = skill ? "Reinforcement" : "Rune", key = skill ? "Inventory" : "SealedInventory";
+        var inventory = user.Part(skill ? "SkillStorage" : "Storage");
+        int slot = 0;
+        while (slot < (skill ? 100 : 50) && Int(inventory, key + (slot + 1)) % EmptyStone != 0)
+            slot++;
+        if (Int(server, crystal) < materials || Int(server, "GuardianSoul") < materials || wealth % 10000 < life || slot == (skill ? 100 : 50))
+            return Fail(res, Err.InvalidReqValue);
+        if (!Pay(user, res, "Ruby", skill ? 200 : row == 0 ? 100 : 300))
+            return Fail(res, Err.NotEnoughRuby);
+        int id = skill ? 60000000 + type * 100000 + 1 : 50000000 + new Random().Next(1, 6) * 100000 + row + 1;
+        inventory[key + (slot + 1)] = id;
+        res[skill ? "EmptyIndex" : "EmptySealedIndex"] = slot;
+        res[skill ? "SkillStoneId" : "SealedStoneId"] = id;
+        var ud = new JObject { [crystal] = Int(server, crystal) - materials, ["GuardianSoul"] = Int(server, "GuardianSoul") - materials };
+        if (life > 0)
+            ud["Wealth"] = wealth - life;
+        return Changed(user, res, ud);
+    }
+
+    /// <summary>
     /// Five more inventory slots (30 to start, the inventory expansion item's price in rubies, times 1 to 4 as
     /// the inventory grows), or the next secret gold box level (C.Storage.SecretGoldBoxPrices: 50 rubies a level,
     /// 20 levels); the two are packed in CurrentInventorySize as level * 1000 + slots.
@@ -834,6 +869,58 @@ internal sealed class Packets
         res["CurrentFreeRuby"] = storage["Ruby"] = free - fromFree;
         res["CurrentPaidRuby"] = storage["PayedRuby"] = paid - (price - fromFree);
         return true;
+    }
+
+    /// <summary>
+    /// The alchemy conversions (T.Packet.SpecialPacket 7, 8, 15 to 18) as AlchemyWindow, ConversionGageWindow and
+    /// BuyMultipleWindow show them: half the awaken gauge (25000) for 100 fruit or 100 magic crystals, 10% of the summon
+    /// gauge (5000) for 200 star dust, 15% (7500) for a costume piece, the first three 3 times each (digit 8 of
+    /// TinkerBellAdsCount, digits 2 and 3 of LimitCount); 100 Yimir potions (TranscendenceStone) a magic crystal, ten 1%
+    /// summon potions a 10% one (owned store items 21 and 22, type * 100000 + count). Other kinds change nothing.
+    /// </summary>
+    private static JObject Conversion(User user, int kind, int amount, JObject res, JObject ud)
+    {
+        JObject server = user.Part("Server"), storage = user.Part("Storage");
+        int gage = kind == 7 || kind == 8 ? 25000 : kind == 15 ? 5000 : kind == 17 ? 7500 : 0;
+        string gauge = kind == 7 || kind == 8 ? "AwakenGage" : "SummonGage", counter = kind == 7 ? "TinkerBellAdsCount" : "LimitCount";
+        int digit = kind == 7 ? 10000000 : kind == 8 ? 10 : kind == 15 ? 100 : 0;
+        if (gage > 0 && Int(server, gauge) < gage)
+            return Fail(res, gauge == "AwakenGage" ? Err.NotEnoughAwakenGage : Err.NotEnoughSummonGage);
+        if (digit > 0 && Int(server, counter) / digit % 10 >= 3)
+            return Fail(res, Err.InvalidReqValue);
+        if (gage > 0)
+            ud[gauge] = Int(server, gauge) - gage;
+        if (digit > 0)
+            ud[counter] = Int(server, counter) + digit;
+        switch (kind)
+        {
+            case 7: // ConversionFruit
+                res["AddFruit"] = 100;
+                res["CurrentFruit"] = storage["Fruit"] = Int(storage, "Fruit") + 100;
+                break;
+            case 8: ud["Reinforcement"] = Int(server, "Reinforcement") + 100; break; // ExtractionCristal
+            case 15: ud["StarDust"] = Int(server, "StarDust") + 200; break; // ConversionStarPiece
+            case 17: ud["CostumePiece"] = Int(server, "CostumePiece") + 1; break; // ExchangeCostumePiece
+            case 16: // ConversionYimirPotion
+                if (amount <= 0 || Int(server, "TranscendenceStone") < amount * 100)
+                    return Fail(res, amount <= 0 ? Err.InvalidReqValue : Err.NotEnoughTranscendenceStone);
+                ud["TranscendenceStone"] = Int(server, "TranscendenceStone") - amount * 100;
+                ud["Reinforcement"] = Int(server, "Reinforcement") + amount;
+                res["RunningDay"] = amount;
+                break;
+            case 18: // ExchangeSummon1to10
+                Func<int, int> slot = t => { int i = 0; while (i < 30 && Int(storage, "OwnStoreItem" + (i + 1)) / 100000 != t) i++; return i; };
+                int from = slot(21), to = slot(22) < 30 ? slot(22) : slot(0);
+                if (amount <= 0 || from == 30 || to == 30 || Int(storage, "OwnStoreItem" + (from + 1)) % 100000 < amount * 10)
+                    return Fail(res, Err.InvalidReqValue);
+                res["summon1PercentIndex"] = from;
+                res["summon1PercentData"] = storage["OwnStoreItem" + (from + 1)] = Int(storage, "OwnStoreItem" + (from + 1)) - amount * 10;
+                res["summon10PercentIndex"] = to;
+                res["summon10PercentData"] = storage["OwnStoreItem" + (to + 1)] = 2200000 + Int(storage, "OwnStoreItem" + (to + 1)) % 100000 + amount;
+                res["RunningDay"] = amount * 10;
+                break;
+        }
+        return Changed(user, res, ud);
     }
 
     /// <summary>The shipped database tables (StreamingAssets/DefaultDatas/Db), which the server shares with the client.</summary>

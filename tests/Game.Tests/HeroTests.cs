@@ -186,5 +186,131 @@ namespace Game.Tests
             Assert.True(StartedGame.Until(() => Melvania.Ask.Storage.GetCurrentInventorySize(Storage) == slots + 5));
             Assert.True(Storage.GetAllRuby() < 1000);
         }
+
+        /// <summary>Opens the alchemy window from the sub-contents window's button, as the player does.</summary>
+        static LanveVio.AlchemyWindow Alchemy()
+        {
+            Open<LanveVio.SubContentsWindow>(E.WindowType.SubContentsWindow).AlchemyBtn();
+            GameObject window = null;
+            Assert.True(StartedGame.Until(() => (window = GameObject.Find("AlchemyWindow")) != null));
+            Frames(10);
+            return window.GetComponent<LanveVio.AlchemyWindow>();
+        }
+
+        static T Shown<T>(string name) where T : Component
+        {
+            GameObject window = null;
+            Assert.True(StartedGame.Until(() => (window = GameObject.Find(name)) != null), name + " not shown");
+            Frames(10);
+            return window.GetComponent<T>();
+        }
+
+        static void CloseAll()
+        {
+            var windows = Object.FindObjectOfType<LanveVio.LanveVioScene>()._popupWindows;
+            for (int i = 0; i < 5 && System.Linq.Enumerable.Any(windows, w => w.activeSelf); i++)
+            {
+                StartedGame.Post(E.PopupUIRequest.GetFromPool(E.PopupUIRequest.CloseType.PressUI));
+                Frames(10);
+            }
+        }
+
+        /// <summary>Gives a value of the user's server data (T.Ud.Server), which the server keeps and no backup sends, to the client and the server's record.</summary>
+        void Give(string name, int value)
+        {
+            var server = UserData.Instance.ServerValue;
+            server.GetType().GetProperty(name).SetValue(server, value);
+            _game.Server.Record(server.UserId, "Server")[name] = value;
+        }
+
+        static int SealedStones()
+        {
+            return System.Linq.Enumerable.Count(System.Linq.Enumerable.Range(0, 50), i => Melvania.Ask.Equip.IsValidEquipId(Storage.GetSealedInventory(i)));
+        }
+
+        [Fact]
+        public void TheAlchemyWindowMakesASealedStoneForRunesSoulsAndRubiesAndNotOnTooFewRubies()
+        {
+            var server = UserData.Instance.ServerValue;
+            int stones = SealedStones();
+            Give("Rune", 15);
+            Give("GuardianSoul", 12);
+            Own(99, 0);
+            Storage.Ruby = 100; // the client thinks it can pay; the server's record says otherwise
+            Alchemy().NormalBtn();
+            Shown<LanveVio.MakeAlchemyWindow>("MakeAlchemyWindow").OKBtn();
+            Refused("ConfirmWindow");
+            Assert.Equal(stones, SealedStones());
+            CloseAll();
+
+            Own(105, 0);
+            Alchemy().NormalBtn();
+            Shown<LanveVio.MakeAlchemyWindow>("MakeAlchemyWindow").OKBtn();
+            Assert.True(StartedGame.Until(() => SealedStones() == stones + 1));
+            Assert.Equal(5, Storage.GetAllRuby());
+            Assert.Equal(5, server.Rune);
+            Assert.Equal(2, server.GuardianSoul);
+            CloseAll();
+        }
+
+        [Fact]
+        public void TheAlchemyWindowsSkillStoneRowMakesASkillStoneForMagicCrystalsSoulsAndRubies()
+        {
+            var server = UserData.Instance.ServerValue;
+            var skills = UserData.Instance.SkillStorageValue;
+            System.Func<int> stones = () => System.Linq.Enumerable.Count(System.Linq.Enumerable.Range(0, 100), i => Melvania.Ask.Equip.IsValidEquipId(skills.GetInventory(i)));
+            int count = stones();
+            Give("Reinforcement", 25);
+            Give("GuardianSoul", 20);
+            Own(200, 0);
+            var alchemy = Alchemy();
+            alchemy.SortButtonClick(2);
+            alchemy.gameObject.GetComponentsInChildren<LanveVio.MakeSkillStoneItem>(true)[0].ButtonClick();
+            Shown<LanveVio.MakeAlchemyWindow>("MakeAlchemyWindow").OKBtn();
+            Assert.True(StartedGame.Until(() => stones() == count + 1));
+            Assert.Equal(0, Storage.GetAllRuby());
+            Assert.Equal(5, server.Reinforcement);
+            Assert.Equal(0, server.GuardianSoul);
+            CloseAll();
+        }
+
+        [Fact]
+        public void TheConversionWindowTurnsHalfTheAwakenGaugeIntoFruitAndNotOnLess()
+        {
+            var server = UserData.Instance.ServerValue;
+            int fruit = Storage.Fruit;
+            Give("AwakenGage", 24999);
+            server.AwakenGage = 25000; // the client thinks it is enough; the server's record says otherwise
+            Alchemy().ConversionGageBtn();
+            Shown<LanveVio.ConversionGageWindow>("ConversionGageWindow").OKBtn();
+            Refused("ConfirmWindow");
+            Assert.Equal(fruit, Storage.Fruit);
+            CloseAll();
+
+            Give("AwakenGage", 25005);
+            Alchemy().ConversionGageBtn();
+            Shown<LanveVio.ConversionGageWindow>("ConversionGageWindow").OKBtn();
+            Assert.True(StartedGame.Until(() => Storage.Fruit == fruit + 100));
+            Assert.Equal(5, server.AwakenGage);
+            Refused("ConfirmWindow");
+            CloseAll();
+        }
+
+        [Fact]
+        public void TheQuantityWindowExtractsAMagicCrystalFromEachHundredYimirPotions()
+        {
+            var server = UserData.Instance.ServerValue;
+            Give("TranscendenceStone", 250);
+            Give("Reinforcement", 0);
+            Alchemy().ConvertYimir();
+            var window = Shown<LanveVio.BuyMultipleWindow>("BuyMultipleWindow");
+            window.PlusBtn();
+            window.PlusBtn();
+            window.OKBtn();
+            Assert.True(StartedGame.Until(() => server.Reinforcement == 2));
+            Assert.Equal(50, server.TranscendenceStone);
+            Refused("ConfirmWindow");
+            CloseAll();
+        }
     }
 }
