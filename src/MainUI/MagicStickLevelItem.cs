@@ -25,13 +25,6 @@ namespace MainUI
 
         #region Method
 
-        protected override void Start()
-        {
-            base.Start();
-
-            EndSetting();
-        }
-
         protected override void SetEventRegiste()
         {
             _gameObjectEvents
@@ -103,7 +96,7 @@ namespace MainUI
                                 if (type == T.Cash.Type.Master_Init)
                                 {
                                     SetMagicStickMenu();
-                                    SetMenu();
+                                    EndSetting();
                                     SetButtonEnable();
                                 }
                             }

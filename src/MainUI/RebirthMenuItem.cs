@@ -59,11 +59,10 @@ namespace MainUI
 			SetNameStr (R.Lang.Text (T.Lang.UI.Common.발할라_포션));
 		}
 		/// <summary>
-		/// The level field holds the rebirth count, written by SetText.
+		/// Left empty: the level field holds the rebirth count written by SetText instead.
 		/// </summary>
 		protected override void SetLevelText ()
 		{
-			SetText ();
 		}
 		protected override void SetInfoText()
 		{

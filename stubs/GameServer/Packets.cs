@@ -161,7 +161,7 @@ internal sealed class Packets
                     res["IsSuccess"] = true;
                     break;
                 case "AccountLink": return AccountLink(userId, user, req, res);
-                case "StageChange_v2": StageChange(user, req, res); break;
+                case "StageChange_v2": StageChange(user, req, res, ud); break;
                 case "UseMsg_v2": return UseMsg(user, req, res);
                 case "UseCoupon": return UseCoupon(user, (string)req["CouponText"] ?? string.Empty, res);
                 case "Purchase_v2": return Purchase(user, req, res, ud);
@@ -574,7 +574,7 @@ internal sealed class Packets
     /// A clear moves to the next stage; a warp to the end of the stage's ten; a rebirth back to stage 1.
     /// The area becomes the start area the client sends (StartStage).
     /// </summary>
-    private static void StageChange(User user, JObject req, JObject res)
+    private static void StageChange(User user, JObject req, JObject res, JObject ud)
     {
         int type = (int)req["Type"];
         int stage = (int)req["CurrentStage"];
@@ -597,8 +597,9 @@ internal sealed class Packets
         res["MapGuardianBoss"] = map["GuardianBoss"] ?? FirstGuardian;
         res["MapIsAwakenGuardianBossStage"] = false;
         res["IsThemeChanged"] = type == 1 && stage % 10 == 0;
-        if (type == 2) // the client wipes gold and takes the storage level and venus from the answer
+        if (type == 2) // the client wipes gold and takes the storage level and venus from the answer, the count from ServerUd
         {
+            ud["RebirthCount"] = Int(user.Part("Server"), "RebirthCount") + 1;
             var storage = user.Part("Storage");
             res["GoldStorageLevel"] = storage["GoldStorageLevel"] ?? 1;
             int venus = RebirthVenus(stage, (int?)user.Part("Master")["Level"] ?? 0);

@@ -312,5 +312,44 @@ namespace Game.Tests
             Refused("ConfirmWindow");
             CloseAll();
         }
+
+        [Fact]
+        public void TheRebirthRowStartsTheHeroOverForVenusAndShowsTheCount()
+        {
+            var master = UserData.Instance.MasterValue;
+            var server = UserData.Instance.ServerValue;
+            int count = server.RebirthCount, venus = Storage.Venus;
+            master.Level = 200;
+            StartedGame.BackUp();
+            var menu = Object.FindObjectOfType<MainUI.MenuWindow>();
+            int index = System.Array.FindIndex(menu._menuObjects, o => o.GetComponent<MainUI.MenuPanel>()._type == MainUI.MenuType.Master);
+            menu.MenuButtonClick(index);
+            var row = Object.FindObjectOfType<MainUI.RebirthMenuItem>();
+            var canvas = row.gameObject.GetComponentInParent<Canvas>();
+            Assert.True(StartedGame.Until(() => canvas.enabled));
+            // No rebirth while a boss is fought: the player gives the boss up first.
+            if (Api.Query.Stage.IsBossRegion())
+            {
+                row.ButtonClick();
+                Shown("ConfirmWindow");
+                Assert.Null(GameObject.Find("RebirthWindow"));
+                Assert.True(StartedGame.Until(() => !Api.Query.Map.IsStageOrAreaMoving()));
+                Object.FindObjectOfType<MainUI.MainUIScene>()._cBtn.ButtonClick();
+                Assert.True(StartedGame.Until(() => !Api.Query.Stage.IsBossRegion() && !Api.Query.Map.IsStageOrAreaMoving()));
+            }
+            row.ButtonClick();
+            Shown<LanveVio.RebirthWindow>("RebirthWindow").Rebirth();
+            Shown<LanveVio.RebirthAskWindow>("RebirthAskWindow").OKBtn();
+            Shown<LanveVio.RebirthResultWindow>("RebirthResultWindow");
+            Assert.Equal(count + 1, server.RebirthCount);
+            Assert.True(master.Level < 200);
+            Assert.True(UI.G.RebirthVenusAmount > 0);
+            Assert.Equal(venus + UI.G.RebirthVenusAmount, Storage.Venus);
+            CloseAll();
+            menu.MenuButtonClick(index);
+            Assert.True(StartedGame.Until(() => row._levelText.text == (count + 1).ToString()), row._levelText.text);
+            menu.MenuButtonClick(index);
+            Assert.True(StartedGame.Until(() => !canvas.enabled));
+        }
     }
 }
