@@ -351,5 +351,83 @@ namespace Game.Tests
             menu.MenuButtonClick(index);
             Assert.True(StartedGame.Until(() => !canvas.enabled));
         }
+
+        /// <summary>Opens the bottom menu's relic panel and gives the row of the relic.</summary>
+        static MainUI.RelicMenuItem RelicRow(T.Relic.RelicType type)
+        {
+            var menu = Object.FindObjectOfType<MainUI.MenuWindow>();
+            int index = System.Array.FindIndex(menu._menuObjects, o => o.GetComponent<MainUI.MenuPanel>()._type == MainUI.MenuType.Relic);
+            var canvas = menu._menuObjects[index].GetComponentInParent<Canvas>();
+            if (!canvas.enabled)
+                menu.MenuButtonClick(index);
+            var data = typeof(MainUI.RelicMenuItem).GetField("_data", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+            MainUI.RelicMenuItem row = null;
+            Assert.True(StartedGame.Until(() => canvas.enabled && (row = System.Linq.Enumerable.FirstOrDefault(menu._menuObjects[index].GetComponentsInChildren<MainUI.RelicMenuItem>(true),
+                r => r.gameObject.activeInHierarchy && ((Telranor.Relic.Relic)data.GetValue(r))?.Type == type)) != null), "no row of " + type);
+            Frames(10);
+            return row;
+        }
+
+        /// <summary>Summons a relic for venus and gives its type.</summary>
+        static T.Relic.RelicType Summon()
+        {
+            var relics = UserData.Instance.RelicsValue;
+            int open = Melvania.Ask.Relic.HasCount(relics);
+            Own(0, DataBase.Relic.SummonPrice(open + 1));
+            Confirm(E.ConfirmPopupType.SummonRelic);
+            Assert.True(StartedGame.Until(() => Melvania.Ask.Relic.HasCount(relics) == open + 1));
+            Shown<LanveVio.RelicWindow>("RelicWindow");
+            CloseAll();
+            return UI.G.FocusRelicType;
+        }
+
+        [Fact]
+        public void ALockedRelicIsNotRetiredAndAnUnlockedOneIsForRubiesWithItsVenusBack()
+        {
+            var type = Summon();
+            var relic = Api.Query.Relic.GetRelic(type);
+            var row = RelicRow(type);
+            row.LockClick();
+            Assert.True(StartedGame.Until(() => relic.IsLock));
+            row.MenuClick();
+            Shown<LanveVio.RelicWindow>("RelicWindow").ButtonClick();
+            Shown("ConfirmWindow");
+            Assert.True(relic.IsOpen);
+            CloseAll();
+
+            row.LockClick();
+            Assert.True(StartedGame.Until(() => !relic.IsLock));
+            int count = Melvania.Ask.Relic.HasCount(UserData.Instance.RelicsValue, false);
+            int back = DataBase.Relic.SummonPrice(count) + DataBase.Relic.GetRetireReward(type, relic.Level);
+            Own(DataBase.Relic.ResetPrice(count), 0);
+            row.MenuClick();
+            Shown<LanveVio.RelicWindow>("RelicWindow").ButtonClick();
+            Shown<LanveVio.YesNoWindow>("YesNoWindow").OKBtn();
+            Assert.True(StartedGame.Until(() => !relic.IsOpen));
+            Assert.Equal(0, Storage.GetAllRuby());
+            Assert.Equal(back, Storage.Venus);
+            CloseAll();
+        }
+
+        [Fact]
+        public void TheEnchantWindowEnchantsARelicAtItsTopLevelForRubiesAndNotOnTooFew()
+        {
+            var type = Summon();
+            var relic = Api.Query.Relic.GetRelic(type);
+            UserData.Instance.RelicsValue.SetLevel((int)type, relic.Db.NonRebirthMaxLevel);
+            Own(1999, 0);
+            RelicRow(type).RebirthBtnClick();
+            Shown<LanveVio.RelicEnchantWindow>("RelicEnchantWindow").Upgrade();
+            Shown("NotEnoughRubyWindow");
+            Assert.False(relic.IsRebirth);
+            CloseAll();
+
+            Own(2000, 0);
+            RelicRow(type).RebirthBtnClick();
+            Shown<LanveVio.RelicEnchantWindow>("RelicEnchantWindow").Upgrade();
+            Assert.True(StartedGame.Until(() => relic.IsRebirth));
+            Assert.Equal(0, Storage.GetAllRuby());
+            CloseAll();
+        }
     }
 }
