@@ -87,6 +87,8 @@ static class Scenes
                 .AddTransition("Complete", "", null, 1f).AddTransition("TimeOut", "", null, 1f));
         });
         EngineLoop.RegisterScene("GameLobby", s => Lobby());
+        // The dev panel (loaded in dev mode): of its scene, the tree holds only the server address field.
+        EngineLoop.RegisterScene("Dev", s => Place(new GameObject("InputIPField"), "InputIPField"));
         EngineLoop.RegisterScene("GameMain", s =>
         {
             Place(new GameObject("GameMain"), "GameMainScene");
@@ -179,6 +181,9 @@ static class Scenes
             case "OptionWindow":
                 Slots(window, "_langToggles", 10); Slots(window, "_menuBtns", 8);
                 Slots(window, "_evaluationBtns", 5); Slots(window, "_evaluationBtnTexts", 5); Slots(window, "_privacyBtns", 5); Slots(window, "_privacyBtnTexts", 5);
+                // Its on/off buttons, one for each option that OptionOnOffBtn draws.
+                foreach (var type in new[] { "SFX", "BGM", "PushMsg", "Vibrate", "LowMode", "DamageClip", "ShootingStar", "Voice" })
+                    Set(Placed(window, type, "UnityEngine.UI.Button", "OptionOnOffBtn"), "_type", type);
                 break;
             case "RaidResultWindow":
                 Slots(window, "_imageTexts", 2);

@@ -2,20 +2,19 @@ using UnityEngine;
 using UnityEngine.UI;
 
 /// <summary>
-/// This component defines a method and fields but performs no action.
+/// The dev panel's server address field: Excute sets the client's server address to what the field holds.
 /// </summary>
 public class InputIPField : MonoBehaviour {
 
+    [SerializeField]
     private InputField ipInput;
 
     public Text messageText;
 
-    /// <summary>
-    /// Its body is empty, so calling it has no effect.
-    /// </summary>
     public void Excute ()
     {
-
+        C.BSServer.Url = ipInput.text;
+        messageText.text = C.BSServer.Url;
     }
 
 }

@@ -25,14 +25,15 @@ namespace E
         }
 
         /// <summary>
-        /// Sets Type and Value only, and does not write Enabled. Which field is meaningful
-        /// therefore depends on the option type.
+        /// Sets Type and Value, and Enabled as the value leaves the option: a volume at zero is off
+        /// (a pooled event would carry another event's Enabled, which S.LocalDisk keeps).
         /// </summary>
         public static SetOption GetFromPool(T.Option.OptionType type, float value)
         {
             var ev = Inside.Events.Pool.GetFromPool<SetOption>(Header.SetOption);
             ev.Type = type;
             ev.Value = value;
+            ev.Enabled = value > 0f;
             return ev;
         }
     }

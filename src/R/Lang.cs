@@ -53,10 +53,6 @@ namespace R
             if (forceReset == false && _supportLanguge == supportLang)
                 return false;
 
-            // This is set before loading, so if loading throws below, the field already names the
-            // new language and a later unforced call for it returns false.
-            _supportLanguge = supportLang;
-
             // The language's enum name becomes a folder name, so every SupportLanguge value that
             // is loaded needs a Language/<name>/Lang text asset under a Resources folder.
             string loadPath = $"Language/{supportLang}/Lang";
@@ -135,6 +131,7 @@ namespace R
                     SubTypeWithIndexToLangData[(int)mainType][subKeyIndex] = subKeyLangGroup.GetValue(subLangGroup) as string[];
                 }
             }
+            _supportLanguge = supportLang;
             return true;
         }
 

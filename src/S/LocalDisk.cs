@@ -57,6 +57,10 @@ namespace S
                         case OptionType.Vibrate: OptionValue.IsVibrate = e.Enabled; break;
                         case OptionType.LowMode: OptionValue.Optimization = e.Enabled ? Optimization.Low : Optimization.Default; break;
                         case OptionType.DamageClip: OptionValue.IsDamageClip = e.Enabled; break;
+                        case OptionType.BGM: OptionValue.IsBgmOn = e.Enabled; break;
+                        case OptionType.SFX: OptionValue.IsSfxOn = e.Enabled; break;
+                        case OptionType.ShootingStar: OptionValue.IsShootingStar = e.Enabled; break;
+                        case OptionType.Voice: OptionValue.IsVoice = e.Enabled; break;
                         default: return;
                     }
                     SaveOptionAtDisk();

@@ -51,6 +51,9 @@ public sealed class GameServer : IDisposable
     /// <summary>The client version that the server serves (VersionCheck tells an older client to update).</summary>
     public string ApkVersion { get { return _packets.ApkVersion; } set { _packets.ApkVersion = value; } }
 
+    /// <summary>How far the server's clock is from the device's (a test's device clock that is off): its clock checks refuse more than ten minutes.</summary>
+    public TimeSpan ClockOffset { get { return _packets.ClockOffset; } set { _packets.ClockOffset = value; } }
+
     public void Start()
     {
         _listener.Start();

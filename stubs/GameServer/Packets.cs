@@ -56,6 +56,8 @@ internal sealed class Packets
 
     /// <summary>The client version that the server serves: an older client is told to update.</summary>
     public string ApkVersion = "2.039.000";
+    /// <summary>How far the server's clock is from this machine's, as its clock checks read it: a test's device clock that is off.</summary>
+    public TimeSpan ClockOffset;
 
     private sealed class User
     {
@@ -169,7 +171,7 @@ internal sealed class Packets
                 case "BuySpeicalCostume": return BuyCostume(user, req, res, ud);
                 case "RewardAds_v2": return RewardAds(user, req, res, ud);
                 case "SpecialPacket_v2":
-                    if ((int)req["SpecialPacket"] == 14 && Math.Abs(((DateTime)req["Now"] - DateTime.UtcNow).TotalMinutes) > 10) // CheckTimeSetErr
+                    if ((int)req["SpecialPacket"] == 14 && Math.Abs(((DateTime)req["Now"] - DateTime.UtcNow - ClockOffset).TotalMinutes) > 10) // CheckTimeSetErr
                         return Fail(res, Err.TimeSetErr);
                     if ((int)req["SpecialPacket"] == 1) // DailyReward1Month
                         return DailyReward1Month(user, res, ud);
@@ -281,7 +283,7 @@ internal sealed class Packets
             return Fail(res, Err.InValidUserIdOrToken);
         if (string.IsNullOrEmpty((string)req["GPGSAccessToken"]) && string.IsNullOrEmpty((string)req["IdToken"]))
             return Fail(res, Err.InvalidGoogleAccessToken);
-        if (Math.Abs(((DateTime)req["Now"] - DateTime.UtcNow).TotalMinutes) > 10)
+        if (Math.Abs(((DateTime)req["Now"] - DateTime.UtcNow - ClockOffset).TotalMinutes) > 10)
             return Fail(res, Err.TimeSetErr);
         if (user != null && (int?)user.Part("Server")["UserState"] == 5) // Block
             return Fail(res, Err.UserBlockState);

@@ -79,6 +79,8 @@ namespace UnityEngine
         public static void SendApplicationFocus(bool focused) { Engine.SendAll("OnApplicationFocus", focused); }
         public static void SendApplicationQuit() { Engine.SendAll("OnApplicationQuit"); PlayerPrefs.Save(); }
         public static void SetMouse(bool pressed, Vector3 position) { Input.pendingPressed = pressed; Input.pendingPosition = position; }
+        /// <summary>A key pressed on the device: down in the next frame alone.</summary>
+        public static void PressKey(KeyCode key) { Input.pendingKey = key; }
 
         internal static void Emit(LogType type, string message) { LogMessage?.Invoke(type, message); }
     }
