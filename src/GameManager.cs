@@ -417,6 +417,13 @@ public class GameManager : MonoBehaviour
 
     public static IEnumerator Login() //서버 로그인 체크
     {
+		// Asked before the records take the signed-in id below: local data of another user, or none, is replaced by the server's.
+		bool isNeedAllUserData = false;
+		if (UserData.Instance.ServerValue.UserId != G.UserId)
+		{
+			isNeedAllUserData = true;
+        }
+
         UserData.Instance.AchievementsValue.UserId = G.UserId;
         UserData.Instance.GuardiansValue.UserId = G.UserId;
         UserData.Instance.MasterValue.UserId = G.UserId;
@@ -471,12 +478,6 @@ public class GameManager : MonoBehaviour
 #else
         plaform = T.Server.LoginPlatform.IOS;
 #endif
-
-		bool isNeedAllUserData = false;
-		if (UserData.Instance.ServerValue.UserId != G.UserId)
-		{
-			isNeedAllUserData = true;
-        }
 
 		string tempLogin = "temp login";
 

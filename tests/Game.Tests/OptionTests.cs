@@ -123,6 +123,30 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void ANewInstallOnTheSameAccountGetsItsBackUpAtLogin()
+        {
+            var ud = UserData.Instance;
+            ud.MasterValue.Level += 7;
+            int level = ud.MasterValue.Level;
+            bool? saved = null;
+            Melvania.Game.F.GameDataBackUp(Melvania.Game.F.SendStrategy.PullBackUp_CallBack, 0, ok => saved = ok);
+            Assert.True(StartedGame.Until(() => saved == true));
+            // The new install's blank user data, signed in to the same account; the game signs in again.
+            ud.ServerValue.UserId = string.Empty;
+            ud.MasterValue.Level = 1;
+            StartedGame.Post(E.Reconnect.GetFromPool());
+            Assert.True(StartedGame.Until(() => Melvania.Starter.GetStartStep() != Melvania.StartStep.Step11_CompleteAll));
+            Func<bool> playing = () =>
+            {
+                if (Melvania.Starter.GetStartStep() == Melvania.StartStep.Step10_WaitLoadingPanelToInGame)
+                    LanveVio.LoadingPanel.Instance.DisplayLoading();
+                return Melvania.Starter.GetStartStep() == Melvania.StartStep.Step11_CompleteAll;
+            };
+            Assert.True(StartedGame.Until(playing) || StartedGame.Until(playing));
+            Assert.Equal(level, UserData.Instance.MasterValue.Level);
+        }
+
+        [Fact]
         public void AResumeWithTheDeviceClockOffIsRefused()
         {
             _game.Server.ClockOffset = TimeSpan.FromHours(1);
