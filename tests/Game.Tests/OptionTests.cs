@@ -147,12 +147,15 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void AResumeWithTheDeviceClockOffIsRefused()
+        public void APauseBacksUpAndAResumeWithTheDeviceClockOffIsRefused()
         {
+            var master = UserData.Instance.MasterValue;
+            master.Level++;
             _game.Server.ClockOffset = TimeSpan.FromHours(1);
             try
             {
                 StartedGame.BackUp();
+                Assert.Equal(master.Level, (int)_game.Server.Record(G.UserId, "Master")["Level"]);
                 Assert.True(StartedGame.Until(() => LanveVio.PopupUIConfirmCancel.PopupType == E.ConfirmPopupType.TimeSetErr));
             }
             finally
