@@ -10,7 +10,6 @@ namespace Game.Tests
     [Collection("game")]
     public class AccountTests
     {
-        const string FullSuiteCrash = "passes alone and with the other account tests, but after the whole suite the test host crashes once the next sign-in starts (cause not found yet)";
         readonly StartedGame _game;
 
         public AccountTests(StartedGame game)
@@ -47,6 +46,8 @@ namespace Game.Tests
         static void Confirm(E.ConfirmPopupType type, Func<bool> done)
         {
             Assert.True(StartedGame.Until(() => LanveVio.PopupUIConfirmCancel.PopupType == type && Prompt() != null && Shown(Prompt().gameObject)), type + " was not asked; asking: " + LanveVio.PopupUIConfirmCancel.PopupType);
+            // The player reads it first: a prompt window still open shows the new kind only once the scene reopens it.
+            EngineLoop.Frames(8);
             Prompt().OKBtn();
             Assert.True(Until(done), "no result after OK on " + type + "; asking: " + LanveVio.PopupUIConfirmCancel.PopupType + ", step " + Melvania.Starter.GetStartStep());
         }
@@ -118,7 +119,7 @@ namespace Game.Tests
             Assert.Equal(T.Server.UserState.Normal, UserData.Instance.ServerValue.UserState);
         }
 
-        [Fact(Skip = FullSuiteCrash)]
+        [Fact]
         public void LoggingOutClearsTheSignInAndAnotherGuestPlays()
         {
             string before = G.UserId;
@@ -146,13 +147,15 @@ namespace Game.Tests
             Assert.Equal(G.UserId, PlayerPrefs.GetString("GPGSID"));
             Assert.Equal(T.Server.UserState.Normal, UserData.Instance.ServerValue.UserState);
             Assert.Equal(Api.Game.LogInType.Google, UI.G.LoginType);
-            // The record now answers to the new id alone: the game plays on under it.
-            int stage = UserData.Instance.MapValue.CurrentStage;
-            StartedGame.Post(E.PopupUIRequest.GetFromPool(E.PopupUIRequest.CloseType.PressUI));
             Assert.NotEqual(guest, UserData.Instance.MapValue.UserId);
+            // Closed here, not left to the next test: a close with no window open asks to exit the game.
+            var option = Window("OptionWindow");
+            Assert.True(Shown(option));
+            option.GetComponent<LanveVio.OptionWindow>().CloseBtn();
+            Assert.True(StartedGame.Until(() => !option.activeSelf));
         }
 
-        [Fact(Skip = FullSuiteCrash)]
+        [Fact]
         public void OKOnALostConnectionSignsTheSameUserInAgain()
         {
             string user = G.UserId;
@@ -163,6 +166,30 @@ namespace Game.Tests
             Assert.Equal(user, G.UserId);
             Assert.Equal(user, PlayerPrefs.GetString("GPGSID"));
             Assert.Equal(E.ConfirmPopupType.None, LanveVio.PopupUIConfirmCancel.PopupType);
+        }
+
+        [Fact]
+        public void ABlockedUserIsToldSoAtTheNextLogin()
+        {
+            var record = _game.Server.Record(G.UserId, "Server");
+            var state = record["UserState"];
+            record["UserState"] = (int)T.Server.UserState.Block;
+            try
+            {
+                StartedGame.Post(E.ConfirmPopupRequest.GetFromPool(E.ConfirmPopupType.DisconnectServer));
+                Confirm(E.ConfirmPopupType.DisconnectServer, () => LanveVio.PopupUIConfirmCancel.PopupType == E.ConfirmPopupType.UserBlockState && Prompt() != null && Shown(Prompt().gameObject));
+                Assert.False(G.IsLoginSuccess);
+            }
+            finally { record["UserState"] = state; }
+            // OK on it ends the game (GameManager.ExitGame ends the process): the test closes it, and the unblocked user signs in again.
+            StartedGame.Post(E.ClosePopup.GetFromPool());
+            Assert.True(StartedGame.Until(() => Prompt() == null));
+            LanveVio.PopupUIConfirmCancel.PopupType = E.ConfirmPopupType.None;
+            PlayOn("the refused login");
+            StartedGame.Post(E.ConfirmPopupRequest.GetFromPool(E.ConfirmPopupType.DisconnectServer));
+            Confirm(E.ConfirmPopupType.DisconnectServer, () => Melvania.Starter.GetStartStep() != Melvania.StartStep.Step11_CompleteAll);
+            PlayOn("reconnecting");
+            Assert.True(G.IsLoginSuccess);
         }
 
         [Fact]
