@@ -157,7 +157,11 @@ static class Scenes
                 Slots(window, "_amounts", 3); Slots(window, "_icons", 3);
                 Place(Slot(window, "_rubyText"), "UnityEngine.UI.Text");
                 // One achievement panel for each MissionTypes menu up to CultivateDetail.
-                Slots(window, "_panels", 8, "LanveVio.AchievementPanel", (panel, i) => Set(panel, "_type", i));
+                Slots(window, "_panels", 8, "LanveVio.AchievementPanel", (panel, i) =>
+                {
+                    Set(panel, "_type", i);
+                    Place(Template(panel.gameObject, "LanveVio.AchievementPanel", "_achievementListItem"), "LanveVio.AchievementItem");
+                });
                 break;
             case "MultipleGachaWindow":
                 // A slot for each result of a ten-draw; the box opens on its animator's OpenBox trigger.

@@ -256,6 +256,8 @@ internal sealed class Packets
                 case "BuyMiniGameItem":
                     return Buy(user.Part("Server"), "MiniGameMoney", Price(req, (int)req["Count"]), res, ud) ?? Changed(user, res, ud);
                 case "Advanture": return Advanture(user, req, res, ud);
+                case "AchievementComplete": return Changed(user, AchievementComplete(user, req, res, ud), ud);
+                case "ChallengeUpdate": return Changed(user, ChallengeUpdate(user, req, res, ud), ud);
                 case "GetRanking": return GetRanking(user, req, res);
                 case "RankingDetail": return RankingDetail(req, res);
                 case "ChangeMainUnit":
@@ -534,6 +536,67 @@ internal sealed class Packets
         res["AddRuby"] = 10;
         res["CurrentFreeRuby"] = user.Ruby += 10;
         return Changed(user, res, ud);
+    }
+
+    /// <summary>
+    /// A claimed achievement step (Kind 1), daily mission (2) or transcendence mission (3) pays its reward from the
+    /// Achievement table once its count reaches the goal: rubies, or transcendence stones for a transcendence mission.
+    /// The record keeps what is taken (AchievementStep, MissionComplete, the TranscendenceMission flags): asked again, refused.
+    /// </summary>
+    private static JObject AchievementComplete(User user, JObject req, JObject res, JObject ud)
+    {
+        int kind = (int)req["Kind"], index = (int)req["AchievementIndex"];
+        long count = (long)req["AchievementCount"];
+        var table = Table("Achievement");
+        var record = user.Part("Achievements");
+        var server = user.Part("Server");
+        if (kind == 1 && index > 0 && index < ((JArray)table["Achievements"]).Count)
+        {
+            var row = table["Achievements"][index];
+            int step = (int?)record["AchievementStep" + index] ?? 0;
+            if (step >= ((JArray)row["Value"]).Count - 1 || count < (long)row["Value"][step])
+                return Fail(res, Err.InvalidReqValue);
+            res["AchievementStep"] = record["AchievementStep" + index] = step + 1;
+            Pay(user, res, "Ruby", -(int)row["RewardAmount"][step]);
+        }
+        else if (kind == 2 && index > 0 && index < ((JArray)table["Missions"]).Count)
+        {
+            var row = table["Missions"][index];
+            if ((bool?)record["MissionComplete" + index] == true || count < (long)row["Value"])
+                return Fail(res, Err.InvalidReqValue);
+            record["MissionComplete" + index] = true;
+            Pay(user, res, "Ruby", -(int)row["RewardAmount"]);
+        }
+        else if (kind == 3 && index > 0 && index < 31 && index < ((JArray)table["Transcendences"]).Count)
+        {
+            var row = table["Transcendences"][index];
+            int done = (int?)server["TranscendenceMission"] ?? 0;
+            if ((done & 1 << index) != 0 || count < (long)row["Value"])
+                return Fail(res, Err.InvalidReqValue);
+            ud["TranscendenceMission"] = done | 1 << index;
+            ud["TranscendenceStone"] = ((int?)server["TranscendenceStone"] ?? 0) + (int)row["RewardAmount"];
+        }
+        else
+            return Fail(res, Err.InvalidReqValue);
+        return res;
+    }
+
+    /// <summary>
+    /// A challenge mission that reached its goal takes its next step: the record keeps the step and the user's
+    /// mission points (MissionPoint, the table's points a step). A step already taken is answered as it is.
+    /// </summary>
+    private static JObject ChallengeUpdate(User user, JObject req, JObject res, JObject ud)
+    {
+        int type = (int)req["CType"], step = (int)req["Step"];
+        var table = (JArray)Table("Achievement")["Challenges"];
+        if (type <= 0 || type >= table.Count || step < 0 || step >= (int)table[type]["MaxStep"] || (int)req["Count"] < (int)table[type]["Value"])
+            return Fail(res, Err.InvalidReqValue);
+        var record = user.Part("Achievements");
+        if (((int?)record["ChallengeMissionStep" + type] ?? 0) > step)
+            return res;
+        record["ChallengeMissionStep" + type] = step + 1;
+        ud["MissionPoint"] = ((int?)user.Part("Server")["MissionPoint"] ?? 0) + (int)table[type]["MissionPoint"];
+        return res;
     }
 
     /// <summary>

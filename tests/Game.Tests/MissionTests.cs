@@ -1,0 +1,80 @@
+using System.Linq;
+using Newtonsoft.Json.Linq;
+using UnityEngine;
+using Xunit;
+
+namespace Game.Tests
+{
+    /// <summary>Jobs 36 to 38: missions and achievements, story, album.</summary>
+    [Collection("game")]
+    public class MissionTests
+    {
+        readonly StartedGame _game;
+
+        public MissionTests(StartedGame game) { _game = game; }
+
+        JObject Record(string part) { return _game.Server.Record(global::G.UserId, part); }
+
+        /// <summary>Presses a button of the main screen's UIVVMgr and waits for the window it opens.</summary>
+        static GameObject Open(TORTEVIO.UI.UIVVMgr.ButtonType button, string window)
+        {
+            Object.FindObjectOfType<TORTEVIO.UI.UIVVMgr>().ButtonEvent(button);
+            GameObject shown = null;
+            Assert.True(StartedGame.Until(() => (shown = GameObject.Find(window)) != null), window + " did not open");
+            EngineLoop.Frames(3);
+            return shown;
+        }
+
+        /// <summary>A row's kind, which only the row holds.</summary>
+        static object Field(object row, string name)
+        {
+            return row.GetType().GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(row);
+        }
+
+        static void Close(GameObject window)
+        {
+            StartedGame.Post(E.PopupUIRequest.GetFromPool(E.PopupUIRequest.CloseType.PressUI));
+            Assert.True(StartedGame.Until(() => !window.activeSelf));
+        }
+
+        [Fact]
+        public void AnAchievementClaimedOnTheMissionsWindowPaysItsRubiesAndTakesItsStep()
+        {
+            var type = T.Achievement.AchievementType.일반_몬스터_처치;
+            var achievement = S.Achievement.Instance.GetAchievement(type);
+            int step = achievement.Step;
+            // Setup: the kills of the step's goal.
+            achievement.Count = achievement.Db.Value[step];
+            long ruby = UserData.Instance.StorageValue.GetAllRuby();
+            var window = Open(TORTEVIO.UI.UIVVMgr.ButtonType.MissionButton, "MissionsWindow");
+            window.GetComponent<LanveVio.MissionsWindow>().MenuBtnClick((int)LanveVio.MissionTypes.Achievement);
+            LanveVio.AchievementItem row = null;
+            Assert.True(StartedGame.Until(() => (row = window.GetComponentsInChildren<LanveVio.AchievementItem>()
+                .FirstOrDefault(i => i._type == LanveVio.MissionTypes.Achievement && Field(i, "_achievementType").Equals(type))) != null));
+            row.ButtonClick();
+            Assert.True(StartedGame.Until(() => achievement.Step == step + 1));
+            Assert.Equal(ruby + achievement.Db.RewardAmount[step], UserData.Instance.StorageValue.GetAllRuby());
+            Assert.Equal(step + 1, (int)Record("Achievements")["AchievementStep" + (int)type]);
+            Close(window);
+        }
+
+        [Fact]
+        public void AnAchievementStepAskedTwiceIsPaidOnceAndTheSecondRefused()
+        {
+            var type = T.Achievement.AchievementType.보스_몬스터_처치;
+            var achievement = S.Achievement.Instance.GetAchievement(type);
+            int step = achievement.Step;
+            achievement.Count = achievement.Db.Value[step];
+            long ruby = UserData.Instance.StorageValue.GetAllRuby();
+            // Both asks leave before the first answer arrives, with the same count.
+            StartedGame.Post(E.RewardAchievementRequest.GetFromPool(type));
+            StartedGame.Post(E.RewardAchievementRequest.GetFromPool(type));
+            GameObject notice = null;
+            Assert.True(StartedGame.Until(() => (notice = GameObject.Find("ConfirmWindow")) != null));
+            Assert.Equal(E.ConfirmPopupType.InvalidReq, LanveVio.PopupUIConfirmCancel.PopupType);
+            Assert.Equal(step + 1, achievement.Step);
+            Assert.Equal(ruby + achievement.Db.RewardAmount[step], UserData.Instance.StorageValue.GetAllRuby());
+            Close(notice);
+        }
+    }
+}
