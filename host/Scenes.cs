@@ -139,7 +139,7 @@ static class Scenes
                 Slots(window, "_panels", 1, "LanveVio.StoryListPanel", (panel, i) =>
                 {
                     Set(panel, "_type", window.name == "MainStoryWindow" ? 0 : 1);
-                    Prefab(panel.gameObject, "_menuWindowItem", "LanveVio.StoryMenuItem");
+                    Place(Template(panel.gameObject, "LanveVio.StoryListPanel", "_menuWindowItem"), "LanveVio.StoryMenuItem");
                 });
                 break;
             case "MakeAlchemyWindow":

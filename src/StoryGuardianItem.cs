@@ -94,6 +94,7 @@ public class StoryGuardianItem : MonoBehaviour
 
     public void SetProgress()
     {
+        _progress.text = $"{UserData.Instance.GuardiansValue.GetBossKillCount((int)_data.Type)}회 격파";
     }
 
     /// <summary>

@@ -258,6 +258,7 @@ internal sealed class Packets
                 case "Advanture": return Advanture(user, req, res, ud);
                 case "AchievementComplete": return Changed(user, AchievementComplete(user, req, res, ud), ud);
                 case "ChallengeUpdate": return Changed(user, ChallengeUpdate(user, req, res, ud), ud);
+                case "ReadMainStory": return Changed(user, ReadMainStory(user, req, res, ud), ud);
                 case "GetRanking": return GetRanking(user, req, res);
                 case "RankingDetail": return RankingDetail(req, res);
                 case "ChangeMainUnit":
@@ -596,6 +597,28 @@ internal sealed class Packets
             return res;
         record["ChallengeMissionStep" + type] = step + 1;
         ud["MissionPoint"] = ((int?)user.Part("Server")["MissionPoint"] ?? 0) + (int)table[type]["MissionPoint"];
+        return res;
+    }
+
+    /// <summary>
+    /// A story's reward, 50 rubies (what the older client paid itself), once: the flags of the rewards taken are a main
+    /// story's in the record's Master HaveCostume2 (sent back whole as RewardStory), a sub story's in the Server
+    /// TranscendenceMission, where the client reads them.
+    /// </summary>
+    private static JObject ReadMainStory(User user, JObject req, JObject res, JObject ud)
+    {
+        bool main = (int)req["StoryType"] == 0;
+        int index = (int)req["StoryIndex"];
+        var part = user.Part(main ? "Master" : "Server");
+        string key = main ? "HaveCostume2" : "TranscendenceMission";
+        int taken = (int?)part[key] ?? 0;
+        if (index < 0 || index > 30 || index >= ((JArray)Table("Story")[main ? "MainStory" : "SubStory"]["Films"]).Count || (taken & 1 << index) != 0)
+            return Fail(res, Err.InvalidReqValue);
+        if (main)
+            res["RewardStory"] = part[key] = taken | 1 << index;
+        else
+            ud[key] = taken | 1 << index;
+        Pay(user, res, "Ruby", -50);
         return res;
     }
 

@@ -21,8 +21,14 @@ namespace Game.Tests
             Object.FindObjectOfType<TORTEVIO.UI.UIVVMgr>().ButtonEvent(button);
             GameObject shown = null;
             Assert.True(StartedGame.Until(() => (shown = GameObject.Find(window)) != null), window + " did not open");
-            EngineLoop.Frames(3);
+            Frames(10);
             return shown;
+        }
+
+        /// <summary>Runs frames: the scene opens a popup only 0.1 s after the last one, and a window starts a frame later.</summary>
+        static void Frames(int count)
+        {
+            StartedGame.Until(() => --count < 0);
         }
 
         /// <summary>A row's kind, which only the row holds.</summary>
@@ -75,6 +81,32 @@ namespace Game.Tests
             Assert.Equal(step + 1, achievement.Step);
             Assert.Equal(ruby + achievement.Db.RewardAmount[step], UserData.Instance.StorageValue.GetAllRuby());
             Close(notice);
+        }
+
+        [Fact]
+        public void AMainStoryReadFromTheStoryListIsMarkedReadAndItsRewardPaidOnce()
+        {
+            var master = UserData.Instance.MasterValue;
+            var contents = Open(TORTEVIO.UI.UIVVMgr.ButtonType.ContentsButton, "SubContentsWindow");
+            contents.GetComponent<LanveVio.SubContentsWindow>().StoryBtn();
+            GameObject list = null;
+            Assert.True(StartedGame.Until(() => (list = GameObject.Find("MainStoryWindow")) != null));
+            LanveVio.StoryMenuItem first = null;
+            Assert.True(StartedGame.Until(() => (first = list.GetComponentsInChildren<LanveVio.StoryMenuItem>().FirstOrDefault()) != null));
+            Frames(10);
+            first.ButtonClick();
+            GameObject scenario = null;
+            Assert.True(StartedGame.Until(() => (scenario = GameObject.Find("ScenarioWindow")) != null));
+            Assert.True(StartedGame.Until(() => Melvania.Ask.Master.GetIsReadStory(master, T.Story.Type.Main, 0)));
+            Close(scenario);
+
+            long ruby = UserData.Instance.StorageValue.GetAllRuby();
+            first.RewardClick();
+            Assert.True(StartedGame.Until(() => Melvania.Ask.Master.IsRewardStory(master, 0)));
+            Assert.Equal(ruby + 50, UserData.Instance.StorageValue.GetAllRuby());
+            Assert.Equal(1, (int)Record("Master")["HaveCostume2"] & 1);
+            Close(list);
+            Close(contents);
         }
     }
 }
