@@ -155,7 +155,7 @@ static class Scenes
                 Slots(window, "_menuBtns", 4); Slots(window, "_subMenuBtns", 3); Slots(window, "_newIcons", 4);
                 Slots(window, "_daily", 2); Slots(window, "_limit", 2); Slots(window, "_transcendence", 2); Slots(window, "_missionPoint", 1);
                 Slots(window, "_amounts", 3); Slots(window, "_icons", 3);
-                Place(Slot(window, "_rubyText"), "UnityEngine.UI.Text");
+                Counter(window, w, "_rubyText", MainUI.TextType.Ruby);
                 // One achievement panel for each MissionTypes menu up to CultivateDetail.
                 Slots(window, "_panels", 8, "LanveVio.AchievementPanel", (panel, i) =>
                 {

@@ -470,6 +470,7 @@ namespace R
                 public string[] SubTitle = null;
                 public string[] SubScript = null;
                 public string[] SubPlace = null;
+                public string[] MainPlace = null;
             }   
 
             public sealed class MessageData

@@ -61,6 +61,9 @@ namespace Game.Tests
             Assert.True(StartedGame.Until(() => achievement.Step == step + 1));
             Assert.Equal(ruby + achievement.Db.RewardAmount[step], UserData.Instance.StorageValue.GetAllRuby());
             Assert.Equal(step + 1, (int)Record("Achievements")["AchievementStep" + (int)type]);
+            // The window's ruby counter shows the new balance.
+            var counter = window.GetComponent<LanveVio.MissionsWindow>()._rubyText.GetComponent<UnityEngine.UI.Text>();
+            Assert.True(StartedGame.Until(() => counter.text == UserData.Instance.StorageValue.GetAllRuby().ToString("n0")), counter.text);
             Close(window);
         }
 
@@ -107,6 +110,26 @@ namespace Game.Tests
             Assert.Equal(1, (int)Record("Master")["HaveCostume2"] & 1);
             Close(list);
             Close(contents);
+        }
+
+        [Fact]
+        public void AGuardiansAlbumIconOpensItsDetailWithItsNameAndTexts()
+        {
+            var library = Open(TORTEVIO.UI.UIVVMgr.ButtonType.GuideButton, "LibraryWindow");
+            library.GetComponent<LanveVio.LibraryWindow>().AlbumBtn((int)UI.AlbumType.Guardian);
+            GameObject album = null;
+            Assert.True(StartedGame.Until(() => (album = GameObject.Find("AlbumWindow")) != null));
+            Frames(10);
+            album.GetComponent<LanveVio.AlbumWindow>().IconClick((int)T.Guardian.GuardianType.시그룬);
+            GameObject detail = null;
+            Assert.True(StartedGame.Until(() => (detail = GameObject.Find("AlbumDetailWindow")) != null));
+            Frames(10);
+            // The guardian's first costume: its title, explanation and story, none the language file's out-of-range text.
+            var window = detail.GetComponent<LanveVio.AlbumDetailWindow>();
+            Assert.Equal(R.Lang.Text(T.SubId.LangGuardianCostume.Title, (int)T.Guardian.GuardianType.시그룬, 0), window._nameText.text);
+            Assert.DoesNotContain(detail.GetComponentsInChildren<UnityEngine.UI.Text>(), t => t.text.StartsWith("Lang"));
+            Close(detail);
+            Close(album);
         }
     }
 }
