@@ -222,6 +222,7 @@ static class Scenes
             case "StoryWindow":
                 Slots(window, "_charactorsPos", 2); Slots(window, "_namePos", 2); Slots(window, "_shadows", 2);
                 Slots(window, "_charactors", 2); Slots(window, "_faces", 2); Slots(window, "_name", 2);
+                Linked(window, w, "_arrow");
                 break;
             case "SubContentsWindow":
                 Slots(window, "_gagePanels", 2);

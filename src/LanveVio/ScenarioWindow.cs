@@ -33,11 +33,11 @@ namespace LanveVio
             if( UI.G.FocusStoryType == T.Story.Type.Main )
             {
                 Ud.Master data = UserData.Instance.MasterValue;
-                // MainStoryRead counts chapters, not indexes. Reading index 4 records 5, and it
-                // only ever grows, so rereading an earlier chapter never lowers it.
-                if( data.MainStoryRead < UI.G.FocusStoryIndex + 1 )
+                // The main part of MainStoryRead counts chapters, not indexes. Reading index 4
+                // records 5, and it only ever grows, so rereading an earlier chapter never lowers it.
+                if( Melvania.Ask.Master.GetReadStory( data, T.Story.Type.Main ) < UI.G.FocusStoryIndex + 1 )
                 {
-                    data.MainStoryRead = UI.G.FocusStoryIndex + 1;
+                    Melvania.Ask.Master.SetReadStory( data, T.Story.Type.Main, UI.G.FocusStoryIndex + 1 );
                     Api.Cash.Update( Cash.Type.Master_StoryRead );
                 }
                 // The sprite loads over later frames, so the previous image can stay visible until

@@ -101,6 +101,7 @@ namespace Game.Tests
             GameObject scenario = null;
             Assert.True(StartedGame.Until(() => (scenario = GameObject.Find("ScenarioWindow")) != null));
             Assert.True(StartedGame.Until(() => Melvania.Ask.Master.GetIsReadStory(master, T.Story.Type.Main, 0)));
+            Assert.Equal(R.Lang.Text(T.SubId.LangStory.MainScript, 0), scenario.GetComponent<LanveVio.ScenarioWindow>()._text.text);
             Close(scenario);
 
             long ruby = UserData.Instance.StorageValue.GetAllRuby();
@@ -108,6 +109,30 @@ namespace Game.Tests
             Assert.True(StartedGame.Until(() => Melvania.Ask.Master.IsRewardStory(master, 0)));
             Assert.Equal(ruby + 50, UserData.Instance.StorageValue.GetAllRuby());
             Assert.Equal(1, (int)Record("Master")["HaveCostume2"] & 1);
+            Close(list);
+            Close(contents);
+        }
+
+        [Fact]
+        public void ASubStoryReadToItsLastLineIsMarkedRead()
+        {
+            var master = UserData.Instance.MasterValue;
+            var contents = Open(TORTEVIO.UI.UIVVMgr.ButtonType.ContentsButton, "SubContentsWindow");
+            contents.GetComponent<LanveVio.SubContentsWindow>().ComicStoryBtn();
+            GameObject list = null;
+            Assert.True(StartedGame.Until(() => (list = GameObject.Find("SubStoryWindow")) != null));
+            LanveVio.StoryMenuItem first = null;
+            Assert.True(StartedGame.Until(() => (first = list.GetComponentsInChildren<LanveVio.StoryMenuItem>().FirstOrDefault()) != null));
+            Frames(10);
+            first.ButtonClick();
+            GameObject story = null;
+            Assert.True(StartedGame.Until(() => (story = GameObject.Find("StoryWindow")) != null));
+            // The line types itself out, then the arrow asks for a tap; a tap after the last line closes the story.
+            var window = story.GetComponent<LanveVio.StoryWindow>();
+            Assert.True(StartedGame.Until(() => window._script.text == R.Lang.Text(T.SubId.LangStory.SubScript, 0) && window._arrow.enabled));
+            window.PanelClick();
+            Assert.True(StartedGame.Until(() => !story.activeSelf));
+            Assert.True(Melvania.Ask.Master.GetIsReadStory(master, T.Story.Type.Sub, 0));
             Close(list);
             Close(contents);
         }
