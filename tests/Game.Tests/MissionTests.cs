@@ -87,6 +87,24 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void AMonsterKilledByTapsReportsItsChallengeWhoseStepAndMissionPointsTheServerKeeps()
+        {
+            var type = T.Achievement.ChallengeMissionType.일반_몬스터_처치;
+            var challenge = S.Achievement.Instance.GetChallengeMission(type);
+            long kills = S.Achievement.Instance.GetAchievement(T.Achievement.AchievementType.일반_몬스터_처치).Count;
+            // Taps on the battle field until a monster dies.
+            Assert.True(StartedGame.Until(() =>
+            {
+                StartedGame.Post(E.TouchEnemyPanelArea.GetFromPool(Vector2.zero));
+                return S.Achievement.Instance.GetAchievement(T.Achievement.AchievementType.일반_몬스터_처치).Count > kills;
+            }));
+            Assert.True(challenge.Count >= challenge.Db.Value);
+            Assert.True(StartedGame.Until(() => (int?)Record("Achievements")["ChallengeMissionStep" + (int)type] == 1));
+            Assert.True(StartedGame.Until(() => UserData.Instance.ServerValue.MissionPoint >= challenge.Db.MissionPoint));
+            Assert.Equal(UserData.Instance.ServerValue.MissionPoint, (int)Record("Server")["MissionPoint"]);
+        }
+
+        [Fact]
         public void AMainStoryReadFromTheStoryListIsMarkedReadAndItsRewardPaidOnce()
         {
             var master = UserData.Instance.MasterValue;
@@ -140,7 +158,16 @@ namespace Game.Tests
         [Fact]
         public void AGuardiansAlbumIconOpensItsDetailWithItsNameAndTexts()
         {
+            // Setup: the guardian hired, for gold.
+            var guardian = Api.Query.Guardian.GetGameData(T.Guardian.GuardianType.시그룬);
+            UserData.Instance.StorageValue.Gold = System.Math.Max(UserData.Instance.StorageValue.Gold, 20000);
+            if (!guardian.IsOpen)
+                StartedGame.Post(E.OpenGuardianRequest.GetFromPool(guardian.Type));
+            Assert.True(StartedGame.Until(() => guardian.IsOpen));
             var library = Open(TORTEVIO.UI.UIVVMgr.ButtonType.GuideButton, "LibraryWindow");
+            // The count of the guardians owned.
+            int owned = Enumerable.Range(1, 40).Count(t => Api.Query.Guardian.GetGameData((T.Guardian.GuardianType)t).IsOpen);
+            Assert.StartsWith(owned + " ", library.GetComponent<LanveVio.LibraryWindow>()._counts[2].text);
             library.GetComponent<LanveVio.LibraryWindow>().AlbumBtn((int)UI.AlbumType.Guardian);
             GameObject album = null;
             Assert.True(StartedGame.Until(() => (album = GameObject.Find("AlbumWindow")) != null));
