@@ -37,8 +37,11 @@ namespace Game.Tests
             return row.GetType().GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(row);
         }
 
+        /// <summary>Closes the window once it shows (a window under a closed one shows again).</summary>
         static void Close(GameObject window)
         {
+            Assert.True(StartedGame.Until(() => window.activeSelf), window.name + " does not show");
+            Frames(10);
             StartedGame.Post(E.PopupUIRequest.GetFromPool(E.PopupUIRequest.CloseType.PressUI));
             Assert.True(StartedGame.Until(() => !window.activeSelf));
         }
@@ -100,8 +103,9 @@ namespace Game.Tests
             }));
             Assert.True(challenge.Count >= challenge.Db.Value);
             Assert.True(StartedGame.Until(() => (int?)Record("Achievements")["ChallengeMissionStep" + (int)type] == 1));
-            Assert.True(StartedGame.Until(() => UserData.Instance.ServerValue.MissionPoint >= challenge.Db.MissionPoint));
-            Assert.Equal(UserData.Instance.ServerValue.MissionPoint, (int)Record("Server")["MissionPoint"]);
+            // The user's mission points as the server's answers leave them (another step may be on its way).
+            Assert.True(StartedGame.Until(() => UserData.Instance.ServerValue.MissionPoint >= challenge.Db.MissionPoint
+                && UserData.Instance.ServerValue.MissionPoint == (int)Record("Server")["MissionPoint"]));
         }
 
         [Fact]
@@ -182,6 +186,7 @@ namespace Game.Tests
             Assert.DoesNotContain(detail.GetComponentsInChildren<UnityEngine.UI.Text>(), t => t.text.StartsWith("Lang"));
             Close(detail);
             Close(album);
+            Close(library);
         }
     }
 }
