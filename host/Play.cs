@@ -59,8 +59,8 @@ public sealed class Play
         EngineLoop.SendApplicationQuit();
     }
 
-    // The player: taps the loading panel when the game waits for it, then taps the enemy now and then and presses
-    // the guardian menu's level-up button once a second.
+    // The player: taps the loading panel when the game waits for it, closes the attendance boards, then taps the
+    // enemy now and then and presses the guardian menu's level-up button once a second.
     void Tap()
     {
         var signIn = UnityEngine.Object.FindObjectOfType<LanveVio.SelectLoginWindow>();
@@ -80,6 +80,10 @@ public sealed class Play
             LanveVio.LoadingPanel.Instance.DisplayLoading();
         if (Step != Melvania.StartStep.Step11_CompleteAll)
             return;
+        // The day's attendance boards that the start shows: the player closes each once it has shown.
+        var board = GameObject.Find("AttendRewardWindow");
+        if (board != null && Time.frameCount % 45 == 0)
+            board.GetComponent<LanveVio.PopupWindow>().CloseBtn();
         // The button does nothing while no guardian is open or gold falls short.
         if (Time.frameCount % 45 == 0)
             UnityEngine.Object.FindObjectOfType<MainUI.GuardianAllLevelUpItem>().ButtonClick();

@@ -296,6 +296,13 @@ static class Scenes
                         Place(Child(drop, "Image"), "UnityEngine.RectTransform");
                     }
                 break;
+            case "BingoEventWindow": // a cell a number of the 7 by 7 board, a line a row, column and diagonal
+                Sized(window, "_numbers", 49);
+                Sized(window, "_frames", 49);
+                Sized(window, "_horizontals", 7);
+                Sized(window, "_verticals", 7);
+                Sized(window, "_crosslines", 2);
+                break;
             case "BuyMultipleWindow":
                 Sized(window, "_icons", 2);
                 break;
@@ -307,6 +314,12 @@ static class Scenes
                 break;
             case "ChargeGoldWindow":
                 Counter(window, w, "_gold", MainUI.TextType.Gold);
+                break;
+            case "GameEventWindow":
+                // Its menus: the event's page, and the event shop with a row for each item (코스튬_쿠폰 to 골드_10만).
+                Panels(window, Panel(window, "LanveVio.PopupPanel"), Panel(window, "LanveVio.PopupPanel"));
+                for (int i = 0; i < 13; i++)
+                    Place(Child(window.GetComponent<LanveVio.PopupWindow>()._panels[1].gameObject, "EventListItem"), "LanveVio.EventListItem");
                 break;
             case "GuardianInfoWindow":
                 Counter(window, w, "_goldText", MainUI.TextType.Gold);

@@ -63,6 +63,8 @@ public class AniversityWindow : LanveVio.PopupWindow
 		// still gets feedback.
 		Api.Events.AddEvent(E.ButtonClick.GetFromPool(!_interactable ? ButtonClickType.EnableButton : ButtonClickType.SellButton));
 		if (!_interactable) return;
+		// The reset of the rewards, as GameEventWindow's.
+		UI.G.FocusEventType = Melvania.Ask.Server.EventType.구매_초기화;
 		Api.Events.AddEvent(E.ConfirmPopupRequest.GetFromPool(E.ConfirmPopupType.ResetEventCount));
 	}
 

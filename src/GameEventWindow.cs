@@ -172,6 +172,14 @@ public class GameEventWindow : LanveVio.PopupWindow
 
         OpenMenu(0);
 
+        // The event shop's rows take the shop's items in order from 코스튬_쿠폰 (the range NewIcon counts).
+        var items = gameObject.GetComponentsInChildren<LanveVio.EventListItem>(true);
+        for (int i = 0; i < items.Length; ++i)
+        {
+            items[i].SetData(Melvania.Ask.Server.EventType.코스튬_쿠폰 + i);
+            items[i].EndSetting();
+        }
+
         SetCoinTexts();
         SetGemStoneInfo();
         SetButtonState();

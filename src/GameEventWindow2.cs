@@ -100,8 +100,19 @@ public class GameEventWindow2 : LanveVio.PopupWindow
         TORTEVIO.ThirdPary.NaverCafe.Act.ExecuteArticle(UI.G.EventPage);
     }
 
+    /// <summary>
+    /// The summon button: asks for the window's event reward as GameEventWindow asks for its reset, the event type
+    /// being the one whose count the window shows (None).
+    /// </summary>
     public void ResetEventCount()
     {
+        Api.Events.AddEvent(E.ButtonClick.GetFromPool(_interactable ? ButtonClickType.EnableButton : ButtonClickType.DisableButton));
+
+        if (!_interactable)
+            return;
+
+        UI.G.FocusEventType = Melvania.Ask.Server.EventType.None;
+        Api.Events.AddEvent(E.ConfirmPopupRequest.GetFromPool(E.ConfirmPopupType.AskSpecialReward));
     }
 
 

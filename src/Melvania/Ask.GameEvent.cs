@@ -279,9 +279,9 @@ namespace Melvania
             }
 
             /// <summary>
-            /// Attendance and package limit counts come from ForTempEvent2 at their enum position,
-            /// and the coin types split ForTempEvent4 at DivideCoin. Types not in the switch, such
-            /// as 빙고판_번호, 빙고_횟수 and 이벤트_일수, return 0.
+            /// Attendance, package limit and bingo counts come from ForTempEvent2 at their enum
+            /// position, where SetEventCount writes them, and the coin types split ForTempEvent4 at
+            /// DivideCoin. Types not in the switch, such as 이벤트_일수, return 0.
             /// </summary>
             public static int GetEventCount(T.Ud.Server serverUd, EventType eventType)
             {
@@ -291,6 +291,8 @@ namespace Melvania
                 {
                     case EventType.출석_이벤트:
                     case EventType.패키지_구매제한:
+                    case EventType.빙고판_번호:
+                    case EventType.빙고_횟수:
                         result = Utl.Number.NPositionNumber(serverUd.ForTempEvent2, (int)eventType);
                         break;
 

@@ -29,6 +29,7 @@ internal sealed class Packets
         NotBuyItem = -99983,
         InValidRaidkey = -99982,
         NotMatchAPKVersion = -99981,
+        AlreadyParticeSpecialEvent = -99986,
         AlreadyRaidReward = -99977,
         NotEnoughAwakenGage = -99975,
         NotEnoughSummonGage = -99974,
@@ -113,7 +114,7 @@ internal sealed class Packets
     /// <summary>Idle gold a minute per stage, for at most a day since the last login.</summary>
     private const long IdleGoldPerStage = 10;
     /// <summary>T.Server.Msg and T.Server.MsgPurpose values that the mail uses.</summary>
-    private const int MsgRuby = 16, MsgGuardianCostume = 53, ForCoupon = 6, ForSpecialCostume = 7, Bought = 13;
+    private const int MsgRuby = 16, MsgGuardianCostume = 53, ForCoupon = 6, ForSpecialCostume = 7, Bought = 13, DailyAttendance = 2, ForEvent = 3;
     private const int NoMsg = 20000000; // C.Storage.NotExistMsgId
     private readonly Dictionary<string, User> _users = new Dictionary<string, User>();
     private JArray _stores;
@@ -256,6 +257,7 @@ internal sealed class Packets
                 case "BuyMiniGameItem":
                     return Buy(user.Part("Server"), "MiniGameMoney", Price(req, (int)req["Count"]), res, ud) ?? Changed(user, res, ud);
                 case "Advanture": return Advanture(user, req, res, ud);
+                case "SpecialEvent": return SpecialEvent(user, (int)req["EventType"], res, ud);
                 case "AchievementComplete": return Changed(user, AchievementComplete(user, req, res, ud), ud);
                 case "ChallengeUpdate": return Changed(user, ChallengeUpdate(user, req, res, ud), ud);
                 case "ReadMainStory": return Changed(user, ReadMainStory(user, req, res, ud), ud);
@@ -328,7 +330,10 @@ internal sealed class Packets
 
         res["CurrentStage"] = user.Stage;
         res["MapGuardianBoss"] = user.Part("Map")["GuardianBoss"] ?? FirstGuardian;
-        res["IsGetAttendReward"] = false;
+        // The first login of a day attends.
+        res["IsGetAttendReward"] = user.LastLogin.Date != DateTime.UtcNow.Date;
+        if ((bool)res["IsGetAttendReward"])
+            Attend(user, ud);
         res["RewardGold"] = user.LastLogin == default(DateTime) ? 0
             : (long)Math.Min((DateTime.UtcNow - user.LastLogin).TotalMinutes, 24 * 60) * IdleGoldPerStage * user.Stage;
         user.LastLogin = DateTime.UtcNow;
@@ -342,6 +347,26 @@ internal sealed class Packets
         res["Servant"] = new JArray();
         res["ImageCDNId"] = "local";
         return Changed(user, res, ud);
+    }
+
+    /// <summary>The newbie track's rewards by day (T.Server.Msg, count), as Melvania.Updater.ResetAboutLogin mails them.</summary>
+    private static readonly int[] NewbiMsgs = { 16, 8, 16, 8, 14, 16, 8, 16, 8, 11, 16, 8, 16, 8, 14, 16, 8, 16, 8, 12 };
+    private static readonly int[] NewbiCounts = { 100, 50, 100, 50, 3, 200, 50, 200, 50, 1, 300, 50, 300, 50, 5, 400, 50, 400, 50, 1 };
+
+    /// <summary>
+    /// A day's attendance (Melvania.Updater.ResetAboutLogin): the newbie track moves to its next of 20 days (then
+    /// 100, done), the regular one round its 20 days (AttendRewardWindow shows day AttendPosition); each mails the
+    /// day's reward (the regular one 50 rubies, a high equipment box every fifth day, an awaken potion on the 20th).
+    /// </summary>
+    private static void Attend(User user, JObject ud)
+    {
+        int newbi = Int(ud, "NewbiAttendPosition"), day = Int(ud, "AttendPosition") % 20 + 1;
+        ud["NewbiAttendPosition"] = newbi = newbi < 20 ? newbi + 1 : 100;
+        ud["AttendPosition"] = day;
+        var mail = new JObject();
+        if (newbi <= 20)
+            Mail(user, mail, NewbiMsgs[newbi - 1], DailyAttendance, NewbiCounts[newbi - 1]);
+        Mail(user, mail, day == 20 ? 11 : day % 5 == 0 ? 14 : MsgRuby, DailyAttendance, day % 5 == 0 ? 1 : 50);
     }
 
     /// <summary>
@@ -1094,6 +1119,98 @@ internal sealed class Packets
                 return Fail(res, Err.InvalidReqValue);
         }
         return Changed(user, res, ud);
+    }
+
+    /// <summary>
+    /// The event shop by Melvania.Ask.Server.EventType, 코스튬_쿠폰 to 이벤트_코인, then 골드_10만 and 구매_초기화: the mail
+    /// (T.Server.Msg) of each item, its price (event coins; rubies for the reset) and how many may be bought.
+    /// </summary>
+    private static readonly int[] EventMsgs = { 0, 48, 9, 45, 44, 21, 35, 15, 66, 56, 41, 55, 26 };
+    private static readonly int[] EventPrices = { 0, 500, 150, 100, 200, 500, 500, 10, 2, 3, 1, 100, 300, 100, 500 };
+    private static readonly int[] EventLimits = { 0, 1, 5, 5, 2, 1, 1, 1, 5, 2, 5, 10, 10 };
+    private const int EventGold = 13, EventReset = 14, BingoReset = 36, BingoFill = 37;
+
+    /// <summary>
+    /// An event reward, by Melvania.Ask.Server's rules. A shop item is paid in event coins (ForTempEvent4: 이벤트_코인
+    /// above 10000 for 전설_마석_상자 to 마력_결정, 이벤트_하위_코인 below it for the rest), counted up to its limit and
+    /// mailed; 골드_10만, unlimited, is only paid (the client adds the gold); 구매_초기화 clears the counts for rubies
+    /// once all is sold out. The bingo kinds go to Bingo.
+    /// </summary>
+    private static JObject SpecialEvent(User user, int type, JObject res, JObject ud)
+    {
+        if (type >= BingoReset && type <= BingoFill + 1)
+            return Bingo(user.Part("Server"), type, res, ud) ?? Changed(user, res, ud);
+        if (type < 1 || type > EventReset)
+            return Fail(res, Err.InvalidReqValue);
+        var server = user.Part("Server");
+        int shop = Int(server, "ForTempEvent"), counts = Int(server, "ForTempEvent3"), coins = Int(server, "ForTempEvent4");
+        if (type == EventReset)
+        {
+            for (int t = 1; t <= 12; t++)
+                if ((t <= 6 || t >= 11) && EventCount(shop, counts, t) < EventLimits[t]) // Ask.Server.CanInitEventCount
+                    return Fail(res, Err.NotBuyItem);
+            if (!Pay(user, res, "Ruby", EventPrices[type]))
+                return Fail(res, Err.NotEnoughRuby);
+            ud["ForTempEvent"] = shop - shop % 1000000000;
+            ud["ForTempEvent3"] = 0;
+            return Changed(user, res, ud);
+        }
+        bool high = type >= 7 && type <= 10;
+        if (type != EventGold && EventCount(shop, counts, type) >= EventLimits[type])
+            return Fail(res, Err.AlreadyParticeSpecialEvent);
+        if ((high ? coins / 10000 : coins % 10000) < EventPrices[type])
+            return Fail(res, Err.NotBuyItem);
+        if (type != EventGold && !Mail(user, res, EventMsgs[type], ForEvent, type == 10 ? 20 : 1))
+            return Fail(res, Err.NotEnoughUserMsgBox);
+        ud["ForTempEvent4"] = coins - EventPrices[type] * (high ? 10000 : 1);
+        if (type <= 9)
+            ud["ForTempEvent"] = shop + (int)Math.Pow(10, type - 1);
+        else if (type != EventGold)
+            ud["ForTempEvent3"] = counts + new[] { 1, 10, 1000 }[type - 10];
+        res["eventType"] = type;
+        return Changed(user, res, ud);
+    }
+
+    /// <summary>How many of an event shop item the user has bought: a digit of ForTempEvent for 코스튬_쿠폰 to 고급_소환_포션,
+    /// ForTempEvent3 = 이벤트_코인 * 1000 + 소환_포션 * 10 + 마력_결정 for the rest.</summary>
+    private static int EventCount(int shop, int counts, int type)
+    {
+        return type <= 9 ? shop / (int)Math.Pow(10, type - 1) % 10 : type == 10 ? counts % 10 : type == 11 ? counts % 1000 / 10 : counts / 1000;
+    }
+
+    /// <summary>
+    /// The bingo event (Melvania.Ask.GameEvent): a reset lays board 1 (the third digit of ForTempEvent2) and clears the
+    /// numbers drawn (flags 2^n of ForTempEvent3 for 1 to 30, 2^(n - 30) of ForTempEvent for 31 to 49); a random draw
+    /// takes a coupon (이벤트_코인) for any number, a fill five for a number not drawn yet; the number goes back as
+    /// AddRuby. Null when done (the changes in ud), else the refusal.
+    /// </summary>
+    private static JObject Bingo(JObject server, int type, JObject res, JObject ud)
+    {
+        int board = Int(server, "ForTempEvent2"), low = Int(server, "ForTempEvent3"), high = Int(server, "ForTempEvent"), coins = Int(server, "ForTempEvent4");
+        if (type == BingoReset)
+        {
+            ud["ForTempEvent2"] = board + (1 - board / 100 % 10) * 100;
+            ud["ForTempEvent3"] = low & 1;
+            ud["ForTempEvent"] = high & ~0xFFFFE;
+            return null;
+        }
+        var open = new List<int>();
+        for (int n = 1; n <= 49; n++)
+            if ((n > 30 ? high >> (n - 30) : low >> n) % 2 == 0)
+                open.Add(n);
+        int price = type == BingoFill ? 5 : 1;
+        if (board / 100 % 10 == 0 || open.Count == 0)
+            return Fail(res, Err.InvalidReqValue);
+        if (coins / 10000 < price)
+            return Fail(res, Err.NotBuyItem);
+        int number = type == BingoFill ? open[new Random().Next(open.Count)] : new Random().Next(1, 50);
+        if (number > 30)
+            ud["ForTempEvent"] = high | 1 << (number - 30);
+        else
+            ud["ForTempEvent3"] = low | 1 << number;
+        ud["ForTempEvent4"] = coins - price * 10000;
+        res["AddRuby"] = number;
+        return null;
     }
 
     /// <summary>

@@ -1,0 +1,145 @@
+using System.Collections.Generic;
+using Newtonsoft.Json.Linq;
+using UnityEngine;
+using Xunit;
+
+namespace Game.Tests
+{
+    /// <summary>Job 35: the event shop, the bingo board and the day's attendance.</summary>
+    [Collection("game")]
+    public class EventTests
+    {
+        readonly StartedGame _game;
+        readonly List<string> _sent = new List<string>();
+
+        public EventTests(StartedGame game)
+        {
+            _game = game;
+            game.Server.Log = line => { lock (_sent) _sent.Add(line); };
+        }
+
+        static T.Ud.Server Server { get { return UserData.Instance.ServerValue; } }
+
+        JObject Record { get { return _game.Server.Record(global::G.UserId, "Server"); } }
+
+        bool Answered(string packet, int result) { lock (_sent) return _sent.Exists(l => l.StartsWith(packet + " ") && l.Contains("-> " + result)); }
+
+        /// <summary>Event coins and shop counts as the server and the client both hold them.</summary>
+        void Give(string field, int value)
+        {
+            Record[field] = value;
+            typeof(T.Ud.Server).GetProperty(field).SetValue(Server, value);
+        }
+
+        static GameObject Shown(string name)
+        {
+            GameObject window = null;
+            Assert.True(StartedGame.Until(() => (window = GameObject.Find(name)) != null));
+            EngineLoop.Frames(3);
+            return window;
+        }
+
+        /// <summary>Presses OK on the prompt of the given kind once it shows.</summary>
+        static bool Confirmed(E.ConfirmPopupType type)
+        {
+            GameObject prompt = null;
+            if (!StartedGame.Until(() => LanveVio.PopupUIConfirmCancel.PopupType == type && (prompt = GameObject.Find("YesNoWindow") ?? GameObject.Find("ConfirmWindow")) != null))
+                return false;
+            EngineLoop.Frames(5);
+            prompt.GetComponent<LanveVio.YesNoWindow>().OKBtn();
+            return StartedGame.Until(() => !prompt.activeSelf);
+        }
+
+        static void CloseAll()
+        {
+            StartedGame.Post(E.ClosePopup.GetFromPool());
+            EngineLoop.Frames(10); // past the scene's throttle on opening windows
+        }
+
+        [Fact]
+        public void TheEventShopSellsAnItemForEventCoinsOnce()
+        {
+            CloseAll();
+            Give("ForTempEvent", 0);
+            Give("ForTempEvent4", 1000); // lower coins: the costume coupon costs 500
+            Object.FindObjectOfType<EventBtn>().BtnClick();
+            var coupon = Shown("GameEventWindow").GetComponentsInChildren<LanveVio.EventListItem>(true)[0];
+            coupon.ButtonClick();
+            Assert.True(Confirmed(E.ConfirmPopupType.AskSpecialReward));
+            Assert.True(StartedGame.Until(() => Melvania.Ask.Server.GetEventCount(Server, Melvania.Ask.Server.EventType.코스튬_쿠폰) == 1));
+            Assert.Equal(500, Server.ForTempEvent4);
+            Assert.Equal(500, (int)Record["ForTempEvent4"]);
+            Assert.True(UserData.Server.HaveMessage);
+            Assert.True(Confirmed(E.ConfirmPopupType.BuyBuffComplete));
+            Assert.True(StartedGame.Until(() => coupon._infoText.text == "1 / 1" && coupon._priceText.text == "SOLD OUT"));
+            CloseAll();
+        }
+
+        [Fact]
+        public void AnEventRewardAskedTwiceIsRefused()
+        {
+            CloseAll();
+            Give("ForTempEvent", 1); // the costume coupon, bought already
+            Give("ForTempEvent4", 1000);
+            UI.G.FocusEventType = Melvania.Ask.Server.EventType.코스튬_쿠폰;
+            StartedGame.Post(E.ConfirmPopupRequest.GetFromPool(E.ConfirmPopupType.AskSpecialReward));
+            Assert.True(Confirmed(E.ConfirmPopupType.AskSpecialReward));
+            Assert.True(StartedGame.Until(() => Answered("SpecialEvent", (int)T.Server.Err.AlreadyParticeSpecialEvent)));
+            Assert.True(Confirmed(E.ConfirmPopupType.UnknownErr));
+            Assert.Equal(1000, Server.ForTempEvent4);
+            Assert.Equal(1, Melvania.Ask.Server.GetEventCount(Server, Melvania.Ask.Server.EventType.코스튬_쿠폰));
+            CloseAll();
+        }
+
+        [Fact]
+        public void TheBingoBoardIsLaidAndADrawMarksItsNumber()
+        {
+            CloseAll();
+            Give("ForTempEvent", 0);
+            Give("ForTempEvent3", 0);
+            Give("ForTempEvent4", 20000); // two coupons
+            StartedGame.Post(E.PopupUIRequest.GetFromPool(E.WindowType.BingoEventWindow, E.PopupUIRequest.OpenType.AddPopup));
+            var bingo = Shown("BingoEventWindow").GetComponent<LanveVio.BingoEventWindow>();
+            bingo.ResetBtn();
+            Assert.True(Confirmed(E.ConfirmPopupType.ResetBingoBoard));
+            Assert.True(StartedGame.Until(() => Melvania.Ask.GameEvent.GetEventCount(Server, Melvania.Ask.GameEvent.EventType.빙고판_번호) == 1));
+            Assert.True(Confirmed(E.ConfirmPopupType.BuyBuffComplete));
+            Assert.True(StartedGame.Until(() => bingo._numbers[0].text == C.Events.Bingo.Board1[0][0].ToString()));
+            bingo.RandomBtn();
+            Assert.True(Confirmed(E.ConfirmPopupType.AskSpecialReward));
+            Assert.True(StartedGame.Until(() => bingo._getNumber.text != string.Empty));
+            int number = int.Parse(bingo._getNumber.text);
+            Assert.True(Melvania.Ask.GameEvent.GetCheckNumber(Server, number));
+            Assert.Equal(1, Melvania.Ask.GameEvent.GetEventCount(Server, Melvania.Ask.GameEvent.EventType.이벤트_코인));
+            Assert.True(Confirmed(E.ConfirmPopupType.BuyBuffComplete));
+            EngineLoop.Frames(60); // the drawn cell's check animation, which holds the window open
+            CloseAll();
+        }
+
+        [Fact]
+        public void TheDaysFirstLoginAttendsAndTheBoardShowsTheDay()
+        {
+            // The shared game's sign-in was the user's first of the day.
+            Assert.True(UI.G.IsGetDaliyReward);
+            Assert.Equal(1, Server.NewbiAttendPosition);
+            Assert.Equal(1, Server.AttendPosition);
+            Assert.Equal(1, (int)Record["NewbiAttendPosition"]);
+            CloseAll();
+            StartedGame.Post(E.PopupUIRequest.GetFromPool(E.WindowType.LibraryWindow, E.PopupUIRequest.OpenType.AddPopup));
+            Shown("LibraryWindow").GetComponent<LanveVio.LibraryWindow>().AttendRewardBtn();
+            var board = Shown("AttendRewardWindow").GetComponent<LanveVio.AttendRewardWindow>();
+            Assert.True(board._dayImages[0].enabled && board._blinkImages[0].enabled);
+            Assert.False(board._checkedImages[0].enabled);
+            // The newbie board, then the regular one; the chain ends then.
+            for (int i = 0; i < 4 && UI.G.StartPopupType != T.Bs.StartPopup.None; i++)
+            {
+                var open = GameObject.Find("AttendRewardWindow");
+                if (open != null)
+                    open.GetComponent<LanveVio.PopupWindow>().CloseBtn();
+                EngineLoop.Frames(10);
+            }
+            Assert.Equal(T.Bs.StartPopup.None, UI.G.StartPopupType);
+            CloseAll();
+        }
+    }
+}
