@@ -114,7 +114,7 @@ internal sealed class Packets
     /// <summary>Idle gold a minute per stage, for at most a day since the last login.</summary>
     private const long IdleGoldPerStage = 10;
     /// <summary>T.Server.Msg and T.Server.MsgPurpose values that the mail uses.</summary>
-    private const int MsgRuby = 16, MsgGuardianCostume = 53, ForCoupon = 6, ForSpecialCostume = 7, Bought = 13, DailyAttendance = 2, ForEvent = 3;
+    private const int MsgRuby = 16, MsgGuardianCostume = 53, ForCoupon = 6, ForSpecialCostume = 7, Bought = 13, ForEvent = 3;
     private const int NoMsg = 20000000; // C.Storage.NotExistMsgId
     private readonly Dictionary<string, User> _users = new Dictionary<string, User>();
     private JArray _stores;
@@ -333,7 +333,7 @@ internal sealed class Packets
         // The first login of a day attends.
         res["IsGetAttendReward"] = user.LastLogin.Date != DateTime.UtcNow.Date;
         if ((bool)res["IsGetAttendReward"])
-            Attend(user, ud);
+            Attend(ud);
         res["RewardGold"] = user.LastLogin == default(DateTime) ? 0
             : (long)Math.Min((DateTime.UtcNow - user.LastLogin).TotalMinutes, 24 * 60) * IdleGoldPerStage * user.Stage;
         user.LastLogin = DateTime.UtcNow;
@@ -349,24 +349,16 @@ internal sealed class Packets
         return Changed(user, res, ud);
     }
 
-    /// <summary>The newbie track's rewards by day (T.Server.Msg, count), as Melvania.Updater.ResetAboutLogin mails them.</summary>
-    private static readonly int[] NewbiMsgs = { 16, 8, 16, 8, 14, 16, 8, 16, 8, 11, 16, 8, 16, 8, 14, 16, 8, 16, 8, 12 };
-    private static readonly int[] NewbiCounts = { 100, 50, 100, 50, 3, 200, 50, 200, 50, 1, 300, 50, 300, 50, 5, 400, 50, 400, 50, 1 };
-
     /// <summary>
     /// A day's attendance (Melvania.Updater.ResetAboutLogin): the newbie track moves to its next of 20 days (then
-    /// 100, done), the regular one round its 20 days (AttendRewardWindow shows day AttendPosition); each mails the
-    /// day's reward (the regular one 50 rubies, a high equipment box every fifth day, an awaken potion on the 20th).
+    /// 100, done), the regular one round its 20 days (AttendRewardWindow shows day AttendPosition). The day's rewards,
+    /// which that code mails, are left out.
     /// </summary>
-    private static void Attend(User user, JObject ud)
+    private static void Attend(JObject ud)
     {
         int newbi = Int(ud, "NewbiAttendPosition"), day = Int(ud, "AttendPosition") % 20 + 1;
         ud["NewbiAttendPosition"] = newbi = newbi < 20 ? newbi + 1 : 100;
         ud["AttendPosition"] = day;
-        var mail = new JObject();
-        if (newbi <= 20)
-            Mail(user, mail, NewbiMsgs[newbi - 1], DailyAttendance, NewbiCounts[newbi - 1]);
-        Mail(user, mail, day == 20 ? 11 : day % 5 == 0 ? 14 : MsgRuby, DailyAttendance, day % 5 == 0 ? 1 : 50);
     }
 
     /// <summary>

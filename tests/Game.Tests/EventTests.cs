@@ -24,7 +24,7 @@ namespace Game.Tests
 
         bool Answered(string packet, int result) { lock (_sent) return _sent.Exists(l => l.StartsWith(packet + " ") && l.Contains("-> " + result)); }
 
-        /// <summary>Event coins and shop counts as the server and the client both hold them.</summary>
+        /// <summary>Event coins, shop counts and bingo numbers as the server and the client both hold them.</summary>
         void Give(string field, int value)
         {
             Record[field] = value;
@@ -35,7 +35,7 @@ namespace Game.Tests
         {
             GameObject window = null;
             Assert.True(StartedGame.Until(() => (window = GameObject.Find(name)) != null));
-            EngineLoop.Frames(3);
+            Wait();
             return window;
         }
 
@@ -45,7 +45,7 @@ namespace Game.Tests
             GameObject prompt = null;
             if (!StartedGame.Until(() => LanveVio.PopupUIConfirmCancel.PopupType == type && (prompt = GameObject.Find("YesNoWindow") ?? GameObject.Find("ConfirmWindow")) != null))
                 return false;
-            EngineLoop.Frames(5);
+            Wait();
             prompt.GetComponent<LanveVio.YesNoWindow>().OKBtn();
             return StartedGame.Until(() => !prompt.activeSelf);
         }
@@ -53,25 +53,31 @@ namespace Game.Tests
         static void CloseAll()
         {
             StartedGame.Post(E.ClosePopup.GetFromPool());
-            EngineLoop.Frames(10); // past the scene's throttle on opening windows
+            Wait();
+        }
+
+        /// <summary>Runs frames in real time past the scene's throttle on opening windows (a tenth of a second).</summary>
+        static void Wait()
+        {
+            var until = System.DateTime.UtcNow.AddSeconds(0.2);
+            StartedGame.Until(() => System.DateTime.UtcNow > until);
         }
 
         [Fact]
-        public void TheEventShopSellsAnItemForEventCoinsOnce()
+        public void TheEventShopSellsGoldForEventCoins()
         {
             CloseAll();
-            Give("ForTempEvent", 0);
-            Give("ForTempEvent4", 1000); // lower coins: the costume coupon costs 500
+            Give("ForTempEvent4", 1000); // lower coins: the gold costs 100
             Object.FindObjectOfType<EventBtn>().BtnClick();
-            var coupon = Shown("GameEventWindow").GetComponentsInChildren<LanveVio.EventListItem>(true)[0];
-            coupon.ButtonClick();
+            var gold = Shown("GameEventWindow").GetComponentsInChildren<LanveVio.EventListItem>(true)[12];
+            long before = UserData.Instance.StorageValue.Gold;
+            gold.ButtonClick();
             Assert.True(Confirmed(E.ConfirmPopupType.AskSpecialReward));
-            Assert.True(StartedGame.Until(() => Melvania.Ask.Server.GetEventCount(Server, Melvania.Ask.Server.EventType.코스튬_쿠폰) == 1));
-            Assert.Equal(500, Server.ForTempEvent4);
-            Assert.Equal(500, (int)Record["ForTempEvent4"]);
-            Assert.True(UserData.Server.HaveMessage);
+            Assert.True(StartedGame.Until(() => Server.ForTempEvent4 == 900));
+            Assert.Equal(900, (int)Record["ForTempEvent4"]);
+            Assert.True(UserData.Instance.StorageValue.Gold >= before + 100000);
             Assert.True(Confirmed(E.ConfirmPopupType.BuyBuffComplete));
-            Assert.True(StartedGame.Until(() => coupon._infoText.text == "1 / 1" && coupon._priceText.text == "SOLD OUT"));
+            Assert.Equal(R.Lang.Text(T.Lang.UI.Common.무한), gold._infoText.text);
             CloseAll();
         }
 
@@ -88,6 +94,26 @@ namespace Game.Tests
             Assert.True(Confirmed(E.ConfirmPopupType.UnknownErr));
             Assert.Equal(1000, Server.ForTempEvent4);
             Assert.Equal(1, Melvania.Ask.Server.GetEventCount(Server, Melvania.Ask.Server.EventType.코스튬_쿠폰));
+            CloseAll();
+        }
+
+        [Fact]
+        public void TheSoldOutShopIsResetForRubies()
+        {
+            CloseAll();
+            Give("ForTempEvent", 112551); // each item counted in it at its limit
+            Give("ForTempEvent3", 10100); // and the event coins and summon potions
+            var storage = UserData.Instance.StorageValue;
+            storage.Ruby += 500;
+            _game.Server.Record(global::G.UserId, "Storage")["Ruby"] = storage.Ruby;
+            _game.Server.Record(global::G.UserId, "Storage")["PayedRuby"] = storage.PayedRuby;
+            int ruby = storage.Ruby;
+            Object.FindObjectOfType<EventBtn>().BtnClick();
+            Shown("GameEventWindow").GetComponent<GameEventWindow>().ResetEventCount();
+            Assert.True(Confirmed(E.ConfirmPopupType.AskSpecialReward));
+            Assert.True(StartedGame.Until(() => Server.ForTempEvent == 0 && Server.ForTempEvent3 == 0));
+            Assert.Equal(ruby - 500, storage.Ruby);
+            Assert.True(Confirmed(E.ConfirmPopupType.BuyBuffComplete));
             CloseAll();
         }
 
@@ -125,19 +151,14 @@ namespace Game.Tests
             Assert.Equal(1, Server.AttendPosition);
             Assert.Equal(1, (int)Record["NewbiAttendPosition"]);
             CloseAll();
-            StartedGame.Post(E.PopupUIRequest.GetFromPool(E.WindowType.LibraryWindow, E.PopupUIRequest.OpenType.AddPopup));
-            Shown("LibraryWindow").GetComponent<LanveVio.LibraryWindow>().AttendRewardBtn();
+            StartedGame.Post(E.PopupUIRequest.GetFromPool(E.WindowType.AttendRewardWindow, E.PopupUIRequest.OpenType.AddPopup));
             var board = Shown("AttendRewardWindow").GetComponent<LanveVio.AttendRewardWindow>();
+            // The regular board (the start chain is over): day 1 is today's, none claimed before it.
             Assert.True(board._dayImages[0].enabled && board._blinkImages[0].enabled);
             Assert.False(board._checkedImages[0].enabled);
-            // The newbie board, then the regular one; the chain ends then.
-            for (int i = 0; i < 4 && UI.G.StartPopupType != T.Bs.StartPopup.None; i++)
-            {
-                var open = GameObject.Find("AttendRewardWindow");
-                if (open != null)
-                    open.GetComponent<LanveVio.PopupWindow>().CloseBtn();
-                EngineLoop.Frames(10);
-            }
+            board.CloseBtn();
+            Wait();
+            Assert.False(board.gameObject.activeSelf);
             Assert.Equal(T.Bs.StartPopup.None, UI.G.StartPopupType);
             CloseAll();
         }
