@@ -15,6 +15,8 @@ public sealed class Play
     /// <summary>Enemies killed by a tap, and by guardian damage.</summary>
     public int TapKills, GuardianKills;
     bool _guest;
+    /// <summary>The frame an attendance board showed in, 0 while none shows.</summary>
+    int _boardShown;
 
     public Play(string dataFolder, string serverUrl)
     {
@@ -80,9 +82,13 @@ public sealed class Play
             LanveVio.LoadingPanel.Instance.DisplayLoading();
         if (Step != Melvania.StartStep.Step11_CompleteAll)
             return;
-        // The day's attendance boards that the start shows: the player closes each once it has shown.
+        // The day's attendance boards that the start shows: the player closes each a second after it shows.
         var board = GameObject.Find("AttendRewardWindow");
-        if (board != null && Time.frameCount % 45 == 0)
+        if (board == null)
+            _boardShown = 0;
+        else if (_boardShown == 0)
+            _boardShown = Time.frameCount;
+        else if (Time.frameCount - _boardShown > 45)
             board.GetComponent<LanveVio.PopupWindow>().CloseBtn();
         // The button does nothing while no guardian is open or gold falls short.
         if (Time.frameCount % 45 == 0)

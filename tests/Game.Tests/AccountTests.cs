@@ -78,6 +78,7 @@ namespace Game.Tests
                     LanveVio.LoadingPanel.Instance.DisplayLoading();
                 return Melvania.Starter.GetStartStep() == Melvania.StartStep.Step11_CompleteAll;
             }), "not back in play after " + after + ": " + Melvania.Starter.GetStartStep());
+            Assert.True(StartedGame.CloseStartPopups(), "start popups left after " + after);
         }
 
         /// <summary>Logs out through the option window and its prompt, up to the sign-in window.</summary>

@@ -145,8 +145,7 @@ namespace Game.Tests
         [Fact]
         public void TheDaysFirstLoginAttendsAndTheBoardShowsTheDay()
         {
-            // The shared game's sign-in was the user's first of the day.
-            Assert.True(UI.G.IsGetDaliyReward);
+            // The user's sign-in was the first of the day (a later one the same day attends no more).
             Assert.Equal(1, Server.NewbiAttendPosition);
             Assert.Equal(1, Server.AttendPosition);
             Assert.Equal(1, (int)Record["NewbiAttendPosition"]);

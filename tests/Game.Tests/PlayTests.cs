@@ -42,6 +42,25 @@ namespace Game.Tests
             return true;
         }
 
+        /// <summary>Closes the day's attendance boards that a sign-in's start shows, as the host's player does, until the
+        /// start chain is over.</summary>
+        public static bool CloseStartPopups()
+        {
+            // A board is closed a while after it shows: the scene holds back a window asked for just after another opened.
+            var shown = DateTime.MaxValue;
+            return Until(() =>
+            {
+                var board = GameObject.Find("AttendRewardWindow");
+                if (board == null)
+                    shown = DateTime.MaxValue;
+                else if (shown == DateTime.MaxValue)
+                    shown = DateTime.UtcNow;
+                else if ((DateTime.UtcNow - shown).TotalSeconds > 0.3)
+                    board.GetComponent<LanveVio.PopupWindow>().CloseBtn();
+                return UI.G.StartPopupType == T.Bs.StartPopup.None;
+            });
+        }
+
         /// <summary>Posts an event as the game's screens do (Api.Events is internal to the game).</summary>
         public static void Post(E.Event e)
         {
