@@ -113,8 +113,12 @@ static class Scenes
             // The tutorial group: its one root child holds a control for each of its keys, named as the key.
             var tutorial = new GameObject("Tutorial");
             Place(tutorial, "UnityEngine.RectTransform", "TORTEVIO.UI.Group.Tutorial.Tutorial");
+            tutorial.GetComponent<TORTEVIO.UI.Group.IUIGroup>().Property = new TORTEVIO.RData.T.UIGroupProperty(); // its serialized settings, blank
             var root = Child(tutorial, "Root");
             Place(root, "TORTEVIO.UI.Controls.PanelControl_AutoGen");
+            // The objects of the group's own fields sit under the root, so the root stays its one child.
+            foreach (var part in tutorial.transform.Cast<Transform>().Where(t => t != root.transform).ToList())
+                part.SetParent(root.transform);
             foreach (var key in new[] { "CircleFocus", "RectFocus", "UpExplainPosition", "BottomExplainPosition", "BossFocus", "ArrowPosition" })
                 Place(Child(root, key), "TORTEVIO.UI.Controls.PanelControl_AutoGen");
             foreach (var key in new[] { "ForLayDisable", "ExplainTextBG" })
@@ -344,6 +348,11 @@ static class Scenes
                 break;
             case "InventoryWindow":
                 Sized(window, "_bienesTexts", 19);
+                break;
+            case "GuideWindow": // a row for each of the 41 guides, shown in the scene (the list sets them up before they show)
+                Panels(window, Panel(window, "LanveVio.GuideListPanel", "LanveVio.GuideMenuItem", 41));
+                foreach (Transform row in window.GetComponent<LanveVio.GuideWindow>()._panels[0].GetComponent<ScrollViewGrid>()._content.transform)
+                    row.gameObject.SetActive(true);
                 break;
             case "LibraryWindow":
                 Sized(window, "_newIcons", 3);

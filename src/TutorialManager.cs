@@ -48,6 +48,8 @@ public class TutorialManager : MonoBehaviour
         return key;
     }
 
+    private T.GameObjectEvents _gameObjectEvents;
+
     private static TutorialManager gInstance;
     public static TutorialManager Instance
     {
@@ -60,12 +62,19 @@ public class TutorialManager : MonoBehaviour
 
     IEnumerator Start()
     {
-        // Registers the single instance and resets state, then signals that this manager is ready
-        // before yielding one frame.
+        // Registers the single instance, resets state and takes E.ShowTutorial requests, then
+        // signals that this manager is ready before yielding one frame.
         Utl.DevCheck.AssertSingtonInstanceMustBeNull(gInstance);
         gInstance = this;
         _tutorialType = TutorialType.None;
         _keyDictionary = new Dictionary<int, string>();
+
+        _gameObjectEvents = new T.GameObjectEvents(this)
+            .Registe<ShowTutorial>(e =>
+            {
+                ShowTutorialWindow(e.EventType, e.Type);
+            });
+        _gameObjectEvents.EndRegiste();
 
         Api.Process.SendSignal<TutorialManager>();
         yield return null;
@@ -152,7 +161,7 @@ public class TutorialManager : MonoBehaviour
         }
 
         G.ShowTutorialType = type;
-        var windowType = (int)WindowType.Tutorial;
+        var windowType = (int)WindowType.TutorialWindow;
         var openType = type == E.ShowTutorial.ShowType.fromEvent ? PopupUIRequest.OpenType.StandAlone : PopupUIRequest.OpenType.AddPopup;
         Api.Events.AddEvent(PopupUIRequest.GetFromPool((WindowType)windowType, openType));
     }

@@ -150,7 +150,13 @@ internal sealed class Packets
                     ud["NickName"] = name;
                     break;
                 case "SelectCountry": ud["Country"] = req["Country"]; break;
-                case "TutorialProgress": ud["TutorialProgress"] = req["TutorialIndex"]; break;
+                case "TutorialProgress": // a flag a tutorial begun (Step_1 = 1 to Step_28 = 29), bit 2^index, as Melvania.Ask.Server reads it
+                    int step = (int)req["TutorialIndex"];
+                    if (step < 1 || step > 29)
+                        return Fail(res, Err.InvalidReqValue);
+                    ud["TutorialProgress"] = Int(user.Part("Server"), "TutorialProgress") | 1 << step;
+                    break;
+                case "GuideUpdate": return Changed(user, Guide(user, (int)req["UpdateType"], (int)req["GuideIndex"], res, ud), ud);
                 case "SetComment": ud["Comment"] = req["Comment"]; break;
                 case "GameBackUp":
                     var parts = req["AllUd"] as JObject;
@@ -176,6 +182,7 @@ internal sealed class Packets
                         return Fail(res, Err.TimeSetErr);
                     if ((int)req["SpecialPacket"] == 1) // DailyReward1Month
                         return DailyReward1Month(user, res, ud);
+                    Suspected(user.Part("Server"), (int)req["SpecialPacket"]);
                     return Conversion(user, (int)req["SpecialPacket"], (int?)req["CurrentConvertFruitCount"] ?? 0, res, ud);
                 case "UpgradeGoldStorage":
                     res["GoldStorageLevel"] = user.Part("Storage")["GoldStorageLevel"] = (int)req["GoldStorageLevel"] + 1;
@@ -658,6 +665,42 @@ internal sealed class Packets
         res["AddRuby"] = 30;
         res["CurrentFreeRuby"] = user.Ruby += 30;
         return Changed(user, res, ud);
+    }
+
+    /// <summary>
+    /// A guide read (P.GuideUpdate.UpdateType Read = 0) or its reward taken (Reward = 1, 20 rubies, once, for a read
+    /// guide): a 1 at digit index % 10 of GuideRead or GuideReward (slot index / 10 + 1), as Melvania.Ask.User reads them.
+    /// </summary>
+    private static JObject Guide(User user, int type, int index, JObject res, JObject ud)
+    {
+        if (type < 0 || type > 1 || index < 0 || index >= 50)
+            return Fail(res, Err.InvalidReqValue);
+        var server = user.Part("Server");
+        string read = "GuideRead" + (index / 10 + 1), reward = "GuideReward" + (index / 10 + 1), key = type == 0 ? read : reward;
+        int digit = (int)Math.Pow(10, index % 10);
+        if (type == 1 && (Int(server, read) / digit % 10 == 0 || Int(server, reward) / digit % 10 != 0))
+            return Fail(res, Err.InvalidReqValue);
+        if (Int(server, key) / digit % 10 == 0)
+            ud[key] = Int(server, key) + digit;
+        if (type == 1)
+        {
+            res["AddRuby"] = 20;
+            res["CurrentFreeRuby"] = user.Ruby += 20;
+        }
+        return res;
+    }
+
+    /// <summary>
+    /// A cheat that the client reported, kept as Login's prompts read it back: SuspectMacro (2) and SuspectMacro2 (4)
+    /// as the first and second macro flags of OneTimeCoupon (Melvania.Ask.User.UseMacroCount), DllHack (5) and
+    /// SpeedHack (6) as T.Server.UserState.NotRegisteRanking.
+    /// </summary>
+    private static void Suspected(JObject server, int kind)
+    {
+        if (kind == 2 || kind == 4)
+            server["OneTimeCoupon"] = Int(server, "OneTimeCoupon") | (kind == 2 ? 1 : 2);
+        else if (kind == 5 || kind == 6)
+            server["UserState"] = 6;
     }
 
     /// <summary>

@@ -1,5 +1,6 @@
 // Stand-in for the Unity engine (UnityEngine.SocialPlatforms, .Purchasing, .U2D): the social API with a local platform that has no signed-in user, purchasing enums, sprite atlas.
 using System;
+using System.Collections.Generic;
 
 namespace UnityEngine.SocialPlatforms
 {
@@ -40,12 +41,13 @@ namespace UnityEngine
         static ISocialPlatform active;
         public static ISocialPlatform Active { get { return active ?? (active = new Local()); } set { active = value; } }
         public static ILocalUser localUser { get { return Active.localUser; } }
-        // No achievement or leaderboard service stands behind these: reports fail, the UIs show nothing.
+        // No achievement or leaderboard service stands behind these: reports fail, the UIs show nothing but are recorded in Shown.
+        public static readonly List<string> Shown = new List<string>();
         public static void ReportProgress(string achievementID, double progress, Action<bool> callback) { callback?.Invoke(false); }
         public static void ReportScore(long score, string board, Action<bool> callback) { callback?.Invoke(false); }
         public static void LoadAchievements(Action<IAchievement[]> callback) { callback?.Invoke(new IAchievement[0]); }
-        public static void ShowAchievementsUI() { }
-        public static void ShowLeaderboardUI() { }
+        public static void ShowAchievementsUI() { Shown.Add("Achievements"); }
+        public static void ShowLeaderboardUI() { Shown.Add("Leaderboard"); }
     }
 }
 
