@@ -150,7 +150,7 @@ internal sealed class Packets
                     ud["NickName"] = name;
                     break;
                 case "SelectCountry": ud["Country"] = req["Country"]; break;
-                case "TutorialProgress": // a flag a tutorial begun (Step_1 = 1 to Step_28 = 29), bit 2^index, as Melvania.Ask.Server reads it
+                case "TutorialProgress": // each tutorial begun (Step_1 = 1 to Step_28 = 29) a flag, bit 2^index, as Melvania.Ask.Server reads them
                     int step = (int)req["TutorialIndex"];
                     if (step < 1 || step > 29)
                         return Fail(res, Err.InvalidReqValue);
