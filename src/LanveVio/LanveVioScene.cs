@@ -404,8 +404,8 @@ namespace LanveVio
                                     // DelayTime window opens. A later one is slipped under the
                                     // current top: top A and request B gives A over B, so B opens
                                     // when A closes. A repeat of A's own type leaves the stack as
-                                    // it was.
-                                    if (_canOpenPopup == true)
+                                    // it was. With no window left open there is no top, so it opens.
+                                    if (_canOpenPopup == true || _windowRecord.Count == 0)
                                     {
                                         _canOpenPopup = false;
                                     }
