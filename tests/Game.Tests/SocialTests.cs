@@ -68,6 +68,10 @@ namespace Game.Tests
             Assert.Equal(mine + 100, UI.G.UserDetail.HighestStage);
             Close("UserDetailWindow");
             Close("RankingWindow");
+            // The first look at the rankings leads to their tutorial page (RaidRanking, once a player).
+            EngineLoop.Frames(10);
+            if (GameObject.Find("TutorialWindow") != null)
+                Close("TutorialWindow");
         }
 
         [Fact]
