@@ -694,13 +694,14 @@ namespace MainUI
 
         /// <summary>
         /// CanChangeGold is asked about a deduction of the price. The main button follows the
-        /// single-level price and the first bulk button the 10-level price, and both are disabled
-        /// at max level.
+        /// single-level price and each bulk button its own price, and all are disabled at max
+        /// level.
         /// </summary>
         protected override void SetButtonEnable()
         {
             SetButtonState(S.Storage.Instance.GameData.CanChangeGold(-_price) && !_isMax);
-            SetMulButtonsState(S.Storage.Instance.GameData.CanChangeGold(-_mulPrices[0]) && !_isMax, false);
+            SetMulButtonsState(S.Storage.Instance.GameData.CanChangeGold(-_mulPrices[0]) && !_isMax,
+                S.Storage.Instance.GameData.CanChangeGold(-_mulPrices[_mulPrices.Length - 1]) && !_isMax);
         }
 
         /// <summary>
@@ -713,21 +714,24 @@ namespace MainUI
         }
 
         /// <summary>
-        /// Switches bulk button 0's interactable flag and its sprites together, so the look and
+        /// Switches each bulk button's interactable flag and its sprites together, so the look and
         /// MulButtonClick's gate always agree.
         /// </summary>
         private void SetMulButtonsState(bool mul10Enable, bool mul50Enable)
         {
-            _mulInteractables[0] = mul10Enable;
-            if (_mulInteractables[0])
+            for (int i = 0; i < _mulBtns.Length; i++)
             {
-                _mulBtns[0].spriteState = _mulEnableStates[0];
-                _mulBtns[0].image.sprite = _mulEnableStates[0].highlightedSprite;
-            }
-            else
-            {
-                _mulBtns[0].spriteState = _mulDisableStates[0];
-                _mulBtns[0].image.sprite = _mulDisableStates[0].highlightedSprite;
+                _mulInteractables[i] = i == 0 ? mul10Enable : mul50Enable;
+                if (_mulInteractables[i])
+                {
+                    _mulBtns[i].spriteState = _mulEnableStates[i];
+                    _mulBtns[i].image.sprite = _mulEnableStates[i].highlightedSprite;
+                }
+                else
+                {
+                    _mulBtns[i].spriteState = _mulDisableStates[i];
+                    _mulBtns[i].image.sprite = _mulDisableStates[i].highlightedSprite;
+                }
             }
         }
 

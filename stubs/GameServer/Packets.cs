@@ -211,6 +211,7 @@ internal sealed class Packets
                 case "UpdateEquip": return Changed(user, UpdateEquip(user, req, res, ud), ud);
                 case "UpdateEquipSealed":
                     return Held(res, user.Part("Guardians")["SubStoryRead" + (int)req["TargetGuardian"]], "SealedStoneId");
+                case "UpgradeCostume": return Changed(user, UpgradeCostume(user, req, res, ud), ud);
                 case "UpdateEquipSkill":
                     return Held(res, user.Part("SkillStorage")["EquipSkillStone" + ((int)req["EquipIndex"] + 1)], "SkillStoneId");
                 case "RaidInfo":
@@ -1593,6 +1594,28 @@ internal sealed class Packets
                 break;
         }
         res["MagicStoneId"] = guardians[key] = id;
+        return res;
+    }
+
+    /// <summary>
+    /// A costume's upgrade, one level up to 10, for 100 rubies and a rune (UpgradeKind 0) or 500 star dust (1), as
+    /// SelectUpgradeWindow prices it; the costume (2 to 9, as the guardian's HaveCostume digits hold them) is owned.
+    /// T.Ud.CostumeState packs the levels two digits each from costume 2; the answer is the whole field.
+    /// </summary>
+    private static JObject UpgradeCostume(User user, JObject req, JObject res, JObject ud)
+    {
+        int g = (int)req["GuardianType"], costume = (int)req["CostumeIndex"], kind = (int)req["UpgradeKind"];
+        string material = kind == 0 ? "Rune" : "StarDust", key = "CostumeInfo" + g + "_1";
+        int need = kind == 0 ? 1 : 500, have = Int(user.Part("Server"), material), owned = Int(user.Part("Guardians"), "HaveCostume" + g + "_1");
+        long info = (long?)user.Part("CostumeState")[key] ?? 0, pair = (long)Math.Pow(100, Math.Max(0, costume - 2));
+        if (g < FirstGuardian || g > LastGuardian || costume < 2 || costume > 9 || kind < 0 || kind > 1
+            || owned / (int)Math.Pow(10, costume) % 10 == 0 || info / pair % 100 >= 10 || have < need)
+            return Fail(res, Err.InvalidReqValue);
+        if (!Pay(user, res, "Ruby", 100))
+            return Fail(res, Err.NotEnoughRuby);
+        ud[material] = have - need;
+        res["InfoIndex"] = 0;
+        res["CostumeInfo"] = user.Part("CostumeState")[key] = info + pair;
         return res;
     }
 

@@ -5,8 +5,9 @@ using GuardianType = T.Guardian.GuardianType;
 
 namespace Game.Tests
 {
-    /// <summary>Jobs 10 to 12, 20 and 23: a guardian's rebirth level and transcendence, awakening, magic stones,
-    /// the party and servants, through their windows, against the server stand-in's record.</summary>
+    /// <summary>Jobs 9 to 13, 20 and 23: hiring and levelling guardians, a guardian's rebirth level and transcendence,
+    /// awakening, magic stones, costumes, the party and servants, through their windows, against the server stand-in's
+    /// record.</summary>
     [Collection("game")]
     public class GuardianTests
     {
@@ -185,6 +186,126 @@ namespace Game.Tests
             while (storage.GetInventory(i) != 10000000)
                 i++;
             return i;
+        }
+
+        static object Field(object target, string name)
+        {
+            return target.GetType().GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(target);
+        }
+
+        static void Frames(int count)
+        {
+            StartedGame.Until(() => --count < 0);
+        }
+
+        [Fact]
+        public void TheGuardianRowLevelsUpAndItsFiftyTimesButtonLevelsUpToTheSkillLimitForGold()
+        {
+            var guardian = S.GameSystem.Guardian.Instance.GetGameData(GuardianType.라이언);
+            StartedGame.Post(E.OpenGuardianRequest.GetFromPool(guardian.Type)); // as its guardian boss opens it, hired
+            var menu = Object.FindObjectOfType<MainUI.MenuWindow>();
+            int index = System.Array.FindIndex(menu._menuObjects, o => o.GetComponent<MainUI.MenuPanel>()._type == MainUI.MenuType.Guardian);
+            var canvas = menu._menuObjects[index].GetComponentInParent<Canvas>();
+            menu.MenuButtonClick(index);
+            Assert.True(StartedGame.Until(() => canvas.enabled));
+            MainUI.GuardianMenuItem row = null;
+            Assert.True(StartedGame.Until(() => (row = System.Array.Find(menu._menuObjects[index].GetComponentsInChildren<MainUI.GuardianMenuItem>(), r => Field(r, "_data") == guardian)) != null));
+            Assert.Equal(1, guardian.Level);
+            Storage.Gold = System.Math.Max(Storage.Gold, 1000000);
+            Frames(10);
+            row.ButtonClick();
+            Assert.True(StartedGame.Until(() => guardian.Level == 2));
+
+            int count = guardian.GetAddLevelToLimitSkillLevel(2, 50);
+            Storage.Gold = guardian.Price(2, count) + 10;
+            Frames(10);
+            row.MulButtonClick(1);
+            Assert.True(StartedGame.Until(() => guardian.Level == 2 + count));
+            Assert.Equal(10, Storage.Gold);
+            menu.MenuButtonClick(index);
+            Assert.True(StartedGame.Until(() => !canvas.enabled));
+        }
+
+        /// <summary>A guardian who owns its special costume 2 (리리엘's, in the costume table), in the client and the record.</summary>
+        Telranor.Guardian.Guardian Costumed()
+        {
+            var guardian = Open(GuardianType.리리엘);
+            StartedGame.Post(E.RequestGuardianCostume.GetFromPool(E.RequestGuardianCostume.RequestKind.Get, guardian.Type, 2));
+            Assert.True(StartedGame.Until(() => guardian.HasCostume(2)));
+            Record("Guardians")["HaveCostume" + (int)guardian.Type + "_1"] = UserData.Instance.GuardiansValue.GetHaveCostume(guardian.Type);
+            UI.G.FocusUnitId = guardian.UnitId();
+            return guardian;
+        }
+
+        [Fact]
+        public void TheCostumeWindowEquipsAnOwnedCostume()
+        {
+            var guardian = Costumed();
+            var info = Window<LanveVio.GuardianInfoWindow>(E.WindowType.GuardianInfoWindow);
+            Assert.True(StartedGame.Until(() => (bool)Field(info, "_loadComplete")));
+            Frames(10); // the scene opens a popup only 0.1 s after the last one
+            info.CostumeBtn();
+            GameObject shown = null;
+            Assert.True(StartedGame.Until(() => (shown = GameObject.Find("CostumeWindow")) != null));
+            var window = shown.GetComponent<LanveVio.CostumeWindow>();
+            while ((int)Field(window, "_costumeIndex") != 2)
+            {
+                Assert.True(StartedGame.Until(() => (bool)Field(window, "_loadComplete")));
+                window.RightBtn();
+            }
+            window.CheckBtn();
+            Assert.True(StartedGame.Until(() => guardian.EquipCostume() == 2));
+            Assert.True(StartedGame.Until(() => GameObject.Find("CostumeWindow") == null));
+            info.CloseBtn();
+            Assert.True(StartedGame.Until(() => GameObject.Find("GuardianInfoWindow") == null));
+        }
+
+        /// <summary>Opens the costume list of the guardian's info window and presses costume 2's row, which opens SelectUpgradeWindow.</summary>
+        static LanveVio.SelectUpgradeWindow UpgradeRow(LanveVio.GuardianInfoWindow info)
+        {
+            var panel = info._panels[3];
+            Assert.True(StartedGame.Until(() => (bool)Field(info, "_loadComplete")));
+            info.MenuBtnClick(3);
+            LanveVio.CostumeListItem row = null;
+            Assert.True(StartedGame.Until(() => (row = System.Array.Find(panel.gameObject.GetComponentsInChildren<LanveVio.CostumeListItem>(true), r => (int)Field(r, "_costumeIndex") == 2)) != null));
+            row.ButtonClick();
+            GameObject shown = null;
+            Assert.True(StartedGame.Until(() => (shown = GameObject.Find("SelectUpgradeWindow")) != null));
+            Frames(5);
+            return shown.GetComponent<LanveVio.SelectUpgradeWindow>();
+        }
+
+        [Fact]
+        public void ACostumeUpgradesForARuneAndRubiesAndIsRefusedShortOfRubies()
+        {
+            var guardian = Costumed();
+            var costumes = UserData.Instance.CostumeStateValue;
+            int level = costumes.GetCostumeInfo(guardian.Type, 2);
+            Storage.Ruby = 150;
+            Storage.PayedRuby = 0;
+            UserData.Instance.ServerValue.Rune = 2;
+            Record("Server")["Rune"] = 2;
+            StartedGame.BackUp();
+            var info = Window<LanveVio.GuardianInfoWindow>(E.WindowType.GuardianInfoWindow);
+            UpgradeRow(info).SelectUpgradeBtn(0);
+            Assert.True(StartedGame.Until(() => costumes.GetCostumeInfo(guardian.Type, 2) == level + 1));
+            Assert.Equal(50, Storage.Ruby);
+            Assert.True(StartedGame.Until(() => UserData.Instance.ServerValue.Rune == 1));
+            Assert.Equal(level + 1, (long)Record("CostumeState")["CostumeInfo" + (int)guardian.Type + "_1"] % 100);
+
+            Storage.Ruby = 100; // the client thinks it can pay; the server's record holds 50
+            int requests = _game.Server.Requests;
+            UpgradeRow(info).SelectUpgradeBtn(0);
+            Assert.True(StartedGame.Until(() => _game.Server.Requests > requests));
+            GameObject notice = null;
+            Assert.True(StartedGame.Until(() => (notice = GameObject.Find("NotEnoughRubyWindow")) != null));
+            Frames(5);
+            notice.GetComponent<LanveVio.PopupWindow>().CloseBtn();
+            Assert.True(StartedGame.Until(() => GameObject.Find("NotEnoughRubyWindow") == null));
+            Assert.Equal(level + 1, costumes.GetCostumeInfo(guardian.Type, 2));
+            Assert.Equal(1, UserData.Instance.ServerValue.Rune);
+            info.CloseBtn();
+            Assert.True(StartedGame.Until(() => GameObject.Find("GuardianInfoWindow") == null));
         }
     }
 }
