@@ -307,6 +307,9 @@ namespace LanveVio
         // Banner-------------------------------------
         public void BannerClick()
         {
+            // The raid banner: asks for the raid's info, which opens the raid window.
+            Api.Events.AddEvent(E.ButtonClick.GetFromPool(ButtonClickType.EnableButton));
+            Api.Events.AddEvent(E.RaidInfoRequest.GetFromPool());
         }
 
         protected override void SetButtonImage()

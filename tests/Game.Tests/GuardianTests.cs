@@ -226,6 +226,94 @@ namespace Game.Tests
             Assert.True(StartedGame.Until(() => !canvas.enabled));
         }
 
+        [Fact]
+        public void AGuardianPickedInThePartyListJoinsThePartySlot()
+        {
+            var guardian = S.GameSystem.Guardian.Instance.GetGameData(GuardianType.루시퍼);
+            StartedGame.Post(E.OpenGuardianRequest.GetFromPool(guardian.Type));
+            Assert.True(StartedGame.Until(() => guardian.IsOpen));
+            const int slot = 4;
+            // as the party slot's PartySetMember.ButtonClick: the slot, then the party list sorted and opened
+            UI.G.FocusPartyIndex = slot;
+            StartedGame.Post(E.SortGuardiansRequest.GetFromPool(T.Guardian.GuardianSortType.Standard, true, T.Guardian.SortTargetType.PartySelect, true));
+            var menu = Object.FindObjectOfType<MainUI.MenuWindow>();
+            int index = System.Array.FindIndex(menu._menuObjects, o => o.GetComponent<MainUI.MenuPanel>()._type == MainUI.MenuType.SelectParty);
+            var canvas = menu._menuObjects[index].GetComponentInParent<Canvas>();
+            Assert.True(StartedGame.Until(() => canvas.enabled));
+            MainUI.SelectPartyItem row = null;
+            Assert.True(StartedGame.Until(() => (row = System.Array.Find(menu._menuObjects[index].GetComponentsInChildren<MainUI.SelectPartyItem>(), r => Field(r, "_data") == guardian)) != null));
+            row.ButtonClick();
+            Assert.True(StartedGame.Until(() => UserData.Instance.SkillStorageValue.GetPartyMember(slot) == guardian.Type));
+            Assert.True(guardian.IsPartyMember);
+            Assert.Equal((int)guardian.Type, (int)Record("SkillStorage")["PartyMember" + (slot + 1)]);
+            menu.MenuButtonClick(index);
+            Assert.True(StartedGame.Until(() => !canvas.enabled));
+        }
+
+        [Fact]
+        public void TheAwakenGaugeAwakensTheGuardianBossAndIsRefusedShortInTheRecord()
+        {
+            var guardian = S.GameSystem.Guardian.Instance.GetGameData(UserData.Instance.MapValue.GuardianBoss);
+            if (!guardian.IsOpen)
+                StartedGame.Post(E.OpenGuardianRequest.GetFromPool(guardian.Type));
+            Assert.True(StartedGame.Until(() => guardian.IsOpen));
+            Record("Guardians")["IsOpen" + (int)guardian.Type] = true;
+            var rank = guardian.Rank;
+            var server = UserData.Instance.ServerValue;
+            server.AwakenGage = 50000;
+            Record("Server")["AwakenGage"] = 100; // the client thinks it is full; the record says otherwise
+            // the gauge is not used in a boss fight: the player gives it up (the challenge button) first, and challenges again after
+            var challenge = Object.FindObjectOfType<MainUI.MainUIScene>()._cBtn;
+            bool gaveUp = !Api.Query.Stage.CanOtherContents;
+            if (gaveUp)
+            {
+                Assert.True(StartedGame.Until(() => !Api.Query.Map.IsStageOrAreaMoving()));
+                challenge.ButtonClick();
+            }
+            Assert.True(StartedGame.Until(() => Api.Query.Stage.CanOtherContents && !Api.Query.Map.IsStageOrAreaMoving()));
+            var window = Window<LanveVio.SubContentsWindow>(E.WindowType.SubContentsWindow);
+            Frames(10);
+            int requests = _game.Server.Requests;
+            window.UseGageBtn();
+            var prompt = PressYes();
+            Assert.True(StartedGame.Until(() => _game.Server.Requests > requests));
+            Frames(10);
+            Assert.Equal(rank, guardian.Rank);
+            Close(prompt);
+
+            Record("Server")["AwakenGage"] = 50000;
+            Frames(10);
+            window.UseGageBtn();
+            prompt = PressYes();
+            Assert.True(StartedGame.Until(() => guardian.Rank == rank + 1));
+            Assert.True(StartedGame.Until(() => server.AwakenGage == 0));
+            CloseAnimation();
+            Close(prompt);
+            Close(window.gameObject);
+            if (gaveUp)
+            {
+                Assert.True(StartedGame.Until(() => challenge.gameObject.activeSelf));
+                challenge.ButtonClick();
+                Assert.True(StartedGame.Until(() => !Api.Query.Stage.CanOtherContents));
+            }
+        }
+
+        /// <summary>Presses OK on the prompt; the awaken gauge's OK leaves it open (only the boss stage's answer closes it).</summary>
+        static GameObject PressYes()
+        {
+            GameObject prompt = null;
+            Assert.True(StartedGame.Until(() => (prompt = GameObject.Find("YesNoWindow")) != null));
+            Frames(5);
+            prompt.GetComponent<LanveVio.YesNoWindow>().OKBtn();
+            return prompt;
+        }
+
+        static void Close(GameObject window)
+        {
+            StartedGame.Post(E.PopupUIRequest.GetFromPool(E.PopupUIRequest.CloseType.PressUI));
+            Assert.True(StartedGame.Until(() => !window.activeSelf));
+        }
+
         /// <summary>A guardian who owns its special costume 2 (리리엘's, in the costume table), in the client and the record.</summary>
         Telranor.Guardian.Guardian Costumed()
         {
@@ -280,7 +368,7 @@ namespace Game.Tests
         {
             var guardian = Costumed();
             var costumes = UserData.Instance.CostumeStateValue;
-            int level = costumes.GetCostumeInfo(guardian.Type, 2);
+            int level = costumes.GetCostumeInfo(guardian.Type, 2), ruby = Storage.Ruby, paid = Storage.PayedRuby;
             Storage.Ruby = 150;
             Storage.PayedRuby = 0;
             UserData.Instance.ServerValue.Rune = 2;
@@ -306,6 +394,8 @@ namespace Game.Tests
             Assert.Equal(1, UserData.Instance.ServerValue.Rune);
             info.CloseBtn();
             Assert.True(StartedGame.Until(() => GameObject.Find("GuardianInfoWindow") == null));
+            Storage.Ruby = ruby; Storage.PayedRuby = paid; // the rubies that other tests count on
+            StartedGame.BackUp();
         }
     }
 }

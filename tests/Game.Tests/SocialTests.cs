@@ -75,6 +75,30 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void TheRankingsBannerOpensTheRaidWindow()
+        {
+            StartedGame.Post(E.PopupUIRequest.GetFromPool(E.WindowType.RankingWindow));
+            GetWindow<LanveVio.RankingWindow>("RankingWindow").BannerClick();
+            GetWindow<LanveVio.PopupWindow>("RaidWindow");
+            Close("RaidWindow");
+            Assert.True(GameObject.Find("RankingWindow") == null || !GameObject.Find("RankingWindow").activeSelf);
+        }
+
+        [Fact]
+        public void ACommentWrittenInMyInfoIsTheServersComment()
+        {
+            StartedGame.Post(E.PopupUIRequest.GetFromPool(E.WindowType.MyInfoWindow));
+            var window = GetWindow<LanveVio.MyInfoWindow>("MyInfoWindow");
+            window._comment.text = "A comment longer than the forty characters it keeps";
+            window.WriteBtnClick();
+            Assert.True(StartedGame.Until(() => UserData.Instance.ServerValue.Comment == "A comment longer than the forty characte"));
+            Assert.Equal("A comment longer than the forty characte", (string)_game.Server.Record(G.UserId, "Server")["Comment"]);
+            GetWindow<LanveVio.PopupWindow>("ConfirmWindow").OKBtn();
+            Assert.True(StartedGame.Until(() => GameObject.Find("ConfirmWindow") == null || !GameObject.Find("ConfirmWindow").activeSelf));
+            Close("MyInfoWindow");
+        }
+
+        [Fact]
         public void ACountryChosenInItsWindowIsTheServersCountry()
         {
             var country = UserData.Instance.ServerValue.Country == T.Option.Country.AUS ? T.Option.Country.ARG : T.Option.Country.AUS;
