@@ -298,6 +298,26 @@ namespace Game.Tests
             }
         }
 
+        [Fact]
+        public void TheSummonGaugeAwakensTheSpecialGuardianInViewThroughSubContentsWindow()
+        {
+            var guardian = Open(GuardianType.티타니아); // the first special guardian, open and under Gold: the one in view
+            var rank = guardian.Rank;
+            UserData.Instance.ServerValue.SummonGage = 50000;
+            Record("Server")["SummonGage"] = 50000;
+            var window = Window<LanveVio.SubContentsWindow>(E.WindowType.SubContentsWindow);
+            Assert.Equal(guardian.Type, UI.G.FocusSummonGuardian);
+            Frames(10);
+            window.SpecialAwakenBtn();
+            var prompt = PressYes();
+            Assert.True(StartedGame.Until(() => guardian.Rank == rank + 1));
+            Assert.True(StartedGame.Until(() => UserData.Instance.ServerValue.SummonGage == 0));
+            Assert.Equal((int)rank + 1, (int)Record("Guardians")["Rank" + (int)guardian.Type]);
+            CloseAnimation();
+            Assert.True(StartedGame.Until(() => !prompt.activeSelf));
+            Close(window.gameObject);
+        }
+
         /// <summary>Presses OK on the prompt; the awaken gauge's OK leaves it open (only the boss stage's answer closes it).</summary>
         static GameObject PressYes()
         {
