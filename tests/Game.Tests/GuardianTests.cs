@@ -250,7 +250,7 @@ namespace Game.Tests
             Assert.True(StartedGame.Until(() => !canvas.enabled));
         }
 
-        [Fact(Skip = "passes alone and with the other guardian and account tests, but after it the whole suite's later guest sign-in (AccountTests) stops at Step6_LoginGoogle (cause not found yet)")]
+        [Fact]
         public void TheAwakenGaugeAwakensTheGuardianBossAndIsRefusedShortInTheRecord()
         {
             // the guardian boss, open (not hired: its damage would change the boss fight that other tests count on)
