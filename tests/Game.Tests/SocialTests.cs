@@ -82,6 +82,9 @@ namespace Game.Tests
             GetWindow<LanveVio.PopupWindow>("RaidWindow");
             Close("RaidWindow");
             Assert.True(GameObject.Find("RankingWindow") == null || !GameObject.Find("RankingWindow").activeSelf);
+            EngineLoop.Frames(10); // a first look at the rankings leads to their tutorial page
+            if (GameObject.Find("TutorialWindow") != null)
+                Close("TutorialWindow");
         }
 
         [Fact]
