@@ -73,7 +73,7 @@ namespace Game.Tests
         {
             var master = UserData.Instance.MasterValue;
             int level = master.Level;
-            Storage.Gold = DataBase.Master.Damage.Price(level, 50, 0) - 1;
+            Storage.Gold = DataBase.Master.Damage.Price(level, 25, 0); // short of fifty levels by more than kills bring in a frame
             StartedGame.Post(E.MasterLevelUpRequest.GetFromPool(50));
             StartedGame.Post(E.MasterLevelUpRequest.GetFromPool(1));
             Assert.True(StartedGame.Until(() => master.Level != level));
