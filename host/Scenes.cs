@@ -380,20 +380,27 @@ static class Scenes
         Slots(go, field, Enumerable.Repeat(typeName, count).ToArray(), each);
     }
 
-    /// <summary>A serialized array with one placeholder of each type named, in order.</summary>
-    static void Slots(GameObject go, string field, string[] typeNames, Action<Component, int> each = null)
+    /// <summary>A serialized array with one placeholder of each type named, in order, on children that also hold
+    /// the further components named; the placeholders' objects.</summary>
+    static GameObject[] Slots(GameObject go, string field, string[] typeNames, Action<Component, int> each = null, params string[] more)
     {
         var (component, f) = FieldOf(go, field);
         var element = f.FieldType.GetElementType();
         var count = typeNames.Length;
         var slots = Array.CreateInstance(element, count);
-        for (var i = 0; i < count; i++)
+        var children = new GameObject[count];
+        // Values and assets (sprites, clips) are left as the array's defaults, with no objects.
+        var asset = typeof(UnityEngine.Object).IsAssignableFrom(element) && element != typeof(GameObject) && !typeof(Component).IsAssignableFrom(element);
+        for (var i = 0; i < count && !element.IsValueType && !asset; i++)
         {
-            slots.SetValue(element.IsValueType ? Activator.CreateInstance(element) : Part(Child(go, field.TrimStart('_') + i), typeNames[i] != null ? gGame.GetType(typeNames[i]) : element), i);
+            children[i] = Child(go, field.TrimStart('_') + i);
+            Place(children[i], more);
+            slots.SetValue(Part(children[i], typeNames[i] != null ? gGame.GetType(typeNames[i]) : element), i);
             if (each != null)
                 each(slots.GetValue(i) as Component, i);
         }
         f.SetValue(component, slots);
+        return children;
     }
 
     /// <summary>The main screen's parts: status, skill buttons, side and top buttons, and the bottom menu.</summary>
@@ -594,6 +601,8 @@ static class Scenes
         throw new ArgumentException(go.name + " has no serialized field " + field);
     }
 
+    /// <summary>The object itself, its transform, a blank of a serializable class, or a component of the type on it
+    /// (the game's own, filled).</summary>
     static object Part(GameObject child, Type type)
     {
         if (type == typeof(GameObject))
@@ -666,19 +675,7 @@ static class Scenes
     /// the further components named) as the scene's array would; the placeholders' objects.</summary>
     static GameObject[] Sized(GameObject go, string field, int count, params string[] more)
     {
-        var c = go.GetComponents<Component>().First(x => SerializedFields(x.GetType()).Any(f => f.Name == field));
-        var f = SerializedFields(c.GetType()).First(x => x.Name == field);
-        var type = f.FieldType.GetElementType();
-        var array = Array.CreateInstance(type, count);
-        var children = new GameObject[count];
-        for (int i = 0; i < count && (type == typeof(GameObject) || typeof(Component).IsAssignableFrom(type)); i++)
-        {
-            children[i] = Child(go, field.TrimStart('_') + i);
-            Place(children[i], more);
-            array.SetValue(Placeholder(children[i], type), i);
-        }
-        f.SetValue(c, array);
-        return children;
+        return Slots(go, field, new string[count], null, more);
     }
 
     static void Animated(GameObject go, string typeName, RuntimeAnimatorController controller)
@@ -776,21 +773,8 @@ static class Scenes
             {
                 // Engine objects only: a field of one of the game's own components points at an object
                 // the scene would have placed, or is set by the code; it stays empty.
-                f.SetValue(component, Placeholder(Child(component.gameObject, f.Name.TrimStart('_')), type));
+                f.SetValue(component, Part(Child(component.gameObject, f.Name.TrimStart('_')), type));
             }
         }
-    }
-
-    /// <summary>The object itself, its transform, or a component of the type on it (the game's own, filled).</summary>
-    static object Placeholder(GameObject go, Type type)
-    {
-        if (type == typeof(GameObject))
-            return go;
-        if (type == typeof(Transform))
-            return go.transform;
-        var c = Blank(go, type);
-        if (type.Assembly == gGame)
-            Fill(c);
-        return c;
     }
 }
