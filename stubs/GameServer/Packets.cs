@@ -300,6 +300,10 @@ internal sealed class Packets
             return Fail(res, Err.TimeSetErr);
         if (user != null && (int?)user.Part("Server")["UserState"] == 5) // Block
             return Fail(res, Err.UserBlockState);
+        // A sign-in's platform tokens as the platform takes them for the user, or the token that the last login gave (a reconnect).
+        string signIn = (string)req["GPGSAccessToken"] + "/" + (string)req["IdToken"];
+        if (user != null && (string)user.Part("SignIn")["Token"] != signIn && (string)req["GPGSAccessToken"] != user.Token)
+            return Fail(res, Err.InvalidGoogleAccessToken);
         var ud = user != null ? (JObject)user.Part("Server").DeepClone() : new JObject();
         if (user == null)
         {
@@ -312,6 +316,7 @@ internal sealed class Packets
             ud["CreateUserTime"] = DateTime.UtcNow;
             ud["UserState"] = userId.StartsWith("GU_") ? 7 : 0; // a guest id (C.Game.IdPrefixes) is Guest, else Normal
             ud["OneTimeCoupon"] = 0;
+            user.Part("SignIn")["Token"] = signIn;
             user.HighestStage = user.Stage = Math.Max(1, (int)req["CurrentStage"]);
         }
         if (!user.Played && user.Stage == 1 && (int)req["CurrentArea"] <= 1 && (int)req["CurrentRebirthCount"] == 0)
@@ -716,6 +721,7 @@ internal sealed class Packets
             return Fail(res, Err.AlreadyLinkedAccount);
         _users.Remove(userId);
         _users[linkId] = user;
+        user.Part("SignIn")["Token"] = (string)req["AccessToken"] + "/" + (string)req["IdToken"];
         return Changed(user, res, new JObject { ["UserId"] = linkId, ["UserState"] = 0 });
     }
 

@@ -61,12 +61,17 @@ namespace Game.Tests
         /// <summary>Picks a sign-in in the sign-in window, then plays on: OK on the guest prompt, a tap on the loading panel.</summary>
         static void SignIn(string type)
         {
-            var signIn = Window("SelectLoginWindow");
-            Assert.True(StartedGame.Until(() => Shown(signIn)), "no sign-in window");
-            signIn.GetComponent<LanveVio.SelectLoginWindow>().SelectLoginBtn(type);
+            Select(type);
             if (type == "Guest")
                 Confirm(E.ConfirmPopupType.GuestLogin, () => Melvania.Starter.GetStartStep() >= Melvania.StartStep.Step10_WaitLoadingPanelToInGame);
             PlayOn(type);
+        }
+
+        static void Select(string type)
+        {
+            var signIn = Window("SelectLoginWindow");
+            Assert.True(StartedGame.Until(() => Shown(signIn)), "no sign-in window");
+            signIn.GetComponent<LanveVio.SelectLoginWindow>().SelectLoginBtn(type);
         }
 
         /// <summary>Taps the loading panel, which takes the tap once it has loaded, until the game plays again.</summary>
@@ -169,28 +174,65 @@ namespace Game.Tests
             Assert.Equal(E.ConfirmPopupType.None, LanveVio.PopupUIConfirmCancel.PopupType);
         }
 
+        /// <summary>Signs in again (login) with the server set to refuse (refuse), up to the given prompt, which is closed,
+        /// not pressed; then, with the server set back (restore), signs in again.</summary>
+        static void RefusedLogin(E.ConfirmPopupType prompt, Action refuse, Action restore, Action login)
+        {
+            refuse();
+            try
+            {
+                login();
+                Assert.True(Until(() => LanveVio.PopupUIConfirmCancel.PopupType == prompt && Prompt() != null && Shown(Prompt().gameObject)), prompt + " was not asked");
+                Assert.False(G.IsLoginSuccess);
+            }
+            finally { restore(); }
+            // OK on it ends the game (the block) or, before the login step, empties the disk and quits: the test closes it.
+            StartedGame.Post(E.ClosePopup.GetFromPool());
+            Assert.True(StartedGame.Until(() => Prompt() == null));
+            LanveVio.PopupUIConfirmCancel.PopupType = E.ConfirmPopupType.None;
+            PlayOn("the refused login");
+            Reconnect();
+            PlayOn("reconnecting");
+            Assert.True(G.IsLoginSuccess);
+        }
+
+        /// <summary>OK on what the game asks when the server stays out of reach: the same user signs in again.</summary>
+        static void Reconnect()
+        {
+            StartedGame.Post(E.ConfirmPopupRequest.GetFromPool(E.ConfirmPopupType.DisconnectServer));
+            Confirm(E.ConfirmPopupType.DisconnectServer, () => Melvania.Starter.GetStartStep() != Melvania.StartStep.Step11_CompleteAll);
+        }
+
         [Fact]
         public void ABlockedUserIsToldSoAtTheNextLogin()
         {
             var record = _game.Server.Record(G.UserId, "Server");
             var state = record["UserState"];
-            record["UserState"] = (int)T.Server.UserState.Block;
-            try
+            RefusedLogin(E.ConfirmPopupType.UserBlockState, () => record["UserState"] = (int)T.Server.UserState.Block, () => record["UserState"] = state, Reconnect);
+        }
+
+        [Fact]
+        public void APlatformTokenThatThePlatformNoLongerTakesIsToldSo()
+        {
+            if (G.UserId != "FB_" + SystemInfo.deviceUniqueIdentifier)
             {
-                StartedGame.Post(E.ConfirmPopupRequest.GetFromPool(E.ConfirmPopupType.DisconnectServer));
-                Confirm(E.ConfirmPopupType.DisconnectServer, () => LanveVio.PopupUIConfirmCancel.PopupType == E.ConfirmPopupType.UserBlockState && Prompt() != null && Shown(Prompt().gameObject));
-                Assert.False(G.IsLoginSuccess);
+                LogOut();
+                SignIn("FaceBook");
             }
-            finally { record["UserState"] = state; }
-            // OK on it ends the game (GameManager.ExitGame ends the process): the test closes it, and the unblocked user signs in again.
-            StartedGame.Post(E.ClosePopup.GetFromPool());
-            Assert.True(StartedGame.Until(() => Prompt() == null));
-            LanveVio.PopupUIConfirmCancel.PopupType = E.ConfirmPopupType.None;
-            PlayOn("the refused login");
-            StartedGame.Post(E.ConfirmPopupRequest.GetFromPool(E.ConfirmPopupType.DisconnectServer));
-            Confirm(E.ConfirmPopupType.DisconnectServer, () => Melvania.Starter.GetStartStep() != Melvania.StartStep.Step11_CompleteAll);
-            PlayOn("reconnecting");
-            Assert.True(G.IsLoginSuccess);
+            // What the platform takes for the user now: a sign-in on another device.
+            var signIn = _game.Server.Record(G.UserId, "SignIn");
+            var token = signIn["Token"];
+            RefusedLogin(E.ConfirmPopupType.InvalidGoogleToken, () => signIn["Token"] = "another device", () => signIn["Token"] = token, () =>
+            {
+                LogOut();
+                Select("FaceBook");
+            });
+        }
+
+        [Fact]
+        public void ALoginWithTheDeviceClockOffIsToldSo()
+        {
+            RefusedLogin(E.ConfirmPopupType.TimeSetErr, () => _game.Server.ClockOffset = TimeSpan.FromHours(1), () => _game.Server.ClockOffset = TimeSpan.Zero, Reconnect);
         }
 
         [Fact]
