@@ -165,9 +165,7 @@ namespace Game.Tests
         public void OKOnALostConnectionSignsTheSameUserInAgain()
         {
             string user = G.UserId;
-            // What the game asks when the server stays out of reach.
-            StartedGame.Post(E.ConfirmPopupRequest.GetFromPool(E.ConfirmPopupType.DisconnectServer));
-            Confirm(E.ConfirmPopupType.DisconnectServer, () => Melvania.Starter.GetStartStep() != Melvania.StartStep.Step11_CompleteAll);
+            Reconnect();
             PlayOn("reconnecting");
             Assert.Equal(user, G.UserId);
             Assert.Equal(user, PlayerPrefs.GetString("GPGSID"));
@@ -243,8 +241,7 @@ namespace Game.Tests
             // The last mission update was a day before, and a mission has counted since.
             Melvania.Ask.Achievement.SetLastMissionUpdateDay(achievements, today - 1);
             achievements.SetMissionCount(T.Achievement.MissionType.탭_공격_횟수, 5);
-            StartedGame.Post(E.ConfirmPopupRequest.GetFromPool(E.ConfirmPopupType.DisconnectServer));
-            Confirm(E.ConfirmPopupType.DisconnectServer, () => Melvania.Starter.GetStartStep() != Melvania.StartStep.Step11_CompleteAll);
+            Reconnect();
             PlayOn("reconnecting");
             Assert.Equal(today, Melvania.Ask.Achievement.GetLastMissionUpdateDay(achievements));
             Assert.Equal(0, achievements.GetMissionCount(T.Achievement.MissionType.탭_공격_횟수));
