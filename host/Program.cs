@@ -10,6 +10,8 @@ static class Program
     static int Main(string[] args)
     {
         int frames = args.Length > 0 ? int.Parse(args[0]) : 8000;
+        if (args.Length > 1)
+            Scenes.EventWindow = args[1]; // the season's event window
         string baseDir = AppContext.BaseDirectory;
         using (var server = new GameServer())
         {

@@ -47,7 +47,7 @@ static class Scenes
             {
                 var window = Child(launch, name);
                 window.SetActive(false);
-                var script = Scripts.TryGetValue(name, out var other) ? other : name;
+                var script = name == "GameEventWindow" ? EventWindow : Scripts.TryGetValue(name, out var other) ? other : name;
                 var type = gGame.GetTypes().FirstOrDefault(t => t.Name == script && t.IsSubclassOf(gGame.GetType("LanveVio.PopupWindow")));
                 Place(window, type != null ? type.FullName : "LanveVio.PopupWindow");
                 Window(window);
@@ -131,6 +131,13 @@ static class Scenes
 
     /// <summary>The windows whose script goes by another name than the E.WindowType member.</summary>
     static readonly Dictionary<string, string> Scripts = new Dictionary<string, string> { ["NickNameWindow"] = "InputNickNameWindow" };
+
+    /// <summary>
+    /// The season's event window: the script on the GameEventWindow object, the one window that EventBtn and the lobby
+    /// banner open. GameEventWindow2, GameEventWindow3 and AniversityWindow have no E.WindowType member and take their
+    /// Type from their object's name, so a season's scene holds one of the four there; nothing in the code picks one.
+    /// </summary>
+    public static string EventWindow = "GameEventWindow";
 
     /// <summary>What a window's scene object holds beyond the blank fill: its panels, rows and the arrays the code indexes.</summary>
     static void Window(GameObject window)
@@ -320,9 +327,13 @@ static class Scenes
                 Counter(window, w, "_gold", MainUI.TextType.Gold);
                 break;
             case "GameEventWindow":
-                // Its menus: the event's page, and the event shop with a row for each item (코스튬_쿠폰 to 골드_10만).
-                Panels(window, Panel(window, "LanveVio.PopupPanel"), Panel(window, "LanveVio.PopupPanel"));
-                for (int i = 0; i < 13; i++)
+                // The season's window (EventWindow). GameEventWindow and GameEventWindow3 page between two menus, the event's
+                // page and the event shop (GameEventWindow's with a row for each item, 코스튬_쿠폰 to 골드_10만);
+                // AniversityWindow shows one panel, GameEventWindow2 none.
+                if (w == "GameEventWindow2")
+                    break;
+                Panels(window, w == "AniversityWindow" ? new[] { Panel(window, "LanveVio.PopupPanel") } : new[] { Panel(window, "LanveVio.PopupPanel"), Panel(window, "LanveVio.PopupPanel") });
+                for (int i = 0; w == "GameEventWindow" && i < 13; i++)
                     Place(Child(window.GetComponent<LanveVio.PopupWindow>()._panels[1].gameObject, "EventListItem"), "LanveVio.EventListItem");
                 break;
             case "GuardianInfoWindow":
