@@ -94,7 +94,6 @@ public class StoryGuardianItem : MonoBehaviour
 
     public void SetProgress()
     {
-        _progress.text = $"{UserData.Instance.GuardiansValue.GetBossKillCount((int)_data.Type)}회 격파";
     }
 
     /// <summary>
