@@ -442,6 +442,9 @@ static class Scenes
             Place(Child(mainUI, button), "UnityEngine.UI.Button", "MainUI." + button);
         Place(Child(mainUI, "EventBtn"), "UnityEngine.UI.Button", "EventBtn");
         Place(Child(mainUI, "MenuBtnsView"), "UnityEngine.Animator", "MainUI.MenuBtnsView");
+        // The party's five slots and their stones' slots; its settings button opens them to the party list.
+        var party = Placed(mainUI, "PartySetPanel", "MainUI.PartySetPanel");
+        Slots(party, "_members", 5); Slots(party, "_equips", 5);
         Menu(mainUI);
     }
 

@@ -233,9 +233,9 @@ namespace Game.Tests
             StartedGame.Post(E.OpenGuardianRequest.GetFromPool(guardian.Type));
             Assert.True(StartedGame.Until(() => guardian.IsOpen));
             const int slot = 4;
-            // as the party slot's PartySetMember.ButtonClick: the slot, then the party list sorted and opened
-            UI.G.FocusPartyIndex = slot;
-            StartedGame.Post(E.SortGuardiansRequest.GetFromPool(T.Guardian.GuardianSortType.Standard, true, T.Guardian.SortTargetType.PartySelect, true));
+            var party = Object.FindObjectOfType<MainUI.PartySetPanel>();
+            party.SettingViewClick(); // opens the slots to the party list
+            party._members[slot].ButtonClick();
             var menu = Object.FindObjectOfType<MainUI.MenuWindow>();
             int index = System.Array.FindIndex(menu._menuObjects, o => o.GetComponent<MainUI.MenuPanel>()._type == MainUI.MenuType.SelectParty);
             var canvas = menu._menuObjects[index].GetComponentInParent<Canvas>();
@@ -248,6 +248,7 @@ namespace Game.Tests
             Assert.Equal((int)guardian.Type, (int)Record("SkillStorage")["PartyMember" + (slot + 1)]);
             menu.MenuButtonClick(index);
             Assert.True(StartedGame.Until(() => !canvas.enabled));
+            party.SettingViewClick();
         }
 
         [Fact]
