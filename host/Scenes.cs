@@ -343,6 +343,7 @@ static class Scenes
                 foreach (var row in panels[0].gameObject.GetComponentsInChildren<LanveVio.GuardianSkillMenuItem>(true))
                     foreach (var field in new[] { "_mulPriceTexts", "_mulBtns", "_mulBtnObjs" })
                         Sized(row.gameObject, field, 2);
+                ((LanveVio.InventoryPanel)panels[1])._type = Telranor.Storage.InventoryType.MagicStone;
                 ((LanveVio.InventoryPanel)panels[2])._type = Telranor.Storage.InventoryType.SealedStone;
                 Place(((LanveVio.CostumePanel)panels[3])._costumeListItem, "LanveVio.CostumeListItem");
                 break;
