@@ -202,9 +202,7 @@ internal sealed class Packets
                 case "AwakenGuardianActivation": return Changed(user, Awaken(user, (int)req["AwakeType"], res, ud), ud);
                 case "DropMagicStone_v2": return DropMagicStone(user, req, res);
                 case "UpdateMagicStone": return UpdateMagicStone(user, req, res);
-                case "UpdateSealedStone": // Equip = 1, UnEquip = 2; the sealed stone is kept in SubStoryRead
-                    Equip(user.Part("Guardians"), "SubStoryRead" + (int)req["TargetGuardian"], (int)req["Type"], req["SealedStoneId"]);
-                    break;
+                case "UpdateSealedStone": return Changed(user, UpdateSealedStone(user, req, res, ud), ud);
                 case "UpdateSkillStone": // Equip = 1, UnEquip = 2
                     Equip(user.Part("SkillStorage"), "EquipSkillStone" + ((int)req["EquipIndex"] + 1), (int)req["Type"], req["SkillStoneId"]);
                     break;
@@ -1525,7 +1523,8 @@ internal sealed class Packets
     /// <summary>
     /// Equip swaps the inventory's stone with the guardian's (the slot then holds the old one or none); unequip
     /// puts the guardian's stone into the first empty slot; lock and unlock set the lock digit of a slot's stone;
-    /// a sale empties the slot of an unlocked stone (all of them for SellAll) for a gold a level. The answer
+    /// a sale empties the slot of an unlocked stone (all of them but 전설마석 for SellAll, as Storage.SellAllItems
+    /// keeps them) for a gold a level. The answer
     /// names the slot and what it now holds.
     /// </summary>
     private static JObject UpdateMagicStone(User user, JObject req, JObject res)
@@ -1540,7 +1539,7 @@ internal sealed class Packets
             for (int i = 0, size = Int(storage, "CurrentInventorySize", 30); i < size && i < 100; i++)
             {
                 int stone = Int(storage, "Inventory" + (i + 1), EmptyStone);
-                if (stone != EmptyStone && stone / 1000000 % 2 == 0)
+                if (stone != EmptyStone && stone / 1000000 % 2 == 0 && stone / 100000 % 10 != 3)
                 {
                     prices += stone % 10000;
                     storage["Inventory" + (i + 1)] = EmptyStone;
@@ -1571,18 +1570,45 @@ internal sealed class Packets
     }
 
     /// <summary>
+    /// Equip = 1 and UnEquip = 2 keep the guardian's sealed stone in SubStoryRead; a sale (Sellone = 0) empties the
+    /// sealed inventory's slot (of 50) of an unlocked stone for sealed crystals, 100 a level as
+    /// C.Storage.SealedStoneSellPrice prices it, and names the slot and what it now holds.
+    /// </summary>
+    private static JObject UpdateSealedStone(User user, JObject req, JObject res, JObject ud)
+    {
+        int type = (int)req["Type"], id = (int)req["SealedStoneId"], slot = 0;
+        if (type != 0)
+        {
+            Equip(user.Part("Guardians"), "SubStoryRead" + (int)req["TargetGuardian"], type, req["SealedStoneId"]);
+            return res;
+        }
+        var storage = user.Part("Storage");
+        while (slot < 50 && Int(storage, "SealedInventory" + (slot + 1), EmptyStone) != id)
+            slot++;
+        if (slot == 50 || id == EmptyStone || id / 1000 % 2 == 1)
+            return Fail(res, Err.InvalidReqValue);
+        res["SealedIndex"] = slot;
+        res["SealedStoneId"] = storage["SealedInventory" + (slot + 1)] = EmptyStone;
+        ud["SealedCrystal"] = Int(user.Part("Server"), "SealedCrystal") + (int)(res["AddSealedCrystal"] = id % 1000 * 100);
+        return res;
+    }
+
+    /// <summary>
     /// Reinforce spends magic crystals for levels of the guardian's stone; lock and unlock set its lock digit;
-    /// engrave starts its engraving and engrave-up raises it. The answer is the stone's new id.
+    /// engrave starts its engraving for a rune and engrave-up raises it for an ancient rune (AncientRune's lowest
+    /// four digits), as RelicAnimWindow enables them. The answer is the stone's new id.
     /// </summary>
     private static JObject UpdateEquip(User user, JObject req, JObject res, JObject ud)
     {
         var guardians = user.Part("Guardians");
         string key = "MagicStoneId" + (int)req["TargetGuardian"];
-        int id = Int(guardians, key, EmptyStone), amount = (int?)req["MPStoneAmount"] ?? 0, crystals = Int(user.Part("Server"), "Reinforcement");
+        int id = Int(guardians, key, EmptyStone), amount = (int?)req["MPStoneAmount"] ?? 0, crystals = Int(user.Part("Server"), "Reinforcement"), type = (int)req["Type"];
         int sub = id / 100000 % 100, engrave = sub / 20 * 10 + id / 10000 % 10;
         if (id == EmptyStone)
             return Fail(res, Err.InvalidReqValue);
-        switch ((int)req["Type"])
+        string rune = type == 3 ? "Rune" : "AncientRune";
+        int runes = Int(user.Part("Server"), rune);
+        switch (type)
         {
             case 0: // Upgrade
                 if (amount <= 0 || amount > crystals || id % 10000 + amount > 9999)
@@ -1593,8 +1619,9 @@ internal sealed class Packets
             case 1: if (sub / 10 % 2 == 0) id += 1000000; break; // Lock
             case 2: if (sub / 10 % 2 == 1) id -= 1000000; break; // UnLock
             default: // Engrave, EngraveUp
-                if (engrave % 10 == 9 && engrave >= 40)
+                if (engrave % 10 == 9 && engrave >= 40 || (type == 3 ? runes : runes % 10000) < 1)
                     return Fail(res, Err.InvalidReqValue);
+                ud[rune] = runes - 1;
                 engrave = engrave == 0 ? 10 : engrave + 1;
                 id = id % 10000 + (engrave % 10) * 10000 + ((engrave / 10) * 2 + sub / 10 % 2) * 1000000 + sub % 10 * 100000 + EmptyStone;
                 break;
