@@ -168,16 +168,163 @@ namespace Game.Tests
             }
 
             long gold = storage.Gold;
-            UI.G.FocusEquipId = id;
-            StartedGame.Post(E.ConfirmPopupRequest.GetFromPool(E.ConfirmPopupType.EquipSell));
-            GameObject prompt = null;
-            Assert.True(StartedGame.Until(() => (prompt = GameObject.Find("YesNoWindow")) != null));
-            int frames = 5;
-            StartedGame.Until(() => --frames < 0);
-            prompt.GetComponent<LanveVio.YesNoWindow>().OKBtn();
+            var info = Stones(Open(GuardianType.도로시), 1);
+            Row(info, 1, slot).ButtonClick();
+            PressYes();
             Assert.True(StartedGame.Until(() => storage.GetInventory(slot) == none));
             Assert.Equal(none, (int)Record("Storage")["Inventory" + (slot + 1)]);
             Assert.True(storage.Gold > gold, "gold " + gold + " -> " + storage.Gold);
+            Close(info);
+        }
+
+        /// <summary>The guardian's info window, open on its panel of magic (1) or sealed (2) stones.</summary>
+        static LanveVio.GuardianInfoWindow Stones(Telranor.Guardian.Guardian guardian, int panel)
+        {
+            UI.G.FocusUnitId = guardian.UnitId();
+            var info = Window<LanveVio.GuardianInfoWindow>(E.WindowType.GuardianInfoWindow);
+            Assert.True(StartedGame.Until(() => (bool)Field(info, "_loadComplete")));
+            info.MenuBtnClick(panel);
+            return info;
+        }
+
+        /// <summary>The panel's shown row of the inventory slot.</summary>
+        static LanveVio.InventoryMenuItem Row(LanveVio.GuardianInfoWindow info, int panel, int slot)
+        {
+            LanveVio.InventoryMenuItem row = null;
+            Assert.True(StartedGame.Until(() => (row = System.Array.Find(info._panels[panel].GetComponentsInChildren<LanveVio.InventoryMenuItem>(), r => (int)Field(r, "_inventoryIndex") == slot)) != null));
+            Frames(5);
+            return row;
+        }
+
+        static void Close(LanveVio.GuardianInfoWindow info)
+        {
+            info.CloseBtn();
+            Assert.True(StartedGame.Until(() => GameObject.Find("GuardianInfoWindow") == null));
+        }
+
+        /// <summary>Waits for the window of that name and its frames.</summary>
+        static T Shown<T>(string name) where T : Component
+        {
+            GameObject shown = null;
+            Assert.True(StartedGame.Until(() => (shown = GameObject.Find(name)) != null), name + " shows");
+            Frames(5);
+            return shown.GetComponent<T>();
+        }
+
+        /// <summary>A guardian of the info window holding the magic stone, in the client and the record; the stone
+        /// row's upgrade button, then the choice of SelectUpgradeWindow.</summary>
+        LanveVio.GuardianInfoWindow Upgrade(Telranor.Guardian.Guardian guardian, int stone, string choice)
+        {
+            guardian.MagicStoneId = stone;
+            Record("Guardians")["MagicStoneId" + (int)guardian.Type] = stone;
+            var info = Stones(guardian, 1);
+            LanveVio.GuardianEquipItem row = null;
+            Assert.True(StartedGame.Until(() => (row = info._panels[1].GetComponentInChildren<LanveVio.GuardianEquipItem>()) != null));
+            Frames(5);
+            row.UpgradeMagicStone();
+            Shown<LanveVio.SelectUpgradeWindow>("SelectUpgradeWindow").SelectUpgradeBtn(choice);
+            return info;
+        }
+
+        [Fact]
+        public void TheEquippedMagicStoneIsReinforcedForCrystalsAndRefusedShortOfThemInTheRecord()
+        {
+            var guardian = Open(GuardianType.스텔라);
+            const int stone = 10100010; // 일반마석, level 10
+            var server = UserData.Instance.ServerValue;
+            server.Reinforcement = 5;
+            Record("Server")["Reinforcement"] = 2; // the client thinks it holds 5
+            var info = Upgrade(guardian, stone, "Reinforce");
+            var window = Shown<LanveVio.RebirthPotionWindow>("RebirthPotionWindow");
+            window._gage.value = 3;
+            int requests = _game.Server.Requests;
+            window.OKBtn();
+            Refused(requests);
+            Assert.Equal(stone, guardian.MagicStoneId);
+            Close(info);
+
+            Record("Server")["Reinforcement"] = 5;
+            info = Upgrade(guardian, stone, "Reinforce");
+            window = Shown<LanveVio.RebirthPotionWindow>("RebirthPotionWindow");
+            window._gage.value = 3;
+            window.OKBtn();
+            Assert.True(StartedGame.Until(() => guardian.MagicStoneId == stone + 3));
+            Assert.True(StartedGame.Until(() => server.Reinforcement == 2));
+            Assert.Equal(stone + 3, (int)Record("Guardians")["MagicStoneId" + (int)guardian.Type]);
+            Close(info);
+        }
+
+        [Fact]
+        public void AnEngravingCostsARuneAndIsRefusedWithoutOneInTheRecord()
+        {
+            var guardian = Open(GuardianType.에단);
+            const int stone = 10200010; // 고급마석, level 10, not engraved
+            var server = UserData.Instance.ServerValue;
+            server.Rune = 1;
+            Record("Server")["Rune"] = 0; // the client thinks it holds one
+            var info = Upgrade(guardian, stone, "Engrave");
+            int requests = _game.Server.Requests;
+            Shown<LanveVio.RelicAnimWindow>("RelicAnimWindow").EngraveBtn();
+            Refused(requests);
+            Assert.Equal(stone, guardian.MagicStoneId);
+            Shown<LanveVio.RelicAnimWindow>("RelicAnimWindow").CloseBtn();
+            Assert.True(StartedGame.Until(() => GameObject.Find("RelicAnimWindow") == null));
+            Close(info);
+
+            Record("Server")["Rune"] = 1;
+            info = Upgrade(guardian, stone, "Engrave");
+            Shown<LanveVio.RelicAnimWindow>("RelicAnimWindow").EngraveBtn();
+            Assert.True(StartedGame.Until(() => Api.Id.EquipIdToEngrave(guardian.MagicStoneId) > 0));
+            Assert.True(StartedGame.Until(() => server.Rune == 0));
+            Assert.Equal(guardian.MagicStoneId, (int)Record("Guardians")["MagicStoneId" + (int)guardian.Type]);
+            CloseAnimation();
+            Close(info);
+        }
+
+        [Fact]
+        public void SellingAllMagicStonesKeepsTheLockedAndLegendaryOnesAndPaysForTheRest()
+        {
+            const int none = 10000000, sold = 10100007, locked = 11100005, legend = 10300009;
+            int slot = FirstEmpty(Storage);
+            var stones = new[] { sold, locked, legend };
+            for (int i = 0; i < 3; i++)
+            {
+                Storage.SetInventory(slot + i, stones[i]);
+                Record("Storage")["Inventory" + (slot + i + 1)] = stones[i];
+            }
+            long gold = Storage.Gold;
+            var info = Stones(Open(GuardianType.도로시), 1);
+            Frames(10);
+            info.AllSellBtn();
+            PressYes();
+            Assert.True(StartedGame.Until(() => Storage.GetInventory(slot) == none));
+            Assert.Equal(locked, Storage.GetInventory(slot + 1));
+            Assert.Equal(legend, Storage.GetInventory(slot + 2));
+            Assert.Equal(legend, (int)Record("Storage")["Inventory" + (slot + 3)]);
+            Assert.Equal(none, (int)Record("Storage")["Inventory" + (slot + 1)]);
+            Assert.True(Storage.Gold >= gold + 7, "gold " + gold + " -> " + Storage.Gold);
+            Close(info);
+        }
+
+        [Fact]
+        public void ASealedStoneSellsForSealedCrystalsThroughItsRowsPrompt()
+        {
+            const int none = 10000000, stone = 50100003; // a level 3 sealed stone
+            int slot = 0;
+            while (Storage.GetSealedInventory(slot) != none)
+                slot++;
+            Storage.SetSealedInventory(slot, stone);
+            Record("Storage")["SealedInventory" + (slot + 1)] = stone;
+            var server = UserData.Instance.ServerValue;
+            int crystals = server.SealedCrystal;
+            Record("Server")["SealedCrystal"] = crystals;
+            var info = Stones(Open(GuardianType.도로시), 2);
+            Row(info, 2, slot).ButtonClick();
+            PressYes();
+            Assert.True(StartedGame.Until(() => Storage.GetSealedInventory(slot) == none));
+            Assert.True(StartedGame.Until(() => server.SealedCrystal == crystals + 300));
+            Assert.Equal(none, (int)Record("Storage")["SealedInventory" + (slot + 1)]);
+            Close(info);
         }
 
         static int FirstEmpty(T.Ud.Storage storage)
