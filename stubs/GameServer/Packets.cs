@@ -207,8 +207,7 @@ internal sealed class Packets
                     Equip(user.Part("SkillStorage"), "EquipSkillStone" + ((int)req["EquipIndex"] + 1), (int)req["Type"], req["SkillStoneId"]);
                     break;
                 case "UpdateEquip": return Changed(user, UpdateEquip(user, req, res, ud), ud);
-                case "UpdateEquipSealed":
-                    return Held(res, user.Part("Guardians")["SubStoryRead" + (int)req["TargetGuardian"]], "SealedStoneId");
+                case "UpdateEquipSealed": return Changed(user, UpdateEquipSealed(user, req, res, ud), ud);
                 case "UpgradeCostume": return Changed(user, UpgradeCostume(user, req, res, ud), ud);
                 case "UpdateEquipSkill":
                     return Held(res, user.Part("SkillStorage")["EquipSkillStone" + ((int)req["EquipIndex"] + 1)], "SkillStoneId");
@@ -1570,26 +1569,51 @@ internal sealed class Packets
     }
 
     /// <summary>
-    /// Equip = 1 and UnEquip = 2 keep the guardian's sealed stone in SubStoryRead; a sale (Sellone = 0) empties the
-    /// sealed inventory's slot (of 50) of an unlocked stone for sealed crystals, 100 a level as
-    /// C.Storage.SealedStoneSellPrice prices it, and names the slot and what it now holds.
+    /// The sealed stones (50 slots; the guardian's in SubStoryRead), as UpdateMagicStone does the magic ones: equip
+    /// swaps the slot's stone with the guardian's, unequip puts the guardian's into the first empty slot, lock and
+    /// unlock set the lock digit (the thousands) of a slot's stone, and a sale (Sellone = 0) empties the slot of an
+    /// unlocked stone for sealed crystals, 100 a level as C.Storage.SealedStoneSellPrice prices it. The answer names
+    /// the slot and what it now holds.
     /// </summary>
     private static JObject UpdateSealedStone(User user, JObject req, JObject res, JObject ud)
     {
-        int type = (int)req["Type"], id = (int)req["SealedStoneId"], slot = 0;
-        if (type != 0)
-        {
-            Equip(user.Part("Guardians"), "SubStoryRead" + (int)req["TargetGuardian"], type, req["SealedStoneId"]);
-            return res;
-        }
-        var storage = user.Part("Storage");
-        while (slot < 50 && Int(storage, "SealedInventory" + (slot + 1), EmptyStone) != id)
+        JObject guardians = user.Part("Guardians"), storage = user.Part("Storage");
+        int type = (int)req["Type"], id = (int)req["SealedStoneId"], slot = 0, locked = id / 1000 % 2;
+        string key = "SubStoryRead" + (int)req["TargetGuardian"];
+        int held = Math.Max(Int(guardians, key), EmptyStone), now = EmptyStone;
+        while (slot < 50 && Math.Max(Int(storage, "SealedInventory" + (slot + 1)), EmptyStone) != (type == 2 ? EmptyStone : id))
             slot++;
-        if (slot == 50 || id == EmptyStone || id / 1000 % 2 == 1)
+        if (slot == 50 || type > 4 || (type == 2 ? held == EmptyStone : id == EmptyStone) || type == 0 && locked == 1)
             return Fail(res, Err.InvalidReqValue);
+        if (type == 0)
+            ud["SealedCrystal"] = Int(user.Part("Server"), "SealedCrystal") + (int)(res["AddSealedCrystal"] = id % 1000 * 100);
+        else if (type >= 3)
+            now = id + ((type == 3 ? 1 : 0) - locked) * 1000;
+        else
+        {
+            now = held;
+            guardians[key] = type == 1 ? id : EmptyStone;
+        }
         res["SealedIndex"] = slot;
-        res["SealedStoneId"] = storage["SealedInventory" + (slot + 1)] = EmptyStone;
-        ud["SealedCrystal"] = Int(user.Part("Server"), "SealedCrystal") + (int)(res["AddSealedCrystal"] = id % 1000 * 100);
+        res["SealedStoneId"] = storage["SealedInventory" + (slot + 1)] = now;
+        return res;
+    }
+
+    /// <summary>
+    /// The guardian's sealed stone: an upgrade raises its level (up to 10) for C.Storage.SealedStoneUpgradePrice's
+    /// sealed crystals, 10 for each level it reaches, as RelicAnimWindow prices it; lock and unlock set its lock
+    /// digit. The answer is the stone's new id.
+    /// </summary>
+    private static JObject UpdateEquipSealed(User user, JObject req, JObject res, JObject ud)
+    {
+        string key = "SubStoryRead" + (int)req["TargetGuardian"];
+        int id = Math.Max(Int(user.Part("Guardians"), key), EmptyStone), type = (int)req["Type"], level = id % 1000;
+        int crystals = Int(user.Part("Server"), "SealedCrystal"), price = (level + 1) * 10;
+        if (id == EmptyStone || type > 2 || type == 0 && (level >= 10 || crystals < price))
+            return Fail(res, Err.InvalidReqValue);
+        if (type == 0)
+            ud["SealedCrystal"] = crystals - price;
+        res["SealedStoneId"] = user.Part("Guardians")[key] = type == 0 ? id + 1 : id + ((type == 1 ? 1 : 0) - id / 1000 % 2) * 1000;
         return res;
     }
 
