@@ -1,3 +1,4 @@
+using System.Linq;
 using Newtonsoft.Json.Linq;
 using UnityEngine;
 using Xunit;
@@ -211,18 +212,23 @@ namespace Game.Tests
             return shown.GetComponent<T>();
         }
 
-        /// <summary>A guardian of the info window holding the magic stone, in the client and the record; the stone
-        /// row's upgrade button, then the choice of SelectUpgradeWindow.</summary>
-        LanveVio.GuardianInfoWindow Upgrade(Telranor.Guardian.Guardian guardian, int stone, string choice)
+        /// <summary>A guardian of the info window holding the stone, in the client and the record (a sealed one when no
+        /// choice is given), and its row's upgrade button; for a magic stone, then the choice of SelectUpgradeWindow.</summary>
+        LanveVio.GuardianInfoWindow Upgrade(Telranor.Guardian.Guardian guardian, int stone, string choice = null)
         {
-            guardian.MagicStoneId = stone;
-            Record("Guardians")["MagicStoneId" + (int)guardian.Type] = stone;
-            var info = Stones(guardian, 1);
+            if (choice == null)
+                guardian.SealedStoneId = stone;
+            else
+                guardian.MagicStoneId = stone;
+            Record("Guardians")[(choice == null ? "SubStoryRead" : "MagicStoneId") + (int)guardian.Type] = stone;
+            int panel = choice == null ? 2 : 1;
+            var info = Stones(guardian, panel);
             LanveVio.GuardianEquipItem row = null;
-            Assert.True(StartedGame.Until(() => (row = info._panels[1].GetComponentInChildren<LanveVio.GuardianEquipItem>()) != null));
+            Assert.True(StartedGame.Until(() => (row = info._panels[panel].GetComponentInChildren<LanveVio.GuardianEquipItem>()) != null));
             Frames(5);
             row.UpgradeMagicStone();
-            Shown<LanveVio.SelectUpgradeWindow>("SelectUpgradeWindow").SelectUpgradeBtn(choice);
+            if (choice != null)
+                Shown<LanveVio.SelectUpgradeWindow>("SelectUpgradeWindow").SelectUpgradeBtn(choice);
             return info;
         }
 
@@ -267,8 +273,7 @@ namespace Game.Tests
             Shown<LanveVio.RelicAnimWindow>("RelicAnimWindow").EngraveBtn();
             Refused(requests);
             Assert.Equal(stone, guardian.MagicStoneId);
-            Shown<LanveVio.RelicAnimWindow>("RelicAnimWindow").CloseBtn();
-            Assert.True(StartedGame.Until(() => GameObject.Find("RelicAnimWindow") == null));
+            CloseAnimation();
             Close(info);
 
             Record("Server")["Rune"] = 1;
@@ -310,11 +315,7 @@ namespace Game.Tests
         public void ASealedStoneSellsForSealedCrystalsThroughItsRowsPrompt()
         {
             const int none = 10000000, stone = 50100003; // a level 3 sealed stone
-            int slot = 0;
-            while (Storage.GetSealedInventory(slot) != none)
-                slot++;
-            Storage.SetSealedInventory(slot, stone);
-            Record("Storage")["SealedInventory" + (slot + 1)] = stone;
+            int slot = Sealed(stone);
             var server = UserData.Instance.ServerValue;
             int crystals = server.SealedCrystal;
             Record("Server")["SealedCrystal"] = crystals;
@@ -324,6 +325,61 @@ namespace Game.Tests
             Assert.True(StartedGame.Until(() => Storage.GetSealedInventory(slot) == none));
             Assert.True(StartedGame.Until(() => server.SealedCrystal == crystals + 300));
             Assert.Equal(none, (int)Record("Storage")["SealedInventory" + (slot + 1)]);
+            Close(info);
+        }
+
+        /// <summary>Puts the sealed stone into the first empty sealed slot, in the client and the record.</summary>
+        int Sealed(int stone)
+        {
+            int slot = 0;
+            while (Storage.GetSealedInventory(slot) != 10000000)
+                slot++;
+            Storage.SetSealedInventory(slot, stone);
+            Record("Storage")["SealedInventory" + (slot + 1)] = stone;
+            return slot;
+        }
+
+        [Fact]
+        public void ASealedStonesRowEquipsItOnTheHiredGuardian()
+        {
+            var guardian = S.GameSystem.Guardian.Instance.GetGameData(GuardianType.루시퍼);
+            StartedGame.Post(E.OpenGuardianRequest.GetFromPool(guardian.Type)); // hired, as the party test hires it
+            Assert.True(StartedGame.Until(() => guardian.Level > 0));
+            // a sealed stone of a skill that the guardian's own skills leave free
+            int stone = Enumerable.Range(1, 5).Select(t => 50000002 + t * 100000).First(id => Melvania.Ask.Guardian.CanEquipSealedStone(DataBase.Instance.GuardiansValue, guardian.Type, id));
+            int held = guardian.SealedStoneId, slot = Sealed(stone);
+            var info = Stones(guardian, 2);
+            Row(info, 2, slot).EquipBtnClick();
+            Assert.True(StartedGame.Until(() => guardian.SealedStoneId == stone));
+            Assert.Equal(held, Storage.GetSealedInventory(slot)); // the slot takes the stone it held, or none
+            Assert.Equal(stone, (int)Record("Guardians")["SubStoryRead" + (int)guardian.Type]);
+            Assert.Equal(held, (int)Record("Storage")["SealedInventory" + (slot + 1)]);
+            Close(info);
+        }
+
+        [Fact]
+        public void TheEquippedSealedStoneUpgradesForSealedCrystalsAndIsRefusedShortOfThemInTheRecord()
+        {
+            var guardian = Open(GuardianType.에밀리);
+            const int stone = 50100002; // level 2: the next level costs 30
+            var server = UserData.Instance.ServerValue;
+            server.SealedCrystal = 100;
+            Record("Server")["SealedCrystal"] = 20; // the client thinks it holds 100
+            var info = Upgrade(guardian, stone);
+            int requests = _game.Server.Requests;
+            Shown<LanveVio.RelicAnimWindow>("RelicAnimWindow").SealedUpgradeBtn();
+            Refused(requests);
+            Assert.Equal(stone, guardian.SealedStoneId);
+            CloseAnimation();
+            Close(info);
+
+            Record("Server")["SealedCrystal"] = 100;
+            info = Upgrade(guardian, stone);
+            Shown<LanveVio.RelicAnimWindow>("RelicAnimWindow").SealedUpgradeBtn();
+            Assert.True(StartedGame.Until(() => guardian.SealedStoneId == stone + 1));
+            Assert.True(StartedGame.Until(() => server.SealedCrystal == 70));
+            Assert.Equal(stone + 1, (int)Record("Guardians")["SubStoryRead" + (int)guardian.Type]);
+            CloseAnimation();
             Close(info);
         }
 
