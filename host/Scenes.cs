@@ -354,6 +354,7 @@ static class Scenes
                 foreach (var row in panels[0].gameObject.GetComponentsInChildren<LanveVio.GuardianSkillMenuItem>(true))
                     foreach (var field in new[] { "_mulPriceTexts", "_mulBtns", "_mulBtnObjs" })
                         Sized(row.gameObject, field, 2);
+                ((LanveVio.InventoryPanel)panels[1])._type = Telranor.Storage.InventoryType.MagicStone;
                 ((LanveVio.InventoryPanel)panels[2])._type = Telranor.Storage.InventoryType.SealedStone;
                 Place(((LanveVio.CostumePanel)panels[3])._costumeListItem, "LanveVio.CostumeListItem");
                 break;
@@ -453,6 +454,9 @@ static class Scenes
             Place(Child(mainUI, button), "UnityEngine.UI.Button", "MainUI." + button);
         Place(Child(mainUI, "EventBtn"), "UnityEngine.UI.Button", "EventBtn");
         Place(Child(mainUI, "MenuBtnsView"), "UnityEngine.Animator", "MainUI.MenuBtnsView");
+        // The party's five slots and their stones' slots; its settings button opens them to the party list.
+        var party = Placed(mainUI, "PartySetPanel", "MainUI.PartySetPanel");
+        Slots(party, "_members", 5); Slots(party, "_equips", 5);
         Menu(mainUI);
     }
 

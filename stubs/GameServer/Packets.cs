@@ -202,15 +202,12 @@ internal sealed class Packets
                 case "AwakenGuardianActivation": return Changed(user, Awaken(user, (int)req["AwakeType"], res, ud), ud);
                 case "DropMagicStone_v2": return DropMagicStone(user, req, res);
                 case "UpdateMagicStone": return UpdateMagicStone(user, req, res);
-                case "UpdateSealedStone": // Equip = 1, UnEquip = 2; the sealed stone is kept in SubStoryRead
-                    Equip(user.Part("Guardians"), "SubStoryRead" + (int)req["TargetGuardian"], (int)req["Type"], req["SealedStoneId"]);
-                    break;
+                case "UpdateSealedStone": return Changed(user, UpdateSealedStone(user, req, res, ud), ud);
                 case "UpdateSkillStone": // Equip = 1, UnEquip = 2
                     Equip(user.Part("SkillStorage"), "EquipSkillStone" + ((int)req["EquipIndex"] + 1), (int)req["Type"], req["SkillStoneId"]);
                     break;
                 case "UpdateEquip": return Changed(user, UpdateEquip(user, req, res, ud), ud);
-                case "UpdateEquipSealed":
-                    return Held(res, user.Part("Guardians")["SubStoryRead" + (int)req["TargetGuardian"]], "SealedStoneId");
+                case "UpdateEquipSealed": return Changed(user, UpdateEquipSealed(user, req, res, ud), ud);
                 case "UpgradeCostume": return Changed(user, UpgradeCostume(user, req, res, ud), ud);
                 case "UpdateEquipSkill":
                     return Held(res, user.Part("SkillStorage")["EquipSkillStone" + ((int)req["EquipIndex"] + 1)], "SkillStoneId");
@@ -1525,7 +1522,8 @@ internal sealed class Packets
     /// <summary>
     /// Equip swaps the inventory's stone with the guardian's (the slot then holds the old one or none); unequip
     /// puts the guardian's stone into the first empty slot; lock and unlock set the lock digit of a slot's stone;
-    /// a sale empties the slot of an unlocked stone (all of them for SellAll) for a gold a level. The answer
+    /// a sale empties the slot of an unlocked stone (all of them but 전설마석 for SellAll, as Storage.SellAllItems
+    /// keeps them) for a gold a level. The answer
     /// names the slot and what it now holds.
     /// </summary>
     private static JObject UpdateMagicStone(User user, JObject req, JObject res)
@@ -1540,7 +1538,7 @@ internal sealed class Packets
             for (int i = 0, size = Int(storage, "CurrentInventorySize", 30); i < size && i < 100; i++)
             {
                 int stone = Int(storage, "Inventory" + (i + 1), EmptyStone);
-                if (stone != EmptyStone && stone / 1000000 % 2 == 0)
+                if (stone != EmptyStone && stone / 1000000 % 2 == 0 && stone / 100000 % 10 != 3)
                 {
                     prices += stone % 10000;
                     storage["Inventory" + (i + 1)] = EmptyStone;
@@ -1571,18 +1569,70 @@ internal sealed class Packets
     }
 
     /// <summary>
+    /// The sealed stones (50 slots; the guardian's in SubStoryRead), as UpdateMagicStone does the magic ones: equip
+    /// swaps the slot's stone with the guardian's, unequip puts the guardian's into the first empty slot, lock and
+    /// unlock set the lock digit (the thousands) of a slot's stone, and a sale (Sellone = 0) empties the slot of an
+    /// unlocked stone for sealed crystals, 100 a level as C.Storage.SealedStoneSellPrice prices it. The answer names
+    /// the slot and what it now holds.
+    /// </summary>
+    private static JObject UpdateSealedStone(User user, JObject req, JObject res, JObject ud)
+    {
+        JObject guardians = user.Part("Guardians"), storage = user.Part("Storage");
+        int type = (int)req["Type"], id = (int)req["SealedStoneId"], slot = 0, locked = id / 1000 % 2;
+        string key = "SubStoryRead" + (int)req["TargetGuardian"];
+        int held = Math.Max(Int(guardians, key), EmptyStone), now = EmptyStone;
+        while (slot < 50 && Math.Max(Int(storage, "SealedInventory" + (slot + 1)), EmptyStone) != (type == 2 ? EmptyStone : id))
+            slot++;
+        if (slot == 50 || type > 4 || (type == 2 ? held == EmptyStone : id == EmptyStone) || type == 0 && locked == 1)
+            return Fail(res, Err.InvalidReqValue);
+        if (type == 0)
+            ud["SealedCrystal"] = Int(user.Part("Server"), "SealedCrystal") + (int)(res["AddSealedCrystal"] = id % 1000 * 100);
+        else if (type >= 3)
+            now = id + ((type == 3 ? 1 : 0) - locked) * 1000;
+        else
+        {
+            now = held;
+            guardians[key] = type == 1 ? id : EmptyStone;
+        }
+        res["SealedIndex"] = slot;
+        res["SealedStoneId"] = storage["SealedInventory" + (slot + 1)] = now;
+        return res;
+    }
+
+    /// <summary>
+    /// The guardian's sealed stone: an upgrade raises its level (up to 10) for C.Storage.SealedStoneUpgradePrice's
+    /// sealed crystals, 10 for each level it reaches, as RelicAnimWindow prices it; lock and unlock set its lock
+    /// digit. The answer is the stone's new id.
+    /// </summary>
+    private static JObject UpdateEquipSealed(User user, JObject req, JObject res, JObject ud)
+    {
+        string key = "SubStoryRead" + (int)req["TargetGuardian"];
+        int id = Math.Max(Int(user.Part("Guardians"), key), EmptyStone), type = (int)req["Type"], level = id % 1000;
+        int crystals = Int(user.Part("Server"), "SealedCrystal"), price = (level + 1) * 10;
+        if (id == EmptyStone || type > 2 || type == 0 && (level >= 10 || crystals < price))
+            return Fail(res, Err.InvalidReqValue);
+        if (type == 0)
+            ud["SealedCrystal"] = crystals - price;
+        res["SealedStoneId"] = user.Part("Guardians")[key] = type == 0 ? id + 1 : id + ((type == 1 ? 1 : 0) - id / 1000 % 2) * 1000;
+        return res;
+    }
+
+    /// <summary>
     /// Reinforce spends magic crystals for levels of the guardian's stone; lock and unlock set its lock digit;
-    /// engrave starts its engraving and engrave-up raises it. The answer is the stone's new id.
+    /// engrave starts its engraving for a rune and engrave-up raises it for an ancient rune (AncientRune's lowest
+    /// four digits), as RelicAnimWindow enables them. The answer is the stone's new id.
     /// </summary>
     private static JObject UpdateEquip(User user, JObject req, JObject res, JObject ud)
     {
         var guardians = user.Part("Guardians");
         string key = "MagicStoneId" + (int)req["TargetGuardian"];
-        int id = Int(guardians, key, EmptyStone), amount = (int?)req["MPStoneAmount"] ?? 0, crystals = Int(user.Part("Server"), "Reinforcement");
+        int id = Int(guardians, key, EmptyStone), amount = (int?)req["MPStoneAmount"] ?? 0, crystals = Int(user.Part("Server"), "Reinforcement"), type = (int)req["Type"];
         int sub = id / 100000 % 100, engrave = sub / 20 * 10 + id / 10000 % 10;
         if (id == EmptyStone)
             return Fail(res, Err.InvalidReqValue);
-        switch ((int)req["Type"])
+        string rune = type == 3 ? "Rune" : "AncientRune";
+        int runes = Int(user.Part("Server"), rune);
+        switch (type)
         {
             case 0: // Upgrade
                 if (amount <= 0 || amount > crystals || id % 10000 + amount > 9999)
@@ -1593,8 +1643,9 @@ internal sealed class Packets
             case 1: if (sub / 10 % 2 == 0) id += 1000000; break; // Lock
             case 2: if (sub / 10 % 2 == 1) id -= 1000000; break; // UnLock
             default: // Engrave, EngraveUp
-                if (engrave % 10 == 9 && engrave >= 40)
+                if (engrave % 10 == 9 && engrave >= 40 || (type == 3 ? runes : runes % 10000) < 1)
                     return Fail(res, Err.InvalidReqValue);
+                ud[rune] = runes - 1;
                 engrave = engrave == 0 ? 10 : engrave + 1;
                 id = id % 10000 + (engrave % 10) * 10000 + ((engrave / 10) * 2 + sub / 10 % 2) * 1000000 + sub % 10 * 100000 + EmptyStone;
                 break;
