@@ -9,12 +9,6 @@ namespace Game.Tests
     [Collection("game")]
     public class ModeTests
     {
-        /// <summary>
-        /// Both raid tests passed before the MainUI scene was placed in full (main at 85048cb): since then the give-up
-        /// button stays hidden in the raid stage, so the raid can't be left and the shared game stays in it.
-        /// </summary>
-        const string RaidSkip = "the give-up button stays hidden in the raid stage since the MainUI scene's full placement";
-
         readonly List<string> _answers = new List<string>();
 
         public ModeTests(StartedGame game)
@@ -81,14 +75,14 @@ namespace Game.Tests
         static void QuitRaid()
         {
             MainUI.ChallengeBtn button = null;
-            // The raid boss comes after a pause and its warning, some five seconds.
+            // The button shows with the raid boss, after a pause, its warning and cut-in: some eight seconds of game time.
             System.Func<bool> shown = () => (button = Object.FindObjectOfType<MainUI.ChallengeBtn>()) != null;
-            Assert.True(StartedGame.Until(shown) || StartedGame.Until(shown), "no give-up button");
+            Assert.True(Enumerable.Range(0, 4).Any(_ => StartedGame.Until(shown)), "no give-up button");
             button.ButtonClick();
             Confirm();
         }
 
-        [Fact(Skip = RaidSkip)]
+        [Fact]
         public void ARaidStartedFromItsWindowEndsWithItsResult()
         {
             EnterRaid();
@@ -100,7 +94,7 @@ namespace Game.Tests
             Assert.False(Api.Query.Stage.IsRaidStage);
         }
 
-        [Fact(Skip = RaidSkip)]
+        [Fact]
         public void ARaidResultWithAKeyThatDoesNotMatchIsRefused()
         {
             EnterRaid();
