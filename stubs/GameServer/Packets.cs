@@ -241,10 +241,8 @@ internal sealed class Packets
                 case "StartReprint":
                     res["ReprintKey"] = user.ReprintKey = (int)req["Season"] * 100 + (int)req["Level"];
                     break;
-                case "ResultReprint":
-                    if ((int)req["Key"] != user.ReprintKey || user.ReprintKey == -1)
-                        return Fail(res, Err.InValidRaidkey);
-                    break;
+                case "ResultReprint": return ResultReprint(user, req, res);
+                case "RewardReprintLevel": return RewardReprintLevel(user, req, res);
                 case "BuyReprintItem":
                     var reprint = user.Part("Reprint");
                     if (Buy(reprint, "ReprintMoney", Price(req, 1), res, new JObject()) != null)
@@ -1086,6 +1084,44 @@ internal sealed class Packets
     /// A season raid's daily (1) or season (2) reward, once a day or a season: RaidDailyReset and RaidSeasonReward
     /// say it is taken. A servant raid's flags are packed into RaidTapCount, which the record does not keep.
     /// </summary>
+    /// <summary>
+    /// A returning dungeon cleared on the key that StartReprint gave (season x 100 + level), which it spends: the
+    /// season's info (Melvania.Ask.ReprintDungeon: costume flag x 10000 + highest level cleared x 100 + clears, at
+    /// most 99) takes the level and one clear more.
+    /// </summary>
+    private static JObject ResultReprint(User user, JObject req, JObject res)
+    {
+        if ((int)req["Key"] != user.ReprintKey || user.ReprintKey == -1)
+            return Fail(res, Err.InValidRaidkey);
+        int season = user.ReprintKey / 100, level = user.ReprintKey % 100;
+        user.ReprintKey = -1;
+        var reprint = user.Part("Reprint");
+        int info = Int(reprint, "ReprintSeasonInfo" + season);
+        res["Index"] = season;
+        res["ReprintInfo"] = reprint["ReprintSeasonInfo" + season] = info / 10000 * 10000 + Math.Max(info / 100 % 100, level) * 100 + Math.Min(info % 100 + 1, 99);
+        return res;
+    }
+
+    /// <summary>
+    /// A returning dungeon's mission reward (Melvania.Ask.ReprintDungeon.CanRewardLevel), taken once, its flag bit
+    /// 2^level in the season's reward: level 0 unlocks the season's costume after 50 clears, a level of 1 to 10
+    /// needs that level cleared.
+    /// </summary>
+    private static JObject RewardReprintLevel(User user, JObject req, JObject res)
+    {
+        int season = (int)req["Season"], level = (int)req["Level"];
+        var reprint = user.Part("Reprint");
+        int info = Int(reprint, "ReprintSeasonInfo" + season), reward = Int(reprint, "ReprintSeasonReward" + season);
+        if (season < 1 || season > 30 || level < 0 || level > 10 || (reward >> level & 1) != 0
+            || (level == 0 ? info % 100 < 50 || info >= 10000 : info / 100 % 100 < level))
+            return Fail(res, Err.InvalidReqValue);
+        res["Index"] = season;
+        if (level == 0)
+            res["ReprintInfo"] = reprint["ReprintSeasonInfo" + season] = info + 10000;
+        res["ReprintReward"] = reprint["ReprintSeasonReward" + season] = reward | 1 << level;
+        return res;
+    }
+
     private static JObject RewardRaid(User user, JObject req, JObject res, JObject ud)
     {
         int type = (int)req["RewardType"];
