@@ -224,6 +224,9 @@ static class Scenes
                 Place(Child(banner, "Icon"), "UnityEngine.UI.Image");
                 Slots(window, "_panels", 2, "LanveVio.ReprintStorePanel", (panel, i) => { Set(panel, "_type", i + 1); Prefab(panel.gameObject, "_menuWindowItem", "LanveVio.ReprintStoreItem"); });
                 break;
+            case "ReprintWindow": // the mission panel, whose eleven rows (fifty clears, levels 1 to 10) are copies of its row
+                Slots(window, "_panels", 1, "LanveVio.ReprintMissionPanel", (panel, i) => Prefab(panel.gameObject, "_reprintMissionItem", "LanveVio.ReprintMissionItem"));
+                break;
             case "SelectSealedStoneWindow":
                 Slots(window, "_panels", 1, "LanveVio.SelectSealedStonePanel", (panel, i) => Prefab(panel.gameObject, "_menuWindowItem", "LanveVio.SelectSealedStoneItem"));
                 break;
