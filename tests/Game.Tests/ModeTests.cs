@@ -71,11 +71,11 @@ namespace Game.Tests
             Assert.True(StartedGame.Until(() => Api.Query.Stage.IsRaidStage), "no raid stage");
         }
 
-        /// <summary>Gives the raid up with the challenge button, as the player does.</summary>
-        static void QuitRaid()
+        /// <summary>Leaves a special stage with the challenge button, as the player does.</summary>
+        static void Quit()
         {
             MainUI.ChallengeBtn button = null;
-            // The button shows with the raid boss, after a pause, its warning and cut-in: some eight seconds of game time.
+            // In a raid the button shows with the boss, after a pause, its warning and cut-in: some eight seconds of game time.
             System.Func<bool> shown = () => (button = Object.FindObjectOfType<MainUI.ChallengeBtn>()) != null;
             Assert.True(Enumerable.Range(0, 4).Any(_ => StartedGame.Until(shown)), "no give-up button");
             button.ButtonClick();
@@ -86,7 +86,7 @@ namespace Game.Tests
         public void ARaidStartedFromItsWindowEndsWithItsResult()
         {
             EnterRaid();
-            QuitRaid();
+            Quit();
             Assert.Equal("0", Answer("ResultRaid"));
             Assert.True(StartedGame.Until(() => UI.G.RaidResult[0]));
             Window<LanveVio.RaidResultWindow>("RaidResultWindow");
@@ -99,11 +99,61 @@ namespace Game.Tests
         {
             EnterRaid();
             S.Master.RaidKey++;
-            QuitRaid();
+            Quit();
             Assert.Equal((int)T.Server.Err.InValidRaidkey + " InValidRaidkey", Answer("ResultRaid"));
             Window<LanveVio.YesNoWindow>("ConfirmWindow");
             CloseAll();
             Assert.False(Api.Query.Stage.IsRaidStage);
+        }
+
+        /// <summary>Enters the returning dungeon's first season from its list and window.</summary>
+        void EnterReprint()
+        {
+            // A boss fight under way is given up first, with the challenge button.
+            MainUI.ChallengeBtn button = null;
+            if (Api.Query.Stage.IsBossRegion() && StartedGame.Until(() => (button = Object.FindObjectOfType<MainUI.ChallengeBtn>()) != null))
+                button.ButtonClick();
+            Assert.True(StartedGame.Until(() => Api.Query.Stage.CanOtherContents && !Api.Query.Map.IsStageOrAreaMoving()), "a boss fight under way");
+            SubContents().ReprintBtn();
+            Window<LanveVio.ReprintListWindow>("ReprintListWindow")._reprintBanner.ButtonClick();
+            Window<LanveVio.ReprintWindow>("ReprintWindow").ReprintJoin();
+            Confirm();
+            Assert.Equal("0", Answer("StartReprint"));
+            Assert.True(StartedGame.Until(() => Api.Query.Stage.IsReprintStage), "no reprint stage");
+        }
+
+        [Fact]
+        public void TheReprintQuitPromptLeavesTheReturningDungeonForItsWindow()
+        {
+            EnterReprint();
+            Quit();
+            Assert.True(StartedGame.Until(() => !Api.Query.Stage.IsReprintStage));
+            Window<LanveVio.ReprintWindow>("ReprintWindow");
+            CloseAll();
+        }
+
+        [Fact]
+        public void AClearedReturningDungeonLevelGivesItsMissionRewardOnce()
+        {
+            var reprint = UserData.Instance.ReprintValue;
+            EnterReprint();
+            // The kill of the boss on its last area asks for the clear (S/Map.cs).
+            StartedGame.Post(E.ReprintAcceptRequest.GetFromPool(E.ReprintAcceptRequest.RequestKind.ClearReprint));
+            Assert.Equal("0", Answer("ResultReprint"));
+            var window = Window<LanveVio.ReprintWindow>("ReprintWindow");
+            int level = Melvania.Ask.ReprintDungeon.GetFirstClearLevel(reprint, 1);
+            Assert.True(level > 0);
+            // The level's row shows its mission done.
+            window.GetComponentsInChildren<LanveVio.ReprintMissionItem>().First(r => r._goal.text == "1" && r._current.text == "1").ButtonClick();
+            Assert.Equal("0", Answer("RewardReprintLevel"));
+            Assert.True(StartedGame.Until(() => Melvania.Ask.ReprintDungeon.GetRewardLevel(reprint, 1, level)));
+
+            // The row, its reward taken, sends no more: its request again is refused.
+            lock (_answers) _answers.Clear();
+            StartedGame.Post(E.RewardReprintMission.GetFromPool(1, level));
+            Assert.Equal((int)T.Server.Err.InvalidReqValue + " InvalidReqValue", Answer("RewardReprintLevel"));
+            Window<LanveVio.YesNoWindow>("ConfirmWindow");
+            CloseAll();
         }
 
         [Fact]
