@@ -206,9 +206,16 @@ namespace Game.Tests
         public void AnExplorationCollectedBeforeItsTimeIsRefused()
         {
             var server = UserData.Instance.ServerValue;
+            var guardians = UserData.Instance.GuardiansValue;
+            // The list shows the servants owned: the user has one at least.
+            if (Melvania.Ask.Servant.HaveCount(guardians) == 0)
+                guardians.SetServantGrade(1, T.Guardian.Grade.Normal);
             var window = OpenExploration();
-            LanveVio.ExplorationWindow.ExplorationArray = new[] { 1, 2, 3, 4, 5 }; // the five servants the rows picked
-            window.StartExploration();
+            LanveVio.SelectServantItem row = null;
+            Assert.True(StartedGame.Until(() => (row = window._panels[1].GetComponentInChildren<LanveVio.SelectServantItem>()) != null), "no servant to pick");
+            row.ButtonClick();
+            Assert.True(StartedGame.Until(() => LanveVio.ExplorationWindow.ExplorationArray[0] != 0), "no servant picked");
+            window.StartExploration(); // with fewer than five servants it asks first
             Confirm();
             Assert.Equal("0", Answer("Advanture"));
             Assert.True(StartedGame.Until(() => server.GetAdventureServantInfo(1) != 0));
