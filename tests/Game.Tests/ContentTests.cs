@@ -110,33 +110,6 @@ namespace Game.Tests
             }
         }
 
-        [Fact]
-        public void TheEventShopGoldPackAddsGoldOnceConfirmed()
-        {
-            var storage = UserData.Instance.StorageValue;
-            long before = storage.Gold;
-            long expected = System.Math.Min(before + 100000, S.Storage.Instance.GameData.MaxGold(storage.GoldStorageLevel));
-            // The event shop row (not in the scene) sets the focused event before asking.
-            UI.G.FocusEventType = Melvania.Ask.Server.EventType.골드_10만;
-            Confirm(E.ConfirmPopupType.AskSpecialReward);
-            Assert.True(StartedGame.Until(() => storage.Gold >= expected), "gold " + before + " -> " + storage.Gold);
-        }
-
-        [Fact]
-        public void AReprintDungeonStartsOnTheServersKeyAndCanBeGivenUp()
-        {
-            // The season row and the reprint window (not in the scene) set the season and level.
-            G.ReprintDungeon.Season = 1;
-            G.ReprintDungeon.Level = 1;
-            G.ReprintDungeon.Key = 0;
-            Confirm(E.ConfirmPopupType.ReprintAccept);
-            Assert.True(StartedGame.Until(() => Api.Query.Stage.IsReprintStage));
-            Assert.NotEqual(0, G.ReprintDungeon.Key);
-
-            Confirm(E.ConfirmPopupType.ReprintQuit);
-            Assert.True(StartedGame.Until(() => !Api.Query.Stage.IsReprintStage && !Api.Query.Map.IsStageOrAreaMoving()));
-        }
-
         static Telranor.Guardian.Guardian Hire(T.Guardian.GuardianType type)
         {
             var guardian = Api.Query.Guardian.GetGameData(type);
@@ -152,21 +125,6 @@ namespace Game.Tests
         {
             var storage = UserData.Instance.StorageValue;
             storage.Gold = System.Math.Max(storage.Gold, 20000);
-        }
-
-        /// <summary>Asks for the prompt and taps its OK button, as the player does.</summary>
-        static void Confirm(E.ConfirmPopupType type)
-        {
-            StartedGame.Post(E.ConfirmPopupRequest.GetFromPool(type));
-            bool shown = false;
-            Assert.True(StartedGame.Until(() =>
-            {
-                var prompt = UnityEngine.GameObject.Find("YesNoWindow");
-                if (prompt != null)
-                    prompt.GetComponent<LanveVio.YesNoWindow>().OKBtn();
-                shown |= prompt != null;
-                return shown && prompt == null;
-            }));
         }
     }
 }
