@@ -105,6 +105,9 @@ namespace TORTEVIO
             bool isEditor = false;
 
             bool isAndroid = true;
+#if UNITY_EDITOR || UNITY_IOS
+            isAndroid = false;
+#endif
 
             if (data.LoadStrategy == AssetBundleLoadStrategy.E.CDN)
             {
