@@ -274,6 +274,17 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void TheFirstStartAskedForTheDataDownloadAndKeepsTheBundlesCached()
+        {
+            // The start went on past the prompt only on its OK, and the size is set only when the prompt is asked.
+            Assert.Equal(Melvania.StartStep.Step11_CompleteAll, _game.StepAfterStart);
+            Assert.True(UI.G.DownloadSize > 0, "size " + UI.G.DownloadSize);
+            var loaded = TORTEVIO.AssetBundleR_AutoGen.AssetBundleDatas.Where(d => d.State == TORTEVIO.K.AssetBundleState.E.LoadComplete).ToList();
+            Assert.NotEmpty(loaded);
+            Assert.All(loaded, d => Assert.True(TORTEVIO.AssetBundleR.IsCashing(d.Kind), d.Kind + " is not cached"));
+        }
+
+        [Fact]
         public void AnOlderClientIsAskedToUpdateAndOKOpensTheStore()
         {
             _game.Server.ApkVersion = "2.040.000";
