@@ -82,10 +82,6 @@ internal sealed class Packets
         /// The parts that a GameBackUp sent whole (a change set against a new record), which Login can send back.
         /// </summary>
         public readonly HashSet<string> BackedUp = new HashSet<string>();
-        /// <summary>
-        /// The rubies as the server counts them: only its own answers change them, never a backup.
-        /// </summary>
-        public int Ruby, PaidRuby;
         public DateTime LastLogin;
         /// <summary>The coupons and the billing orders that the user has used.</summary>
         public readonly HashSet<string> Used = new HashSet<string>();
@@ -345,7 +341,11 @@ internal sealed class Packets
         res["RewardGold"] = user.LastLogin == default(DateTime) ? 0
             : (long)Math.Min((DateTime.UtcNow - user.LastLogin).TotalMinutes, 24 * 60) * IdleGoldPerStage * user.Stage;
         user.LastLogin = DateTime.UtcNow;
-        res["PostUd"] = user.Part("Post").DeepClone();
+        var post = user.Part("Post");
+        for (int n = 1; n <= 60; n++)
+            if (((int?)post["MsgId" + n] ?? NoMsg) == NoMsg)
+                post.Merge(Empty(n)); // Melvania.Ask.Msg.MakeSence
+        res["PostUd"] = post.DeepClone();
         foreach (var multiple in new[] { "Rebirth", "CostumeBg", "LoginAwakenGauge", "ConvertCount", "MimicAppearence", "BossGold", "MimicGold", "MonsterGold", "1400Package" })
             res["Multiple" + multiple] = 1;
         res["RaidPrice"] = res["ReturnPrice"] = res["MiniGamePrice"] = 1;
@@ -372,7 +372,7 @@ internal sealed class Packets
     /// <summary>
     /// Puts a message in the first free slot of the mailbox (T.Ud.Post: MsgId, MsgCount, MsgTakeTime by
     /// slot 1 to 50) and hands the changed slot back as PostUd; false when the mailbox is full. The id is
-    /// Api.Id.ToId(Msg, purpose, Week1, 0).
+    /// Api.Id.ToId(Msg, purpose, Week1, slot index), as Melvania.Ask.Msg.Add writes it.
     /// </summary>
     private static bool Mail(User user, JObject res, int msg, int purpose, int count)
     {
@@ -380,7 +380,7 @@ internal sealed class Packets
         for (int n = 1; n <= 50; n++)
             if (((int?)post["MsgId" + n] ?? NoMsg) == NoMsg)
             {
-                var slot = new JObject { ["MsgId" + n] = 20000000 + msg * 100000 + purpose * 1000 + 300, ["MsgCount" + n] = count, ["MsgTakeTime" + n] = DateTime.UtcNow };
+                var slot = new JObject { ["MsgId" + n] = 20000000 + msg * 100000 + purpose * 1000 + 300 + n - 1, ["MsgCount" + n] = count, ["MsgTakeTime" + n] = DateTime.UtcNow };
                 post.Merge(slot);
                 res["PostUd"] = slot;
                 return true;
@@ -388,9 +388,16 @@ internal sealed class Packets
         return false;
     }
 
+    /// <summary>An empty slot as Melvania.Ask.Msg.Remove and MakeSence leave it: no id, count 0, never taken.</summary>
+    private static JObject Empty(int n)
+    {
+        return new JObject { ["MsgId" + n] = NoMsg, ["MsgCount" + n] = 0, ["MsgTakeTime" + n] = DateTime.MaxValue };
+    }
+
     /// <summary>
     /// Claims one message by id, or all: rubies are added to the user's (paid ones for a purchase), a
-    /// guardian costume goes to the client as UnitCostume; each claim is one UsedMsgInfo.
+    /// guardian costume goes to the client as UnitCostume (CurrentItem, the guardian that the mail opens:
+    /// none); each claim is one UsedMsgInfo.
     /// </summary>
     private static JObject UseMsg(User user, JObject req, JObject res)
     {
@@ -407,13 +414,15 @@ internal sealed class Packets
             if (msg == MsgRuby)
             {
                 info["ChangeItemKind"] = 1; // Ruby
-                info["CurrentItem"] = purpose == Bought ? user.PaidRuby += count : user.Ruby += count;
+                info["CurrentItem"] = Grant(user, purpose == Bought ? "PayedRuby" : "Ruby", count);
             }
             else if (msg == MsgGuardianCostume)
+            {
                 info["ChangeItemKind"] = 25; // UnitCostume
+                info["CurrentItem"] = 0;
+            }
             infos.Add(info);
-            cleared["MsgId" + n] = NoMsg;
-            cleared["MsgCount" + n] = 0;
+            cleared.Merge(Empty(n));
         }
         if (infos.Count == 0)
             return Fail(res, Err.InValidMsgId);
@@ -449,24 +458,19 @@ internal sealed class Packets
         return null;
     }
 
-    /// <summary>Takes the price from the free rubies first, then the paid ones, and reports both.</summary>
-    private static bool Pay(User user, JObject res, int price)
+    /// <summary>Adds rubies to the record's free (Ruby) or paid (PayedRuby) ones, which Pay takes from, and gives their count.</summary>
+    private static int Grant(User user, string key, int ruby)
     {
-        if (user.Ruby + user.PaidRuby < price)
-            return false;
-        int free = Math.Min(user.Ruby, price);
-        user.Ruby -= free;
-        user.PaidRuby -= price - free;
-        res["AddRuby"] = -price;
-        res["CurrentFreeRuby"] = user.Ruby;
-        res["CurrentPaidRuby"] = user.PaidRuby;
-        return true;
+        var storage = user.Part("Storage");
+        storage[key] = Int(storage, key) + ruby;
+        return (int)storage[key];
     }
 
     /// <summary>
-    /// Sells a store item: one paid in rubies for its table price; one paid in cash only with a billing
+    /// Sells a store item: one paid in rubies for its table price; any other only with a billing
     /// order not used before. A ruby pack (T.Storage.StoreItemType 루비_100 to 루비_10000, and the 1+1
-    /// packs at twice the rubies) adds paid rubies; the monthly pass (월_정액) starts its thirty days.
+    /// packs at twice the rubies) adds paid rubies; the monthly pass (월_정액) starts its thirty days;
+    /// weekly goods 2 and 3 start their week (Melvania.Ask.User.SetWeekGoodsTime).
     /// </summary>
     private JObject Purchase(User user, JObject req, JObject res, JObject ud)
     {
@@ -474,8 +478,8 @@ internal sealed class Packets
         var row = Store(item);
         if (row == null)
             return Fail(res, Err.InvalidStoreItem);
-        if ((int)row["PayMethods"] != 0 && (int?)req["WeekGoods"] == 0)
-            return Pay(user, res, (int)row["Price"]) ? res : Fail(res, Err.NotEnoughRuby);
+        if ((int)row["PayMethods"] == 1 && (int?)req["WeekGoods"] == 0) // Ruby
+            return Pay(user, res, "Ruby", (int)row["Price"]) ? res : Fail(res, Err.NotEnoughRuby);
         string order = (string)req["orderId"];
         if (string.IsNullOrEmpty(order) || string.IsNullOrEmpty((string)req["purchaseToken"]))
             return Fail(res, Err.NotExistPayment);
@@ -486,8 +490,11 @@ internal sealed class Packets
         if (ruby > 0)
         {
             res["AddRuby"] = ruby;
-            res["CurrentPaidRuby"] = user.PaidRuby += ruby;
+            res["CurrentPaidRuby"] = Grant(user, "PayedRuby", ruby);
         }
+        int week = (int?)req["WeekGoods"] ?? 0;
+        if (week == 5 || week == 6) // Goods2, Goods3
+            ud[week == 5 ? "DeadlineCashReward_3" : "AdsDailyTime"] = DateTime.UtcNow;
         if (item == 25)
         {
             ud["DeadlineCashReward_1"] = DateTime.UtcNow;
@@ -509,7 +516,7 @@ internal sealed class Packets
         var row = type > 0 && type < items.Length ? Store(items[type]) : null;
         if (row == null || count < 1)
             return Fail(res, Err.InvalidReqValue);
-        if (!Pay(user, res, (int)row["Price"] * count))
+        if (!Pay(user, res, "Ruby", (int)row["Price"] * count))
             return Fail(res, Err.NotEnoughRuby);
         var infos = new JArray();
         var random = new Random();
@@ -521,7 +528,7 @@ internal sealed class Packets
             infos.Add(new JObject { ["ItemType"] = MsgRuby, ["ItemCount"] = ruby });
         }
         res["AddRuby"] = won - (int)row["Price"] * count;
-        res["CurrentFreeRuby"] = user.Ruby += won;
+        res["CurrentFreeRuby"] = Grant(user, "Ruby", won);
         res["GachaInfos"] = infos;
         res["ConvertItem"] = 0;
         res["ConvertCount"] = count;
@@ -560,7 +567,7 @@ internal sealed class Packets
         ud[key] = data + 1;
         ud["AwakenGage"] = ((int?)server["AwakenGage"] ?? 0) + Math.Max(0, (int)req["AddAwakenGage"]);
         res["AddRuby"] = 10;
-        res["CurrentFreeRuby"] = user.Ruby += 10;
+        res["CurrentFreeRuby"] = Grant(user, "Ruby", 10);
         return Changed(user, res, ud);
     }
 
@@ -664,7 +671,7 @@ internal sealed class Packets
         ud["DeadlineCashReward_2"] = DateTime.UtcNow;
         res["RunningDay"] = (int)days + 1;
         res["AddRuby"] = 30;
-        res["CurrentFreeRuby"] = user.Ruby += 30;
+        res["CurrentFreeRuby"] = Grant(user, "Ruby", 30);
         return Changed(user, res, ud);
     }
 
@@ -686,7 +693,7 @@ internal sealed class Packets
         if (type == 1)
         {
             res["AddRuby"] = 20;
-            res["CurrentFreeRuby"] = user.Ruby += 20;
+            res["CurrentFreeRuby"] = Grant(user, "Ruby", 20);
         }
         return res;
     }
@@ -1398,7 +1405,7 @@ internal sealed class Packets
         }
         if (guardian < FirstGuardian || guardian > LastGuardian)
             return Fail(res, Err.InvalidReqValue);
-        if (!Pay(user, res, costume >= 2 ? 300 : 200))
+        if (!Pay(user, res, "Ruby", costume >= 2 ? 300 : 200))
             return Fail(res, Err.NotEnoughRuby);
         res["UnitIndex"] = guardian;
         res["bgInfo"] = owned["CostumeBg" + guardian] = bits | bit;
