@@ -8,9 +8,11 @@ namespace Game.Tests
     public class EconomyTests
     {
         readonly List<string> _sent = new List<string>();
+        readonly StartedGame _game;
 
         public EconomyTests(StartedGame game)
         {
+            _game = game;
             game.Server.Log = line => { lock (_sent) _sent.Add(line.Split(' ')[0]); };
         }
 
@@ -122,7 +124,10 @@ namespace Game.Tests
         [Fact]
         public void RubyShopPurchaseRefusedByTheServerKeepsTheRubies()
         {
-            Storage.Ruby += 100000; // setup: no job path gives rubies without the server
+            var record = _game.Server.Record(global::G.UserId, "Storage");
+            var kept = (Newtonsoft.Json.Linq.JObject)record.DeepClone();
+            record["Ruby"] = record["PayedRuby"] = 0; // setup: the server's record holds no rubies, the client many
+            Storage.Ruby += 100000;
             int ruby = Storage.Ruby;
             UI.G.FocusStoreItemType = T.Storage.StoreItemType.자동_사냥;
             ConfirmPrompt(E.ConfirmPopupType.BuyStoreItem);
@@ -130,6 +135,8 @@ namespace Game.Tests
             Assert.True(Sent("Purchase_v2"));
             Assert.Equal(ruby, Storage.Ruby);
             Storage.Ruby -= 100000;
+            record["Ruby"] = kept["Ruby"];
+            record["PayedRuby"] = kept["PayedRuby"];
         }
 
         [Fact]

@@ -9,9 +9,11 @@ namespace Game.Tests
     public class ShopTests
     {
         readonly List<string> _sent = new List<string>();
+        readonly StartedGame _game;
 
         public ShopTests(StartedGame game)
         {
+            _game = game;
             game.Server.Log = line => { lock (_sent) _sent.Add(line); };
         }
 
@@ -27,8 +29,20 @@ namespace Game.Tests
             StartedGame.Post(E.PopupUIRequest.GetFromPool(type, E.PopupUIRequest.OpenType.AddPopup));
             GameObject window = null;
             Assert.True(StartedGame.Until(() => (window = GameObject.Find(type.ToString())) != null));
-            EngineLoop.Frames(3);
+            Frames(10); // a window asked for within 0.1 s of the last one is held back
             return window.GetComponent<W>();
+        }
+
+        /// <summary>Opens or shuts the bottom menu's panel of the given kind from its button.</summary>
+        static MainUI.MenuPanel Menu(MainUI.MenuType type, bool open)
+        {
+            var menu = Object.FindObjectOfType<MainUI.MenuWindow>();
+            int index = System.Array.FindIndex(menu._menuObjects, o => o.GetComponent<MainUI.MenuPanel>()._type == type);
+            var canvas = menu._menuObjects[index].GetComponentInParent<Canvas>();
+            menu.MenuButtonClick(index);
+            Assert.True(StartedGame.Until(() => canvas.enabled == open));
+            Frames(3); // the rows take the storage status that the menu posts as it opens
+            return menu._menuObjects[index].GetComponent<MainUI.MenuPanel>();
         }
 
         static void Close()
@@ -37,20 +51,21 @@ namespace Game.Tests
             EngineLoop.Frames(3);
         }
 
-        /// <summary>Presses OK on the prompt of the given kind once it shows.</summary>
+        /// <summary>Presses OK on the prompt of the given kind once it shows: the window takes its kind as it opens, after it is found.</summary>
         static bool Prompted(E.ConfirmPopupType type)
         {
-            return StartedGame.Until(() => LanveVio.PopupUIConfirmCancel.PopupType == type && (PromptShown("YesNoWindow") || PromptShown("ConfirmWindow")));
+            GameObject prompt = null;
+            if (!StartedGame.Until(() => LanveVio.PopupUIConfirmCancel.PopupType == type && (prompt = GameObject.Find("YesNoWindow") ?? GameObject.Find("ConfirmWindow")) != null))
+                return false;
+            Frames(10);
+            prompt.GetComponent<LanveVio.YesNoWindow>().OKBtn();
+            return StartedGame.Until(() => !prompt.activeInHierarchy); // closed before the next window is asked for
         }
 
-        /// <summary>Presses OK on the prompt that is open, if any.</summary>
-        static bool PromptShown(string name)
+        /// <summary>Runs frames in real time: the scene opens a popup only 0.1 s after the last one.</summary>
+        static void Frames(int count)
         {
-            var prompt = GameObject.Find(name);
-            if (prompt == null)
-                return false;
-            prompt.GetComponent<LanveVio.YesNoWindow>().OKBtn();
-            return true;
+            StartedGame.Until(() => --count < 0);
         }
 
         static LanveVio.OptionWindow Coupon(string code)
@@ -62,16 +77,66 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void ACouponsRubiesArriveByMailAndAreClaimed()
+        public void ACouponsRubiesArriveByMailAndAreClaimedFromTheirPostRow()
         {
-            int ruby = Storage.Ruby;
+            int ruby = Storage.Ruby, mails = UserData.Server.TotalMessageCount;
             Coupon("WELCOME40");
-            Assert.True(StartedGame.Until(() => UserData.Server.HaveMessage));
+            Assert.True(StartedGame.Until(() => UserData.Server.TotalMessageCount == mails + 1));
             Assert.True(Prompted(E.ConfirmPopupType.CouponReward));
             Close();
-            Object.FindObjectOfType<MainUI.MenuWindow>().ReceiveAllMsg();
+            var rows = Menu(MainUI.MenuType.Post, true).GetComponentsInChildren<MainUI.PostMenuItem>();
+            Assert.Equal(mails + 1, rows.Length);
+            rows[mails].ButtonClick(); // the newest mail is listed last
             Assert.True(StartedGame.Until(() => Storage.Ruby == ruby + 40));
-            Assert.False(UserData.Server.HaveMessage);
+            Assert.Equal(mails, UserData.Server.TotalMessageCount);
+            Menu(MainUI.MenuType.Post, false);
+        }
+
+        [Fact]
+        public void ASpecialCostumeBoughtForAPieceArrivesByMailAndIsClaimed()
+        {
+            var server = UserData.Instance.ServerValue;
+            var guardians = UserData.Instance.GuardiansValue;
+            var db = DataBase.Instance.GuardiansValue;
+            System.Func<int> owned = () => System.Array.FindAll(C.Store.SpecialCostumeList, c => Melvania.Ask.Guardian.HasCostume(guardians,
+                (T.Guardian.GuardianType)db.GetSpecialCostume(c.Count).UnitIndex, db.GetSpecialCostume(c.Count).CostumeIndex)).Length;
+            int costumes = owned(), pieces = server.CostumePiece;
+            server.CostumePiece = pieces + 1; // setup: a costume piece, as the record holds it
+            _game.Server.Record(global::G.UserId, "Server")["CostumePiece"] = pieces + 1;
+            Menu(MainUI.MenuType.SpCostume, true).GetComponentInChildren<MainUI.SpCostumeShopItem>().ButtonClick();
+            Assert.True(Prompted(E.ConfirmPopupType.BuySpCostume));
+            Assert.True(StartedGame.Until(() => server.CostumePiece == pieces));
+            Menu(MainUI.MenuType.SpCostume, false);
+            Menu(MainUI.MenuType.Post, true);
+            Object.FindObjectOfType<MainUI.MenuWindow>().ReceiveAllMsg();
+            Assert.True(StartedGame.Until(() => owned() == costumes + 1));
+            Menu(MainUI.MenuType.Post, false);
+        }
+
+        [Fact]
+        public void WeeklyGoodsBoughtFromTheShopRowStartTheirWeek()
+        {
+            var server = UserData.Instance.ServerValue;
+            int rebirths = server.RebirthCount;
+            server.RebirthCount = 1; // the shop stays shut while the tutorial locks it (below stage 11 before any rebirth)
+            var data = typeof(MainUI.CashMenuItem).GetField("_data", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+            var row = System.Array.Find(Menu(MainUI.MenuType.Shop, true).GetComponentsInChildren<MainUI.CashMenuItem>(),
+                r => ((Telranor.Storage.StoreItem)data.GetValue(r)).Type == T.Storage.StoreItemType.EventPackage2);
+            Assert.True(StartedGame.Until(() => (System.DateTime.UtcNow - global::G.LastSendUseHaveStoreItemPacket).TotalSeconds > 2));
+            Billing.Paid = true; // test only: the billing stand-in answers paid
+            try
+            {
+                row.ButtonClick();
+                Assert.True(StartedGame.Until(() => Melvania.Ask.User.IsBuyWeekGoods(server, T.Storage.WeekGoods.Goods2)));
+                Assert.True(Prompted(E.ConfirmPopupType.PurchaseComplete));
+            }
+            finally { Billing.Paid = false; }
+            Assert.False(UI.G.Purchase);
+            Menu(MainUI.MenuType.Shop, false);
+            server.RebirthCount = rebirths;
+            // The week is given back: the ad tests count the ads of a player without weekly goods.
+            server.DeadlineCashReward_3 = C.Time.BeginTime;
+            _game.Server.Record(global::G.UserId, "Server")["DeadlineCashReward_3"] = C.Time.BeginTime;
         }
 
         [Fact]
@@ -113,11 +178,8 @@ namespace Game.Tests
         {
             var server = UserData.Instance.ServerValue;
             int count = Melvania.Ask.User.GetFreeAdsCount(server), ruby = Storage.Ruby;
-            UI.G.FocusAdsType = T.Bs.AdsType.FreeAds;
-            StartedGame.Post(E.ConfirmPopupRequest.GetFromPool(E.ConfirmPopupType.ViewUnityAds));
-            Assert.True(StartedGame.Until(() => GameObject.Find("YesNoWindow") != null));
-            EngineLoop.Frames(5);
-            Assert.True(PromptShown("YesNoWindow"));
+            Object.FindObjectOfType<MainUI.AdsRewardBtn>().ButtonClick();
+            Assert.True(Prompted(E.ConfirmPopupType.ViewUnityAds));
             Assert.True(StartedGame.Until(() => Melvania.Ask.User.GetFreeAdsCount(server) == count + 1));
             Assert.Equal(ruby + 10, Storage.Ruby);
             Assert.True(Prompted(E.ConfirmPopupType.GetUnityAdsReward));
