@@ -20,31 +20,33 @@ namespace Game.Tests
 
         bool Sent(string packet) { lock (_sent) return _sent.Contains(packet); }
 
-        /// <summary>Opens the confirmation prompt of the given kind and presses its OK button, as the player does.</summary>
-        static void ConfirmPrompt(E.ConfirmPopupType type)
+        /// <summary>Opens the confirmation prompt of the given kind, by the screen's press or asked for, and presses its OK button, as the player does.</summary>
+        static void ConfirmPrompt(E.ConfirmPopupType type, System.Action press = null)
         {
             StartedGame.Post(E.ClosePopup.GetFromPool()); // from a screen without popups
             Frames(3);
-            StartedGame.Post(E.ConfirmPopupRequest.GetFromPool(type));
+            if (press != null)
+                press();
+            else
+                StartedGame.Post(E.ConfirmPopupRequest.GetFromPool(type));
+            Assert.True(Prompted(type));
+        }
+
+        /// <summary>Presses OK on the prompt of the given kind once it has opened (it takes its kind as it opens), and waits for it to close.</summary>
+        static bool Prompted(E.ConfirmPopupType type)
+        {
             GameObject prompt = null;
-            Assert.True(StartedGame.Until(() => (prompt = GameObject.Find("YesNoWindow")) != null));
-            Frames(5);
+            if (!StartedGame.Until(() => LanveVio.PopupUIConfirmCancel.PopupType == type && (prompt = GameObject.Find("YesNoWindow") ?? GameObject.Find("ConfirmWindow")) != null))
+                return false;
+            Frames(10);
             prompt.GetComponent<LanveVio.YesNoWindow>().OKBtn();
+            return StartedGame.Until(() => !prompt.activeInHierarchy);
         }
 
         /// <summary>Runs frames for the game to answer a request that shows no sign when refused.</summary>
         static void Frames(int count)
         {
             StartedGame.Until(() => --count < 0);
-        }
-
-        static bool PromptShown(string name)
-        {
-            var prompt = GameObject.Find(name);
-            if (prompt == null)
-                return false;
-            prompt.GetComponent<LanveVio.YesNoWindow>().OKBtn();
-            return true;
         }
 
         static TORTEVIO.UI.UIVVMgr MainUI { get { return Object.FindObjectOfType<TORTEVIO.UI.UIVVMgr>(); } }
@@ -71,7 +73,7 @@ namespace Game.Tests
             Assert.False(MainUI.RewardButton(TORTEVIO.UI.UIVVMgr.RewardType.Gold));
             Assert.Equal(storage.MaxGold(Storage.GoldStorageLevel), Storage.Gold);
             Assert.Equal(10, G.RewardGold);
-            Assert.True(StartedGame.Until(() => PromptShown("ConfirmWindow")));
+            Assert.True(Prompted(E.ConfirmPopupType.NotEnoughGoldStorage));
             Storage.Gold = gold;
             G.RewardGold = 0;
         }
@@ -82,7 +84,7 @@ namespace Game.Tests
             int ruby = Storage.Ruby, paid = Storage.PayedRuby;
             Assert.True(MainUI.RewardButton(TORTEVIO.UI.UIVVMgr.RewardType.Ruby));
             Assert.True(StartedGame.Until(() => Sent("SpecialPacket_v2")));
-            Assert.True(StartedGame.Until(() => PromptShown("ConfirmWindow"))); // NotPurchageMonthly
+            Assert.True(Prompted(E.ConfirmPopupType.NotPurchageMonthly));
             Assert.Equal(ruby, Storage.Ruby);
             Assert.Equal(paid, Storage.PayedRuby);
         }
@@ -99,10 +101,9 @@ namespace Game.Tests
         public void AnAdThatIsNotWatchedGivesNoReward()
         {
             int count = UserData.Instance.ServerValue.FreeAdsCount, ruby = Storage.Ruby;
-            UI.G.FocusAdsType = T.Bs.AdsType.FreeAds;
             var ads = S.UnityAdsManager.GetAdsKindShowAds(S.UnityAdsManager.AdsKind.AdColony);
             ads.WatchedToEnd = false; // the player skips the ad
-            ConfirmPrompt(E.ConfirmPopupType.ViewUnityAds);
+            ConfirmPrompt(E.ConfirmPopupType.ViewUnityAds, Object.FindObjectOfType<MainUI.AdsRewardBtn>().ButtonClick);
             Frames(20);
             ads.WatchedToEnd = true;
             Assert.False(Sent("RewardAds_v2"));
@@ -115,7 +116,7 @@ namespace Game.Tests
         {
             UI.G.Purchase = true;
             StartedGame.Post(E.PaymentItem.GetFromPool(T.Storage.WeekGoods.Goods1));
-            Assert.True(StartedGame.Until(() => PromptShown("ConfirmWindow")));
+            Assert.True(Prompted(E.ConfirmPopupType.PurchaseFailed));
             Assert.False(UI.G.Purchase);
             Assert.False(Sent("Purchase_v2"));
             Assert.False(Melvania.Ask.User.IsBuyWeekGoods(UserData.Instance.ServerValue, T.Storage.WeekGoods.Goods1));
@@ -131,7 +132,7 @@ namespace Game.Tests
             int ruby = Storage.Ruby;
             UI.G.FocusStoreItemType = T.Storage.StoreItemType.자동_사냥;
             ConfirmPrompt(E.ConfirmPopupType.BuyStoreItem);
-            Assert.True(StartedGame.Until(() => PromptShown("ConfirmWindow")));
+            Assert.True(Prompted(E.ConfirmPopupType.UnknownErr));
             Assert.True(Sent("Purchase_v2"));
             Assert.Equal(ruby, Storage.Ruby);
             Storage.Ruby -= 100000;
@@ -147,8 +148,12 @@ namespace Game.Tests
             Storage.PayedRuby = 0;
             UI.G.FocusStoreItemType = T.Storage.StoreItemType.자동_사냥;
             ConfirmPrompt(E.ConfirmPopupType.BuyStoreItem);
-            Frames(20);
+            GameObject window = null;
+            Assert.True(StartedGame.Until(() => (window = GameObject.Find("NotEnoughRubyWindow")) != null));
             Assert.False(Sent("Purchase_v2"));
+            Frames(10);
+            StartedGame.Post(E.PopupUIRequest.GetFromPool(E.PopupUIRequest.CloseType.PressUI));
+            Assert.True(StartedGame.Until(() => !window.activeInHierarchy));
             Storage.Ruby = ruby;
             Storage.PayedRuby = paid;
         }
