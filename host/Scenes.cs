@@ -378,8 +378,8 @@ static class Scenes
             case "ExplorationWindow":
                 Sized(window, "_areaInfos", 2);
                 Sized(window, "_percentInfos", 2);
-                // The chosen slots (no panel class of its own) and the thirty servants to choose from.
-                Panels(window, Panel(window, "LanveVio.PopupPanel"), Panel(window, "LanveVio.SelectServantPanel", "LanveVio.SelectServantItem", 30));
+                // The five chosen slots and the thirty servants to choose from.
+                Panels(window, Panel(window, "LanveVio.ExplorationSlotPanel", "LanveVio.ExplorationSlotItem", 5), Panel(window, "LanveVio.SelectServantPanel", "LanveVio.SelectServantItem", 30));
                 Sized(window.GetComponent<LanveVio.PopupWindow>()._panels[1].gameObject, "_sortBtns", Enum.GetNames(typeof(T.Guardian.ServantSortType)).Length - 1);
                 break;
             case "RunnerGameWindow": // the time-over image starts clear
