@@ -207,18 +207,24 @@ namespace Game.Tests
         {
             var server = UserData.Instance.ServerValue;
             var guardians = UserData.Instance.GuardiansValue;
-            // The list shows the servants owned: the user has one at least.
-            if (Melvania.Ask.Servant.HaveCount(guardians) == 0)
-                guardians.SetServantGrade(1, T.Guardian.Grade.Normal);
+            // The list shows the servants owned: the user has two at least.
+            foreach (var servant in new[] { 1, 2 })
+                if (!guardians.GetServantOpen(servant))
+                    guardians.SetServantGrade(servant, T.Guardian.Grade.Normal);
             var window = OpenExploration();
-            LanveVio.SelectServantItem row = null;
-            Assert.True(StartedGame.Until(() => (row = window._panels[1].GetComponentInChildren<LanveVio.SelectServantItem>()) != null), "no servant to pick");
-            row.ButtonClick();
-            Assert.True(StartedGame.Until(() => LanveVio.ExplorationWindow.ExplorationArray[0] != 0), "no servant picked");
+            var slots = window._panels[0].GetComponentsInChildren<LanveVio.ExplorationSlotItem>();
+            for (int slot = 0; slot < 2; slot++)
+            {
+                slots[slot].ButtonClick(); // opens the list for this slot
+                Assert.True(StartedGame.Until(() => window._panels[1].transform.localPosition.x == 0), "the list did not open");
+                EngineLoop.Frames(10); // the list sorts out the servants already picked
+                window._panels[1].GetComponentInChildren<LanveVio.SelectServantItem>().ButtonClick();
+                Assert.True(StartedGame.Until(() => LanveVio.ExplorationWindow.ExplorationArray[slot] != 0), "no servant picked");
+            }
             window.StartExploration(); // with fewer than five servants it asks first
             Confirm();
             Assert.Equal("0", Answer("Advanture"));
-            Assert.True(StartedGame.Until(() => server.GetAdventureServantInfo(1) != 0));
+            Assert.True(StartedGame.Until(() => Melvania.Ask.Adventure.MakeAdventureInfoFromServerUd(T.Server.AdventureKind.Level1, server).Count == 2), "both servants did not go");
 
             window = OpenExploration(); // the start closed it
             window.GetRewardExploration(); // the window knows it is early
