@@ -182,7 +182,16 @@ static class Scenes
                     .AddTransition("", "OpenBox", "OpenBox", 0).AddTransition("OpenBox", "", null, 1f);
                 break;
             case "MyInfoWindow":
-                Slots(window, "_panels", new[] { "LanveVio.PopupPanel", "LanveVio.PopupPanel", "LanveVio.RankingPanel" }, (panel, i) => { if (i == 2) Rows(panel, 21, "LanveVio.RankingListItem"); });
+                // The crew's three slots are its own first children; the thirty guardians to choose from; the ranking.
+                Slots(window, "_panels", new[] { "LanveVio.GuardianCrewPanel", "LanveVio.SelectCrewPanel", "LanveVio.RankingPanel" }, (panel, i) =>
+                {
+                    for (var n = 0; i == 0 && n < 3; n++)
+                        Placed(panel.gameObject, "Crew" + n, "LanveVio.GuardianCrewItem").transform.SetSiblingIndex(n);
+                    if (i == 1)
+                        Sized(panel.gameObject, "_sortBtns", Enum.GetNames(typeof(T.Guardian.GuardianSortType)).Length);
+                    if (i > 0)
+                        Rows(panel, i == 1 ? 30 : 21, i == 1 ? "LanveVio.SelectCrewItem" : "LanveVio.RankingListItem");
+                });
                 break;
             case "NickNameWindow":
                 // Its input field shows a placeholder text.
