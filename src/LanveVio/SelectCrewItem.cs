@@ -71,7 +71,7 @@ namespace LanveVio
                 // Assigns this member to the slot chosen in MyInfoWindow, then switches that
                 // window to menu 0.
                 Api.Events.AddEvent( E.RequestGuardianCrew.GetFromPool( _data.Type, MyInfoWindow.CrewIndex, true ) );
-                Api.Events.AddEvent( E.MyInfoMenu.GetFromPool(0));
+                Api.Events.AddEvent( E.SelectMenu.GetFromPool(0));
             }
             else
             {
