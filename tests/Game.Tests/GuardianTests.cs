@@ -607,5 +607,26 @@ namespace Game.Tests
             Storage.Ruby = ruby; Storage.PayedRuby = paid; // the rubies that other tests count on
             StartedGame.BackUp();
         }
+
+        [Fact]
+        public void ACrewSlotsRowOpensTheGuardianListWhoseRowTakesTheSlot()
+        {
+            var guardian = S.GameSystem.Guardian.Instance.GetGameData(GuardianType.로이드);
+            StartedGame.Post(E.OpenGuardianRequest.GetFromPool(guardian.Type)); // hired, as the party test hires it
+            Assert.True(StartedGame.Until(() => guardian.Level > 0));
+            var master = UserData.Instance.MasterValue;
+            int slot = System.Array.FindIndex(new[] { 0, 1, 2 }, n => master.GetGuardianCrew(n) == GuardianType.선택안함);
+            var window = Window<LanveVio.MyInfoWindow>(E.WindowType.MyInfoWindow);
+            var crew = window.gameObject.GetComponentsInChildren<LanveVio.GuardianCrewItem>(true);
+            Assert.True(StartedGame.Until(() => crew[slot].Interactable));
+            crew[slot].ButtonClick(slot);
+            LanveVio.SelectCrewItem row = null;
+            Assert.True(StartedGame.Until(() => (row = window.GetComponentsInChildren<LanveVio.SelectCrewItem>().FirstOrDefault(r => Field(r, "_data") == guardian)) != null && row.transform.parent.parent.localPosition.x == 0));
+            row.ButtonClick();
+            Assert.True(StartedGame.Until(() => master.GetGuardianCrew(slot) == guardian.Type));
+            Assert.True(StartedGame.Until(() => crew[slot].transform.parent.localPosition.x == 0 && !crew[slot].Interactable));
+            window.CloseBtn();
+            Assert.True(StartedGame.Until(() => GameObject.Find("MyInfoWindow") == null));
+        }
     }
 }
