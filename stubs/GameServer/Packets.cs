@@ -110,8 +110,10 @@ internal sealed class Packets
     /// <summary>Idle gold a minute per stage, for at most a day since the last login.</summary>
     private const long IdleGoldPerStage = 10;
     /// <summary>T.Server.Msg and T.Server.MsgPurpose values that the mail uses.</summary>
-    private const int MsgRuby = 16, MsgGuardianCostume = 53, ForCoupon = 6, ForSpecialCostume = 7, Bought = 13, ForEvent = 3;
+    private const int MsgRuby = 16, MsgGuardianCostume = 53, ForCoupon = 6, ForSpecialCostume = 7, Bought = 13, ForAttendance = 2, ForEvent = 3;
     private const int NoMsg = 20000000; // C.Storage.NotExistMsgId
+    /// <summary>T.Server.MsgExprirationKind values that the mail uses.</summary>
+    private const int Day3 = 2, Week1 = 3;
     private readonly Dictionary<string, User> _users = new Dictionary<string, User>();
     private JArray _stores;
     private long _raidKeys;
@@ -328,16 +330,16 @@ internal sealed class Packets
         }
         user.Token = Guid.NewGuid().ToString("N");
         ud["AccessToken"] = user.Token;
-        ud["LoginTime"] = DateTime.UtcNow;
         if (req["DeviceId"] != null && req["DeviceId"].Type == JTokenType.String)
             ud["DeviceId"] = req["DeviceId"];
 
         res["CurrentStage"] = user.Stage;
         res["MapGuardianBoss"] = user.Part("Map")["GuardianBoss"] ?? FirstGuardian;
-        // The first login of a day attends.
-        res["IsGetAttendReward"] = user.LastLogin.Date != DateTime.UtcNow.Date;
+        // The first login of a day (since the record's LoginTime, as Melvania.Updater.ResetAboutLogin reads it) attends.
+        res["IsGetAttendReward"] = ((DateTime?)ud["LoginTime"] ?? DateTime.MinValue).Date != DateTime.UtcNow.Date;
         if ((bool)res["IsGetAttendReward"])
-            Attend(ud);
+            Attend(user, ud);
+        ud["LoginTime"] = DateTime.UtcNow;
         res["RewardGold"] = user.LastLogin == default(DateTime) ? 0
             : (long)Math.Min((DateTime.UtcNow - user.LastLogin).TotalMinutes, 24 * 60) * IdleGoldPerStage * user.Stage;
         user.LastLogin = DateTime.UtcNow;
@@ -357,30 +359,40 @@ internal sealed class Packets
         return Changed(user, res, ud);
     }
 
+    /// <summary>The day's attendance rewards (T.Server.Msg, count) of days 1 to 20 that Melvania.Updater.ResetAboutLogin mails.</summary>
+    private static readonly int[,] NewbiAttendRewards = { { 16, 100 }, { 8, 50 }, { 16, 100 }, { 8, 50 }, { 14, 3 }, { 16, 200 }, { 8, 50 },
+        { 16, 200 }, { 8, 50 }, { 11, 1 }, { 16, 300 }, { 8, 50 }, { 16, 300 }, { 8, 50 }, { 14, 5 }, { 16, 400 }, { 8, 50 }, { 16, 400 }, { 8, 50 }, { 12, 1 } };
+    private static readonly int[,] AttendRewards = { { 16, 50 }, { 16, 50 }, { 16, 50 }, { 16, 50 }, { 14, 1 }, { 16, 50 }, { 16, 50 },
+        { 16, 50 }, { 16, 50 }, { 14, 1 }, { 16, 50 }, { 16, 50 }, { 16, 50 }, { 16, 50 }, { 14, 1 }, { 16, 50 }, { 16, 50 }, { 16, 50 }, { 16, 50 }, { 11, 1 } };
+
     /// <summary>
     /// A day's attendance (Melvania.Updater.ResetAboutLogin): the newbie track moves to its next of 20 days (then
-    /// 100, done), the regular one round its 20 days (AttendRewardWindow shows day AttendPosition). The day's rewards,
-    /// which that code mails, are left out.
+    /// 100, done), the regular one round its 20 days (AttendRewardWindow shows day AttendPosition); each mails its
+    /// day's reward, which expires in three days (a full mailbox takes none).
     /// </summary>
-    private static void Attend(JObject ud)
+    private static void Attend(User user, JObject ud)
     {
         int newbi = Int(ud, "NewbiAttendPosition"), day = Int(ud, "AttendPosition") % 20 + 1;
         ud["NewbiAttendPosition"] = newbi = newbi < 20 ? newbi + 1 : 100;
         ud["AttendPosition"] = day;
+        var mail = new JObject();
+        if (newbi <= 20)
+            Mail(user, mail, NewbiAttendRewards[newbi - 1, 0], ForAttendance, NewbiAttendRewards[newbi - 1, 1], Day3);
+        Mail(user, mail, AttendRewards[day - 1, 0], ForAttendance, AttendRewards[day - 1, 1], Day3);
     }
 
     /// <summary>
     /// Puts a message in the first free slot of the mailbox (T.Ud.Post: MsgId, MsgCount, MsgTakeTime by
     /// slot 1 to 50) and hands the changed slot back as PostUd; false when the mailbox is full. The id is
-    /// Api.Id.ToId(Msg, purpose, Week1, slot index), as Melvania.Ask.Msg.Add writes it.
+    /// Api.Id.ToId(Msg, purpose, time (T.Server.MsgExprirationKind: Week1 unless told), slot index), as Melvania.Ask.Msg.Add writes it.
     /// </summary>
-    private static bool Mail(User user, JObject res, int msg, int purpose, int count)
+    private static bool Mail(User user, JObject res, int msg, int purpose, int count, int time = Week1)
     {
         var post = user.Part("Post");
         for (int n = 1; n <= 50; n++)
             if (((int?)post["MsgId" + n] ?? NoMsg) == NoMsg)
             {
-                var slot = new JObject { ["MsgId" + n] = 20000000 + msg * 100000 + purpose * 1000 + 300 + n - 1, ["MsgCount" + n] = count, ["MsgTakeTime" + n] = DateTime.UtcNow };
+                var slot = new JObject { ["MsgId" + n] = 20000000 + msg * 100000 + purpose * 1000 + time * 100 + n - 1, ["MsgCount" + n] = count, ["MsgTakeTime" + n] = DateTime.UtcNow };
                 post.Merge(slot);
                 res["PostUd"] = slot;
                 return true;

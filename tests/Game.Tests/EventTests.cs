@@ -161,5 +161,42 @@ namespace Game.Tests
             Assert.Equal(T.Bs.StartPopup.None, UI.G.StartPopupType);
             CloseAll();
         }
+
+        [Fact]
+        public void TheDaysFirstLoginMailsTheAttendanceRewardsAndTheirPostRowClaimsThem()
+        {
+            CloseAll();
+            // A new user's tracks, last signed in yesterday; the game signs in again.
+            Record["NewbiAttendPosition"] = Record["AttendPosition"] = 0;
+            Record["LoginTime"] = System.DateTime.UtcNow.AddDays(-1);
+            StartedGame.Post(E.Reconnect.GetFromPool());
+            Assert.True(StartedGame.Until(() => Melvania.Starter.GetStartStep() != Melvania.StartStep.Step11_CompleteAll));
+            System.Func<bool> playing = () =>
+            {
+                if (Melvania.Starter.GetStartStep() == Melvania.StartStep.Step10_WaitLoadingPanelToInGame)
+                    LanveVio.LoadingPanel.Instance.DisplayLoading();
+                return Melvania.Starter.GetStartStep() == Melvania.StartStep.Step11_CompleteAll;
+            };
+            Assert.True(StartedGame.Until(playing) || StartedGame.Until(playing)); // the sign-in's e-mail look-up polls for 3.2 s
+            Assert.True(StartedGame.CloseStartPopups());
+            Assert.Equal(1, Server.NewbiAttendPosition);
+            var post = UserData.Instance.PostValue;
+            var menu = Object.FindObjectOfType<MainUI.MenuWindow>();
+            int index = System.Array.FindIndex(menu._menuObjects, o => o.GetComponent<MainUI.MenuPanel>()._type == MainUI.MenuType.Post);
+            menu.MenuButtonClick(index);
+            Wait();
+            var data = typeof(MainUI.PostMenuItem).GetField("_data", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+            var rows = menu._menuObjects[index].GetComponentsInChildren<MainUI.PostMenuItem>();
+            // The newest two, listed last: day 1 of each track, the newbie's 100 rubies and the regular 50.
+            var newest = System.Array.ConvertAll(new[] { rows[rows.Length - 2], rows[rows.Length - 1] }, r => (int)data.GetValue(r));
+            Assert.All(newest, m => Assert.Equal(T.Server.MsgPurpose.일간_출석_보상, post.GetMsgPurpose(m)));
+            Assert.Equal(new[] { 100, 50 }, System.Array.ConvertAll(newest, post.GetMsgCount));
+            int ruby = UserData.Instance.StorageValue.Ruby;
+            rows[rows.Length - 2].ButtonClick();
+            Assert.True(StartedGame.Until(() => UserData.Instance.StorageValue.Ruby == ruby + 100));
+            Assert.Equal(ruby + 100, (int)_game.Server.Record(global::G.UserId, "Storage")["Ruby"]);
+            menu.MenuButtonClick(index);
+            Wait();
+        }
     }
 }

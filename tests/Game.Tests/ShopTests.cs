@@ -142,10 +142,11 @@ namespace Game.Tests
         [Fact]
         public void AnUnknownCouponIsRefused()
         {
+            int mails = UserData.Server.TotalMessageCount;
             var option = Coupon("NOSUCHCOUPON");
             Assert.True(StartedGame.Until(() => Sent("UseCoupon")));
             Assert.True(StartedGame.Until(() => option._alertMessage.text == R.Lang.Text(T.Lang.UI.CheckCoupon.잘못된_쿠폰입니다)));
-            Assert.False(UserData.Server.HaveMessage);
+            Assert.Equal(mails, UserData.Server.TotalMessageCount);
             Close();
         }
 
