@@ -407,14 +407,29 @@ internal sealed class Packets
     }
 
     /// <summary>
-    /// Claims one message by id, or all: rubies are added to the user's (paid ones for a purchase), a
-    /// guardian costume goes to the client as UnitCostume (CurrentItem, the guardian that the mail opens:
-    /// none); each claim is one UsedMsgInfo.
+    /// What a claimed mail credits, by the server's rules in the client (Melvania.Updater.Msg): a store item, by
+    /// T.Server.Msg to T.Storage.StoreItemType as Casting.MsgTypeToStoreItemType maps them, or a count in the
+    /// user's server record (이벤트_코인 is the upper coin of ForTempEvent4, Melvania.Ask.GameEvent.DivideCoin).
+    /// </summary>
+    private static readonly Dictionary<int, int> MailStoreItems = new Dictionary<int, int>
+        { [9] = 11, [11] = 14, [12] = 20, [14] = 7, [15] = 8, [21] = 18, [35] = 49, [44] = 54, [45] = 55, [55] = 21, [56] = 22 };
+    private static readonly Dictionary<int, string> MailCounts = new Dictionary<int, string>
+        { [41] = "Reinforcement", [48] = "CostumePiece", [66] = "AncientRune", [26] = "ForTempEvent4" };
+    private const int MsgFruit = 8, MsgEventCoin = 26;
+
+    /// <summary>
+    /// Claims one message by id, or all: rubies are added to the user's (paid ones for a purchase), fruit
+    /// to the storage's, a store item to its slot of OwnStoreItem (or the first free one; with no room, or
+    /// past 99, the mail stays), the counts above to the server record; a guardian costume goes to the
+    /// client as UnitCostume (CurrentItem, the guardian that the mail opens: none); each claim is one
+    /// UsedMsgInfo.
     /// </summary>
     private static JObject UseMsg(User user, JObject req, JObject res)
     {
-        var post = user.Part("Post");
+        JObject post = user.Part("Post"), storage = user.Part("Storage"), server = user.Part("Server");
         var cleared = new JObject();
+        var ud = new JObject();
+        Func<int, int> slot = t => { int i = 0; while (i < 30 && Int(storage, "OwnStoreItem" + (i + 1)) / 100000 != t) i++; return i; };
         var infos = new JArray();
         for (int n = 1; n <= 60; n++)
         {
@@ -433,6 +448,22 @@ internal sealed class Packets
                 info["ChangeItemKind"] = 25; // UnitCostume
                 info["CurrentItem"] = 0;
             }
+            else if (msg == MsgFruit)
+            {
+                info["ChangeItemKind"] = 9; // Fruit
+                info["CurrentItem"] = Grant(user, "Fruit", count);
+            }
+            else if (MailStoreItems.TryGetValue(msg, out int item))
+            {
+                int at = slot(item) < 30 ? slot(item) : slot(0), have = at < 30 ? Int(storage, "OwnStoreItem" + (at + 1)) % 100000 : 0;
+                if (at == 30 || have + count > 99)
+                    continue;
+                info["ChangeItemKind"] = 7; // StoreItem
+                info["ChangeItemIndex"] = at;
+                info["CurrentItem"] = storage["OwnStoreItem" + (at + 1)] = item * 100000 + have + count;
+            }
+            else if (MailCounts.TryGetValue(msg, out string key))
+                ud[key] = server[key] = Int(server, key) + count * (msg == MsgEventCoin ? 10000 : 1);
             infos.Add(info);
             cleared.Merge(Empty(n));
         }
@@ -441,7 +472,7 @@ internal sealed class Packets
         post.Merge(cleared);
         res["PostUd"] = cleared;
         res["UsedMsgInfos"] = infos;
-        return res;
+        return Changed(user, res, ud);
     }
 
     private static JObject UseCoupon(User user, string code, JObject res)
