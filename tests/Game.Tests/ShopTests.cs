@@ -185,5 +185,26 @@ namespace Game.Tests
             Assert.Equal(ruby + 10, Storage.Ruby);
             Assert.True(Prompted(E.ConfirmPopupType.GetUnityAdsReward));
         }
+
+        [Fact]
+        public void AnEventShopItemArrivesByMailAndIsClaimedIntoItsStoreSlot()
+        {
+            var server = UserData.Instance.ServerValue;
+            var record = _game.Server.Record(global::G.UserId, "Server");
+            record["ForTempEvent"] = server.ForTempEvent = 0; // setup: nothing bought yet and 1000 lower event coins, as the record holds them
+            record["ForTempEvent4"] = server.ForTempEvent4 = 1000;
+            int potions = S.Storage.Instance.GameData.GetStoreItem(T.Storage.StoreItemType.각성_물약_10_퍼센트).HaveCount, mails = UserData.Server.TotalMessageCount;
+            Open<GameEventWindow>(E.WindowType.GameEventWindow).gameObject.GetComponentsInChildren<LanveVio.EventListItem>(true)[1].ButtonClick(); // 각성_포션_10퍼센트
+            Assert.True(Prompted(E.ConfirmPopupType.AskSpecialReward));
+            Assert.True(Prompted(E.ConfirmPopupType.BuyBuffComplete));
+            Assert.Equal(mails + 1, UserData.Server.TotalMessageCount);
+            StartedGame.Post(E.ClosePopup.GetFromPool());
+            Menu(MainUI.MenuType.Post, true);
+            Object.FindObjectOfType<MainUI.MenuWindow>().ReceiveAllMsg(); // the list is rebuilt only on a claim or a coupon (MenuPanel), so the new mail has no row yet
+            Assert.True(StartedGame.Until(() => S.Storage.Instance.GameData.GetStoreItem(T.Storage.StoreItemType.각성_물약_10_퍼센트).HaveCount == potions + 1));
+            Assert.Equal(0, UserData.Server.TotalMessageCount);
+            Assert.Contains(_game.Server.Record(global::G.UserId, "Storage").Properties(), p => p.Name.StartsWith("OwnStoreItem") && (int)p.Value == 1100000 + potions + 1);
+            Menu(MainUI.MenuType.Post, false);
+        }
     }
 }
