@@ -26,6 +26,9 @@ namespace Game.Tests
             var achievements = UserData.Instance.AchievementsValue;
             var mission = new[] { T.Achievement.MissionType.일반_몬스터_처치, T.Achievement.MissionType.탭_공격_횟수 }
                 .First(m => !achievements.GetMissionComplete(m));
+            // A new day's login (another test's) sets the day's counts back: the kills and taps that reach the goal.
+            var gd = Api.Query.Achievement.GetMission(mission);
+            gd.Count = gd.Db.Value;
             StartedGame.Post(E.RewardMissionRequest.GetFromPool(mission));
             Assert.True(StartedGame.Until(() => achievements.GetMissionComplete(mission)));
         }
