@@ -78,7 +78,9 @@ namespace Game.Tests
             for (int attempt = 0; attempt < 3 && !gaveUp; attempt++)
             {
                 Assert.True(TapUntil(() => InBoss), "area " + Map.CurrentArea);
-                Assert.True(StartedGame.Until(() => !Api.Query.Map.IsStageOrAreaMoving()));
+                // Strong guardians may kill the boss and move on while it is waited for; then the next one is tried.
+                if (!StartedGame.Until(() => !Api.Query.Map.IsStageOrAreaMoving() && InBoss))
+                    continue;
                 int stage = Map.CurrentStage;
                 bossArea = Map.CurrentArea;
                 button.ButtonClick();
