@@ -78,12 +78,16 @@ namespace Game.Tests
             for (int attempt = 0; attempt < 3 && !gaveUp; attempt++)
             {
                 Assert.True(TapUntil(() => InBoss), "area " + Map.CurrentArea);
-                // Strong guardians may kill the boss and move on while it is waited for; then the next one is tried.
-                if (!StartedGame.Until(() => !Api.Query.Map.IsStageOrAreaMoving() && InBoss))
-                    continue;
                 int stage = Map.CurrentStage;
                 bossArea = Map.CurrentArea;
-                button.ButtonClick();
+                // Pressed on the first frame that the boss's area has settled, before strong guardians kill it.
+                StartedGame.Until(() =>
+                {
+                    bool settled = Map.CurrentArea == bossArea && !Api.Query.Map.IsStageOrAreaMoving();
+                    if (settled)
+                        button.ButtonClick();
+                    return settled || Map.CurrentArea != bossArea;
+                });
                 StartedGame.Until(() => Map.CurrentStage != stage || Map.CurrentArea == bossArea - T.Map.Area.Num_10000000 && !Api.Query.Map.IsStageOrAreaMoving());
                 gaveUp = Map.CurrentStage == stage && Map.CurrentArea == bossArea - T.Map.Area.Num_10000000;
             }
