@@ -92,9 +92,11 @@ namespace Game.Tests
                 gaveUp = Map.CurrentStage == stage && Map.CurrentArea == bossArea - T.Map.Area.Num_10000000;
             }
             Assert.True(gaveUp, "area " + Map.CurrentArea);
+            int given = Map.CurrentStage;
             Assert.True(StartedGame.Until(() => button.gameObject.activeSelf));
             button.ButtonClick();
-            Assert.True(StartedGame.Until(() => Map.CurrentArea == bossArea), "area " + Map.CurrentArea);
+            // Back in the boss's area, or past it when strong guardians kill the boss at once.
+            Assert.True(StartedGame.Until(() => Map.CurrentArea == bossArea || Map.CurrentStage != given), "area " + Map.CurrentArea);
         }
 
         [Fact]
