@@ -102,6 +102,9 @@ namespace Game.Tests
         [Fact]
         public void TheStageClearBannerPlaysAndReportsComplete()
         {
+            // A boss's warning and cut-in, which set the state back as they end, are over first.
+            Func<bool> settled = () => Melvania.Timer.GetState() == T.Timer.State.Default && !Api.Query.Map.IsStageOrAreaMoving();
+            Assert.True(StartedGame.Until(settled) || StartedGame.Until(settled), "state " + Melvania.Timer.GetState());
             StartedGame.Post(E.PlayResult.GetFromPool(E.PlayResult.Type.Clear));
             Assert.True(StartedGame.Until(() => Melvania.Timer.GetState() == T.Timer.State.PlayingCompleteOrTimeoutAnim));
             Assert.True(StartedGame.Until(() => !Wait.Signal("Complete").keepWaiting));
