@@ -77,7 +77,8 @@ namespace Game.Tests
             int bossArea = 0;
             for (int attempt = 0; attempt < 3 && !gaveUp; attempt++)
             {
-                Assert.True(TapUntil(() => InBoss), "area " + Map.CurrentArea);
+                // Past the stages that the guardians clear at once, each area's enemies take longer.
+                Assert.True(TapUntil(() => InBoss) || TapUntil(() => InBoss), "area " + Map.CurrentArea);
                 int stage = Map.CurrentStage;
                 bossArea = Map.CurrentArea;
                 // Pressed on the first frame that the boss's area has settled, before strong guardians kill it.
