@@ -429,7 +429,6 @@ internal sealed class Packets
         JObject post = user.Part("Post"), storage = user.Part("Storage"), server = user.Part("Server");
         var cleared = new JObject();
         var ud = new JObject();
-        Func<int, int> slot = t => { int i = 0; while (i < 30 && Int(storage, "OwnStoreItem" + (i + 1)) / 100000 != t) i++; return i; };
         var infos = new JArray();
         for (int n = 1; n <= 60; n++)
         {
@@ -455,7 +454,10 @@ internal sealed class Packets
             }
             else if (MailStoreItems.TryGetValue(msg, out int item))
             {
-                int at = slot(item) < 30 ? slot(item) : slot(0), have = at < 30 ? Int(storage, "OwnStoreItem" + (at + 1)) % 100000 : 0;
+                int at = StoreSlot(storage, item);
+                if (at == 30)
+                    at = StoreSlot(storage, 0);
+                int have = at < 30 ? Int(storage, "OwnStoreItem" + (at + 1)) % 100000 : 0;
                 if (at == 30 || have + count > 99)
                     continue;
                 info["ChangeItemKind"] = 7; // StoreItem
@@ -1110,8 +1112,9 @@ internal sealed class Packets
                 res["RunningDay"] = amount;
                 break;
             case 18: // ExchangeSummon1to10
-                Func<int, int> slot = t => { int i = 0; while (i < 30 && Int(storage, "OwnStoreItem" + (i + 1)) / 100000 != t) i++; return i; };
-                int from = slot(21), to = slot(22) < 30 ? slot(22) : slot(0);
+                int from = StoreSlot(storage, 21), to = StoreSlot(storage, 22);
+                if (to == 30)
+                    to = StoreSlot(storage, 0);
                 if (amount <= 0 || from == 30 || to == 30 || Int(storage, "OwnStoreItem" + (from + 1)) % 100000 < amount * 10)
                     return Fail(res, Err.InvalidReqValue);
                 res["summon1PercentIndex"] = from;
@@ -1795,6 +1798,15 @@ internal sealed class Packets
     }
 
     /// <summary>The first slot of the inventory (of its current size) that holds the id.</summary>
+    /// <summary>The OwnStoreItem slot (0 to 29) that holds a store item type (0: an empty slot), or 30 when none does.</summary>
+    private static int StoreSlot(JObject storage, int type)
+    {
+        int i = 0;
+        while (i < 30 && Int(storage, "OwnStoreItem" + (i + 1)) / 100000 != type)
+            i++;
+        return i;
+    }
+
     private static int Slot(JObject storage, int id)
     {
         for (int i = 0, size = Int(storage, "CurrentInventorySize", 30); i < size && i < 100; i++)
