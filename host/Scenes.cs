@@ -212,6 +212,17 @@ static class Scenes
             case "RaidResultWindow":
                 Slots(window, "_imageTexts", 2);
                 break;
+            case "RaidWindow": // the reward panel's rows are its first three children: the season's time left, the daily and the season reward
+                Slots(window, "_panels", 1, "LanveVio.RaidRewardPanel", (panel, i) =>
+                {
+                    for (var n = 0; n < 3; n++)
+                    {
+                        var row = Placed(panel.gameObject, "Row" + n, n == 0 ? "RaidInfoItem" : "RaidRewardItem");
+                        row.transform.SetSiblingIndex(n);
+                        Set(row, "_type", n); // T.Map.RaidRewardType None, Daily, Season
+                    }
+                });
+                break;
             case "RankingWindow":
                 Slots(window, "_typeMenuBtns", 5); Slots(window, "_viewMenuBtns", 2); Slots(window, "_recordInfoText", 2); Slots(window, "_raidTrans", 3);
                 Slots(window, "_panels", 1, "LanveVio.RankingPanel", (panel, i) => Rows(panel, 21, "LanveVio.RankingListItem"));
