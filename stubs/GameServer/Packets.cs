@@ -99,6 +99,11 @@ internal sealed class Packets
     /// <summary>The raid season in play (T.Ranking.RaidSeasonType.Regular_1) and the mini-games in season (T.Server.MiniGame Mine to Avoid).</summary>
     private const int RaidSeason = 101;
     private static readonly int[] MiniGames = { 1, 2, 3, 4 };
+    /// <summary>
+    /// The rubies of a raid's or the returning dungeon's entry by the day's entries so far (C.Raid.SessionJoinRuby, which
+    /// C.ReprintDungeon shares), times RaidPrice or ReturnPrice, which Login gives as 1.
+    /// </summary>
+    private static readonly int[] SessionJoinRuby = { 0, 50, 50, 50, 50, 50, 50, 50, 50, 50 };
     /// <summary>The id of no magic stone (C.Storage.gNotHasEquipment: main type Equip, 10000000).</summary>
     private const int EmptyStone = 10000000;
     /// <summary>The first and the last of the 40 guardians (T.Guardian.GuardianType): a record's first guardian boss is the first.</summary>
@@ -225,6 +230,8 @@ internal sealed class Packets
                     break;
                 case "ServantGetOrUpgrade": return Changed(user, Servant(user, (int)req["Kind"], (int)req["ServantIndex"], res, ud), ud);
                 case "StartRaid_v2":
+                    if (Enter(user, (int)req["RaidType"], res, ud) != null)
+                        return res;
                     res["RaidKey"] = user.RaidKey = ++_raidKeys;
                     break;
                 case "ResultRaid":
@@ -237,6 +244,8 @@ internal sealed class Packets
                     string currency = (int)req["RaidType"] == 2 ? "Sapphire" : "MemoryPiece"; // ServantRaid pays in sapphires
                     return Buy(user.Part("Server"), currency, Price(req, 1), res, ud) ?? Changed(user, res, ud);
                 case "StartReprint":
+                    if (Enter(user, 3, res, ud) != null) // ReprintDungeon
+                        return res;
                     res["ReprintKey"] = user.ReprintKey = (int)req["Season"] * 100 + (int)req["Level"];
                     break;
                 case "ResultReprint": return ResultReprint(user, req, res);
@@ -338,7 +347,12 @@ internal sealed class Packets
         // The first login of a day (since the record's LoginTime, as Melvania.Updater.ResetAboutLogin reads it) attends.
         res["IsGetAttendReward"] = ((DateTime?)ud["LoginTime"] ?? DateTime.MinValue).Date != DateTime.UtcNow.Date;
         if ((bool)res["IsGetAttendReward"])
+        {
             Attend(user, ud);
+            // a new day's raid and dungeon entries and daily raid reward (Melvania.Updater.ResetAboutDailyAndWeek)
+            ud["RaidAccept"] = 0;
+            ud["RaidDailyReset"] = false;
+        }
         ud["LoginTime"] = DateTime.UtcNow;
         res["RewardGold"] = user.LastLogin == default(DateTime) ? 0
             : (long)Math.Min((DateTime.UtcNow - user.LastLogin).TotalMinutes, 24 * 60) * IdleGoldPerStage * user.Stage;
@@ -1148,6 +1162,7 @@ internal sealed class Packets
             return Fail(res, Err.InValidRaidkey);
         int season = user.ReprintKey / 100, level = user.ReprintKey % 100;
         user.ReprintKey = -1;
+        Pay(user, res, "Ruby", 0); // the balances after the entry's price, which StartReprint's answer does not carry
         var reprint = user.Part("Reprint");
         int info = Int(reprint, "ReprintSeasonInfo" + season);
         res["Index"] = season;
@@ -1183,8 +1198,27 @@ internal sealed class Packets
         string taken = type == 1 ? "RaidDailyReset" : "RaidSeasonReward";
         if ((bool?)user.Part("Server")[taken] == true)
             return Fail(res, Err.AlreadyRaidReward);
+        if (type == 1 && Int(user.Part("Server"), "RaidAccept") % 100 < 1) // the daily reward's mission: one entry of the day
+            return Fail(res, Err.InvalidReqValue);
         ud[taken] = true;
         return Changed(user, res, ud);
+    }
+
+    /// <summary>
+    /// An entry of the day into a raid (T.Server.RaidType SeasonRaid 1, ServantRaid 2) or the returning dungeon (3),
+    /// counted in RaidAccept as Melvania.Ask.User packs it (two digits a raid, the dungeon's from 10000 up), at most
+    /// 10 a raid and 5 the dungeon, for SessionJoinRuby's price by the entries so far; the dungeon's answer carries no
+    /// rubies. Null when done (the count in ud), else the refusal.
+    /// </summary>
+    private static JObject Enter(User user, int type, JObject res, JObject ud)
+    {
+        int accept = Int(user.Part("Server"), "RaidAccept"), place = type == 1 ? 1 : type == 2 ? 100 : 10000, count = accept / place % 100;
+        if (type < 1 || type > 3 || count >= (type == 3 ? 5 : 10))
+            return Fail(res, Err.InvalidReqValue);
+        if (!Pay(user, type == 3 ? new JObject() : res, "Ruby", SessionJoinRuby[count]))
+            return Fail(res, Err.NotEnoughRuby);
+        ud["RaidAccept"] = accept + place;
+        return null;
     }
 
     /// <summary>

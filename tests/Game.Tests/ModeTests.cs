@@ -10,10 +10,28 @@ namespace Game.Tests
     public class ModeTests
     {
         readonly List<string> _answers = new List<string>();
+        readonly StartedGame _game;
 
         public ModeTests(StartedGame game)
         {
+            _game = game;
             game.Server.Log = line => { lock (_answers) _answers.Add(line); };
+        }
+
+        /// <summary>Sets a field of the user's data in the client and in the server's record alike.</summary>
+        void Give(string part, string field, object value)
+        {
+            _game.Server.Record(global::G.UserId, part)[field] = Newtonsoft.Json.Linq.JToken.FromObject(value);
+            object ud = part == "Server" ? (object)UserData.Instance.ServerValue : UserData.Instance.StorageValue;
+            ud.GetType().GetProperty(field).SetValue(ud, value);
+        }
+
+        /// <summary>The day's entries so far (RaidAccept, packed as Melvania.Ask.User reads it) and the rubies the user holds.</summary>
+        void Entries(int raidAccept, int ruby)
+        {
+            Give("Server", "RaidAccept", raidAccept);
+            Give("Storage", "Ruby", ruby);
+            Give("Storage", "PayedRuby", 0);
         }
 
         /// <summary>The server's answer to a packet: its result code and the reason of a refusal.</summary>
@@ -58,9 +76,10 @@ namespace Game.Tests
             return Window<LanveVio.SubContentsWindow>("SubContentsWindow");
         }
 
-        /// <summary>Starts the season raid from its window and enters the raid stage.</summary>
-        void EnterRaid()
+        /// <summary>Starts the season raid from its window, after the day's entries given and with the rubies given, and enters the raid stage.</summary>
+        void EnterRaid(int entries = 0, int ruby = 0)
         {
+            Entries(entries, ruby);
             System.Func<bool> settled = () => !Api.Query.Map.IsStageOrAreaMoving() && Melvania.Timer.GetState() == T.Timer.State.Default;
             Assert.True(StartedGame.Until(settled) || StartedGame.Until(settled), "the stage is moving");
             // The raid's season comes from the server (RaidInfo), kept a minute.
@@ -106,9 +125,10 @@ namespace Game.Tests
             Assert.False(Api.Query.Stage.IsRaidStage);
         }
 
-        /// <summary>Enters the returning dungeon's first season from its list and window.</summary>
-        void EnterReprint()
+        /// <summary>Enters the returning dungeon's first season from its list and window, after the day's entries given and with the rubies given.</summary>
+        void EnterReprint(int entries = 0, int ruby = 0)
         {
+            Entries(entries * 10000, ruby);
             // A boss fight under way is given up first, with the challenge button.
             MainUI.ChallengeBtn button = null;
             if (Api.Query.Stage.IsBossRegion() && StartedGame.Until(() => (button = Object.FindObjectOfType<MainUI.ChallengeBtn>()) != null))
