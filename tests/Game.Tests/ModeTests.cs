@@ -114,6 +114,49 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void TheDailyRaidRewardIsClaimedAfterTheDaysFirstEntry()
+        {
+            Give("Server", "RaidDailyReset", false);
+            EnterRaid(); // the day's first entry is free
+            Assert.Equal(1, UserData.Server.RaidAccept);
+            Quit();
+            Assert.Equal("0", Answer("ResultRaid"));
+            // The raid window comes back with the result: its daily row is done.
+            var daily = Window<LanveVio.RaidWindow>("RaidWindow").GetComponentsInChildren<RaidRewardItem>().Single(r => r._type == T.Map.RaidRewardType.Daily);
+            Assert.Equal("1", daily._current.text);
+            daily.ButtonClick();
+            Assert.Equal("0", Answer("RewardRaid"));
+            Assert.True(StartedGame.Until(() => UserData.Instance.ServerValue.RaidDailyReset));
+            CloseAll();
+        }
+
+        [Fact]
+        public void ASecondRaidOfTheDayCostsItsRubies()
+        {
+            int price = C.Raid.SessionJoinRuby[1] * global::G.RaidPrice;
+            EnterRaid(1, price);
+            Assert.Equal(2, UserData.Server.RaidAccept);
+            Assert.Equal(0, UserData.Instance.StorageValue.GetAllRuby());
+            Quit();
+            Assert.Equal("0", Answer("ResultRaid"));
+            CloseAll();
+        }
+
+        [Fact]
+        public void ARaidEntryTheRecordsRubiesCannotPayIsRefused()
+        {
+            Entries(1, 0);
+            UserData.Instance.StorageValue.Ruby = C.Raid.SessionJoinRuby[1] * global::G.RaidPrice; // setup: the client holds the price, the record none
+            SubContents().RaidBtn((int)T.Server.RaidType.SeasonRaid);
+            Window<LanveVio.RaidWindow>("RaidWindow").RaidJoin();
+            Confirm();
+            Assert.Equal((int)T.Server.Err.NotEnoughRuby + " NotEnoughRuby", Answer("StartRaid_v2"));
+            Assert.Equal(1, UserData.Server.RaidAccept);
+            Assert.False(Api.Query.Stage.IsRaidStage);
+            CloseAll();
+        }
+
+        [Fact]
         public void ARaidResultWithAKeyThatDoesNotMatchIsRefused()
         {
             EnterRaid();
@@ -148,6 +191,20 @@ namespace Game.Tests
             EnterReprint();
             Quit();
             Assert.True(StartedGame.Until(() => !Api.Query.Stage.IsReprintStage));
+            Window<LanveVio.ReprintWindow>("ReprintWindow");
+            CloseAll();
+        }
+
+        [Fact]
+        public void ASecondReturningDungeonEntryOfTheDayCostsItsRubies()
+        {
+            int price = C.ReprintDungeon.SessionJoinRuby[1] * global::G.ReturnPrice;
+            EnterReprint(1, price);
+            Assert.Equal(2, UserData.Server.ReprintAccept);
+            // The clear's answer brings the rubies left after the entry.
+            StartedGame.Post(E.ReprintAcceptRequest.GetFromPool(E.ReprintAcceptRequest.RequestKind.ClearReprint));
+            Assert.Equal("0", Answer("ResultReprint"));
+            Assert.True(StartedGame.Until(() => UserData.Instance.StorageValue.GetAllRuby() == 0));
             Window<LanveVio.ReprintWindow>("ReprintWindow");
             CloseAll();
         }
