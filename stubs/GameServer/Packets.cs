@@ -99,6 +99,8 @@ internal sealed class Packets
     /// <summary>The raid season in play (T.Ranking.RaidSeasonType.Regular_1) and the mini-games in season (T.Server.MiniGame Mine to Avoid).</summary>
     private const int RaidSeason = 101;
     private static readonly int[] MiniGames = { 1, 2, 3, 4 };
+    /// <summary>The rubies of each of a mini-game's five plays a day, as MiniGameWindow shows them: C.MiniGame.MiniGameAccept times the MiniGamePrice (1) that Login sends.</summary>
+    private static readonly int[] MiniGameAccept = { 0, 0, 0, 50, 50 };
     /// <summary>The id of no magic stone (C.Storage.gNotHasEquipment: main type Equip, 10000000).</summary>
     private const int EmptyStone = 10000000;
     /// <summary>The first and the last of the 40 guardians (T.Guardian.GuardianType): a record's first guardian boss is the first.</summary>
@@ -110,7 +112,7 @@ internal sealed class Packets
     /// <summary>Idle gold a minute per stage, for at most a day since the last login.</summary>
     private const long IdleGoldPerStage = 10;
     /// <summary>T.Server.Msg and T.Server.MsgPurpose values that the mail uses.</summary>
-    private const int MsgRuby = 16, MsgGuardianCostume = 53, ForCoupon = 6, ForSpecialCostume = 7, Bought = 13, ForAttendance = 2, ForEvent = 3;
+    private const int MsgRuby = 16, MsgGuardianCostume = 53, ForCoupon = 6, ForSpecialCostume = 7, ForMiniGameStore = 8, Bought = 13, ForAttendance = 2, ForEvent = 3;
     private const int NoMsg = 20000000; // C.Storage.NotExistMsgId
     /// <summary>T.Server.MsgExprirationKind values that the mail uses.</summary>
     private const int Day3 = 2, Week1 = 3;
@@ -248,15 +250,21 @@ internal sealed class Packets
                     res["AddAmethyst"] = -Price(req, 1);
                     res["CurrentAmethyst"] = reprint["ReprintMoney"];
                     break;
-                case "ResultMiniGame":
-                    int game = (int)req["MiniGame"], score = (int)req["Score"];
-                    if (Array.IndexOf(MiniGames, game) < 0 || score < 0)
+                case "ResultMiniGame": // the day's play of the game (MaxCount) is the one after its count, digit 2 + game of TinkerBellAdsCount
+                    int game = (int)req["MiniGame"], score = (int)req["Score"], play = (int)req["MaxCount"], plays = Int(user.Part("Server"), "TinkerBellAdsCount");
+                    if (Array.IndexOf(MiniGames, game) < 0 || score < 0 || play > MiniGameAccept.Length || play != plays / (int)Math.Pow(10, game + 1) % 10 + 1)
                         return Fail(res, Err.InvalidReqValue);
+                    if (!Pay(user, res, "Ruby", MiniGameAccept[play - 1]))
+                        return Fail(res, Err.NotEnoughRuby);
+                    ud["TinkerBellAdsCount"] = plays + (int)Math.Pow(10, game + 1);
                     ud["MiniGameMoney"] = ((int?)user.Part("Server")["MiniGameMoney"] ?? 0) + score; // a coin a point, as the result window shows
                     ud["MiniGameScore"] = score;
                     break;
-                case "BuyMiniGameItem":
-                    return Buy(user.Part("Server"), "MiniGameMoney", Price(req, (int)req["Count"]), res, ud) ?? Changed(user, res, ud);
+                case "BuyMiniGameItem": // what is bought comes by mail (MsgPurpose 미니게임상점구매)
+                    if (Buy(user.Part("Server"), "MiniGameMoney", Price(req, (int)req["Count"]), res, ud) != null)
+                        return res;
+                    Mail(user, res, (int)req["ItemType"]["MsgType"], ForMiniGameStore, (int)req["ItemType"]["Count"] * (int)req["Count"]);
+                    break;
                 case "Advanture": return Advanture(user, req, res, ud);
                 case "SpecialEvent": return SpecialEvent(user, (int)req["EventType"], res, ud);
                 case "AchievementComplete": return Changed(user, AchievementComplete(user, req, res, ud), ud);
@@ -366,12 +374,13 @@ internal sealed class Packets
         { 16, 50 }, { 16, 50 }, { 14, 1 }, { 16, 50 }, { 16, 50 }, { 16, 50 }, { 16, 50 }, { 14, 1 }, { 16, 50 }, { 16, 50 }, { 16, 50 }, { 16, 50 }, { 11, 1 } };
 
     /// <summary>
-    /// A day's attendance (Melvania.Updater.ResetAboutLogin): the newbie track moves to its next of 20 days (then
-    /// 100, done), the regular one round its 20 days (AttendRewardWindow shows day AttendPosition); each mails its
-    /// day's reward, which expires in three days (a full mailbox takes none).
+    /// A day's attendance (Melvania.Updater.ResetAboutLogin): each mini-game's count of plays starts again at 0, the
+    /// newbie track moves to its next of 20 days (then 100, done), the regular one round its 20 days (AttendRewardWindow
+    /// shows day AttendPosition); each mails its day's reward, which expires in three days (a full mailbox takes none).
     /// </summary>
     private static void Attend(User user, JObject ud)
     {
+        ud["TinkerBellAdsCount"] = Int(ud, "TinkerBellAdsCount") - Int(ud, "TinkerBellAdsCount") % 1000000 / 100 * 100; // digits 3 to 6
         int newbi = Int(ud, "NewbiAttendPosition"), day = Int(ud, "AttendPosition") % 20 + 1;
         ud["NewbiAttendPosition"] = newbi = newbi < 20 ? newbi + 1 : 100;
         ud["AttendPosition"] = day;
@@ -598,8 +607,8 @@ internal sealed class Packets
 
     /// <summary>
     /// An ad watched to its end: 5 free ads (T.Bs.AdsType.FreeAds) and 20 Tinker Bell ads a day at most,
-    /// counted in the last three digits of FreeAdsCount and TinkerBellAdsCount; each adds its awaken gage
-    /// and rubies.
+    /// counted in the last three digits of FreeAdsCount and the last two of TinkerBellAdsCount (its next four count the
+    /// mini-games); each adds its awaken gage and rubies.
     /// </summary>
     private static JObject RewardAds(User user, JObject req, JObject res, JObject ud)
     {
@@ -607,7 +616,7 @@ internal sealed class Packets
         string key = free ? "FreeAdsCount" : "TinkerBellAdsCount";
         var server = user.Part("Server");
         int data = (int?)server[key] ?? 0;
-        if (data % 1000 >= (free ? 5 : 20))
+        if (data % (free ? 1000 : 100) >= (free ? 5 : 20))
             return Fail(res, free ? Err.OverflowFreeAds : Err.TinkerBellAds);
         ud[key] = data + 1;
         ud["AwakenGage"] = ((int?)server["AwakenGage"] ?? 0) + Math.Max(0, (int)req["AddAwakenGage"]);
