@@ -161,6 +161,8 @@ static class Scenes
                 break;
             case "MiniGameWindow":
                 Slots(window, "_banners", 4); Slots(window, "_btns", 4); Slots(window, "_scoreTexts", 4); Slots(window, "_btnTexts", 4);
+                // The coin store, whose rows are copies of its row.
+                Slots(window, "_panels", 1, "LanveVio.MiniGameStorePanel", (panel, i) => Place(Template(panel.gameObject, "LanveVio.MiniGameStorePanel", "_menuWindowItem"), "LanveVio.MiniGameStoreItem"));
                 break;
             case "MissionsWindow":
                 Slots(window, "_menuBtns", 4); Slots(window, "_subMenuBtns", 3); Slots(window, "_newIcons", 4);

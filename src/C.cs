@@ -1195,13 +1195,6 @@ public class C
     public sealed class MiniGame
     {
         public static readonly Vector2 DropObjectHidePos = new Vector2(0f, 2000f);
-        public static readonly global::T.Bs.GameStoreInfo[] StoreList =
-        {
-            new global::T.Bs.GameStoreInfo { MsgType = global::T.Server.Msg.루비, Count = 10, Price = 100 },
-            new global::T.Bs.GameStoreInfo { MsgType = global::T.Server.Msg.고급_장비_상자, Count = 1, Price = 300 },
-            new global::T.Bs.GameStoreInfo { MsgType = global::T.Server.Msg.전설_장비_상자, Count = 1, Price = 1000 },
-        };
-
         /// <summary>
         /// Matched by index with StoreItemPrice below; both hold 8 entries.
         /// </summary>
@@ -1217,6 +1210,7 @@ public class C
             T.Server.Msg.쿨타임_초기화,
         };
         public static readonly int[] StoreItemPrice = { 10000, 10000, 3000, 100, 200, 200, 400, 200 };
+        public static readonly global::T.Bs.GameStoreInfo[] StoreList = C.StoreList(StoreItemList, StoreItemPrice);
         public static readonly int[] MiniGameAccept = { 0, 0, 0, 50, 50 };
         /// <summary>
         /// Index 0 gives 0, and from there each index adds 10: index n gives 10 × n, up to index 30
