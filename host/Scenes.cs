@@ -156,8 +156,9 @@ static class Scenes
             case "MakeAlchemyWindow":
                 Slots(window, "_boards", 4); Slots(window, "_icons", 4); Slots(window, "_requireAmounts", 4); Slots(window, "_currentAmounts", 4);
                 break;
-            case "MineGameWindow":
+            case "MineGameWindow": // the time-over image starts clear
                 Slots(window, "_gemStones", 42); Slots(window, "_frames", 42); Slots(window, "_nazarSprites", 3);
+                window.GetComponent<LanveVio.MineGameWindow>()._timeOver.color = Color.clear;
                 break;
             case "MiniGameWindow":
                 Slots(window, "_banners", 4); Slots(window, "_btns", 4); Slots(window, "_scoreTexts", 4); Slots(window, "_btnTexts", 4);
@@ -310,7 +311,8 @@ static class Scenes
                 Sized(window, "_titles", 2);
                 Sized(window, "_banners", 2);
                 break;
-            case "AvoidGameWindow":
+            case "AvoidGameWindow": // the time-over image starts clear
+                window.GetComponent<LanveVio.AvoidGameWindow>()._timeOver.color = Color.clear;
                 foreach (var runner in Sized(window, "_charactor", 2, "UnityEngine.BoxCollider2D"))
                     Place(Child(runner, "Image"), "UnityEngine.RectTransform", "UnityEngine.Animator");
                 Sized(window, "_baskets", 2);
@@ -331,7 +333,8 @@ static class Scenes
             case "BuyMultipleWindow":
                 Sized(window, "_icons", 2);
                 break;
-            case "CatchGameWindow":
+            case "CatchGameWindow": // the time-over image starts clear
+                window.GetComponent<LanveVio.CatchGameWindow>()._timeOver.color = Color.clear;
                 Sized(window, "_gemStones", 28);
                 Sized(window, "_frames", 28);
                 Sized(window, "_showList", 5);
