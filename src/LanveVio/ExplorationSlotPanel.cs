@@ -1,7 +1,7 @@
 /*
  * Shows the five servant slots of the exploration. The first Init takes the first five rows under
- * the grid's content as slots, and every Init redraws each slot from ExplorationWindow.ExplorationArray;
- * the window reruns it after each pick.
+ * the grid's content as slots, and every Init redraws each slot from ExplorationWindow.ExplorationArray
+ * a frame later, once the window's opening has set it; the window reruns it after each pick.
  */
 using System.Collections;
 using System.Collections.Generic;
@@ -32,12 +32,12 @@ namespace LanveVio
                     _listItems.Add(item);
                 }
             }
+            yield return null;
             for (int i = 0; i < _listItems.Count; ++i)
             {
                 _listItems[i].SetData(ExplorationWindow.ExplorationArray[i]);
                 _listItems[i].EndSetting();
             }
-            yield return null;
             Setting = true;
         }
     }
