@@ -14,13 +14,15 @@ namespace E
         }
 
         /// <summary>
-        /// Sets Type and Enabled only, and does not write Value. enabled defaults to false.
+        /// Sets Type and Enabled, and Value to 0: an on/off carries no volume (a pooled event would
+        /// carry another event's Value, which S.SoundManager takes as a volume). enabled defaults to false.
         /// </summary>
         public static SetOption GetFromPool(T.Option.OptionType type, bool enabled = false)
         {
             var ev = Inside.Events.Pool.GetFromPool<SetOption>(Header.SetOption);
             ev.Type = type;
             ev.Enabled = enabled;
+            ev.Value = 0f;
             return ev;
         }
 

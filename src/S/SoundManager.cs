@@ -236,11 +236,16 @@ namespace S
                     {
                         case T.Option.OptionType.BGM:
                             {
+                                // A slider carries its volume and an on/off switch none (Value
+                                // 0), so a switch keeps the slider's volume and only mutes or
+                                // unmutes; a slider at zero mutes as a switch off does.
                                 // While a fade runs, only the stored slider value changes;
                                 // FadeSound reads GetMaxBGMVolume every frame, so the new cap
                                 // applies as the fade completes, and the count check keeps the
                                 // index inside _bgms.
-                                _bgmVolume = e.Value;
+                                if (e.Value > 0f) _bgmVolume = e.Value;
+                                _bgmMute = !e.Enabled;
+                                for (int i = 0; i < _bgms.Count; ++i) _bgms[i].mute = _bgmMute;
 
                                 if (_afterBGM != BGMType.None)
                                 {
@@ -255,7 +260,8 @@ namespace S
                             break;
                         case T.Option.OptionType.SFX:
                             {
-                                _sfxVolume = e.Value;
+                                if (e.Value > 0f) _sfxVolume = e.Value;
+                                _sfxMute = !e.Enabled;
 
                                 // Reuses Start's local typeLength, which the lambda captures; the
                                 // loop reapplies the per-type scales and skips ShootingStar, which
@@ -266,21 +272,26 @@ namespace S
                                     if (i == (int)SFXType.ShootingStar) continue;
 
                                     _sfxs[i].volume = GetSFXVolume((SFXType)i);
+                                    _sfxs[i].mute = _sfxMute;
                                 }
                             }
                             break;
                         case T.Option.OptionType.ShootingStar:
                             {
-                                _starVolume = e.Value;
+                                if (e.Value > 0f) _starVolume = e.Value;
+                                _shootingStarMute = !e.Enabled;
                                 _sfxs[(int)SFXType.ShootingStar].volume = GetShootingStarVolume();
+                                _sfxs[(int)SFXType.ShootingStar].mute = _shootingStarMute;
                             }
                             break;
                         case T.Option.OptionType.Voice:
                             {
-                                _voiceVolume = e.Value;
+                                if (e.Value > 0f) _voiceVolume = e.Value;
+                                _voiceMute = !e.Enabled;
 
                                 if (_voiceSrc == null) return; // 처음 시작 시 일어날 수도 있음
                                 _voiceSrc.volume = _voiceVolume;
+                                _voiceSrc.mute = _voiceMute;
                             }
                             break;
                     }

@@ -77,6 +77,27 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void TheMusicSwitchSilencesTheMusicAndBringsItBackAtTheSlidersVolume()
+        {
+            var options = Options();
+            var music = options.transform.Find("BGM").GetComponent<OptionOnOffBtn>();
+            var tracks = Array.ConvertAll(Enum.GetNames(typeof(BGMType)), name => GameObject.Find("bgm_" + name)?.GetComponent<AudioSource>());
+            tracks = Array.FindAll(tracks, t => t != null);
+            Func<bool> heard = () => Array.Exists(tracks, t => t.isPlaying && !t.mute && t.volume == 0.15f * 0.6f);
+            if (!Api.Query.OptionValue(T.Option.OptionType.BGM))
+                music.ButtonClick(); // the switch starts on
+            options.OpenSetSoundMenu(true);
+            options._bgmBar.value = 0.6f;
+            options.SetBGMVolume();
+            Assert.True(StartedGame.Until(heard));
+            music.ButtonClick();
+            Assert.True(StartedGame.Until(() => Array.TrueForAll(tracks, t => t.mute)));
+            Assert.Equal(0.6f, S.SoundManager.BGMVolume());
+            music.ButtonClick();
+            Assert.True(StartedGame.Until(heard));
+        }
+
+        [Fact]
         public void TheOptionsLinksAndTheRatingOpenOnTheDevice()
         {
             var opened = new List<string>();
