@@ -104,7 +104,7 @@ namespace Api
 		{
 			if (FB.IsInitialized && FB.IsLoggedIn)
 			{
-				FB.API("/me?fields=id,name,email", HttpMethod.GET, HandleResult, null);
+				FB.API("/me?fields=id,name,email", HttpMethod.GET, HandleResult);
 				yield return Wait.Signal("HandleResultSignal");
 			}
 

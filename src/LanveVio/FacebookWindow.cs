@@ -1,7 +1,8 @@
 /*
  * Shows the screenshot held in G.FocusScreenshot on the banner when the window opens, and releases
- * that reference on close. The share button raises a click event and starts UploadScreenshot;
- * _isConnecting makes later taps do nothing.
+ * that reference on close. The share button raises a click event and starts UploadScreenshot, which
+ * posts the screenshot to the player's Facebook photos, logging in first when needed; _isConnecting
+ * makes taps do nothing until Facebook answers.
  */
 using System.Collections;
 using System.Collections.Generic;
@@ -11,6 +12,7 @@ using T;
 using static C;
 using E;
 using UnityEngine.UI;
+using Facebook.Unity;
 
 namespace LanveVio
 {
@@ -53,6 +55,20 @@ namespace LanveVio
             _isConnecting = true;
 
             yield return new WaitForEndOfFrame();
+
+            // Facebook asks the player to log in and allow posting only where that is not done yet.
+            // Its answer to the post frees the button; a photo posted raises the upload-complete prompt.
+            FB.LogInWithPublishPermissions(new List<string>() { "publish_actions" }, login =>
+            {
+                WWWForm form = new WWWForm();
+                form.AddBinaryData("image", G.FocusScreenshot.EncodeToPNG(), "Screenshot.png");
+                FB.API("me/photos", HttpMethod.POST, result =>
+                {
+                    _isConnecting = false;
+                    if (string.IsNullOrEmpty(result.Error))
+                        Api.Events.AddEvent(ConfirmPopupRequest.GetFromPool(ConfirmPopupType.UploadComplete));
+                }, form);
+            });
         }
     }
 }

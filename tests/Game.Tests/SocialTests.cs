@@ -88,6 +88,33 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void ARankingScreenshotSharedTwiceReachesFacebookEachTime()
+        {
+            Facebook.Unity.FB.LogOut(); // the first share logs in
+            int shared = Facebook.Unity.FB.Photos.Count;
+            Object.FindObjectOfType<TORTEVIO.UI.UIVVMgr>().ButtonEvent(TORTEVIO.UI.UIVVMgr.ButtonType.RankingButton);
+            var ranking = GetWindow<LanveVio.RankingWindow>("RankingWindow");
+            EngineLoop.Frames(5); // the scene holds back a window asked for just after another opened
+            ranking.ShareFacebook();
+            var window = GetWindow<LanveVio.FacebookWindow>("FacebookWindow");
+            var screenshot = UI.G.FocusScreenshot.EncodeToPNG();
+            for (int i = 1; i <= 2; i++)
+            {
+                window.ShareBtn();
+                Assert.True(StartedGame.Until(() => Facebook.Unity.FB.Photos.Count == shared + i));
+                Assert.Equal(screenshot, Facebook.Unity.FB.Photos[shared + i - 1]);
+                Assert.True(StartedGame.Until(() => LanveVio.PopupUIConfirmCancel.PopupType == E.ConfirmPopupType.UploadComplete));
+                GetWindow<LanveVio.PopupWindow>("ConfirmWindow").OKBtn();
+                Assert.True(StartedGame.Until(() => GameObject.Find("ConfirmWindow") == null || !GameObject.Find("ConfirmWindow").activeSelf));
+            }
+            Close("FacebookWindow");
+            Close("RankingWindow");
+            EngineLoop.Frames(10); // a first look at the rankings leads to their tutorial page
+            if (GameObject.Find("TutorialWindow") != null)
+                Close("TutorialWindow");
+        }
+
+        [Fact]
         public void ACommentWrittenInMyInfoIsTheServersComment()
         {
             StartedGame.Post(E.PopupUIRequest.GetFromPool(E.WindowType.MyInfoWindow));
