@@ -1416,8 +1416,11 @@ public class C
 
     public sealed class Lobby
     {
-        public static readonly int[] BannerSpriteId = { Api.Id.ToId(global::T.SubId.GetSpriteAtExtend.UIPanelList__BannerLobby, 0),
-            Api.Id.ToId(global::T.SubId.GetSpriteAtExtend.UIPanelList__BannerLobby, 1), Api.Id.ToId(global::T.SubId.GetSpriteAtExtend.UIPanelList__BannerLobby, 2) };
+        /// <summary>
+        /// The lobby's banners: lobby banners 0 to 4 (LobbyBanner acts on positions 3 and 4), then gacha banners 41 to 44.
+        /// </summary>
+        public static readonly int[] BannerSpriteId = Table(9, i => i < 5 ? Api.Id.ToId(global::T.SubId.GetSpriteAtExtend.UIPanelList__BannerLobby, i)
+            : Api.Id.ToId(global::T.SubId.GetSpriteAtExtend.UIPanelList__BannerGacha, 36 + i));
     }
 
     /// <summary>

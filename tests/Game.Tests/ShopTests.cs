@@ -175,6 +175,46 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void TheLobbyBannerTurnedToAGachaOpensItsDrawAndADrawLands()
+        {
+            Storage.Ruby = 1000; Storage.PayedRuby = 0; // setup: the rubies of a draw, backed up to the record
+            StartedGame.BackUp();
+            int pieces = UserData.Instance.ServerValue.CostumePiece;
+            Object.FindObjectOfType<MainUI.MainUIScene>().ShowGameLobby();
+            Assert.True(StartedGame.Until(() => global::G.IsLobbyOpen));
+            try
+            {
+                var banner = Object.FindObjectOfType<LobbyBanner>();
+                var field = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+                System.Func<string, object> state = name => typeof(LobbyBanner).GetField(name, field).GetValue(banner);
+                int gacha = Api.Id.ToId(T.SubId.GetSpriteAtExtend.UIPanelList__BannerGacha, 41);
+                // Its arrows turn the banner the shorter way (left from lobby banners 0 to 2, round to the last gacha
+                // banner; right from 3 and 4) until one of the four gacha banners has settled in the centre.
+                Assert.True(StartedGame.Until(() =>
+                {
+                    int index = (int)state("_bannerIndex"), id = C.Lobby.BannerSpriteId[index];
+                    if (!(bool)state("_moveBanner") && id >= gacha && id < gacha + 4)
+                        return true;
+                    banner.EventBanner(index > 2);
+                    return false;
+                }));
+                banner.BannerClick();
+                GameObject window = null;
+                Assert.True(StartedGame.Until(() => (window = GameObject.Find("SelectGachaWindow")) != null));
+                Frames(10);
+                window.GetComponent<LanveVio.SelectGachaWindow>().GachaClick(1);
+                Assert.True(StartedGame.Until(() => UserData.Instance.ServerValue.CostumePiece == pieces + 1));
+                Assert.True(StartedGame.Until(() => GameObject.Find("GetItemWindow") != null));
+                Close();
+            }
+            finally
+            {
+                Object.FindObjectOfType<GameLobby.GameLobbyScene>().ExitLobby();
+                Assert.True(StartedGame.Until(() => !global::G.IsLobbyOpen));
+            }
+        }
+
+        [Fact]
         public void AnAdWatchedToItsEndIsRewardedAndCounted()
         {
             var server = UserData.Instance.ServerValue;
