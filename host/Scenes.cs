@@ -182,7 +182,7 @@ static class Scenes
                     .AddTransition("", "OpenBox", "OpenBox", 0).AddTransition("OpenBox", "", null, 1f);
                 break;
             case "MyInfoWindow":
-                // The crew's three slots are its own first children; the thirty guardians to choose from; the ranking.
+                // The crew's three slots are its own first children; the thirty guardians to choose from; the raid record's 45 rows and its closing banner's row.
                 Slots(window, "_panels", new[] { "LanveVio.GuardianCrewPanel", "LanveVio.SelectCrewPanel", "LanveVio.RankingPanel" }, (panel, i) =>
                 {
                     for (var n = 0; i == 0 && n < 3; n++)
@@ -190,7 +190,7 @@ static class Scenes
                     if (i == 1)
                         Sized(panel.gameObject, "_sortBtns", Enum.GetNames(typeof(T.Guardian.GuardianSortType)).Length);
                     if (i > 0)
-                        Rows(panel, i == 1 ? 30 : 21, i == 1 ? "LanveVio.SelectCrewItem" : "LanveVio.RankingListItem");
+                        Rows(panel, i == 1 ? 30 : 46, i == 1 ? "LanveVio.SelectCrewItem" : "LanveVio.RankingListItem");
                 });
                 break;
             case "NickNameWindow":
@@ -214,7 +214,8 @@ static class Scenes
                 break;
             case "RankingWindow":
                 Slots(window, "_typeMenuBtns", 5); Slots(window, "_viewMenuBtns", 2); Slots(window, "_recordInfoText", 2); Slots(window, "_raidTrans", 3);
-                Slots(window, "_panels", 1, "LanveVio.RankingPanel", (panel, i) => Rows(panel, 21, "LanveVio.RankingListItem"));
+                // The top view's five pages of twenty rows.
+                Slots(window, "_panels", 1, "LanveVio.RankingPanel", (panel, i) => Rows(panel, 100, "LanveVio.RankingListItem"));
                 break;
             case "RebirthAskWindow":
                 // A slot for each of the three crew places.

@@ -113,6 +113,29 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void TheProfilesRecordViewShowsItsRows()
+        {
+            var thrown = new List<string>();
+            System.Action<LogType, string> log = (type, text) => { if (type == LogType.Exception) thrown.Add(text); };
+            StartedGame.Post(E.PopupUIRequest.GetFromPool(E.WindowType.MyInfoWindow));
+            var window = GetWindow<LanveVio.MyInfoWindow>("MyInfoWindow");
+            var panel = (LanveVio.RankingPanel)window._panels[2];
+            EngineLoop.LogMessage += log;
+            try
+            {
+                window.MyInfoClick(true);
+                Assert.True(StartedGame.Until(() => Sent("GetRanking")));
+                EngineLoop.Frames(10);
+            }
+            finally { EngineLoop.LogMessage -= log; }
+            Assert.True(thrown.Count == 0, string.Join("\n", thrown));
+            Assert.True(panel.Setting);
+            Assert.Contains(panel.GetComponentsInChildren<LanveVio.RankingListItem>(), row => row._banner.activeSelf);
+            window.MyInfoClick(false);
+            Close("MyInfoWindow");
+        }
+
+        [Fact]
         public void ABackgroundBoughtWithoutEnoughRubiesIsRefused()
         {
             var storage = UserData.Instance.StorageValue;
