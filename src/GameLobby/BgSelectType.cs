@@ -1,10 +1,10 @@
-// Which background list a LobbyBgSelectPanel shows: lobby backgrounds, main-frame costumes or the other costumes (E.ChangedHaveBg carries it).
+// Which background list a LobbyBgSelectPanel shows: lobby backgrounds (main-frame costumes are in the same list) or the other costumes (E.ChangedHaveBg carries it).
 namespace GameLobby
 {
     public enum BgSelectType
     {
         Lobby,
-        Mainframe,
-        Costume,
+        Mainframe = Lobby,
+        Costume = 2,
     }
 }

@@ -136,6 +136,37 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void ABackgroundBoughtFromThePickerIsListedThereAtOnce()
+        {
+            var storage = UserData.Instance.StorageValue;
+            var state = UserData.Instance.CostumeStateValue;
+            storage.Ruby = 1000; storage.PayedRuby = 0; // setup: the rubies of a background, backed up to the record
+            StartedGame.BackUp();
+            Object.FindObjectOfType<MainUI.MainUIScene>().ShowGameLobby();
+            Assert.True(StartedGame.Until(() => G.IsLobbyOpen));
+            try
+            {
+                var panel = System.Array.Find(Object.FindObjectOfType<GameLobby.LobbyBgSelectWindow>()._panels, p => p._selectType == GameLobby.BgSelectType.Lobby);
+                var field = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+                var ids = (List<int>)typeof(GameLobby.LobbyBgSelectPanel).GetField("_bgIds", field).GetValue(panel);
+                System.Func<int> owned = () => (int)typeof(GameLobby.LobbyBgSelectPanel).GetField("_count", field).GetValue(panel);
+                Object.FindObjectOfType<GameLobby.GameLobbyScene>().ShowBgChangeWindow(true);
+                int slot = ids.FindIndex(id => !Melvania.Game.F.GetHaveCostumeBg(state, id)), bgId = ids[slot], count = owned();
+                panel.SelectLobbyBg(slot);
+                GetWindow<LanveVio.UnEquipWindow>("UnEquipWindow").BuyBtn();
+                Assert.True(StartedGame.Until(() => Melvania.Game.F.GetHaveCostumeBg(state, bgId)));
+                // The picker lists it at once among the owned backgrounds that head its list.
+                Assert.True(StartedGame.Until(() => owned() == count + 1));
+                Assert.InRange(ids.IndexOf(bgId), 1, count);
+            }
+            finally
+            {
+                Object.FindObjectOfType<GameLobby.GameLobbyScene>().ExitLobby();
+                Assert.True(StartedGame.Until(() => !G.IsLobbyOpen));
+            }
+        }
+
+        [Fact]
         public void ABackgroundBoughtWithoutEnoughRubiesIsRefused()
         {
             var storage = UserData.Instance.StorageValue;
