@@ -140,6 +140,60 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void TheProfilesRecordViewShowsItsRows()
+        {
+            var thrown = new List<string>();
+            System.Action<LogType, string> log = (type, text) => { if (type == LogType.Exception) thrown.Add(text); };
+            StartedGame.Post(E.PopupUIRequest.GetFromPool(E.WindowType.MyInfoWindow));
+            var window = GetWindow<LanveVio.MyInfoWindow>("MyInfoWindow");
+            var panel = (LanveVio.RankingPanel)window._panels[2];
+            EngineLoop.LogMessage += log;
+            try
+            {
+                window.MyInfoClick(true);
+                Assert.True(StartedGame.Until(() => Sent("GetRanking")));
+                EngineLoop.Frames(10);
+            }
+            finally { EngineLoop.LogMessage -= log; }
+            Assert.True(thrown.Count == 0, string.Join("\n", thrown));
+            Assert.True(panel.Setting);
+            Assert.Contains(panel.GetComponentsInChildren<LanveVio.RankingListItem>(), row => row._banner.activeSelf);
+            window.MyInfoClick(false);
+            Close("MyInfoWindow");
+        }
+
+        [Fact]
+        public void ABackgroundBoughtFromThePickerIsListedThereAtOnce()
+        {
+            var storage = UserData.Instance.StorageValue;
+            var state = UserData.Instance.CostumeStateValue;
+            storage.Ruby = 1000; storage.PayedRuby = 0; // setup: the rubies of a background, backed up to the record
+            StartedGame.BackUp();
+            Object.FindObjectOfType<MainUI.MainUIScene>().ShowGameLobby();
+            Assert.True(StartedGame.Until(() => G.IsLobbyOpen));
+            try
+            {
+                var panel = System.Array.Find(Object.FindObjectOfType<GameLobby.LobbyBgSelectWindow>()._panels, p => p._selectType == GameLobby.BgSelectType.Lobby);
+                var field = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+                var ids = (List<int>)typeof(GameLobby.LobbyBgSelectPanel).GetField("_bgIds", field).GetValue(panel);
+                System.Func<int> owned = () => (int)typeof(GameLobby.LobbyBgSelectPanel).GetField("_count", field).GetValue(panel);
+                Object.FindObjectOfType<GameLobby.GameLobbyScene>().ShowBgChangeWindow(true);
+                int slot = ids.FindIndex(id => !Melvania.Game.F.GetHaveCostumeBg(state, id)), bgId = ids[slot], count = owned();
+                panel.SelectLobbyBg(slot);
+                GetWindow<LanveVio.UnEquipWindow>("UnEquipWindow").BuyBtn();
+                Assert.True(StartedGame.Until(() => Melvania.Game.F.GetHaveCostumeBg(state, bgId)));
+                // The picker lists it at once among the owned backgrounds that head its list.
+                Assert.True(StartedGame.Until(() => owned() == count + 1));
+                Assert.InRange(ids.IndexOf(bgId), 1, count);
+            }
+            finally
+            {
+                Object.FindObjectOfType<GameLobby.GameLobbyScene>().ExitLobby();
+                Assert.True(StartedGame.Until(() => !G.IsLobbyOpen));
+            }
+        }
+
+        [Fact]
         public void ABackgroundBoughtWithoutEnoughRubiesIsRefused()
         {
             var storage = UserData.Instance.StorageValue;
