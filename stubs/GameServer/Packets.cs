@@ -108,6 +108,8 @@ internal sealed class Packets
     private static readonly int[] MiniGameAccept = { 0, 0, 0, 50, 50 };
     /// <summary>The id of no magic stone (C.Storage.gNotHasEquipment: main type Equip, 10000000).</summary>
     private const int EmptyStone = 10000000;
+    /// <summary>T.Relic.RelicType.MasterRelic.</summary>
+    private const int MasterRelic = 41;
     /// <summary>The first and the last of the 40 guardians (T.Guardian.GuardianType): a record's first guardian boss is the first.</summary>
     private const int FirstGuardian = 1, LastGuardian = 40;
     /// <summary>
@@ -935,7 +937,8 @@ internal sealed class Packets
 
     /// <summary>
     /// A relic's record is its level plus a rebirth digit (10000) and a lock digit (100000). Summoning opens a
-    /// random closed relic of 1 to 41 for the Relic table's price of the next count in venus; retiring one costs
+    /// random closed relic of 1 to 42 but the master relic (41, which forty enchanted relics open, as
+    /// Melvania.Ask.Relic.IsOpen and HasCount read it) for the Relic table's price of the next count in venus; retiring one costs
     /// the Rubys price of the count and gives back that price and what its levels cost; an upgrade costs the
     /// relic's price of the next level in venus; the enchant (Rebirth) of a relic at its top level costs 2000
     /// rubies and opens its higher levels.
@@ -947,8 +950,10 @@ internal sealed class Packets
         int kind = (int)req["Kind"], index = (int)req["RelicIndex"];
         int open = 0;
         var closed = new List<int>();
-        for (int i = 1; i <= 41; i++)
-            if (((int?)relics["Level" + i] ?? 0) > 0)
+        for (int i = 1; i <= 42; i++)
+            if (i == MasterRelic)
+                continue;
+            else if (((int?)relics["Level" + i] ?? 0) > 0)
                 open++;
             else
                 closed.Add(i);
@@ -967,7 +972,7 @@ internal sealed class Packets
         var info = (JObject)table["RelicInfo"][index];
         var prices = (JArray)info["Prices"];
         int max = rebirth ? prices.Count - 1 : (int)info["NonRebirthMaxLevel"];
-        if (level == 0 || index == 42)
+        if (level == 0 || index == MasterRelic && (kind == 1 || kind > 4)) // the master relic is neither retired nor enchanted
             return Fail(res, Err.InvalidReqValue);
         switch (kind)
         {

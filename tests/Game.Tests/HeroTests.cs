@@ -49,8 +49,7 @@ namespace Game.Tests
         /// <summary>Runs a second of frames for a refused request's answer and closes the notice the scene shows for it, if any.</summary>
         static void Refused(string notice)
         {
-            var clock = System.Diagnostics.Stopwatch.StartNew();
-            StartedGame.Until(() => GameObject.Find(notice) != null || clock.Elapsed.TotalSeconds > 1);
+            StartedGame.Until(() => GameObject.Find(notice) != null, 45);
             if (GameObject.Find(notice) != null)
                 Shown(notice);
         }
@@ -428,6 +427,32 @@ namespace Game.Tests
             Assert.True(StartedGame.Until(() => relic.IsRebirth));
             Assert.Equal(0, Storage.GetAllRuby());
             CloseAll();
+        }
+
+        [Fact]
+        public void TheLastRelicLeftIsSummonedAndNeverTheMasterRelic()
+        {
+            var relics = UserData.Instance.RelicsValue;
+            var levels = new int[43];
+            for (int i = 1; i <= 42; i++)
+                levels[i] = relics.GetLevel(i);
+            try
+            {
+                // Every relic open but the last one and the master relic, which forty enchanted relics open.
+                for (int i = 1; i <= 40; i++)
+                    relics.SetLevel(i, System.Math.Max(1, levels[i]));
+                relics.SetLevel((int)T.Relic.RelicType.MasterRelic, 0);
+                relics.SetLevel((int)T.Relic.RelicType.사신TotalDPSUp, 0);
+                Assert.Equal(T.Relic.RelicType.사신TotalDPSUp, Summon());
+                Assert.Equal(Melvania.Game.F.GetMaxRelicCount(), Melvania.Ask.Relic.HasCount(relics));
+            }
+            finally
+            {
+                for (int i = 1; i <= 42; i++)
+                    relics.SetLevel(i, levels[i]);
+                Api.Cash.Update(T.Cash.Type.Relic_Remove, T.Relic.RelicType.사신TotalDPSUp);
+                StartedGame.BackUp();
+            }
         }
     }
 }
