@@ -15,7 +15,7 @@ namespace Game.Tests
 
         static bool InBoss { get { return Map.CurrentArea > T.Map.Area.Num_10000000; } }
 
-        /// <summary>Taps the battle field every frame, as GameManager does on a hit, for up to ten seconds.</summary>
+        /// <summary>Taps the battle field every frame, as GameManager does on a hit, until done or the frames run out.</summary>
         static bool TapUntil(Func<bool> done)
         {
             // A boss whose time ran out leaves the player past area 10 until the challenge button is pressed again.
@@ -72,32 +72,54 @@ namespace Game.Tests
         public void GivingUpTheBossStepsBackOutOfItAndChallengingReturnsToIt()
         {
             var button = UnityEngine.Object.FindObjectOfType<MainUI.MainUIScene>()._cBtn;
-            // Hired guardians may kill the boss before the press lands; then the next boss is tried.
-            bool gaveUp = false;
-            int bossArea = 0;
-            for (int attempt = 0; attempt < 3 && !gaveUp; attempt++)
+            // The guardians that earlier tests hired and levelled kill a boss before a press lands: they leave the fight
+            // once the boss is reached, and come back when the test ends.
+            var guardians = UserData.Instance.GuardiansValue;
+            var hired = new System.Collections.Generic.Dictionary<T.Guardian.GuardianType, int>();
+            for (var type = T.Guardian.GuardianType.None + 1; type < T.Guardian.GuardianType.End; type++)
+                if (guardians.GetLevel(type) > 0)
+                    hired[type] = guardians.GetLevel(type);
+            Action<bool> fight = on =>
             {
-                // Past the stages that the guardians clear at once, each area's enemies take longer.
-                Assert.True(TapUntil(() => InBoss) || TapUntil(() => InBoss), "area " + Map.CurrentArea);
-                int stage = Map.CurrentStage;
-                bossArea = Map.CurrentArea;
-                // Pressed on the first frame that the boss's area has settled, before strong guardians kill it.
-                StartedGame.Until(() =>
+                foreach (var guardian in hired)
+                    guardians.SetLevel(guardian.Key, on ? guardian.Value : 0);
+                Api.Cash.Update(T.Cash.Type.Guardian_Update);
+            };
+            try
+            {
+                // The boss's other foes may still kill it before the press lands; then the next boss is tried.
+                bool gaveUp = false;
+                int bossArea = 0;
+                for (int attempt = 0; attempt < 3 && !gaveUp; attempt++)
                 {
-                    bool settled = Map.CurrentArea == bossArea && !Api.Query.Map.IsStageOrAreaMoving();
-                    if (settled)
-                        button.ButtonClick();
-                    return settled || Map.CurrentArea != bossArea;
-                });
-                StartedGame.Until(() => Map.CurrentStage != stage || Map.CurrentArea == bossArea - T.Map.Area.Num_10000000 && !Api.Query.Map.IsStageOrAreaMoving());
-                gaveUp = Map.CurrentStage == stage && Map.CurrentArea == bossArea - T.Map.Area.Num_10000000;
+                    Assert.True(TapUntil(() => InBoss), "area " + Map.CurrentArea);
+                    // Reached while the area still moves to the boss, who takes no damage until it has settled.
+                    fight(false);
+                    int stage = Map.CurrentStage;
+                    bossArea = Map.CurrentArea;
+                    // Pressed on the first frame that the boss's area has settled.
+                    StartedGame.Until(() =>
+                    {
+                        bool settled = Map.CurrentArea == bossArea && !Api.Query.Map.IsStageOrAreaMoving();
+                        if (settled)
+                            button.ButtonClick();
+                        return settled || Map.CurrentArea != bossArea;
+                    });
+                    StartedGame.Until(() => Map.CurrentStage != stage || Map.CurrentArea == bossArea - T.Map.Area.Num_10000000 && !Api.Query.Map.IsStageOrAreaMoving());
+                    gaveUp = Map.CurrentStage == stage && Map.CurrentArea == bossArea - T.Map.Area.Num_10000000;
+                    fight(true);
+                }
+                Assert.True(gaveUp, "area " + Map.CurrentArea);
+                int given = Map.CurrentStage;
+                Assert.True(StartedGame.Until(() => button.gameObject.activeSelf));
+                button.ButtonClick();
+                // Back in the boss's area, or past it when strong guardians kill the boss at once.
+                Assert.True(StartedGame.Until(() => Map.CurrentArea == bossArea || Map.CurrentStage != given), "area " + Map.CurrentArea);
             }
-            Assert.True(gaveUp, "area " + Map.CurrentArea);
-            int given = Map.CurrentStage;
-            Assert.True(StartedGame.Until(() => button.gameObject.activeSelf));
-            button.ButtonClick();
-            // Back in the boss's area, or past it when strong guardians kill the boss at once.
-            Assert.True(StartedGame.Until(() => Map.CurrentArea == bossArea || Map.CurrentStage != given), "area " + Map.CurrentArea);
+            finally
+            {
+                fight(true);
+            }
         }
 
         [Fact]

@@ -56,11 +56,10 @@ namespace Game.Tests
             Wait();
         }
 
-        /// <summary>Runs frames in real time past the scene's throttle on opening windows (a tenth of a second).</summary>
+        /// <summary>Runs frames past the scene's throttle on opening windows (a tenth of a second).</summary>
         static void Wait()
         {
-            var until = System.DateTime.UtcNow.AddSeconds(0.2);
-            StartedGame.Until(() => System.DateTime.UtcNow > until);
+            StartedGame.Until(() => false, 9);
         }
 
         [Fact]

@@ -48,15 +48,18 @@ namespace Game.Tests
         public void EveryWindowOpensAndClosesThroughTheScene()
         {
             var scene = UnityEngine.Object.FindObjectOfType<LanveVio.LanveVioScene>();
+            // A close is over once no packet has been in flight for some frames: a packet that it sends may open a window.
+            var connecting = typeof(LanveVio.LanveVioScene).GetField("_isConnecting", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
             var failed = new List<string>();
             foreach (var window in scene._popupWindows.Where(w => w.name != "YesNoWindow" && w.name != "ConfirmWindow"))
             {
                 var type = (E.WindowType)Enum.Parse(typeof(E.WindowType), window.name);
                 bool opened, closed;
+                int quiet = 0;
                 if (Focus.TryGetValue(window.name, out var focus))
                     focus();
                 var thrown = Thrown(() => StartedGame.Post(E.PopupUIRequest.GetFromPool(type)), () => window.activeSelf, out opened);
-                thrown.AddRange(Thrown(() => StartedGame.Post(E.PopupUIRequest.GetFromPool(E.PopupUIRequest.CloseType.PressUI)), () => !window.activeSelf, out closed));
+                thrown.AddRange(Thrown(() => StartedGame.Post(E.PopupUIRequest.GetFromPool(E.PopupUIRequest.CloseType.PressUI)), () => (quiet = !window.activeSelf && !(bool)connecting.GetValue(scene) ? quiet + 1 : 0) > 5, out closed));
                 // A window that the close opens in its place (a mini-game's result) closes the same way.
                 foreach (var next in scene._popupWindows.Where(w => w != window && w.activeSelf))
                     thrown.AddRange(Thrown(() => StartedGame.Post(E.PopupUIRequest.GetFromPool(E.PopupUIRequest.CloseType.PressUI)), () => !next.activeSelf, out _));

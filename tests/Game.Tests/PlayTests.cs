@@ -1,5 +1,4 @@
 using System;
-using System.Diagnostics;
 using System.IO;
 using System.Threading;
 using UnityEngine;
@@ -28,13 +27,15 @@ namespace Game.Tests
             StageAfterStart = Play.Stage;
         }
 
-        /// <summary>Runs frames, in real time, until the condition holds or five seconds pass.</summary>
-        public static bool Until(Func<bool> condition)
+        /// <summary>A minute of the engine's frames: far above what any wait of the tests takes, however busy the machine.</summary>
+        public const int MaxFrames = 45 * 60;
+
+        /// <summary>Runs frames at the engine's pace until the condition holds or the frames run out.</summary>
+        public static bool Until(Func<bool> condition, int frames = MaxFrames)
         {
-            var clock = Stopwatch.StartNew();
             while (!condition())
             {
-                if (clock.Elapsed.TotalSeconds > 5)
+                if (--frames < 0)
                     return false;
                 EngineLoop.Frame();
                 Thread.Sleep(TimeSpan.FromSeconds(EngineLoop.FrameTime));
@@ -47,15 +48,13 @@ namespace Game.Tests
         public static bool CloseStartPopups()
         {
             // A board is closed a while after it shows: the scene holds back a window asked for just after another opened.
-            var shown = DateTime.MaxValue;
+            int shown = 0;
             return Until(() =>
             {
                 var board = GameObject.Find("AttendRewardWindow");
                 if (board == null)
-                    shown = DateTime.MaxValue;
-                else if (shown == DateTime.MaxValue)
-                    shown = DateTime.UtcNow;
-                else if ((DateTime.UtcNow - shown).TotalSeconds > 0.3)
+                    shown = 0;
+                else if (++shown > 14)
                     board.GetComponent<LanveVio.PopupWindow>().CloseBtn();
                 return UI.G.StartPopupType == T.Bs.StartPopup.None;
             });
