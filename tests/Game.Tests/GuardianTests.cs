@@ -160,7 +160,7 @@ namespace Game.Tests
             int id = storage.GetInventory(slot);
             Assert.Equal(id, (int)Record("Storage")["Inventory" + (slot + 1)]);
             GameObject shown = null;
-            if (StartedGame.Until(() => (shown = GameObject.Find("GetItemWindow")) != null))
+            if (StartedGame.Until(() => (shown = GameObject.Find("GetItemWindow")) != null, 45))
             {
                 int wait = 5;
                 StartedGame.Until(() => --wait < 0);

@@ -33,14 +33,15 @@ namespace Game.Tests
             return window.GetComponent<W>();
         }
 
-        /// <summary>Waits for the named prompt or window and closes it with its OK button.</summary>
+        /// <summary>Waits for the named prompt or window and closes it with its OK button, or with the close that the player
+        /// presses where its OK leaves it open a second after.</summary>
         static void Shown(string name)
         {
             GameObject prompt = null;
             Assert.True(StartedGame.Until(() => (prompt = GameObject.Find(name)) != null), name + " not shown; open: " + string.Join(",", System.Linq.Enumerable.Select(System.Linq.Enumerable.Where(Object.FindObjectOfType<LanveVio.LanveVioScene>()._popupWindows, w => w.activeSelf), w => w.name)) + " " + LanveVio.PopupUIConfirmCancel.PopupType);
             var window = prompt.GetComponent<LanveVio.PopupWindow>();
             window.OKBtn();
-            StartedGame.Until(() => !prompt.activeSelf);
+            StartedGame.Until(() => !prompt.activeSelf, 45);
             if (prompt.activeSelf)
                 StartedGame.Post(E.PopupUIRequest.GetFromPool(E.PopupUIRequest.CloseType.PressUI));
             Assert.True(StartedGame.Until(() => !prompt.activeSelf));
