@@ -263,11 +263,12 @@ internal sealed class Packets
                     break;
                 case "ResultMiniGame": // the day's play of the game (MaxCount) is the one after its count, digit 2 + game of TinkerBellAdsCount
                     int game = (int)req["MiniGame"], score = (int)req["Score"], play = (int)req["MaxCount"], plays = Int(user.Part("Server"), "TinkerBellAdsCount");
-                    if (Array.IndexOf(MiniGames, game) < 0 || score < 0 || play > MiniGameAccept.Length || play != plays / (int)Math.Pow(10, game + 1) % 10 + 1)
+                    int digit = (int)Math.Pow(10, game + 1);
+                    if (Array.IndexOf(MiniGames, game) < 0 || score < 0 || play > MiniGameAccept.Length || play != plays / digit % 10 + 1)
                         return Fail(res, Err.InvalidReqValue);
                     if (!Pay(user, res, "Ruby", MiniGameAccept[play - 1]))
                         return Fail(res, Err.NotEnoughRuby);
-                    ud["TinkerBellAdsCount"] = plays + (int)Math.Pow(10, game + 1);
+                    ud["TinkerBellAdsCount"] = plays + digit;
                     ud["MiniGameMoney"] = ((int?)user.Part("Server")["MiniGameMoney"] ?? 0) + score; // a coin a point, as the result window shows
                     ud["MiniGameScore"] = score;
                     break;
