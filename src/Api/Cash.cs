@@ -209,12 +209,12 @@ namespace Api
                 return;
             }
 
-            // isMapSet marks the skill-storage changes that affect stats. That is any
+            // isMapSet marks map changes and the skill-storage changes that affect stats. That is any
             // skill-storage type except SkillStorage_ActiveSkill, which counts only when the stone
             // is TAP or DPS, the two skill values passed to the updater below. For example, an
             // active-skill change for another stone type skips the recompute but still raises the
             // event.
-            var isMapSet = false;
+            var isMapSet = e.Category == T.Cash.Category.Map;
             if(e.Category == T.Cash.Category.SkillStorage)
             {
                 if(e.Type == T.Cash.Type.SkillStorage_ActiveSkill)
