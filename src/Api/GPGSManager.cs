@@ -106,7 +106,7 @@ namespace Api
 			// Play services are present on the device.
 			_gameObjectEvents = new GameObjectEvents(this).Registe<E.ReadyToPlay>(e =>
 			{
-				if (IsPlayServicesAvailable())
+				if (Application.platform == RuntimePlatform.Android && IsPlayServicesAvailable())
 				{
 					GPGSauthenticate();
 				}
@@ -380,13 +380,15 @@ namespace Api
 					idToken));
 			yield return www;
 
-			// If the body has no sub, the cast yields null and that null is passed on; the popup
-			// branch runs only when the cast throws.
-			JObject jobject = JObject.Parse(www.text);
+			// If the body cannot be parsed or has no sub, the popup branch runs and an empty user
+			// id is passed on.
 			string userId = string.Empty;
 			try
 			{
-				userId = (string) jobject["sub"];
+				JObject jobject = JObject.Parse(www.text);
+				userId = (string) jobject["sub"] ?? string.Empty;
+				if (userId.Length == 0)
+					throw new FormatException("sub");
 			}
 			catch (Exception)
 			{
@@ -397,6 +399,7 @@ namespace Api
 					openPopup = false;
 				}
 			}
+			www.Dispose();
 			// The middle argument is always empty here, whereas FaceBookManager puts an access
 			// token in that slot.
 			setDiskCallBack(userId, string.Empty, idToken);
@@ -463,6 +466,11 @@ namespace Api
 			AndroidJavaObject currentActivity = unityPlayer.GetStatic<AndroidJavaObject>("currentActivity");
 			
 			int result = androidJavaObject.Call<int>("isGooglePlayServicesAvailable", currentActivity);
+
+			currentActivity.Dispose();
+			unityPlayer.Dispose();
+			androidJavaObject.Dispose();
+			androidJavaClass.Dispose();
 
 			return (result == 0);
 		}
