@@ -300,8 +300,8 @@ namespace Api
 		}
 
 		/// <summary>
-		/// Resolves the champion to a concrete unit and costume at build time, choosing RaidGrade2
-		/// when RaidAccept is above 1. The resulting subType keeps the Champion relation, so
+		/// Looks up the champion's raid costume at build time, choosing RaidGrade2 when RaidAccept
+		/// is above 1, but stores the champion type itself. The resulting subType keeps the Champion relation, so
 		/// decoding calls the raid data again.
 		/// </summary>
 		public static int UnitLoadResourceId( SubId.UnitLoadResource subType, Champion.Type championType, IdIndexType.UnitLoadResource indexType )
@@ -316,7 +316,7 @@ namespace Api
 				costume = Melvania.Ask.Guardian.GetRaidCostume( guardians, ( int ) championType, Guardian.SpecialCostumeType.RaidGrade1 );
 			}
 
-			int index = UnitLoadResourceId( subType, costume.UnitIndex, costume.CostumeIndex, indexType );
+			int index = UnitLoadResourceId( subType, ( int ) championType, costume.CostumeIndex, indexType );
 
 			return index;
 		}
