@@ -322,7 +322,7 @@ namespace Api {
 				}break;
 			}
 
-			return ToId(T.Id.MainType.StageLoadResource, (int)subType, index);
+			return ToId(T.Id.MainType.UnitLoadResource, (int)subType, index);
 		}
 		/// <summary>
 		/// The public overloads take indexType before costumeIndex and reorder the two for the
