@@ -68,9 +68,9 @@ namespace Api
         /// </summary>
         public static bool CanEnemyDamege()
         {
-            // IsEnemyDead reads S.Map.Instance without a null check, so it runs before the null
-            // guard below.
-            if (IsEnemyDead ()) {
+            // IsEnemyDead reads S.Map.Instance without a null check, so the map is checked
+            // before it is called.
+            if (S.Map.Instance == null || IsEnemyDead ()) {
 				return false;
 			}
 
@@ -323,16 +323,19 @@ namespace Api
             }
 
             /// <summary>
-            /// No null guard here; calling before Init dereferences a null _instance.
+            /// Returns a zero span when Init has not run.
             /// </summary>
             public static System.TimeSpan RemainCoolTime(T.Master.SkillKind kind)
             {
+                if (_instance == null) {
+                    return System.TimeSpan.Zero;
+                }
                 return _instance.RemainCoolTime(kind);
             }
 
             /// <summary>
-            /// 선택안함 is rejected first so an empty crew slot never counts as a match. UserData and
-            /// MasterValue are used unguarded.
+            /// 선택안함 is rejected first so an empty crew slot never counts as a match. Returns false
+            /// when UserData or MasterValue is not loaded.
             /// </summary>
             public static bool IsGuardianCrew(T.Guardian.GuardianType type)
             {
@@ -340,7 +343,15 @@ namespace Api
                 {
                     return false;
                 }
+                if (UserData.Instance == null)
+                {
+                    return false;
+                }
                 var master = UserData.Instance.MasterValue;
+                if (master == null)
+                {
+                    return false;
+                }
                 for (int i = 0; i < 3; ++i)
                 {
                     var crewType = master.GetGuardianCrew(i);
@@ -687,7 +698,9 @@ namespace Api
                     if (S.Map.Instance == null)
                         return false;
 					// Needs a Guardian boss flag and a stage divisible by 10. Example: stage 40
-					// qualifies, 41 does not. Ud is not null-checked here.
+					// qualifies, 41 does not. A missing Ud reads as false.
+					if (S.Map.Instance.Ud == null)
+						return false;
 					return S.Map.Instance.Ud.IsAwakenGuardianBossStage && (CurrentStage % 10 == 0);
                 }
             }
