@@ -87,6 +87,8 @@ namespace Api
 
         public static bool IsEnemyDead()
         {
+            if (S.Map.Instance == null)
+                return false;
             return S.Map.Instance.IsEnemyDead();
         }
 
@@ -368,6 +370,8 @@ namespace Api
             }
             public static System.TimeSpan RemainCoolTime(T.Master.SkillKind kind)
             {
+                if (_instance == null)
+                    return System.TimeSpan.Zero;
                 return _instance.RemainCoolTime(kind);
             }
 
@@ -881,6 +885,8 @@ namespace Api
                 get
                 {
                     if (S.Map.Instance == null)
+                        return false;
+                    if (S.Map.Instance.Ud == null)
                         return false;
                     return S.Map.Instance.Ud.IsAwakenGuardianBossStage && Query.Stage.CurrentStage % 10 == 0;
                 }
