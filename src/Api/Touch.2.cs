@@ -73,7 +73,7 @@ namespace Api
             {
                 // The slot index stays below 100, so the id keeps it in the low two digits. For
                 // example, slot 3 with IdGen 1 gives id 103.
-                TouchId = TouchIndex + (IdGen * 100);
+                TouchId = TouchIndex + (IdGen++ * 100);
                 if (IdGen > 100000)
                     IdGen = 1;
 
