@@ -101,8 +101,8 @@ namespace Api
         }
 
         /// <summary>
-        /// Returns the slot nearest to scPosition among slots not updated this frame, whatever
-        /// their State, or -1 if there is none. An equal distance is skipped, so ties go to the
+        /// Returns the slot nearest to scPosition among in-use slots not updated this frame,
+        /// or -1 if there is none. An equal distance is skipped, so ties go to the
         /// lower index. For example, slots at (0,0) and (10,0) with input at (8,0) give distances 8
         /// and 2, so index 1 wins.
         /// </summary>
@@ -113,7 +113,7 @@ namespace Api
             for (var i = 0; i < _touches.Length; i++)
             {
                 var touchValue = _touches[i];
-                if (touchValue.IsUpdated)
+                if (touchValue.IsUpdated || TouchValue.TouchState.NotUse == touchValue.State)
                 {
                     continue;
                 }
