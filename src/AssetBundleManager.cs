@@ -338,8 +338,8 @@ public class AssetBundleManager : MonoBehaviour
 					if (checkResult)
 					{
 						TORTEVIO.AssetBundleR.LoadAssetBundle(mainGuardianAbData.Kind);
-						// Waits until the state reads LoadComplete, one frame per check.
-						while (AssetBundleR_AutoGen.AssetBundleDatas[abIdx].State != AssetBundleState.E.LoadComplete)
+						// Waits until the load ends in success or failure, one frame per check.
+						while (!AssetBundleR_AutoGen.AssetBundleDatas[abIdx].IsCompleteLoad)
 						{
 							yield return null;
 						}
@@ -448,7 +448,7 @@ public class AssetBundleManager : MonoBehaviour
 		image.sprite = sprite;
 		image.enabled = true;
 		// Only a newly loaded sprite is added, so the cache never sees a duplicate key.
-		if (!containsKey)
+		if (!_uiBgDic.ContainsKey(id))
 		{
 			_uiBgDic.Add(id, sprite);
 		}
