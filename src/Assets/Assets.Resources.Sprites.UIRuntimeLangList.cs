@@ -10,7 +10,7 @@ namespace Assets
     {
         public sealed partial class Sprites
         {
-            public sealed class UIRuntimeLangList
+            public sealed partial class UIRuntimeLangList
             {
                 public sealed class IconGurdian__N___C_ : ResourcePathType
                 {
