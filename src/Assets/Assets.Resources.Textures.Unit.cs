@@ -11,7 +11,7 @@ namespace Assets
     {
         public sealed partial class Textures
         {
-            public sealed class Unit
+            public sealed partial class Unit
             {
                 public sealed class Monster__N4__N1_ : ResourcePathType
                 {
