@@ -279,10 +279,10 @@ public class DataBase {
 					return 0;
 				}
 
-				var totalPrice = 0;
+				long totalPrice = 0;
 
 				for (var i = 1; i <= addLevel; ++i) {
-					var price = DataBase.Instance.MasterValue.Damage.Prices [level + i];
+					long price = DataBase.Instance.MasterValue.Damage.Prices [level + i];
 					// Integer division truncates, so a price of 150 at 10% gives a discount of 15
 					// and costs 135.
 					var discountPrice = price * discount / 100;
@@ -292,12 +292,11 @@ public class DataBase {
 						discountPrice = 1;
 					}
 
-					// The running int total can overflow when many expensive levels are bought at
-					// once.
+					// The running total is kept as a long and capped at int.MaxValue on return.
 					totalPrice += price - (int)discountPrice;
 				}
 
-				return totalPrice;
+				return (int)Math.Min (totalPrice, int.MaxValue);
 			}
 		}
 	}
