@@ -107,11 +107,12 @@ public class DropObject : MonoBehaviour
         if (_state == DropObjectState.Drop)
         {
             const float kThreshold = -370;
-            // Below this y the object goes back to its hide position and Hide state; the movement
-            // step further down still runs once more this frame.
+            // Below this y the object goes back to its hide position and Hide state; nothing else
+            // runs for it this frame.
             if (anchoredPosition.y < kThreshold)
             {
                 InitObject();
+                return;
             }
 
             bool isDifferent = false;
