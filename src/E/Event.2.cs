@@ -793,8 +793,8 @@ namespace E
 
         public bool IsCritical;
         /// <summary>
-        /// Only this initializer gives the field a value, and it applies once, when the instance is
-        /// constructed.
+        /// The initializer applies once, when the instance is constructed; the factory sets the
+        /// field back to true on every reuse.
         /// </summary>
         public bool IsReallyDamaged = true;             //약점으로 인해(false)든 어디론가 소환됐어서(false)든 실질적으로 데미지가 들어갔냐 여부
         public EnemyDamageKind EnemyDamageKind;
@@ -808,8 +808,8 @@ namespace E
 
         /// <summary>
         /// The parameter names match the field names. Every assignment goes through ev, so none of
-        /// them assigns a value to itself. IsReallyDamaged is never written here, so a value a
-        /// receiver set on this instance is not restored by the factory.
+        /// them assigns a value to itself. IsReallyDamaged is reset to true here, so a value a
+        /// receiver set on an earlier use of this instance does not carry over.
         /// </summary>
         public static EnemyDamagedEvent GetFromPool(long Damage, EnemyDamageKind EnemyDamageKind, Vector2 ScTouch, bool IsCritical = false, Type eventType = Type.Request)
         {
@@ -818,6 +818,7 @@ namespace E
             ev.EnemyDamageKind = EnemyDamageKind;
             ev.ScTouch = ScTouch;
             ev.Damage = Damage;
+            ev.IsReallyDamaged = true;
             ev.EventType = eventType;
 
             return ev;
