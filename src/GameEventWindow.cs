@@ -139,6 +139,7 @@ public class GameEventWindow : LanveVio.PopupWindow
         Utl.Common.IsDifference(_index, index, ref isDiff);
         if (!isDiff)
             return;
+        _index = index;
 
         int c = _panels.Length;
         int i = 0;
@@ -170,6 +171,7 @@ public class GameEventWindow : LanveVio.PopupWindow
             }
         }
 
+        _index = -1;
         OpenMenu(0);
 
         // The event shop's rows take the shop's items in order from 코스튬_쿠폰 (the range NewIcon counts).
