@@ -57,9 +57,9 @@ public class GameEventWindow2 : LanveVio.PopupWindow
         int min = 0;
         for (i = 0; i < _minLevels.Length; ++i)
         {
-            // Row i shows (i - 1) × 50 + 1 as its minimum level, so row 1 shows 1 and row 3 shows
+            // Row i shows i × 50 + 1 as its minimum level, so row 0 shows 1 and row 2 shows
             // 101.
-            min = ((i - 1) * 50) + 1;
+            min = (i * 50) + 1;
             _minLevels[i].text = min.ToString();
         }
 
