@@ -156,6 +156,7 @@ public class GameEventWindow3 : PopupWindow
         bool isDif = false;
         Utl.Common.IsDifference(_index, index, ref isDif);
         if (isDif == false) return;
+        _index = index;
         var pLen = _panels.Length;
         for (int i = 0; i < pLen; i++)
         {
@@ -187,6 +188,7 @@ public class GameEventWindow3 : PopupWindow
         }
         // Panels must be active and panel 0 initialized before OpenMenu positions them; the text
         // and button refresh comes last so the flags match the opened state.
+        _index = -1;
         OpenMenu(0);
         SetCoinTexts();
         SetGemStoneInfo();
