@@ -25,7 +25,7 @@ namespace GameLobby
         private UnityEngine.UI.SpriteState _disableState;
         private Vector3 _viewPos;
         private Vector3 _hidePos;
-        private T.Option.SupportLanguge _lang;
+        private T.Option.SupportLanguge _lang = (T.Option.SupportLanguge)(-1);
         private T.GameObjectEvents _gameObjectEvents;
 
 
@@ -64,6 +64,7 @@ namespace GameLobby
             {
                 _btnTexts[0].text = R.Lang.Text(T.Lang.UI.GuideExplain.가디언);
                 _btnTexts[1].text = R.Lang.Text(T.Lang.UI.Common.코스튬);
+                this._lang = newLang;
             }
 
 
