@@ -499,6 +499,14 @@ public class GameManager : MonoBehaviour
 				G.IsEditTime = false;
                 G.IsBlockId = false;
                 G.IsInvalidGoogleToken = false;
+
+                if (res == null)
+                {
+                    G.IsLoginSuccess = false;
+                    Api.Process.SendSignal(tempLogin);
+                    return;
+                }
+
                 G.IsLoginSuccess = res.Result == T.Server.Err.Success;
 
                 if (G.IsLoginSuccess == true)
