@@ -360,11 +360,10 @@ public class ImageFontMaker : MonoBehaviour
         {
             _textCount = data.HUDTextCount;
             _normalFontMoveUpSpeed = data.HUDTextNormalMoveUpSpeed;
-            // Reads _normalFontAcceleration before it is assigned on the next line, so it uses the
-            // value from the previous config load, or 0 on the first.
-            _skillFontMoveUpSpeed = _normalFontAcceleration * 0.1f;
             _criticalFontMoveUpSpeed = data.HUDTextCriticalMoveUpSpeed;
             _normalFontAcceleration = data.HUDTextNormalAcceleration;
+            // Derived from the acceleration assigned just above.
+            _skillFontMoveUpSpeed = _normalFontAcceleration * 0.1f;
             _criticalFontAcceleration = data.HUDTextCriticalAcceleration;
             _fontMoveHorizontalSpeed = new Vector2( data.HUDTextMoveHorizontalSpeedMin, data.HUDTextMoveHorizontalSpeedMax );
             _fontWaitDuration = data.HUDTextWaitDuration;
@@ -539,8 +538,8 @@ public class ImageFontMaker : MonoBehaviour
             // Beginning of Digit
             UVPositon uvpos = null;
             int pos = str[i] - 48;// Change abbreviation, '48' is character code of 0
-            // Characters that are not digits go to the alphabet lookup, which wraps by % 26. Lower
-            // case and punctuation other than '!' therefore map to some letter and do not fail.
+            // Characters that are not digits go to the alphabet lookup. Lower case maps to its capital,
+            // ',', '.' and '?' to their own glyphs, and any other character wraps by % 26 to some letter and does not fail.
             if( pos < 0 || pos > 9 ) {
                 if( str[i] == '!' ) {
                     uvpos = GetUVPositionExclamation();
@@ -587,8 +586,10 @@ public class ImageFontMaker : MonoBehaviour
                     gUVPositionAStartIndex = i;
             }
         }
-        int pos = c - 65;// Change abbreviation, '65' is character code of 'A'
-        return _uvps[gUVPositionAStartIndex + (pos % 26)];// A~Z -> 26
+        int pos = _format.IndexOf( char.ToUpperInvariant(c) );// ',', '.' and '?' have their own glyphs
+        if( pos >= 0 ) return _uvps[pos];
+        pos = char.ToUpperInvariant(c) - 65;// Change abbreviation, '65' is character code of 'A'
+        return _uvps[gUVPositionAStartIndex + ((pos % 26 + 26) % 26)];// A~Z -> 26
 	}
     
     UVPositon GetUVPositionExclamation()
