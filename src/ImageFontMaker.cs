@@ -562,7 +562,7 @@ public class ImageFontMaker : MonoBehaviour
         {
             _textCount = config.HUDTextCount;
             _normalFontMoveUpSpeed = config.HUDTextNormalMoveUpSpeed;
-            _skillFontMoveUpSpeed = _normalFontAcceleration * 0.1f;
+            _skillFontMoveUpSpeed = config.HUDTextNormalAcceleration * 0.1f;
             _criticalFontMoveUpSpeed = config.HUDTextCriticalMoveUpSpeed;
 
             _normalFontAcceleration = config.HUDTextNormalAcceleration;
@@ -738,11 +738,11 @@ public class ImageFontMaker : MonoBehaviour
             var gv = length - i2;
             var uvp = GetUVPositionNumber(Utl.Number.NPositionNumber(num, gv));
             if (uvp == null)
-                return; // 어떤 오류난 폰트.
+                break; // 어떤 오류난 폰트.
 
             int index2 = GetUnActiveImageFontIndex();
             if (index2 == -1)
-                return; // 돈트캐어.
+                break; // 돈트캐어.
                 
 
 
@@ -757,18 +757,15 @@ public class ImageFontMaker : MonoBehaviour
         if (_damageClip && damageRank != '0')
         {
             var uvp = GetUVPositionAlphabet(damageRank);
-            if (uvp == null)
-                return;
-
             int index2 = GetUnActiveImageFontIndex();
-            if (index2 == -1)
-                return;
+            if (uvp != null && index2 != -1)
+            {
+                SetUV(index2 * 4, uvp);
 
-            SetUV(index2 * 4, uvp);
+                _texts[index2].Init(_fontWaitDuration);
 
-            _texts[index2].Init(_fontWaitDuration);
-
-            _fontAnchors[index].AddNum(_texts[index2], index2);
+                _fontAnchors[index].AddNum(_texts[index2], index2);
+            }
         }
 
         _fontAnchors[index].AddFinal(this, _fontSize, _zPos, _fontWaitDuration, kind, isLeft);
@@ -825,11 +822,11 @@ public class ImageFontMaker : MonoBehaviour
             }
 
             if (uvp == null)
-                return; // 어떤 오류난 폰트.
+                break; // 어떤 오류난 폰트.
 
             int index2 = GetUnActiveImageFontIndex();
             if (index2 == -1)
-                return; // 돈트캐어.
+                break; // 돈트캐어.
             
             SetUV(index2 * 4, uvp);
 
