@@ -1166,7 +1166,7 @@ namespace LanveVio
                                     Db.Guardian.SpecialCostume nc = null;
                                     Db.Guardian.SpecialCostume sc = null;
 
-                                    if( _transcendenceIndex == 0 )
+                                    if( UI.G.SeasonMission == 0 )
                                     {
                                         lc = Ask.Guardian.GetRaidCostume( dbGuardians,
                                             4, Guardian.SpecialCostumeType.GameCoin );
