@@ -141,7 +141,7 @@ namespace LanveVio
 
         public void MinusBtn()
         {
-            if(_gage.value > 0)
+            if(_gage.value > _gage.minValue)
             {
                 _gage.value -= 1;
                 
