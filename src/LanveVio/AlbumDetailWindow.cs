@@ -383,8 +383,9 @@ namespace LanveVio
                 unitType, unitIndex, costumeIndex, _charactor, _hitImage, _shadowImage, null);
 
             // Reset before the background is chosen; only a successful resource lookup in
-            // LoadAlbumGuardianBg raises it to All.
+            // LoadAlbumGuardianBg raises it to All and sets _bgId.
             _viewType = ViewType.Charactor;
+            _bgId = -1;
 
             if (G.FocusAlbumType == AlbumType.Guardian)
             {
@@ -478,6 +479,7 @@ namespace LanveVio
                         var sc = guardianDb.GetSpecialCostume(unitType, unitIndex, _costumeIndex);
                         if (sc == null)
                         {
+                            _haveBg = false;
                             _scaleBg.enabled = false;
                         }
                         else
@@ -612,6 +614,7 @@ namespace LanveVio
                                 // background image is hidden.
                                 if (season == -1)
                                 {
+                                    _haveBg = false;
                                     _scaleBg.enabled = false;
                                 }
                                 else
@@ -619,6 +622,7 @@ namespace LanveVio
                                     var matchedSc = guardianDb.GetSpecialCostume(sc.MatchedType, season);
                                     if (matchedSc == null)
                                     {
+                                        _haveBg = false;
                                         _scaleBg.enabled = false;
                                     }
                                     else
