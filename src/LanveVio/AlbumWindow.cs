@@ -246,6 +246,7 @@ namespace LanveVio
                     var grade2 = Melvania.Game.F.GetMasterGrade(rebirth2);
                     AlbumFrame(start, grade2);
                     start++;
+                    ++count;
                     // 스토리
                     var masterValue = UserData.Instance.MasterValue;
                     var storyInfo = DataBase.Instance.StoryValue.StoryUnitInfo;
