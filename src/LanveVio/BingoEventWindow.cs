@@ -94,7 +94,7 @@ namespace LanveVio
         /// The language the static labels were last written in, compared in SetLanguageText to skip
         /// needless rewrites.
         /// </summary>
-        Option.SupportLanguge _lang;
+        Option.SupportLanguge _lang = (Option.SupportLanguge)(-1);
 
         protected override void Update()
         {
