@@ -457,6 +457,7 @@ namespace LanveVio
         void ReadyToPlay()
         {
             _moveState = IlenoarMoveState.Hide;
+            _readyToAppear = false;
             SetWarningIncrease(true);
             SetRunningSide(_moveIlenoar.transform.localPosition.x > 0f);
 
