@@ -31,7 +31,7 @@ namespace LanveVio
             var hasY = _unit.HasCostume(y);
             if (!hasX)
             {
-                return 1;
+                return hasY ? 1 : x.CompareTo(y);
             }
             if (!hasY)
             {
@@ -59,7 +59,7 @@ namespace LanveVio
             }
             if (!bX)
             {
-                return 1;
+                return bY ? 1 : x.CompareTo(y);
             }
             if (!bY)
             {
