@@ -2,7 +2,7 @@
  * Rating prompt: tapping a score button locks all the buttons, hides the rating menu and shows a
  * thank-you text. Scores above 3 open the store page, while lower scores may add a feedback
  * question, depending on the publisher setting. Opening the window resets the score and texts and
- * shows the menu again. The buttons are enabled only in Start, not on each open.
+ * shows the menu again. The buttons are enabled in Start and again on each open.
  */
 using Melvania.Game;
 using MainUI;
@@ -40,6 +40,7 @@ namespace LanveVio
             _message.text = string.Empty;
             _evaluationMessage.text = Lang.Text(Common.게임을_평가_부탁드립니다);
             ViewEvaluationMenu(true);
+            SetButtonState(true);
             base.OpenWinodw();
         }
 
@@ -70,8 +71,8 @@ namespace LanveVio
                 return;
             }
 
-            // Locking first rejects further taps. Since OpenWinodw never calls
-            // SetButtonState(true), the buttons stay locked on later opens.
+            // Locking first rejects further taps. OpenWinodw calls SetButtonState(true),
+            // so the buttons are unlocked again on later opens.
             SetButtonState(false);
             ViewEvaluationMenu(false);
             string message = Lang.Text(Common.평가해주셔서_감사합니다);
