@@ -41,6 +41,13 @@ namespace LanveVio
         }
         public override void CloseThisWindow()
         {
+            if (_banner.sprite != null)
+            {
+                Destroy(_banner.sprite);
+                _banner.sprite = null;
+            }
+            if (G.FocusScreenshot != null)
+                Destroy(G.FocusScreenshot);
             G.FocusScreenshot = null;
             base.CloseThisWindow();
         }
