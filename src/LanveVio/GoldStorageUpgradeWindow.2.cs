@@ -98,9 +98,9 @@ namespace LanveVio
             //비밀금고
             int currentSecretStorage = Melvania.Ask.Storage.GetSecretGoldBoxLevel(storage.Ud);            
             int nextSecretSecretStorageLevel = currentSecretStorage + 1;
-            // Past the last size this wraps to index 0 instead of clamping, so at max the "after"
-            // label shows the first size.
-            nextSecretSecretStorageLevel = nextSecretSecretStorageLevel >= C.Storage.SecretGoldBoxSizes.Length ? 0 : nextSecretSecretStorageLevel;
+            // Past the last size this clamps to the last index, so at max the "after"
+            // label shows the current size.
+            nextSecretSecretStorageLevel = nextSecretSecretStorageLevel >= C.Storage.SecretGoldBoxSizes.Length ? C.Storage.SecretGoldBoxSizes.Length - 1 : nextSecretSecretStorageLevel;
 
             _secretMessage.text = R.Lang.Text(T.Lang.UI.Common.비밀_금고를_구매_하시겠습니까);
             _secretBeforeMaxGold.text = string.Format("{0:n0}", C.Storage.SecretGoldBoxSizes[currentSecretStorage]);
