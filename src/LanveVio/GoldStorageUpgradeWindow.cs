@@ -114,7 +114,7 @@ namespace LanveVio
       var cur = Ask.Storage.GetSecretGoldBoxLevel(s.Ud);
       var upgrade = cur + 1;
       upgrade = upgrade < Storage.SecretGoldBoxSizes.Length ? upgrade :
-                0;
+                Storage.SecretGoldBoxSizes.Length - 1;
 
       _secretMessage.text = R.Lang.Text(T.Lang.UI.Common.비밀_금고를_구매_하시겠습니까);
 
