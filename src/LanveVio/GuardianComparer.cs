@@ -35,24 +35,19 @@ namespace LanveVio
         {
             if (Guardian.GuardianType.FriendCrew == x.Type)
             {
-                return 1;
+                if (Guardian.GuardianType.FriendCrew != y.Type)
+                    return 1;
             }
-            if (Guardian.GuardianType.FriendCrew == y.Type)
+            else if (Guardian.GuardianType.FriendCrew == y.Type)
             {
                 return -1;
             }
 
-            if (x.IsGuardianCrew)
-                return 1;
+            if (x.IsGuardianCrew != y.IsGuardianCrew)
+                return x.IsGuardianCrew ? 1 : -1;
 
-            if (y.IsGuardianCrew)
-                return -1;
-
-            if (x.Level < 1)
-                return 1;
-
-            if (y.Level < 1)
-                return -1;
+            if ((x.Level < 1) != (y.Level < 1))
+                return x.Level < 1 ? 1 : -1;
 
 
             // Comparing the two IsOpen values puts unlocked guardians ahead of locked ones. Only
