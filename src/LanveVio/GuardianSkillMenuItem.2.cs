@@ -353,9 +353,9 @@ namespace LanveVio
                 Utl.Resource.SetButton(_subTypes[_data.Index], ref _enableStates[2]);
             }
 
-            // Only slot 0 of the multi sprite arrays is filled here; any further multi button
-            // keeps a default SpriteState.
-            Utl.Resource.SetStateButton(T.SubId.GetSpriteAtLanveVio.UIStateButton__ButtonLevelTen, 0, _mulDisableStates, _mulEnableStates);
+            // Every slot of the multi sprite arrays is filled with the multi button sprites.
+            for (int i = 0; i < _mulBtns.Length; i++)
+                Utl.Resource.SetStateButton(T.SubId.GetSpriteAtLanveVio.UIStateButton__ButtonLevelTen, i, _mulDisableStates, _mulEnableStates);
 
             _enableState = _enableStates[_stateIndex];
             _disableState = _disableStates[_stateIndex];
