@@ -103,6 +103,8 @@ namespace LanveVio
             _gameObjectEvents.EndRegiste();
 
             SetButtonImage();
+            if (_setting)
+                SetButtonEnable();
         }
 
         void Update()
