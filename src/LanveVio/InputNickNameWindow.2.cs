@@ -73,9 +73,10 @@ namespace LanveVio
 
         void SetNickName(string s)
         {
-            // _isConnecting takes the return value of AddPacket, so a packet that is not queued
-            // never blocks later clicks.
-            _isConnecting = Server.Instance.AddPacket(P.ChangeNickName.Req.GetFromPool(s), (P.IRes resRaw) =>
+            // _isConnecting is set before the request is queued and is cleared by the reply
+            // callback.
+            _isConnecting = true;
+            Server.Instance.AddPacket(P.ChangeNickName.Req.GetFromPool(s), (P.IRes resRaw) =>
             {
                 var res = (P.ChangeNickName.Res)resRaw;
                 // A null reply is treated as an unknown error so the generic alert is shown.
