@@ -413,7 +413,7 @@ namespace LanveVio
                 // 1 only when that percent is at least 1, which then ends download mode.
                 _downloadBar.value += speed;
                 _downloadBar.value = Mathf.Min(_downloadBar.value, AssetBundleManager.GetDowndLoadPercent());
-                _downloadText.text = Utl.Common.StringFormat(LoadingFormat[_formatIndex], R.Lang.Text(T.Lang.UI.Common.루티에가_가방을_싸는_중), (int)(_downloadBar.value * 100));
+                _downloadText.text = Utl.Common.StringFormat(LoadingFormat[_formatIndex], R.Lang.Text(T.Lang.UI.Common.데이터_다운로드중), (int)(_downloadBar.value * 100));
 
                 if (_downloadBar.value == 1.0f)
                     SetDownloadMode(false);
