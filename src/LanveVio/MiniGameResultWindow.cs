@@ -48,8 +48,8 @@ namespace LanveVio
                 {
                     spriteIndex = Api.Id.ToId(T.SubId.GetSpriteAtLanveVio.UIPanelList__IconResult, (int)T.SubId.IconResult.소환의_물약);
                     // Only the summon potion line is followed by " + ", which separates it from
-                    // the lines appended after it.
-                    infoText = Utl.Common.StringFormat(R.Lang.Text(T.Lang.UI.Common.탐험_보상_개수), R.Lang.Text(T.SubId.LangMessage.Name, (int)T.Server.Msg.소환의_물약), UI.G.RewardSummonPotion) + " + ";
+                    // the lines appended after it, when any follow.
+                    infoText = Utl.Common.StringFormat(R.Lang.Text(T.Lang.UI.Common.탐험_보상_개수), R.Lang.Text(T.SubId.LangMessage.Name, (int)T.Server.Msg.소환의_물약), UI.G.RewardSummonPotion) + ((UI.G.RewardMPCristal > 0 || UI.G.RewardRareBox > 0 || UI.G.RewardRune > 0 || UI.G.RewardRuby > 0 || UI.G.RunningDay > 0) ? " + " : string.Empty);
                 }
                 else if (UI.G.RewardRune > 0)
                 {
