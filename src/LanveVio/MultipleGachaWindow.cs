@@ -130,6 +130,7 @@ namespace LanveVio
 			base.OpenWinodw();
 
 			_isPlay = true;
+			_time = 0.0f;
 
 			// The box animator is triggered only when it isn't already in MoveBox.
 			AnimatorStateInfo state = _boxAnim.GetCurrentAnimatorStateInfo(0);
