@@ -267,7 +267,7 @@ namespace LanveVio
         {
             // AddPacket's result sets the in-flight flag; the response handler clears it after
             // both success and failure.
-            _isConnecting = Server.Instance.AddPacket(P.SetComment.Req.GetFromPool(s),
+            _isSetComment = Server.Instance.AddPacket(P.SetComment.Req.GetFromPool(s),
                 resRaw =>
                 {
                     var res = (P.SetComment.Res)resRaw;
@@ -290,7 +290,7 @@ namespace LanveVio
                             Api.Events.AddEvent(E.ConfirmPopupRequest.GetFromPool(E.ConfirmPopupType.UnknownErr));
                             break;
                     }
-                    _isConnecting = false;
+                    _isSetComment = false;
                 },
                 (int)Cs.Server.Retry.Simple, 4000);
         }
@@ -605,14 +605,14 @@ namespace LanveVio
                             
                             _rData = res.RData;
                             
-                            // _isConnecting is only cleared on success, so after a failed request
-                            // later views do not fetch again.
-                            _isConnecting = false;
+                            // _isConnecting is cleared after both success and failure, so later
+                            // views can fetch again when no data was received.
                             break;
                         default:
                             Api.Events.AddEvent(E.ConfirmPopupRequest.GetFromPool(E.ConfirmPopupType.CantGetRankingInfo));
                             break;
                     }
+                    _isConnecting = false;
                     // The signal is sent in every case so the wait below always resumes; on
                     // failure, _rData can still be null when it is passed to SetData.
                     Api.Process.SendSignal(tempWaitString);
