@@ -710,6 +710,7 @@ namespace LanveVio
                             break;
                         default:
                             Api.Events.AddEvent(E.ConfirmPopupRequest.GetFromPool(E.ConfirmPopupType.CantGetRankingInfo));
+                            _isConnecting = P.Packet.End;
                             break;
                     }
                     // Sent for both success and failure so the waiting coroutine always resumes.
