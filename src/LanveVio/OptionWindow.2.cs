@@ -351,9 +351,13 @@ namespace LanveVio {
                             var res2 = resRaw3;
 
                             if(res2 == null) {
+                                _linkBtn.SetActive(true);
+                                Events.AddEvent(E.ConfirmPopupRequest.GetFromPool(E.ConfirmPopupType.UnknownErr));
                                 return;
                             }
                             else if(res2.Result != T.Server.Err.Success) {
+                                _linkBtn.SetActive(true);
+                                Events.AddEvent(E.ConfirmPopupRequest.GetFromPool(E.ConfirmPopupType.UnknownErr));
                                 return;
                             }
                             else {
@@ -414,14 +418,18 @@ namespace LanveVio {
             DateTime nowTime = DateTime.UtcNow;
 
             if((nowTime - saveTime).TotalSeconds > 60.0) {
-                // The popup reports success whatever isSuccess holds.
+                // The popup reports the result held in isSuccess.
+                // The save time is stored only when the backup succeeds. A failed backup does not
+                // start the 60-second wait.
                 Melvania.Game.F.GameDataBackUp(Melvania.Game.F.SendStrategy.PullBackUp_CallBack, (isSuccess) => {
-                    Events.AddEvent(E.ConfirmPopupRequest.GetFromPool(E.ConfirmPopupType.SavedSuccessFully));
+                    if(isSuccess) {
+                        Disk.SetString("SaveTime", nowTime.ToString());
+                        Events.AddEvent(E.ConfirmPopupRequest.GetFromPool(E.ConfirmPopupType.SavedSuccessFully));
+                    }
+                    else {
+                        Events.AddEvent(E.ConfirmPopupRequest.GetFromPool(E.ConfirmPopupType.UnknownErr));
+                    }
                 });
-
-                // The save time is stored when the request is sent, not when it finishes. A failed
-                // backup still starts the 60-second wait.
-                Disk.SetString("SaveTime", nowTime.ToString());
             }
             else {
                 Events.AddEvent(E.ConfirmPopupRequest.GetFromPool(E.ConfirmPopupType.SavedSuccessFully));
