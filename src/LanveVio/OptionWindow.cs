@@ -583,8 +583,14 @@ namespace LanveVio
 
         private void SetLanguageToggle()
         {
-            // The saved language value is used directly as the toggle index.
+            // The saved language value is used as the toggle index; a value of 10 or more selects
+            // toggle 1, as in Awake.
             int curLanguage = (int)S.LocalDisk.Instance.OptionValue.SupportLanguge;
+            int usableLang = 10;
+            if (curLanguage >= usableLang)
+            {
+                curLanguage = 1;
+            }
             if(!_langToggles[curLanguage].isOn)
             {
                 _langToggles[curLanguage].isOn = true;
