@@ -1160,7 +1160,7 @@ namespace LanveVio
                                     // copied into UI.G for the shared result window, and
                                     // MiniGameType is set to Exploration. Otherwise
                                     // FailedExploration is shown.
-                                    if (result.AddReinforcement > 0 || result.AddRareBox > 0 || result.AddRune > 0 || result.AddStarDust > 0 || result.AddWealth > 0)
+                                    if (result.AddReinforcement > 0 || result.AddSummonStone > 0 || result.AddRareBox > 0 || result.AddRune > 0 || result.AddStarDust > 0 || result.AddWealth > 0)
                                     {
                                         UI.G.RewardMPCristal = result.AddReinforcement;
                                         UI.G.RewardSummonPotion = result.AddSummonStone;
