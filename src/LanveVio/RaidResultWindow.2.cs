@@ -80,9 +80,9 @@ namespace LanveVio
 
             this._damage = UserData.Instance.MasterValue.RaidDamage;
 
-            // Damage equal to the boss's full HP counts as a clear; any other value shows the
+            // Damage reaching the boss's full HP counts as a clear; any lower value shows the
             // damage number instead.
-            this._clear = (this._damage == DataBase.Instance.CommonValue.RaidBossHP ? true : false);
+            this._clear = (this._damage >= DataBase.Instance.CommonValue.RaidBossHP ? true : false);
 
             if (this._clear == true)
             {
