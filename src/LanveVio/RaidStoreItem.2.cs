@@ -320,7 +320,7 @@ namespace LanveVio
 
                         if (data.UnitType == Unit.Type.마스터)
                         {
-                            infoString = R.Lang.Text(SubId.LangMasterCostume.Title, 1, data.CostumeIndex);
+                            infoString = R.Lang.Text(SubId.LangMasterCostume.Explain, 1, data.CostumeIndex);
                         }
                         else if (data.UnitType == Unit.Type.가디언)
                         {
