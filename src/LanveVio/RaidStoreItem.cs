@@ -252,7 +252,7 @@ namespace LanveVio
 
                         if (costume.UnitType == T.Unit.Type.마스터)
                         {
-                            message = R.Lang.Text(T.SubId.LangMasterCostume.Title, 1, costume.CostumeIndex);
+                            message = R.Lang.Text(T.SubId.LangMasterCostume.Explain, 1, costume.CostumeIndex);
                         }
                         else if (costume.UnitType == T.Unit.Type.가디언)
                         {
