@@ -20,7 +20,7 @@ namespace LanveVio
         {
 			if (x == null)
 			{
-				return 1;
+				return y == null ? 0 : 1;
 			}
 			else if (y == null)
 			{
