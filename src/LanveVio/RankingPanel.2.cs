@@ -265,6 +265,7 @@ namespace LanveVio
             SetDefaultPos();
 
             _max = 0;
+            _rankingDataCount = 0;
             if (_rType == T.Bs.RankingType.Stage)
             {
                 if (_sData != null)
@@ -458,7 +459,7 @@ namespace LanveVio
                     {
                         for (int i = 0; i < _max; i++)
                         {
-                            if (_sData.Ranks[i].NickName == UserData.Instance.ServerValue.NickName)
+                            if (_sData.Ranks[i] != null && _sData.Ranks[i].NickName == UserData.Instance.ServerValue.NickName)
                             {
                                 rank = i;
                                 break;
@@ -475,7 +476,7 @@ namespace LanveVio
                     {
                         for (int i = 0; i < _max; i++)
                         {
-                            if (_rData.Ranks[i].NickName == UserData.Instance.ServerValue.NickName)
+                            if (_rData.Ranks[i] != null && _rData.Ranks[i].NickName == UserData.Instance.ServerValue.NickName)
                             {
                                 rank = i;
                                 break;
