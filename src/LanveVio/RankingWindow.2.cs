@@ -437,6 +437,13 @@ namespace LanveVio
         /// </summary>
         public void ShareFacebook()
         {
+            StartCoroutine(CaptureAndShare());
+        }
+
+        private IEnumerator CaptureAndShare()
+        {
+            yield return new WaitForEndOfFrame();
+
             UI.G.FocusScreenshot = new Texture2D((int)C.ScWidth, (int)C.ScHeight, TextureFormat.RGB24, false);
             UI.G.FocusScreenshot.ReadPixels(new Rect(0f, 0f, (int)C.ScWidth, (int)C.ScHeight), 0, 0);
             UI.G.FocusScreenshot.Apply();
