@@ -118,6 +118,7 @@ namespace LanveVio
             }
             else
             {
+                _interactable = false;
                 _menuBtns[0].spriteState = _disableStates[0];
                 _menuBtns[0].image.sprite = _disableStates[0].highlightedSprite;
 
@@ -166,7 +167,7 @@ namespace LanveVio
                 return;
 
             // This follows the affordability result from the last SetButton call. With canReward
-            // false, SetButton never updates it, so it keeps its previous value.
+            // false, SetButton sets it to false.
             if( _interactable)
             {
                 //AskWindow에 넘겨줄 타입
