@@ -1,8 +1,8 @@
 /*
  * Confirms a relic enchant by showing the relic's current max level, its full max level, a fixed
  * ruby price and the rebirth bonus, then sends a rebirth request when allowed. The upgrade button
- * only looks disabled: Upgrade checks the stored state to choose between sending the request and
- * opening the not-enough-ruby window.
+ * only looks disabled: Upgrade checks the stored state to choose between sending the request and,
+ * for a relic that lacks only rubies, opening the not-enough-ruby window.
  */
 using Melvania.Game;
 using Telranor.Relic;
@@ -105,7 +105,8 @@ namespace LanveVio
             else
             {
                 Api.Events.AddEvent(E.ButtonClick.GetFromPool(ButtonClickType.DisableButton));
-                Api.Events.AddEvent(E.PopupUIRequest.GetFromPool(E.WindowType.NotEnoughRubyWindow, E.PopupUIRequest.OpenType.StandAlone));
+                if (_data.Type != T.Relic.RelicType.MasterRelic && !_data.IsRebirth)
+                    Api.Events.AddEvent(E.PopupUIRequest.GetFromPool(E.WindowType.NotEnoughRubyWindow, E.PopupUIRequest.OpenType.StandAlone));
             }
         }
         #endregion Button Event
