@@ -59,8 +59,9 @@ namespace LanveVio
 
                         string str = F.GetRelicText(T.SubId.LangRelic.Explain, _data.Type);
                         string before = Common.StringFormat(str, (int)_data.Value);
-                        // The after text reads the value table one index past the current level.
-                        string after = Common.StringFormat(str, (int)_data.Db.Values[_data.Level + 1]);
+                        // The after text reads the value table one index past the current level,
+                        // and repeats the before text at max level.
+                        string after = _data.IsMaxLevel(_data.Level) ? before : Common.StringFormat(str, (int)_data.Db.Values[_data.Level + 1]);
                         _before.text = string.Format("[ {0} ]", before);
                         _after.text = string.Format("[ {0} ]", after);
                     }
