@@ -26,13 +26,13 @@ namespace LanveVio
         }
         public int Compare(Telranor.Guardian.Guardian x, Telranor.Guardian.Guardian y)
         {
-            // These early returns do not check whether both sides match, so two members of the
-            // same sunk kind still compare as 1 and do not get a consistent order.
-            if( x.Type == Guardian.GuardianType.None ) return 1;
+            // These early returns treat two members of the same sunk kind as equal, so the
+            // order stays consistent.
+            if( x.Type == Guardian.GuardianType.None ) return y.Type == Guardian.GuardianType.None ? 0 : 1;
             if( y.Type == Guardian.GuardianType.None ) return -1;
-            if( x.IsGuardianCrew ) return 1;
+            if( x.IsGuardianCrew ) return y.IsGuardianCrew ? 0 : 1;
             if( y.IsGuardianCrew ) return -1;
-            if( x.Level < 1 ) return 1;
+            if( x.Level < 1 ) return y.Level < 1 ? 0 : 1;
             if( y.Level < 1 ) return -1;
             if( x.IsOpen.CompareTo( y.IsOpen ) == 0 )
             {
