@@ -35,17 +35,15 @@ namespace LanveVio
             T.Ud.Guardians guardians = UserData.Instance.GuardiansValue;
             T.Ud.Server server = UserData.Instance.ServerValue;
 
-            if (Bs.Ask.Adventure.CanAdventure(server, guardians, x, UI.G.FocusAdventureKind) == false)
-                return 1;
+            bool xCan = Bs.Ask.Adventure.CanAdventure(server, guardians, x, UI.G.FocusAdventureKind);
+            bool yCan = Bs.Ask.Adventure.CanAdventure(server, guardians, y, UI.G.FocusAdventureKind);
+            if (!xCan || !yCan)
+                return xCan == yCan ? 0 : (xCan ? -1 : 1);
 
-            if (Bs.Ask.Adventure.CanAdventure(server, guardians, y, UI.G.FocusAdventureKind) == false)
-                return -1;
-
-            if (ExplorationWindow.isInExploration(x))
-                return 1;
-
-            if (ExplorationWindow.isInExploration(y))
-                return -1;
+            bool xExp = ExplorationWindow.isInExploration(x);
+            bool yExp = ExplorationWindow.isInExploration(y);
+            if (xExp || yExp)
+                return xExp == yExp ? 0 : (xExp ? 1 : -1);
 
             if (sType == T.Guardian.ServantSortType.Standard)
                 return StandardSort(x, y, asc);
