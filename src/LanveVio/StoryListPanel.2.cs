@@ -103,12 +103,11 @@ namespace LanveVio
 					dataCount = subStory.Films.Length;
 					var childCount = _content.childCount;
 					_listItems.Clear();
-					// This loop is 1-based, so row i-1 takes film i and film 0 is never bound
-					// here; with 5 films, rows 0..3 take films 1..4 and row 4 becomes the masked
-					// placeholder.
-					for(int i = 1;i <= childCount;i++)
+					// Row i takes film i; with 5 films, rows 0..4 take films 0..4 and row 5
+					// becomes the masked placeholder.
+					for(int i = 0;i < childCount;i++)
 					{
-						var child = _content.GetChild(i-1).gameObject;
+						var child = _content.GetChild(i).gameObject;
 						if(i < dataCount)
 						{
 							var si = child.GetComponent<StoryMenuItem>();
