@@ -138,6 +138,7 @@ namespace LanveVio
 
 		IEnumerator DisplayScript()
 		{
+			_isDisplaying = true;
 			T.Db.Story.Script script = _film.Scripts[_scriptIndex];
 			_name.text = _names[script.CharacterIndex];
 
@@ -218,6 +219,7 @@ namespace LanveVio
 				guardian.SubStoryRead = UI.G.FocusStoryIndex;
 			}
 			_scriptIndex = 0;
+			_isDisplaying = true;
 			StartCoroutine(StartStory());
 		}
 
