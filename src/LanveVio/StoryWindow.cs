@@ -237,6 +237,7 @@ namespace LanveVio
 
                 reCalculate = true;
             }
+            if (_viewIndex < 0) return;
 
             T.Story.AlignType align = script.Align;
             b = false;
@@ -502,6 +503,8 @@ namespace LanveVio
 
             // 스크립트 초기화
             _scriptIndex = 0;
+            // Taps while the story loads start no line of their own; StartStory starts the first.
+            _isDisplaying = true;
 
             // 스토리 활성화
             StartCoroutine(StartStory());
