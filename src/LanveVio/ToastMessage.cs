@@ -525,11 +525,11 @@ namespace LanveVio
 
                     var stringBuilder = new StringBuilder();
 
-                    // Trace: _day 4 and _amount 6 give loop 3, so entries 3, 4, 5 and 6 are
+                    // Trace: _day 4 and _amount 6 give loop 3, so entries 4, 5 and 6 are
                     // listed, with ColonFormat before every entry but the first.
-                    for (var i = loop; i <= logicalEndIndex; i++)
+                    for (var i = startIndex; i <= logicalEndIndex; i++)
                     {
-                        if (i != loop)
+                        if (i != startIndex)
                         {
                             stringBuilder.Append(ColonFormat);
                         }
