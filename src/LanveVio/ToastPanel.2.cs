@@ -148,8 +148,7 @@ namespace LanveVio
                 _toasts[i].Amount = _toasts[i - 1].Amount;
                 _toasts[i].UserDataType = _toasts[i - 1].UserDataType;
                 _toasts[i].MsgType = _toasts[i - 1].MsgType;
-                // DevMessage is not copied down, so a shifted developer-message notice shows
-                // whatever text its slot held before.
+                _toasts[i].DevMessage = _toasts[i - 1].DevMessage;
                 _toasts[i].SkillType = _toasts[i - 1].SkillType;
                 // Time and color come along, so a shifted notice continues its timing and fade
                 // where it was.
