@@ -491,6 +491,7 @@ namespace LanveVio
 				_toasts[i].UserDataType = _toasts[i - 1].UserDataType;
 				_toasts[i].MsgType = _toasts[i - 1].MsgType;
 				_toasts[i].SkillType = _toasts[i - 1].SkillType;
+				_toasts[i].DevMessage = _toasts[i - 1].DevMessage;
 				// Copying Time keeps the moved toast's progress, so it continues rather than
 				// restarting.
 				_toasts[i].SetValue(_toasts[i - 1].Time, _toasts[i - 1].AppearTime, _toasts[i - 1].Color);
@@ -513,8 +514,12 @@ namespace LanveVio
 				_toasts[i].UserDataType = _toasts[i + 1].UserDataType;
 				_toasts[i].MsgType = _toasts[i + 1].MsgType;
 				_toasts[i].SkillType = _toasts[i + 1].SkillType;
+				_toasts[i].DevMessage = _toasts[i + 1].DevMessage;
 				_toasts[i].SetValue(_toasts[i + 1].Time, _toasts[i + 1].AppearTime, _toasts[i + 1].Color);
 			}
+
+			// The last slot's content has moved up, so it is hidden.
+			_toasts[_toasts.Length - 1].gameObject.SetActive(false);
 		}
 	}
 }
