@@ -1044,7 +1044,7 @@ namespace LanveVio
 
 		/// <summary>
 		/// Turns the social button on only for the server-inspection popup under one publisher
-		/// value. This method only ever activates the button and never hides it.
+		/// value. For every other kind it hides the button.
 		/// </summary>
 		private void SetFacebookBtn()
 		{
@@ -1054,10 +1054,7 @@ namespace LanveVio
 			}
 			// Both conditions must hold. _popupType is already set, because OpenWinodw calls this
 			// after storing it.
-			if (TORTEVIO.App.Act.Publisher == TORTEVIO.App.K.Publisher.Ludic && this._popupType == ConfirmPopupType.ServerInspect)
-			{
-				this._faceBookBtn.SetActive(true);
-			}
+			this._faceBookBtn.SetActive(TORTEVIO.App.Act.Publisher == TORTEVIO.App.K.Publisher.Ludic && this._popupType == ConfirmPopupType.ServerInspect);
 		}
 
 		/// <summary>
