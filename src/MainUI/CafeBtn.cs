@@ -48,9 +48,12 @@ namespace MainUI
 
         public void OnClickScreenShotButton()
         {
-            // The coroutine's wait for the end of frame does not delay the capture below, which
-            // runs right away in this same call.
+            // The capture below runs from the coroutine once the frame has finished rendering.
             StartCoroutine(CoFunction());
+        }
+
+        private void CaptureAndShare()
+        {
 
             // 현재화면을 스크린샷으로 읽어옵니다.
             Texture2D screenShotImage = new Texture2D(Screen.width, Screen.height, TextureFormat.RGB24, false);
@@ -60,6 +63,7 @@ namespace MainUI
 
             // 이미지 바이트로 변경
             byte[] bytes = screenShotImage.EncodeToPNG();
+            Destroy(screenShotImage);
 
             // 바이트 배열을 파일로 저장한다.
             string path = Application.persistentDataPath + "/GLShareImage.png";
@@ -72,6 +76,7 @@ namespace MainUI
         private IEnumerator CoFunction()
         {
             yield return new WaitForEndOfFrame();
+            CaptureAndShare();
         }
 
 

@@ -109,6 +109,7 @@ namespace Game.Tests
             var cafe = Object.FindObjectOfType<MainUI.CafeBtn>();
             cafe.BtnClick();
             cafe.OnClickScreenShotButton();
+            Assert.True(StartedGame.Until(() => GLinkUnity.Asked.Count > 1));
             Assert.Equal("executeHome", GLinkUnity.Asked[0]);
             string path = Application.persistentDataPath + "/GLShareImage.png";
             Assert.Equal("executeArticlePostWithImage " + path, GLinkUnity.Asked[1]);
