@@ -88,11 +88,11 @@ namespace MainUI
         public void SetData(int seasonIndex)
         {
             _isDiff = false;
-            // The costume is reloaded only when the season index changes; _data is refreshed from
-            // whatever costume is cached either way.
+            // The costume is reloaded when the season index changes or none is cached yet; _data
+            // is refreshed from whatever costume is cached either way.
             Utl.Common.IsDifference(_seasonIndex, seasonIndex, ref _isDiff);
 
-            if (_isDiff == true)
+            if (_isDiff == true || _specialCostume == null)
             {
                 _specialCostume = DataBase.Guardian.GetSeasonCostumeData(seasonIndex);
                 _seasonIndex = seasonIndex;
@@ -306,7 +306,6 @@ namespace MainUI
             UI.G.Purchase = true;
             UI.G.CostumeSeason = _seasonIndex;
             Api.Events.AddEvent(E.PaymentItem.GetFromPool(_storeItem.Type));
-            Api.Events.AddEvent(E.ButtonClick.GetFromPool(ButtonClickType.EnableButton));
         }
 
         #endregion Private Functions
