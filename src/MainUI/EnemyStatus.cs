@@ -178,12 +178,14 @@ namespace MainUI
                 }
                 // A new area means a new enemy at full health: max HP is stored, the name width is
                 // refitted, and HP is reset to max before the redraw.
+                bool diffMax = false;
+                Utl.Common.IsDifference(_maxHP, e.MaxEnemyHP, ref diffMax);
                 _maxHP = e.MaxEnemyHP;
 
                 SetNameTextWidth();
                 Utl.Common.IsDifference(_hp, _maxHP, ref diffName);
                 _hp = _maxHP;
-                if (diffName)
+                if (diffName || diffMax)
                     SetHPBar();
             }).Registe<E.ChangeEnemyName>(e =>
             {
@@ -311,7 +313,7 @@ namespace MainUI
             }
             // The bar uses the unreduced _hp against _maxHP, so the grade scaling never affects
             // its fill.
-            _hpBar.value = (float)((double)_hp / (double)_maxHP);
+            _hpBar.value = _maxHP != 0 ? (float)((double)_hp / (double)_maxHP) : 0f;
         }
     }
 }
