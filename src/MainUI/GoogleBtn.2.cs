@@ -100,6 +100,7 @@ namespace MainUI
         {
             Api.Events.AddEvent(E.ButtonClick.GetFromPool(ButtonClickType.EnableButton));
             _active = true;
+            _btns.SetActive(true);
             // A further click restarts the two-second window.
             _viewTime = 0f;
         }
