@@ -413,7 +413,6 @@ namespace MainUI
 
             if (_interactable)
             {
-                Api.Events.AddEvent(E.ButtonClick.GetFromPool(ButtonClickType.EnableButton));
                 // Asks for the focused party slot to be set to 선택안함; a later ChangePartyMember
                 // reply runs Init, which clears _isClick.
                 Api.Events.AddEvent(E.RequestPartyMember.GetFromPool(T.Guardian.GuardianType.선택안함, UI.G.FocusPartyIndex, true));
