@@ -252,9 +252,9 @@ namespace MainUI
 						if( this.MenuCount == -1 ) this.MenuCount = this._menuItems.Count ;
 						
 						if( this._menuItems.Count != this.MenuCount) {
-							// Clears only the item list, then `StartInit` re-adopts the header
-							// before the relics are rebuilt.
-							if ( this._menuItems.Count > 0 ) this._menuItems.Clear( ) ;
+							// Clears the item list and the grid, then `StartInit` re-adopts the
+							// header before the relics are rebuilt.
+							this.MenuListItemsClear( ) ;
 							this.StartInit( ) ;
 						}
 						
