@@ -108,7 +108,8 @@ namespace MainUI
                     else
                     {
                         MenuSelect(-1);
-                        this.transform.position = _startPosition;
+                        _windowView = false;
+                        this.transform.localPosition = _startPosition;
                     }
                 });
 
