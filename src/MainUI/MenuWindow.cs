@@ -222,10 +222,12 @@ namespace MainUI
 					return;
 				}
 				// Closes all panels and puts the window at its off-screen position directly,
-				// without changing _windowView, so WindowMove sees no difference from this
-				// handler.
+				// recording the hidden state in _windowView and _changed, so WindowMove sees no
+				// difference from this handler.
 				MenuSelect(-1);
 				_rectTransform.anchoredPosition = _startPosition;
+				_windowView = false;
+				_changed = false;
 			});
 			_gameObjectEvents.EndRegiste();
 
