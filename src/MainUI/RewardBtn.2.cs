@@ -114,7 +114,7 @@ namespace MainUI
             {
                 if (storage.CanChangeGold(increase))
                 {
-                    storage.ChangeGold(_amount, T.Storage.ChangeGoldKind.TimeReward);
+                    storage.ChangeGold(increase, T.Storage.ChangeGoldKind.TimeReward);
                     _enable = false;
                     _animator.SetBool(_valueName, true);
 
@@ -194,7 +194,10 @@ namespace MainUI
         void SetBtnView(bool enable)
         {
             if (enable)
+            {
+                gameObject.SetActive(true);
                 transform.localPosition = _defaultPos;
+            }
             else
             {
                 transform.position = _hidePos.position;
