@@ -137,11 +137,13 @@ namespace MainUI
                             // units from its cached position. The offset is written into
                             // _defaultPos itself, so every later SetBtnView shows the button at
                             // the lowered spot.
-                            if (e.HasReward == false)
+                            if (e.HasReward == false && _isDefaultPosLowered == false)
                             {
                                 SetDefaultPos();
                                 _defaultPos += Vector3.down * 71;
-                                GetComponent<RectTransform>().anchoredPosition = _defaultPos;
+                                _isDefaultPosLowered = true;
+                                if (transform.position != _hidePos.position)
+                                    GetComponent<RectTransform>().anchoredPosition = _defaultPos;
                             }
                         })
                         .Registe<E.ReadyToPlay>((e) =>
@@ -467,6 +469,7 @@ namespace MainUI
 
 
         private Vector3 _defaultPos;
+        private bool _isDefaultPosLowered = false;
         private void SetDefaultPos()
         {
             if (isSetDefaultPos == false) // 초기화 되지 않은 상태에 들어왔다면 셋팅
