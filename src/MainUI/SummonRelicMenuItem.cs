@@ -154,8 +154,8 @@ namespace MainUI
         }
 
         /// <summary>
-        /// At the cap, the price label shows the max-level text and the price cache is left
-        /// unchanged. Otherwise the price of summon _openCount + 1 is shown: holding 4 relics shows
+        /// At the cap, the price label shows the max-level text and the price cache is cleared.
+        /// Otherwise the price of summon _openCount + 1 is shown: holding 4 relics shows
         /// the price of the 5th. _price then stores 4, so the lookup runs again only when the count
         /// changes.
         /// </summary>
@@ -165,6 +165,7 @@ namespace MainUI
             if (_isMax)
             {
                 SetPriceStr(_maxLevel);
+                _price = -1;
                 return;
             }
 
