@@ -44,6 +44,8 @@ namespace MainUI
                         {
                             _skillIcon[i].SetActive(false);
                         }
+                        _autoResult = T.Result.Master.Fail_NotInitInstance;
+                        _pushResult = T.Result.Master.Fail_NotInitInstance;
                         _check = true;
                     }
                 })
