@@ -466,6 +466,11 @@ namespace Melvania
                             gMsgDisplayIndices[i] += 1;
                             continue;
                         }
+                        else if (leftTime.TotalMinutes > 0.0
+                            && postUd.LeftMsgExpireTime(j).TotalMinutes <= 0.0)
+                        {
+                            continue;
+                        }
                         else if (lhsTime.Ticks > rhsTime.Ticks)
                         {
                             gMsgDisplayIndices[i] += 1;
