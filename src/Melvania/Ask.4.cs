@@ -1070,10 +1070,10 @@ namespace Melvania
             public static void SetMissionCount6(T.Ud.Achievements ud, long rhs)
             {
                 long lhs = GetMissionCount6(ud);
-                if (rhs > 10000L)
-                    rhs = 10000L;
+                if (rhs > 9999L)
+                    rhs = 9999L;
                 // Only the count part changes, by the difference, so the stored day is kept. The
-                // count is capped at 10000.
+                // count is capped at 9999.
                 ud.MissionCount6 += (rhs - lhs);
             }
 
