@@ -40,13 +40,13 @@ namespace Melvania
 
             /// <summary>
             /// Adds the difference between the new and old counts instead of rebuilding the number,
-            /// so the day part above the low four digits is left as it was. Inputs above 10000 are
-            /// clamped to 10000 first.
+            /// so the day part above the low four digits is left as it was. Inputs above 9999 are
+            /// clamped to 9999 first.
             /// </summary>
             public static void SetMissionCount6(U.Achievements ud, long rhs)
             {
                 long lhs = GetMissionCount6(ud);
-                if (rhs > 10000) rhs = 10000;
+                if (rhs > 9999) rhs = 9999;
                 // With 1230045 and rhs 50, the result is 1230045 + (50 - 45) = 1230050.
                 ud.MissionCount6 = ud.MissionCount6 + (rhs - lhs);
             }
