@@ -554,9 +554,9 @@ namespace Melvania
 
 					if (data.ReprintInfos != null)
 					{
-						// These loops run to C.SeasonReprint.Count without reading the array
-						// length, so the record's season arrays need at least Count + 1 entries.
-						for (int idx = 1; idx < C.SeasonReprint.Count + 1; idx++)
+						// These loops run to C.SeasonReprint.Count and stop at the array length,
+						// so a shorter season array restores only the seasons it covers.
+						for (int idx = 1; idx < C.SeasonReprint.Count + 1 && idx < data.ReprintInfos.Length; idx++)
 						{
 							reprintUd.SetReprintSeasonInfo(idx, data.ReprintInfos[idx]);
 						}
@@ -564,7 +564,7 @@ namespace Melvania
 
 					if (data.ReprintRewards != null)
 					{
-						for (int idx = 1; idx < C.SeasonReprint.Count + 1; idx++)
+						for (int idx = 1; idx < C.SeasonReprint.Count + 1 && idx < data.ReprintRewards.Length; idx++)
 						{
 							reprintUd.SetReprintSeasonReward(idx, data.ReprintRewards[idx]);
 						}
