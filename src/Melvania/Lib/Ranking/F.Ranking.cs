@@ -316,7 +316,7 @@ namespace Melvania.Lib.Ranking
 
         /// <summary>
         /// Turns a score into a 1-based rank on the current half without changing anything. It
-        /// returns -1 when the list has fewer than two entries, when the score is below the last
+        /// returns -1 when the list is empty, when the score is below the last
         /// entry, or when any exception occurs. One case is a null list, which happens when the
         /// type has no list slot.
         /// </summary>
@@ -327,7 +327,7 @@ namespace Melvania.Lib.Ranking
                 var st = CurrentSelectTime();
                 var head = 0;
                 var rankings = GetRankingDatas(ToRankSortFull(sort, st));
-                if (rankings.Count < 2)
+                if (rankings.Count < 1)
                     return -1;
                 // The list is sorted highest first, so head holds the top score and tail the
                 // lowest. A score that ties or beats the head is rank 1 at once. A score below the
@@ -389,7 +389,7 @@ namespace Melvania.Lib.Ranking
                 var st = CurrentSelectTime();
                 var head = 0;
                 var rankings = GetPuzzleRankingDatas(ToRankSortFull(st));
-                if (rankings.Count < 2)
+                if (rankings.Count < 1)
                     return -1;
                 var tail = rankings.Count - 1;
                 // 상하단 바로 넣어준다.
@@ -979,7 +979,8 @@ namespace Melvania.Lib.Ranking
                 return;
             }
 
-            RankingMakeStates[(int)rt] = RankingMakeState.Making;
+            for (var s = 0; s < RankingMakeStates.Length; ++s)
+                RankingMakeStates[s] = RankingMakeState.Making;
             List<Ty.RankingData>[] newRanking = { new List<Ty.RankingData>(),
                                             new List<Ty.RankingData>(),
                                             new List<Ty.RankingData>(),
@@ -1011,7 +1012,7 @@ namespace Melvania.Lib.Ranking
                     // rebuild starts from the newer leaderboard. When the other half is longer,
                     // only as many entries are copied as this half already holds, so the list
                     // never grows at this step.
-                    rankings[j] = rankingsNext[j];
+                    Ty.RankingData.Copy(rankings[j], rankingsNext[j].UserId, rt2, rankingsNext[j].RankPoint, rankingsNext[j].Ranking);
                 }
 
                 // Merges the pending scores into the refreshed half and renumbers it. MakeTopRanks
@@ -1030,7 +1031,7 @@ namespace Melvania.Lib.Ranking
             var minPuzzle = Math.Min(pd.Count, pdn.Count);
             for (var j = 0; j < minPuzzle; ++j)
             {
-                pd[j] = pdn[j];
+                Ty.RankingData.Copy(pd[j], pdn[j].UserId, RankingType.Puzzle, pdn[j].RankPoint, pdn[j].Ranking);
             }
 
             MakeRankingData(ref PuzzleRankingDatas[(int)puzzleTime], RankingType.Puzzle, newRanking[5], isforceRamakeRanking);
@@ -1038,7 +1039,8 @@ namespace Melvania.Lib.Ranking
 
             // Marks the half ready only after every type and the puzzle list have been rebuilt. If
             // something throws before this point, the state stays at Making.
-            RankingMakeStates[(int)rt] = RankingMakeState.Complete;
+            for (var s = 0; s < RankingMakeStates.Length; ++s)
+                RankingMakeStates[s] = RankingMakeState.Complete;
         }
 
         /// <summary>
@@ -1076,7 +1078,7 @@ namespace Melvania.Lib.Ranking
                             }
                             else
                             {
-                                ranking.Add(item);
+                                ranking.Insert(~oldIndex, item);
                             }
                         }
                         else
