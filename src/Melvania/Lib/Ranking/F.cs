@@ -115,9 +115,8 @@ namespace Melvania.Lib.Ranking
                 var selectTime = CurrentSelectTime();
                 List<RankingData> arrrankingData = GetRankingDatas(ToRankSortFull(sort, selectTime));
 
-                // A list with fewer than two entries leaves no pair to search between, so the user
-                // counts as unranked.
-                if (arrrankingData.Count < 2) { return -1; }
+                // An empty list leaves nothing to search, so the user counts as unranked.
+                if (arrrankingData.Count < 1) { return -1; }
 
                 int left = 0;
                 int right = arrrankingData.Count - 1;
@@ -527,12 +526,12 @@ namespace Melvania.Lib.Ranking
                 
                 var newRanks = GetRankingDatas(makeNewSort);
                 var choiceRanks = GetRankingDatas(choiceNewSort);
-                // Copies row references, not clones, so both slots share the same RankingData
-                // objects afterwards.
+                // Copies row values into the existing rows, so the two slots keep separate
+                // RankingData objects.
                 var count = Math.Min(newRanks.Count, choiceRanks.Count);
                 for (int j = 0; j < count; ++j)
                 {
-                    newRanks[j] = choiceRanks[j];
+                    RankingData.Copy(newRanks[j], choiceRanks[j].UserId, regularSort, choiceRanks[j].RankPoint, choiceRanks[j].Ranking);
                 }
 
                 MakeRankingData(ref RankingDatas[(int)makeNewSort], regularSort, newRanking[i], isforceRamakeRanking);
