@@ -41,14 +41,13 @@ namespace Melvania
             return reset;
         }
         /// <summary>
-        /// Daily reset is 15:00 UTC. From hour 0 through 15 it uses today's 15:00, so within the
-        /// hour 15:00 to 15:59 it returns a time already past; from hour 16 on it gives 15:00
-        /// tomorrow.
+        /// Daily reset is 15:00 UTC. From hour 0 through 14 it uses today's 15:00; from hour 15
+        /// on it gives 15:00 tomorrow.
         /// </summary>
         public static DateTime ResetTime()
         {
             DateTime reset;
-            if (DateTime.UtcNow.Hour <= 15) {
+            if (DateTime.UtcNow.Hour < 15) {
                 reset = DateTime.UtcNow.Date.AddHours(15);
             }
             else {
