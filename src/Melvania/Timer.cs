@@ -53,7 +53,7 @@ namespace Melvania
             DateTime ltResetTime;
             // Picks today's or tomorrow's 15:00 UTC by hour: at 09:00 UTC it returns today 15:00,
             // at 18:00 UTC tomorrow 15:00.
-            if (DateTime.UtcNow.Hour <= 15)
+            if (DateTime.UtcNow.Hour < 15)
             {
                 ltResetTime = DateTime.UtcNow.Date.AddHours(15);             //오늘 UTC 15:00:00
             }
