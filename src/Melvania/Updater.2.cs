@@ -280,7 +280,7 @@ namespace Melvania
 
                 // Areas at or above 10000000 count as boss areas. Those get the boss HP relic;
                 // every other area gets the normal enemy HP relic.
-                if (Api.Query.Stage.CurrentArea >= 10000000) // 보스 스테이지일때 보스 감소만
+                if (areaIndex >= 10000000) // 보스 스테이지일때 보스 감소만
                 {
                     // Reduction by a relic percent, multiplied before dividing. Example: 10000 at
                     // 15 gives 10000 - 1500 = 8500.
