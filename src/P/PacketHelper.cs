@@ -598,8 +598,10 @@ namespace P
                 string countryAlpha = string.Empty;
                 // Calls a static Java method on Android through Unity's AndroidJavaClass. Outside
                 // an Android player this call does not reach a Java class.
-                AndroidJavaClass OBJ_class = new AndroidJavaClass("com.norrono.clicker.UnityActivity");
-                countryAlpha = OBJ_class.CallStatic<string>("GetCountry");
+                using (AndroidJavaClass OBJ_class = new AndroidJavaClass("com.norrono.clicker.UnityActivity"))
+                {
+                    countryAlpha = OBJ_class.CallStatic<string>("GetCountry");
+                }
 
                 // Global means "no override": an unparsable country keeps the stored value.
                 T.Option.Country2 checkCountry = T.Option.Country2.Global;
