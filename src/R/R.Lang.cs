@@ -301,7 +301,7 @@ namespace R
                 option = Melvania.Json.ToObject<T.Ld.Option>(json);
                 supportLanguge = option.SupportLanguge;
             }
-            Reset(supportLanguge);
+            Reset(supportLanguge, true);
         }
 
         /// <summary>
