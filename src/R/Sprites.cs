@@ -10,7 +10,6 @@ namespace R
 		public static Sprite UIRuntimeContrySprite(int id, T.Option.SupportLanguge lang)
 		{
 			Api.Id.FromId(id, out T.SubId.UIRuntimeLangList type, out int uiLangugeIndex);
-			lang = T.Option.SupportLanguge.KR;
 			T.Id.SubProperty sub = Api.Id.GetSubProperty(type, T.Id.MainType.UIRuntimeLangList);
 			string resPath = Inner.TypeToResourcePath(sub.ResourcePathType, (int)type, uiLangugeIndex, lang);
 			return Resources.Load<Sprite>(resPath);
