@@ -365,10 +365,12 @@ namespace S
                     }
                     else if (e.DeadEnemyKind == T.Map.Enemy.EnemyType.Mimic)
                     {
-                        // Mimic kills raise the mission but send no UpdateMission event, only the
-                        // icon request.
+                        // Mimic kills raise the mission, send an UpdateMission event and request
+                        // the icon.
                         var mission = Achievements.GetMission(T.Achievement.MissionType.미믹_처치);
                         mission.Count++;
+
+                        Api.Events.AddEvent(E.UpdateMission.GetFromPool(mission));
 
                         if (CanReward(mission.Type))
                             Api.Events.AddEvent(E.SetNewIcon.GetFromPool(E.SetNewIcon.TargetType.Achievement, mission.Complete == false, E.SetNewIcon.SetType.Or));
