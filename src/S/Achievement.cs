@@ -527,6 +527,7 @@ namespace S
                 {
                   Telranor.Achievement.Mission mission = Achievements.GetMission(MissionType.미믹_처치);
                   mission.Count += 1;
+                  Api.Events.AddEvent(E.UpdateMission.GetFromPool(mission));
                   if (CanReward(mission.Type))
                   {
                     Api.Events.AddEvent(E.SetNewIcon.GetFromPool(E.SetNewIcon.TargetType.Achievement, !mission.Complete, E.SetNewIcon.SetType.Or));
@@ -691,8 +692,11 @@ namespace S
                 if (TORTEVIO.App.Act.Publisher == TORTEVIO.App.K.Publisher.Shark)
                 {
                   Telranor.Achievement.EventAchievement levelup = Achievements.GetEventAchievement(EventAchievementType.가디언_레벨업_20회_달성);
-                  levelup.Count += _levelUpCount;
-                  Api.Events.AddEvent(E.UpdateEventAchievement.GetFromPool(levelup));
+                  if (!levelup.IsMaxStep())
+                  {
+                    levelup.Count += _levelUpCount;
+                    Api.Events.AddEvent(E.UpdateEventAchievement.GetFromPool(levelup));
+                  }
                 }
 
                 // Several guardians may have changed at once, so the maximum over all of them is
