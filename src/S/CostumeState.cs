@@ -77,6 +77,12 @@ namespace S
             yield return null;
         }
 
+        void OnDestroy()
+        {
+            if (gInstance == this)
+                gInstance = null;
+        }
+
         /// <summary>
         /// In the reply, -1 in a response field means the value was not sent, and the matching
         /// local value is left untouched.
