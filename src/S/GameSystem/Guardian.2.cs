@@ -613,7 +613,7 @@ namespace S.GameSystem
                     long totalPrice = 0;
                     Telranor.Guardian.Guardian gDatum = null;
                     // Raises each open, hired helper not sitting on a skill level by one;
-                    // CanUpgrade is checked for each helper separately, not against the total.
+                    // each helper is paid for as it levels, so CanUpgrade sees the gold left.
                     for (int i = iBegin; i < iEnd; i++)
                     {
                         gDatum = GetGameData((T.Guardian.GuardianType)i);
@@ -627,7 +627,7 @@ namespace S.GameSystem
                         }
                         if (gDatum.CanUpgrade(1))
                         {
-                            totalPrice += gDatum.Price(gDatum.Level, 1);
+                            Storage.Instance.GameData.ChangeGold(-gDatum.Price(gDatum.Level, 1), T.Storage.ChangeGoldKind.UpgradeGuardian);
 
                             gDatum.Level += 1;
                             isSuccess = true;
@@ -739,8 +739,8 @@ namespace S.GameSystem
                         int rebirthLimit = 1000 + 100 * gDatum.TranscendenceGrade;
                         int rebirthfruitLeft = e.PotionAmount * rebirthExpMul;
                         int remainPotion = 0;
-                        // Each pass spends fruit on one level. At the cap the leftover would be
-                        // counted back into remainPotion, but all potions are charged.
+                        // Each pass spends fruit on one level. At the cap the leftover is
+                        // counted back into remainPotion and those potions are not charged.
                         while (rebirthfruitLeft > 0 || level >= rebirthLimit)
                         {
                             int levelPlus = level + 1;
@@ -787,7 +787,7 @@ namespace S.GameSystem
 
                         //comsume item
                         Telranor.Storage.Storage storage = Api.Query.Storage.GetGameData();
-                        storage.ChangeFruit(-e.PotionAmount, T.Storage.ChangeFruitKind.RebirthLevelUp);
+                        storage.ChangeFruit(-(e.PotionAmount - remainPotion), T.Storage.ChangeFruitKind.RebirthLevelUp);
 
 
                         Melvania.Game.F.GameDataBackUp(Melvania.Game.F.SendStrategy.OnlyChange_Callback);
