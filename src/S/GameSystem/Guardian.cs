@@ -214,8 +214,8 @@ namespace S.GameSystem
                 })
                 .Registe<E.AllGuardianLevelUpRequest>(e =>
                 {
-                    // Raises every eligible guardian by one step and adds up the gold cost, then
-                    // charges the sum once after the loop. Types are scanned from value 1 up to
+                    // Raises every eligible guardian by one step and charges each step's gold
+                    // before the next guardian is checked. Types are scanned from value 1 up to
                     // End.
                     bool updated = false;
                     int start = 1;
@@ -261,7 +261,7 @@ namespace S.GameSystem
                             {
                                 // The price is taken at the old level, before Level is
                                 // incremented.
-                                totalGold += guardian.Price(guardian.Level, 1);
+                                Storage.Instance.GameData.ChangeGold(-guardian.Price(guardian.Level, 1), T.Storage.ChangeGoldKind.UpgradeGuardian);
                                 guardian.Level = guardian.Level + 1;
                                 // Unlocks skills. Any skill whose LimitLevel is now below the
                                 // level and which is still at 0 becomes level 1. For example, a
@@ -317,7 +317,7 @@ namespace S.GameSystem
                             
                             if (guardian.CanUpgrade(1))
                             {
-                                totalGold += guardian.Price(guardian.Level, 1);
+                                Storage.Instance.GameData.ChangeGold(-guardian.Price(guardian.Level, 1), T.Storage.ChangeGoldKind.UpgradeGuardian);
                                 // GetSkillIndex maps the current level to the skill whose upgrade
                                 // is due. That skill goes up by one and the guardian's level stays
                                 // the same, while the cost is still taken from Price for one
@@ -329,8 +329,8 @@ namespace S.GameSystem
                         }
                     }
 
-                    // Called even when nothing was upgraded, in which case the gold change is
-                    // zero.
+                    // Each step was already charged inside the loop, so totalGold stays zero and
+                    // this call changes no gold.
                     Storage.Instance.GameData.ChangeGold(-totalGold, T.Storage.ChangeGoldKind.UpgradeGuardian);
 
                     // Only one summary update is sent, and only if at least one guardian changed.
