@@ -38,7 +38,7 @@ namespace S.GameSystem
         /// </summary>
         public int Compare(GuardianType xType, GuardianType yType)
         {
-            if (xType == GuardianType.None) return 1;
+            if (xType == GuardianType.None) return yType == GuardianType.None ? 0 : 1;
             else if (yType == GuardianType.None) return -1;
 
             x = _data.GetGameData(xType);
