@@ -34,7 +34,7 @@ namespace S.GameSystem
         /// </summary>
         public int Compare(GuardianType xType, GuardianType yType)
         {
-            if (xType == GuardianType.None) return 1;
+            if (xType == GuardianType.None) return yType == GuardianType.None ? 0 : 1;
             else if (yType == GuardianType.None) return -1;
 
             x = _data.GetGameData(xType);
@@ -43,9 +43,9 @@ namespace S.GameSystem
             y = _data.GetGameData(yType);
 
             //파티 상태에 따른 분류
-            if (x.IsPartyMember) return 1;
+            if (x.IsPartyMember) return y.IsPartyMember ? 0 : 1;
             else if (y.IsPartyMember) return -1;
-            else if (x.Level < 1) return 1;
+            else if (x.Level < 1) return y.Level < 1 ? 0 : 1;
             else if (y.Level < 1) return -1;
             else
             {
