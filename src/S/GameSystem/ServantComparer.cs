@@ -29,9 +29,9 @@ namespace S.GameSystem
         {
             Guardians gud = UserData.Instance.GuardiansValue;
 
-            // x is checked before y, so when both servants are closed, x is placed after y.
+            // Closed servants are placed after open ones; two closed servants compare as equal.
             if (!gud.GetServantOpen(x))
-                return 1;
+                return gud.GetServantOpen(y) ? 1 : 0;
             if (!gud.GetServantOpen(y))
                 return -1;
 
