@@ -791,7 +791,7 @@ namespace S
                 }
                 else if (kind == T.Map.Stage.MoveAreaKind.GiveUpBossClear)
                 {
-                    // Waits three frames, then returns if a stage-change packet is in flight.
+                    // Waits three frames, then restores the boss area and returns if a stage-change packet is in flight.
                     // BeginSendPacket sets that timer state, so a give-up racing a StageChange
                     // does not rebuild over it.
                     yield return null;
@@ -799,6 +799,7 @@ namespace S
                     yield return null;
                     if(Melvania.Timer.GetState() == T.Timer.State.StageChange) // 중도 포기 중이라면 리턴한다.
                     {
+                        Ud.CurrentArea += 10000000;
                         yield break;
                     }
                 }
