@@ -970,7 +970,7 @@ namespace S
                     if (remakeStageKind == T.Map.Stage.RemakeStageKind.GiveUpServantRaid)
                     {
                         if (TORTEVIO.App.Act.Publisher == TORTEVIO.App.K.Publisher.Shark)
-                            Api.Events.AddEvent(E.PlayResult.GetFromPool(E.PlayResult.Type.TimeOut, false));
+                            Api.Events.AddEvent(E.PlayResult.GetFromPool(E.PlayResult.Type.GiveUp, false));
 
                         yield return Wait.Seconds(1f);
                     }
