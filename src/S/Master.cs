@@ -770,15 +770,15 @@ namespace S
             // nothing.
             if (CanMasterLevelUp(addLevel))
             {
-                long price = DataBase.Master.Damage.Price(GameData.Ud.Level, addLevel, (int)Melvania.Ask.Relic.GetValue(T.Relic.RelicType.MasterPriceDown, DataBase.Instance.RelicsValue, UserData.Instance.RelicsValue));
-				Storage.Instance.GameData.ChangeGold(-price, T.Storage.ChangeGoldKind.UpgradeMasterSkill); 
-
                 int willTryMasterLevel = GameData.Ud.Level + addLevel;
                 int maxLevel = DataBase.Master.Damage.MaxLevel();
-                // The level step is clamped after the charge, so GameData.Ud.Level never passes
-                // the table max.
+                // The level step is clamped before the charge, so the price covers only the
+                // levels granted and GameData.Ud.Level never passes the table max.
                 if (willTryMasterLevel > maxLevel)
                     addLevel = maxLevel - GameData.Ud.Level;
+
+                long price = DataBase.Master.Damage.Price(GameData.Ud.Level, addLevel, (int)Melvania.Ask.Relic.GetValue(T.Relic.RelicType.MasterPriceDown, DataBase.Instance.RelicsValue, UserData.Instance.RelicsValue));
+				Storage.Instance.GameData.ChangeGold(-price, T.Storage.ChangeGoldKind.UpgradeMasterSkill); 
 
 				// Check 4. 환생 전 루티에 레벨 200 도달 
 				if (UserData.Instance.ServerValue.RebirthCount == 0)
@@ -1640,10 +1640,12 @@ namespace S
                                                 {
                                                     Server.Instance.AddPacket(P.ChangeLobbyBg.Req.GetFromPool(lobbyBgId), (resRaw) =>
                                                     {
-                                                        // The callback stores the new background and
-                                                        // refreshes the connection UI whatever the reply
-                                                        // holds.
-                                                        GameData.Ud.LobbyBg = lobbyBgId;
+                                                        // The callback stores the new background only on
+                                                        // success and refreshes the connection UI whatever
+                                                        // the reply holds.
+                                                        var res = resRaw as P.ChangeLobbyBg.Res;
+                                                        if (res != null && res.Result == T.Server.Err.None)
+                                                            GameData.Ud.LobbyBg = lobbyBgId;
 
                                                         Api.Events.AddEvent(UpdateServerConnectUI.GetFromPool(resRaw.Packet)); 
 
@@ -1681,13 +1683,17 @@ namespace S
 
                                             Server.Instance.AddPacket(P.ChangeMainUnit.Req.GetFromPool(changeMainUnit, grade, rebirthLevel, costume), (resRaw) =>
                                             {
-                                                // The callback saves the representative unit and its
-                                                // costume to disk, then updates MainUnit. The
-                                                // costume is read again here, when the reply
-                                                // arrives.
-                                                Api.Disk.SetInt("Representation", changeMainUnit);
-                                                Api.Disk.SetInt("Costume", u.EquipCostume()); 
-                                                GameData.Ud.MainUnit = changeMainUnit;
+                                                // On success the callback saves the representative
+                                                // unit and its costume to disk, then updates
+                                                // MainUnit. The costume is read again here, when
+                                                // the reply arrives.
+                                                var res = resRaw as P.ChangeMainUnit.Res;
+                                                if (res != null && res.Result == T.Server.Err.None)
+                                                {
+                                                    Api.Disk.SetInt("Representation", changeMainUnit);
+                                                    Api.Disk.SetInt("Costume", u.EquipCostume()); 
+                                                    GameData.Ud.MainUnit = changeMainUnit;
+                                                }
                                 
                                                 Api.Events.AddEvent(UpdateServerConnectUI.GetFromPool(resRaw.Packet)); 
 
