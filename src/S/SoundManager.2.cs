@@ -483,14 +483,14 @@ public class SoundManager : MonoBehaviour
                 break;
         }
 
-        // Clips match by substring, so a clip whose name contains a shorter name, such as "sfx_A"
-        // inside "sfx_AB", may be taken instead. The first match in load order wins.
+        // Clips match by their whole name, so "sfx_A" never takes the clip named "sfx_AB".
+        // The first match in load order wins.
         string name = string.Format(nameFormat, System.Enum.GetName(type, value));
 
         int len = sounds.Length;
         for (int i = 0; i < len; i++)
         {
-            if (sounds[i].name.Contains(name))
+            if (sounds[i].name == name)
             {
                 //以外と大事
                 GameObject obj = new GameObject(name);
