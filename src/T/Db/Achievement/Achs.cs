@@ -111,15 +111,18 @@ namespace T.Db.Achievement
 			if( Value == null ) Value = rhs.Value;
 			else
 			{	int	n = Math.Min( Value.Count, rhs.Value.Count );
-				// Index 0 is never copied, and only the first min(count) slots are touched. With 5
-				// local and 3 incoming entries, slots 1 and 2 are overwritten and slots 0, 3 and 4
-				// keep their old values.
-				for( int i = 1 ; i < n ; i++ ) Value[i] = rhs.Value[i];
+				// Every shared slot is overwritten, then the list is trimmed or extended so that it
+				// matches the incoming count.
+				for( int i = 0 ; i < n ; i++ ) Value[i] = rhs.Value[i];
+				if( Value.Count > n ) Value.RemoveRange( n, Value.Count - n );
+				else Value.AddRange( rhs.Value.GetRange( n, rhs.Value.Count - n ) );
 			}
 			if( RewardAmount == null ) RewardAmount = rhs.RewardAmount;
 			else
 			{	int	n = Math.Min( RewardAmount.Count, rhs.RewardAmount.Count );
-				for( int i = 1 ; i < n ; i++ ) RewardAmount[i] = rhs.RewardAmount[i];
+				for( int i = 0 ; i < n ; i++ ) RewardAmount[i] = rhs.RewardAmount[i];
+				if( RewardAmount.Count > n ) RewardAmount.RemoveRange( n, RewardAmount.Count - n );
+				else RewardAmount.AddRange( rhs.RewardAmount.GetRange( n, rhs.RewardAmount.Count - n ) );
 			}
 		}
 
