@@ -236,7 +236,7 @@ namespace T.Db.Achievement
     }
 
     [Compress, Comment("챌린지 미션"), Server]
-    public class Challenge : IBsData, IEquatable<Achievement>, IComparable<Achievement>
+    public class Challenge : IBsData, IEquatable<Achievement>, IComparable<Achievement>, IEquatable<Challenge>, IComparable<Challenge>
     {
         #region 데이터 멤버
         [Comment("타입")]
@@ -259,6 +259,24 @@ namespace T.Db.Achievement
         #endregion
 
         public Challenge() : base(IBsData.Kind.DbPiece_Achievement)	{ }
+        #region IComparable<Challenge> 미리 생성되는 Method
+        public int CompareTo(Challenge compare)
+        {
+            if (compare == null) return 1;
+            
+            return ((int)Type).CompareTo((int)compare.Type);
+        }
+        #endregion
+
+        #region IEquatable<Challenge> 미리 생성되는 Method
+        public bool Equals(Challenge other)
+        {
+            // Early exit
+            if (other == null) return false;
+
+            return ((int)Type).Equals((int)other.Type);
+        }
+        #endregion
         #region IComparable<Achievement> 미리 생성되는 Method
         /// <summary>
         /// Compares this challenge's ChallengeMissionType with an Achievement's AchievementType
