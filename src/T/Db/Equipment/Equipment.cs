@@ -51,6 +51,7 @@ namespace T.Db.Equipment
 			Value			= rhs.Value;
 			Level			= rhs.Level;
 			Price			= rhs.Price;
+			_id				= -1;
 		}
 
 		public override void GetDifferenceMemberNames(IBsData checkRaw)
