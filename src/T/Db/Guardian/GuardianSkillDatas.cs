@@ -35,8 +35,10 @@ namespace T.Db.Guardian
 			var check = checkRaw as GuardianSkillDatas;
 
 			if (Type != check.Type) return;
-			// Walks this instance's lengths, so the check lists must be at least as long. The
+			// Lists of different lengths end the comparison before the values are walked. The
 			// early returns only end the comparison.
+			if (StartValues.Count != check.StartValues.Count) return;
+			if (IncreaseValues.Count != check.IncreaseValues.Count) return;
 			var len = StartValues.Count;
 			for (var i = 0; i < len; i++)
 			{
