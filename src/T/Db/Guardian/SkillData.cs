@@ -61,13 +61,14 @@ namespace T.Db.Guardian
 			{
 				//초기에 한번만 대입을 하면됨
 				var min = Math.Min(SkillDatas.Count, rhs.SkillDatas.Count);
-				for (var i = 1; i < min; i++)
+				for (var i = 0; i < min; i++)
 				{
 					SkillDatas[i].Assign(rhs.SkillDatas[i]);
 				}
 			}
 
 			TargetType = rhs.TargetType;
+			Element = rhs.Element;
 		}
 
 		public int CompareTo(T.Db.Guardian.Guardian compare)
@@ -156,8 +157,12 @@ namespace T.Db.Guardian
 			var check = checkRaw as T.Db.Guardian.GuardianSkillDatas;
 			if (Type != check.Type)
 				return;
-			// Both lists must be non-null here, and check must have at least as many start values
-			// and increase values as this object.
+			// Both lists must be non-null here. Lists of different lengths end the comparison before
+			// the values are walked.
+			if (StartValues.Count != check.StartValues.Count)
+				return;
+			if (IncreaseValues.Count != check.IncreaseValues.Count)
+				return;
 			var count = StartValues.Count;
 			for (var i = 0; i < count; i++)
 			{
