@@ -102,8 +102,8 @@ namespace T.Db.Map
         public List<T.Unit.Element> Element;
 
         /// <summary>
-        /// Caches the id computed from type and index; -1 means not yet computed. It is never
-        /// reset, so changing Index or eType after the first GetId call leaves a stale id.
+        /// Caches the id computed from type and index; -1 means not yet computed. Assign resets
+        /// it when it copies Index and eType.
         /// </summary>
         private int _id = -1;
 
@@ -124,8 +124,8 @@ namespace T.Db.Map
         }
 
         /// <summary>
-        /// When the list already exists, only overlapping positions from 1 up are overwritten;
-        /// element 0 and any extra rhs entries are not copied.
+        /// When the list already exists, overlapping positions are overwritten and extra rhs
+        /// entries are appended.
         /// </summary>
         public override void Assign(IBsData rhsRaw)
         {
@@ -134,6 +134,7 @@ namespace T.Db.Map
             Enemy rhs = (rhsRaw as Enemy);
             this.Index = rhs.Index;
             this.eType = rhs.eType;
+            this._id = -1;
             if (this.AttachGuardian == null)
             {
                 this.AttachGuardian = rhs.AttachGuardian;
@@ -141,9 +142,13 @@ namespace T.Db.Map
             else
             {
                 int bWork = Math.Min(this.AttachGuardian.Count, rhs.AttachGuardian.Count);
-                for (int i = 1; i < bWork; ++i)
+                for (int i = 0; i < bWork; ++i)
                 {
                     this.AttachGuardian[i] = rhs.AttachGuardian[i];
+                }
+                for (int i = bWork; i < rhs.AttachGuardian.Count; ++i)
+                {
+                    this.AttachGuardian.Add(rhs.AttachGuardian[i]);
                 }
             }
         }
@@ -204,14 +209,15 @@ namespace T.Db.Map
         }
 
         /// <summary>
-        /// When the list already exists, the same skip applies: element 0 and any length difference
-        /// are not copied.
+        /// When the list already exists, overlapping entries are assigned in place; any length
+        /// difference is not copied.
         /// </summary>
         public override void Assign(IBsData rhsRaw)
         {
             base.Assign(rhsRaw);
 
             Enemies rhs = (rhsRaw as Enemies);
+            this._isSorted = false;
             if (this.EnemyList == null)
             {
                 this.EnemyList = rhs.EnemyList;
@@ -219,7 +225,7 @@ namespace T.Db.Map
             else
             {
                 int bWork = Math.Min(this.EnemyList.Count, rhs.EnemyList.Count);
-                for (int i = 1; i < bWork; ++i)
+                for (int i = 0; i < bWork; ++i)
                 {
                     this.EnemyList[i].Assign(rhs.EnemyList[i]);
                 }
@@ -241,8 +247,8 @@ namespace T.Db.Map
             else if (eType == T.Map.Enemy.EnemyType.Death)
                 return new T.Db.Map.Enemy() { Index = index, eType = T.Map.Enemy.EnemyType.Death };
 
-            // Sorts once and sets the flag. Nothing resets it, so entries added or re-keyed after
-            // the first search are not re-sorted, and the binary search can miss them.
+            // Sorts once and sets the flag. Only Assign resets it, so entries added or re-keyed
+            // otherwise after the first search are not re-sorted, and the binary search can miss them.
             if (this._isSorted == false)
             {
                 this.EnemyList.Sort(comparer);
@@ -355,7 +361,7 @@ namespace T.Db.Map
             this.MinBossDropGold = rhs.MinBossDropGold;
             this.MaxBossDropGold = rhs.MaxBossDropGold;
 
-            // Region elements past position 0 and within the shorter length are copied in place; a
+            // Region elements within the shorter length are copied in place; a
             // null list takes rhs's list by reference.
             if (this.RegionList == null)
             {
@@ -364,7 +370,7 @@ namespace T.Db.Map
             else
             {
                 int bWork = Math.Min(this.RegionList.Count, rhs.RegionList.Count);
-                for (int i = 1; i < bWork; ++i)
+                for (int i = 0; i < bWork; ++i)
                 {
                     this.RegionList[i].Assign(rhs.RegionList[i]);
                 }
@@ -417,11 +423,15 @@ namespace T.Db.Map
             }
             else
             {
-                // Element 0 and any extra rhs stages are not assigned.
+                // Overlapping stages are assigned in place; extra rhs stages are appended.
                 int bWork = Math.Min(this.StageList.Count, rhs.StageList.Count);
-                for (int i = 1; i < bWork; ++i)
+                for (int i = 0; i < bWork; ++i)
                 {
                     this.StageList[i].Assign(rhs.StageList[i]);
+                }
+                for (int i = bWork; i < rhs.StageList.Count; ++i)
+                {
+                    this.StageList.Add(rhs.StageList[i]);
                 }
             }
         }
