@@ -50,8 +50,8 @@ namespace T.Db.Map
         /// </summary>
         public int GetId()
         {
-            // -1 marks "not yet computed". The id is built once from cType and then cached, so a
-            // later change to cType does not change the returned id.
+            // -1 marks "not yet computed". The id is built once from cType and then cached; Assign
+            // clears it when it copies cType.
             if (_id == -1)
             {
                 _id = Api.Id.ToId(T.Map.Enemy.EnemyType.SeasonChampion, (int)cType);
@@ -72,6 +72,7 @@ namespace T.Db.Map
 
             // 멤버 변수.
             cType = rhs.cType;
+            _id = -1;
         }
 
         public override void GetDifferenceMemberNames(IBsData checkRaw)
@@ -112,7 +113,7 @@ namespace T.Db.Map
                 // neither added nor removed.
                 int min = Math.Min(BossList.Count, rhs.BossList.Count);
 
-                for (int i = 1; i < min; ++i)
+                for (int i = 0; i < min; ++i)
                 {
                     BossList[i].Assign(rhs.BossList[i]);
                 }
