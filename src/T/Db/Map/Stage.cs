@@ -35,8 +35,8 @@ namespace T.Db.Map
 		
 		}
         /// <summary>
-        /// The id is computed on the first call and never cleared, so it reflects eType and Index
-        /// as they were at that first call.
+        /// The id is computed on the first call and cached; Assign clears it when it copies eType
+        /// and Index.
         /// </summary>
         public int GetId()
         {
@@ -58,6 +58,7 @@ namespace T.Db.Map
             // source entries are not appended, and surplus local entries remain.
             Index = rhs.Index;
             eType = rhs.eType;     
+            _id = -1;
             if(AttachGuardian == null)
             {
                 AttachGuardian = rhs.AttachGuardian;
@@ -65,7 +66,7 @@ namespace T.Db.Map
             else
             {
                 var maxSize = Math.Min(AttachGuardian.Count, rhs.AttachGuardian.Count) ;
-                for (int i = 1; i < maxSize; ++i)
+                for (int i = 0; i < maxSize; ++i)
                 {
                     AttachGuardian[i] = rhs.AttachGuardian[i];
                 }
@@ -127,8 +128,8 @@ namespace T.Db.Map
     public class Enemies : IBsData
     {
         /// <summary>
-        /// Set once EnemyList has been sorted and never reset, so each instance sorts at most once.
-        /// Entries added afterward would break the binary search order.
+        /// Set once EnemyList has been sorted; Assign resets it, as it may re-key the entries.
+        /// Entries added otherwise afterward would break the binary search order.
         /// </summary>
         private bool _isSorted = false;
 
@@ -146,6 +147,7 @@ namespace T.Db.Map
 			base.Assign(rhsRaw);
 
 			var rhs = rhsRaw as Enemies;
+            _isSorted = false;
             if(EnemyList == null)
             {
                 EnemyList = rhs.EnemyList;
@@ -153,7 +155,7 @@ namespace T.Db.Map
             else
             {
                 var maxSize = Math.Min(EnemyList.Count, rhs.EnemyList.Count);
-                for(int i = 1; i < maxSize; ++i)
+                for(int i = 0; i < maxSize; ++i)
                 {
                     EnemyList[i].Assign(rhs.EnemyList[i]);
                 }
@@ -331,7 +333,7 @@ namespace T.Db.Map
 			}
 
 			var maxCount = Math.Min(RegionList.Count, rhs.RegionList.Count);
-			for (int i = 1; i < maxCount; ++i)
+			for (int i = 0; i < maxCount; ++i)
 			{
 				RegionList[i].Assign(rhs.RegionList[i]);
 			}			
@@ -395,7 +397,7 @@ namespace T.Db.Map
 			else
 			{
 				var maxCount = Math.Min(StageList.Count, rhs.StageList.Count);
-				for(int i = 1; i < maxCount; ++i)
+				for(int i = 0; i < maxCount; ++i)
 				{
 					StageList[i].Assign(rhs.StageList[i]);
 				}
@@ -509,8 +511,9 @@ namespace T.Db.Map
 
 			var rhs = rhsRaw as RaidBoss;
 
-            // Only cType is copied. An id already cached in _id is not refreshed.
+            // Only cType is copied; the cached id is cleared so that it follows cType.
             cType = rhs.cType;
+            _id = -1;
         }      
 
         public override void GetDifferenceMemberNames(IBsData checkRaw)
@@ -547,7 +550,7 @@ namespace T.Db.Map
 			else
 			{           
 				var maxSize = Math.Min(BossList.Count, rhs.BossList.Count);
-				for(int i = 1; i < maxSize; ++i)
+				for(int i = 0; i < maxSize; ++i)
 				{
 					BossList[i].Assign(rhs.BossList[i]);
 				}			
