@@ -29,6 +29,7 @@ namespace T.Db.Relic
             // shows in both.
             Prices = rhs.Prices;
             Values = rhs.Values;
+            NonRebirthMaxLevel = rhs.NonRebirthMaxLevel;
         }
 
         /// <summary>
