@@ -38,6 +38,7 @@ namespace T.Db.Storage
             Price = rhs.Price;
             ShowPriority = rhs.ShowPriority;
             ShowState = rhs.ShowState;
+            ShowMinutes = rhs.ShowMinutes;
             // DateTime is a value type, so the dates are copied. The two pay strings are shared
             // with rhs but are immutable.
             BeginDate = rhs.BeginDate;
