@@ -266,6 +266,8 @@ namespace T.Global
 			DeathSpawnLimit = Select(DeathSpawnLimit, rhs.DeathSpawnLimit);
 			DeathHpMultyPerSpawn = Select(DeathHpMultyPerSpawn, rhs.DeathHpMultyPerSpawn);
 
+			CameraWidth = Select(CameraWidth, rhs.CameraWidth);
+			CameraHeight = Select(CameraHeight, rhs.CameraHeight);
 			NetworkMode = Select(NetworkMode, rhs.NetworkMode);
 			NetWorkAddress = Select(NetWorkAddress, rhs.NetWorkAddress);
 			UserID = Select(UserID, rhs.UserID);
