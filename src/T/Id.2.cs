@@ -387,7 +387,7 @@ namespace T
 			Property.Create(MainType.GetSpriteAtMainUI, Category.GetSprite, typeof(NoneProperty));
 
 			// Lang
-			Property.Create(MainType.Equip, Category.NoUse, typeof(NoneProperty));
+			Property.Create(MainType.Equip, Category.Link, typeof(Storage.Equip));
 			Property.Create(MainType.Skill, Category.NoUse, typeof(NoneProperty));
 			{
 				var obj = Property.Create(MainType.LangUI, Category.LangDetail, typeof(SubProperty));
