@@ -225,7 +225,7 @@ namespace T.Ranking
         {
             switch (this.RankingType)
             {
-                case Melvania.RankingType.StageClear:
+                case T.Bs.RankingType.Stage:
                     {
                         var updateTime = UpdateTime;
                         // The stage is weighted by 1000000000, so HighestStage decides the order
@@ -236,8 +236,8 @@ namespace T.Ranking
                         return HighestStage * 1000000000L + rankingSubTime;
                     }
                 // Raid and NewRaid score the same way.
-                case Melvania.RankingType.Raid:
-                case Melvania.RankingType.NewRaid:
+                case T.Bs.RankingType.Raid:
+                case T.Bs.RankingType.NewRaid:
                     {
                         return ComputeRaidRankingPoint(RaidDamage, RaidClearTime);
                     }
