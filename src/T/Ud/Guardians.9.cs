@@ -46,8 +46,8 @@ namespace T.Ud
 
 		public void SetServantExp(int servantIndex, int exp)
 		{
-			// A value above 100000 leaves the stored number untouched instead of being clamped.
-			if (exp > 100000)
+			// A value of 100000 or more leaves the stored number untouched instead of being clamped.
+			if (exp >= 100000)
 			{
 				return;
 			}
