@@ -421,12 +421,12 @@ namespace T.Ud
 			for (int i = 1; i < Count; ++i)
 			{
 				var type = (T.Relic.RelicType)i;
-				// Any level difference reports Relic_Update first; because a change from 0 to a
-				// positive level is also a level difference, this branch always takes it.
-				if (GetLevel(type) != rawData.GetLevel(type))
-					T.Api.Cash.Update(Cash.Type.Relic_Update, type);
-				else if (IsOpen(type) != rawData.IsOpen(type))
+				// A change in open state reports Relic_Add first; any other level difference
+				// reports Relic_Update.
+				if (IsOpen(type) != rawData.IsOpen(type))
 					T.Api.Cash.Update(Cash.Type.Relic_Add, type);
+				else if (GetLevel(type) != rawData.GetLevel(type))
+					T.Api.Cash.Update(Cash.Type.Relic_Update, type);
 			}
 		}
 	}
