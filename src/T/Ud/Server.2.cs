@@ -2056,12 +2056,13 @@ namespace T.Ud
         }
 
         /// <summary>
-        /// Uses the coupon's enum value directly as the mask. SetOneTimeCoupon, by contrast, passes
-        /// (value − 1) to AddFlag and RemoveFlag.
+        /// Tests bit (coupon value − 1) of OneTimeCoupon, the same bit position that
+        /// SetOneTimeCoupon passes to AddFlag and RemoveFlag.
         /// </summary>
         public bool IsParticipateOneCoupon(T.Server.OneTimeCoupon oneTimeCoupon)
         {
-            bool result = ((OneTimeCoupon & (int)oneTimeCoupon) != 0);
+            int flag = (int)Math.Pow(2, (double)((int)oneTimeCoupon - 1));
+            bool result = ((OneTimeCoupon & flag) != 0);
 
             return result;
         }
