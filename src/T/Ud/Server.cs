@@ -1388,13 +1388,13 @@ namespace T.Ud
 
 
 		/// <summary>
-		/// Uses the enum value itself as the mask, with no shift. A coupon value of 4 tests the bit
-		/// worth 4, a value of 6 returns true if either the bit worth 2 or the bit worth 4 is set,
-		/// and a value of 0 always gives false.
+		/// Tests the bit for oneTimeCoupon in OneTimeCoupon. Enum value n selects the flag 2 to the
+		/// power n-1, the same offset SetOneTimeCoupon uses, and a value of 0 always gives false.
 		/// </summary>
 		public bool IsParticipateOneCoupon( T.Server.OneTimeCoupon oneTimeCoupon )
 		{
-			var isParticipate = ( 0 == ( this.OneTimeCoupon & (int)oneTimeCoupon ) ) == false ;
+			int flag = (int)Math.Pow( 2, (int)oneTimeCoupon - 1 ) ;
+			var isParticipate = ( 0 == ( this.OneTimeCoupon & flag ) ) == false ;
 			return isParticipate ;
 		}
 
