@@ -60,7 +60,7 @@ namespace TORTEVIO.CodeGenerateForMerge
       }
 
       // remove duplicated last dot char
-      int duplicatedLastDotIndex = toGet.FullName.LastIndexOf('.', duplicatedEndIndex + 1);
+      int duplicatedLastDotIndex = toGet.FullName.LastIndexOf('.', System.Math.Min(duplicatedEndIndex + 1, toGet.FullName.Length - 1));
 
       // If no dot precedes the shared part, LastIndexOf gives -1 and Substring(0) keeps the whole
       // name.
@@ -70,7 +70,7 @@ namespace TORTEVIO.CodeGenerateForMerge
                                             int spaceLength) where Ty : struct
     {
       // VVUGUI 패키지 클래스의 FullName은 중첩 클래스일 경우 namespace가 "."으로 연결되지 않고 + 로 연결된다.
-      string newKeyTypeText = TypeFullNameRemovedDuplicated(keyType, forDuplicateRemove);
+      string newKeyTypeText = TypeFullNameRemovedDuplicated(keyType, forDuplicateRemove).Replace('+', '.');
 
       // public/private GroupType GroupName
       AddIndent(ref sb, indent, isUseSpaceindent, spaceLength);
@@ -125,7 +125,7 @@ namespace TORTEVIO.CodeGenerateForMerge
         {
           continue;
         }
-        string newKeyTypeText = TypeFullNameRemovedDuplicated(keyType, forDuplicateRemove);
+        string newKeyTypeText = TypeFullNameRemovedDuplicated(keyType, forDuplicateRemove).Replace('+', '.');
 
         // Controls[(int)GroupKeys.SubItemName] = GameObject.transform.FindChild("SubItemName").GetComponent<Ty>();
         AddIndent(ref sb, indent + 2, isUseSpaceindent, spaceLength);
