@@ -30,6 +30,7 @@ namespace TORTEVIO.Gen.T
       Parent         = this;
       Deepest        = this;
       Deepest.Buffer = buffer;
+      InitText       = text ?? string.Empty;
       Indent         = indent;
       LastLineBreak  = lastLineBreak;
       AddIndent(0);
