@@ -1274,7 +1274,7 @@ namespace TORTEVIO.Generation
                 // is an SI class, which ActGenerate needs to name and shape the Act classes.
                 var typeResult = GenerateTypeCode(fileInfo, indent, isUseSpaceindent, spaceLength, out isSIClass);
 
-                if (fileInfo.NeedGenerationTypeFile)
+                if (fileInfo.NeedGenerationKindsFile || fileInfo.NeedGenerationTypeFile)
                 {
                     // Outputs are stamped with the source's write time, so on the next run
                     // needDoGenerate finds equal times and skips them unless the source changed.
@@ -1460,7 +1460,7 @@ namespace TORTEVIO.Generation
                                 // With SupportNone true, the first value has startIndex 1 and gets
                                 // 1 << 0, written as 0x00000001; the next get 0x00000002 and
                                 // 0x00000004. X8 pads to eight uppercase hex digits.
-                                int flagValue = 1 << (startIndex - 1);
+                                int flagValue = 1 << (kindInfo.KindConfigs.SupportNone ? startIndex - 1 : startIndex);
                                 kind = string.Format("{0} = 0x{1:X8}", kind, flagValue);
                             }
 
@@ -1718,7 +1718,7 @@ namespace TORTEVIO.Generation
                                                     scope.Add("break;");
                                                 }
 
-                                                using (TORTEVIO.Gen.T.Scoup.New(scope.Deepest).InitFormat("if (s_Name[i] == ((K.{0})i).ToString())", kindInfo.Name))
+                                                using (TORTEVIO.Gen.T.Scoup.New(scope.Deepest).InitFormat("if (s_Name[i] != ((K.{0})i).ToString())", kindInfo.Name))
                                                 {
                                                     scope.Add("needReset = true;");
                                                 }
@@ -1816,9 +1816,9 @@ namespace TORTEVIO.Generation
                     // below.
                     var text = TORTEVIO.Text.Act.RemoveDuplicateAtStart("TORTEVIO.Interface.EnumAccess", classConfigures.Namespace);
 
-                    classOrStruct += string.Format(" : {0}<{1}.Access>", text, typeInfo.Name);
+                    classOrStruct += string.Format(" : {0}{1}<{2}.Access>", string.IsNullOrEmpty(classConfigures.BaseClassName) ? string.Empty : classConfigures.BaseClassName + ", ", text, typeInfo.Name);
                 }
-                if (!string.IsNullOrEmpty(classConfigures.BaseClassName))
+                if (!string.IsNullOrEmpty(classConfigures.BaseClassName) && !classConfigures.SupportAccess)
                 {
                     classOrStruct = classOrStruct + " : " + classConfigures.BaseClassName;
                 }
@@ -2092,11 +2092,11 @@ namespace TORTEVIO.Generation
                                                                             // JSON elements read into a length of 5 fill only 5,
                                                                             // and a shorter JSON array leaves the remaining
                                                                             // elements untouched.
-                                                                            jsonReaderScope.AddFormat("var len = System.Math.Min(array.Count, {0});", memberInfo.GetArrayEnd(memberInfo.TypePrefixName));
+                                                                            jsonReaderScope.AddFormat("var len = System.Math.Min(array.Count + {1}, {0});", memberInfo.GetArrayEnd(memberInfo.TypePrefixName), memberInfo.ArrayBegin);
                                                                             var valueText = TORTEVIO.Types.F.JsonConvertText(memberValueConfigures.Type, memberValueConfigures.IsFlag, memberValueConfigures.IsEnum, "obj.Type");
-                                                                            using (TORTEVIO.Gen.T.Scoup.New(jsonReaderScope.Deepest).Init("for (int i = 0; i < len; i++)"))
+                                                                            using (TORTEVIO.Gen.T.Scoup.New(jsonReaderScope.Deepest).InitFormat("for (int i = {0}; i < len; i++)", memberInfo.ArrayBegin))
                                                                             {
-                                                                                jsonReaderScope.Add("var obj = array[i];");
+                                                                                jsonReaderScope.AddFormat("var obj = array[i - {0}];", memberInfo.ArrayBegin);
                                                                                 if (accessType == TORTEVIO.Generation.T.MemberValueConfigs.AccessType.Object)
                                                                                 {
                                                                                     jsonReaderScope.AddFormat("Set{0}({1}i, {2} ? Get{0}({1}i).FromJson((string)obj) : Get{0}({1}i));", memberInfo.MemberdNameWithoutArraySuffix, lengthText, valueText);
@@ -2441,7 +2441,7 @@ namespace TORTEVIO.Generation
                                                                         // start.
                                                                         structArrayBegin = (structInfo.ArrayLengthType.KindConfigs.SupportNone ? 1 : 0).ToString();
                                                                         structArrayEnd = (structInfo.ArrayLengthType.KindConfigs.Values.Count + int.Parse(structArrayBegin)).ToString();
-                                                                        lengthText = string.Format("({0})", structInfo.ArrayLengthType.GetTypeNameWithoutDuplicate(structInfo.TypePrefixName));
+                                                                        gap = string.Format("({0})", structInfo.ArrayLengthType.GetTypeNameWithoutDuplicate(structInfo.TypePrefixName));
                                                                     }
 
                                                                     structOpen = int.Parse(structArrayBegin);
@@ -2450,7 +2450,7 @@ namespace TORTEVIO.Generation
                                                                     for (int k = structOpen; k < structClose; k++)
                                                                     {
                                                                         normalTypeScoup.AddFormat("public {0} {1}_{2}_{3} {{ get; set; }}", structInfo.TypeText, structInfo.Name, i, k);
-                                                                        fromInstanceScope.AddFormat("{0}_{1}_{2} = rhs.Get{3}({4}{1}).Get{5}({2});", structInfo.Name, i, k, memberInfo.MemberdNameWithoutArraySuffix, lengthText, structInfo.MemberdNameWithoutArraySuffix);
+                                                                        fromInstanceScope.AddFormat("{0}_{1}_{2} = rhs.Get{3}({4}{1}).Get{5}({6}{2});", structInfo.Name, i, k, memberInfo.MemberdNameWithoutArraySuffix, lengthText, structInfo.MemberdNameWithoutArraySuffix, gap);
                                                                         toInstanceScope.AddFormat("val.Set{5}({4}{2}, {0}_{1}_{2});", structInfo.Name, i, k, memberInfo.MemberdNameWithoutArraySuffix, gap, structInfo.MemberdNameWithoutArraySuffix);
                                                                     }
                                                                 }
