@@ -881,13 +881,17 @@ namespace TORTEVIO.Generation.T
         public static OrderedInfo<VsProjectSyncConfigs, VsProjectSync> _orderedInfo = new OrderedInfo<VsProjectSyncConfigs, VsProjectSync>();
         /// <summary>
         /// Depth first: every file in a directory is added before any subdirectory is visited, and
-        /// all file types are collected, not only one extension.
+        /// only C# source files are collected.
         /// </summary>
         private static void CollectAllCsFile(ref List<string> collectFile, string directory, string vsProjectDirectory)
         {
             string[] files = Directory.GetFiles(directory);
             for (int jq = 0; jq < files.Length; jq++)
             {
+                if (!files[jq].EndsWith(".cs", StringComparison.OrdinalIgnoreCase))
+                {
+                    continue;
+                }
                 // Both sides are switched to backslashes before RemoveDuplicateAtStart runs, so
                 // forward-slash input still lines up with the project folder, and the result is
                 // compared with the Include values in the project file.
@@ -913,6 +917,10 @@ namespace TORTEVIO.Generation.T
             for (int jq = _orderedInfo.Begin; jq < _orderedInfo.End; jq++)
             {
                 VsProjectSync vsProjectSync = _orderedInfo.GetItemByIndex(this, jq);
+                if (vsProjectSync == null)
+                {
+                    continue;
+                }
                 // EndBy is applied to the root before the relative path is appended, so the two
                 // parts are joined with a backslash.
                 string csProjectFile = rootDirectory.EndBy('\\') + vsProjectSync.VsProjectPath;
