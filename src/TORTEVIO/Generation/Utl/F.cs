@@ -56,12 +56,16 @@ namespace TORTEVIO.Generation.Utl
 			string endRegionText = TORTEVIO.Generation.Utl.F.EndRegionText(region);
 
 			int regionStart = oriText.IndexOf(startRegionText, classIndex);
+			while (regionStart != -1 && regionStart + startRegionText.Length < oriText.Length && !char.IsWhiteSpace(oriText[regionStart + startRegionText.Length]))
+			{
+				regionStart = oriText.IndexOf(startRegionText, regionStart + 1);
+			}
 			//리전을 못찾으면 가장 먼저 auto generation:  을 기준으로 더 정렬하여 넣는다.
 			//만약 auto generation 기준도 없다면,  		새로 만든다.
 
 			if (regionStart == -1)
 			{
-				int fotterRegion = oriText.IndexOf("#region auto generate : ");
+				int fotterRegion = oriText.IndexOf("#region auto generate : ", classIndex);
 				int inserteIndex = 0;
 				//auto generate가 하나도 존재하지 않으면
 				if (fotterRegion == -1)
@@ -134,9 +138,9 @@ namespace TORTEVIO.Generation.Utl
 				//오버라이드 한다.
 				regionStart = oriText.LastIndexOf('\n', regionStart) + 1;
 				// The old span runs from the start of the start marker's line through the end
-				// marker. string.Replace swaps every identical occurrence of it for replaceText.
+				// marker. Only that span is swapped for replaceText.
 				string oldText = oriText.Substring(regionStart, regionEnd + endRegionText.Length - regionStart);
-				oriText = oriText.Replace(oldText, replaceText);
+				oriText = oriText.Remove(regionStart, oldText.Length).Insert(regionStart, replaceText);
 			}
 
 			return oriText;
@@ -256,7 +260,7 @@ namespace TORTEVIO.Generation.Utl
 			{
 				KindFunction(scope, functions, ref focusFunctionIndex, enums, focusEnumIndex);
 			}
-			SilbingKindFunction(scope, functions, ref focusFunctionIndex, enums, focusEnumIndex);
+			KindFunction(scope, functions, ref focusFunctionIndex, enums, focusEnumIndex);
 		}
 	}
 }
