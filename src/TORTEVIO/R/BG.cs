@@ -3,9 +3,9 @@
  * with indexed helpers for the numbered families. Get chooses one of the AssetBundleR_AutoGen
  * sprite getters for each kind and passes it that getter's member of the same name along with the
  * constant 70. GetAssetBundleData covers the same set of kinds and returns the AssetBundleDatas
- * entry at index 70. The Get_ helpers check an index against a Begin/End constant pair, add it to
- * the family's first member to form a kind, and hand that kind to Get. Nothing here holds state;
- * every result comes from AssetBundleR_AutoGen.
+ * entry at index 70. The Get_ helpers check an index against a Begin/End constant pair, look up
+ * the family's member of that number by name to form a kind, and hand that kind to Get. Nothing
+ * here holds state; every result comes from AssetBundleR_AutoGen.
  */
 using UnityEngine;
 using TORTEVIO;
@@ -75,8 +75,7 @@ namespace TORTEVIO.R
                 case TORTEVIO.K.BG.E.Bread13: return AssetBundleR_AutoGen.GetBuyCharaterRSprites(TORTEVIO.K.BuyCharaterRSprites.E.Bread13, 70);
                 case TORTEVIO.K.BG.E.Bread14: return AssetBundleR_AutoGen.GetBuyCharaterRSprites(TORTEVIO.K.BuyCharaterRSprites.E.Bread14, 70);
                 // Chapter_ kinds route to GetSelectChapterRSprites. Get_Chapter reaches these
-                // cases by arithmetic on Chapter_001, so their numeric values matter as well as
-                // their names.
+                // cases by name, so the members must keep their numbered names.
                 case TORTEVIO.K.BG.E.Chapter_001: return AssetBundleR_AutoGen.GetSelectChapterRSprites(TORTEVIO.K.SelectChapterRSprites.E.Chapter_001, 70);
                 case TORTEVIO.K.BG.E.Chapter_002: return AssetBundleR_AutoGen.GetSelectChapterRSprites(TORTEVIO.K.SelectChapterRSprites.E.Chapter_002, 70);
                 case TORTEVIO.K.BG.E.ChapterInfoButton: return AssetBundleR_AutoGen.GetSelectChapterRSprites(TORTEVIO.K.SelectChapterRSprites.E.ChapterInfoButton, 70);
@@ -114,8 +113,7 @@ namespace TORTEVIO.R
                 case TORTEVIO.K.BG.E.TimeBar2: return AssetBundleR_AutoGen.GetBuyCharaterRSprites(TORTEVIO.K.BuyCharaterRSprites.E.TimeBar2, 70);
                 case TORTEVIO.K.BG.E.Warning: return AssetBundleR_AutoGen.GetBuyCharaterRSprites(TORTEVIO.K.BuyCharaterRSprites.E.Warning, 70);
                 // Every WindowParts_ kind routes to GetOptionRSprites. Get_WindowParts reaches
-                // these cases by offset from WindowParts_001, so their numeric spacing must be
-                // kept.
+                // these cases by name, so the members must keep their numbered names.
                 case TORTEVIO.K.BG.E.WindowParts_002: return AssetBundleR_AutoGen.GetOptionRSprites(TORTEVIO.K.OptionRSprites.E.WindowParts_002, 70);
                 case TORTEVIO.K.BG.E.WindowParts_003: return AssetBundleR_AutoGen.GetOptionRSprites(TORTEVIO.K.OptionRSprites.E.WindowParts_003, 70);
                 case TORTEVIO.K.BG.E.Stop: return AssetBundleR_AutoGen.GetBuyCharaterRSprites(TORTEVIO.K.BuyCharaterRSprites.E.Stop, 70);
@@ -167,8 +165,8 @@ namespace TORTEVIO.R
                 case TORTEVIO.K.BG.E.WindowParts_004: return AssetBundleR_AutoGen.GetOptionRSprites(TORTEVIO.K.OptionRSprites.E.WindowParts_004, 70);
 
 
-                // Any value without a case lands here, including a value built by a Get_ helper
-                // whose sum matches no named kind. Get then returns
+                // Any value without a case lands here, including None from a Get_ helper whose
+                // name matches no kind. Get then returns
                 // AssetBundleR_AutoGen.NotExistSprite, whereas GetAssetBundleData returns null for
                 // the same input.
                 default: return AssetBundleR_AutoGen.NotExistSprite;
@@ -281,20 +279,19 @@ namespace TORTEVIO.R
             }
         }
         /// <summary>
-        /// Turns a chapter number into a kind and fetches its sprite. The index is added to the
-        /// numeric value of Chapter_001 and the sum is cast back to the kind type, so the result
-        /// depends on how the kinds are numbered and not on their names.
+        /// Turns a chapter number into a kind and fetches its sprite. The kind is looked up by the
+        /// name Chapter_ followed by the index in three digits, since the kinds' values are hashes
+        /// of their names and not consecutive.
         /// </summary>
         public static UnityEngine.Sprite Get_Chapter(int index)
         {
             // Half-open check against Begin_Chapter and End_Chapter. Index 0 fails because 0 < 1,
             // and index 4 fails because 4 >= 4; both return null without calling Get, and 1 to 3
-            // pass. The check runs before the addition, so no negative or large int ever reaches
-            // the cast.
+            // pass.
             if (index < Begin_Chapter || index >= End_Chapter) return null;
-            // Worked trace: index 2 gives the value of Chapter_001 plus 2. If that sum matches no
-            // case in Get, the call returns NotExistSprite rather than null.
-            var kind = (TORTEVIO.K.BG.E)(TORTEVIO.K.BG.E.Chapter_001 + index);
+            // Worked trace: index 2 gives Chapter_002. A name that matches no kind gives None,
+            // and Get returns NotExistSprite for it rather than null.
+            var kind = TORTEVIO.K.BG.GetByName(string.Format("Chapter_{0:D3}", index));
             // Get's result is returned unchanged, so null here means only that the index was out
             // of range.
             return Get(kind);
@@ -308,9 +305,8 @@ namespace TORTEVIO.R
             // With Begin 1 and End 2 only index 1 passes; 0 fails because 0 < 1 and 2 fails
             // because 2 >= 2, and both return null.
             if (index < Begin_IconRace || index >= End_IconRace) return null;
-            // Index 1 yields the value of IconRace_001 plus 1, which Get then resolves or sends to
-            // its default.
-            var kind = (TORTEVIO.K.BG.E)(TORTEVIO.K.BG.E.IconRace_001 + index);
+            // Index 1 yields IconRace_001, which Get then resolves or sends to its default.
+            var kind = TORTEVIO.K.BG.GetByName(string.Format("IconRace_{0:D3}", index));
             return Get(kind);
         }
         /// <summary>
@@ -322,7 +318,7 @@ namespace TORTEVIO.R
             // Only index 1 passes, since 1 >= 1 and 1 < 2; every other int returns null before any
             // kind is built.
             if (index < Begin_MainEvent || index >= End_MainEvent) return null;
-            var kind = (TORTEVIO.K.BG.E)(TORTEVIO.K.BG.E.MainEvent_001 + index);
+            var kind = TORTEVIO.K.BG.GetByName(string.Format("MainEvent_{0:D3}", index));
             return Get(kind);
         }
         /// <summary>
@@ -331,10 +327,10 @@ namespace TORTEVIO.R
         /// </summary>
         public static UnityEngine.Sprite Get_MainTopGoodsBar(int index)
         {
-            // Accepts 1, 2 and 3. Index 3 becomes the value of MainTopGoodsBar_001 plus 3, while 4
-            // returns null because 4 >= End_MainTopGoodsBar.
+            // Accepts 1, 2 and 3. Index 3 becomes MainTopGoodsBar_003, while 4 returns null
+            // because 4 >= End_MainTopGoodsBar.
             if (index < Begin_MainTopGoodsBar || index >= End_MainTopGoodsBar) return null;
-            var kind = (TORTEVIO.K.BG.E)(TORTEVIO.K.BG.E.MainTopGoodsBar_001 + index);
+            var kind = TORTEVIO.K.BG.GetByName(string.Format("MainTopGoodsBar_{0:D3}", index));
             return Get(kind);
         }
         /// <summary>
@@ -345,11 +341,10 @@ namespace TORTEVIO.R
             // Accepts 1 to 4. End_WindowParts is 5, so index 5 fails the upper test and returns
             // null, and index 0 fails the lower one.
             if (index < Begin_WindowParts || index >= End_WindowParts) return null;
-            // The offset is taken from WindowParts_001, so the WindowParts_ kinds must keep their
-            // numeric spacing for an index to land on the same kind.
-            var kind = (TORTEVIO.K.BG.E)(TORTEVIO.K.BG.E.WindowParts_001 + index);
+            // The kind is found by name, so index 4 lands on WindowParts_004.
+            var kind = TORTEVIO.K.BG.GetByName(string.Format("WindowParts_{0:D3}", index));
             // Get's result passes through unchanged, including its NotExistSprite fallback for a
-            // sum that matches no case.
+            // kind that matches no case.
             return Get(kind);
         }
 
