@@ -216,7 +216,7 @@ namespace TORTEVIO.R
                 // characters. In "Key_ActiveState_12", the type spans indices 4 to 14, the value
                 // starts at 16, and the name has length 18, so valueSum is 2. A value that does
                 // not start with a digit keeps 0.
-                if ((spriteName[find] >= '0') && (spriteName[find] <= '9'))
+                if ((find < spriteName.Length) && (spriteName[find] >= '0') && (spriteName[find] <= '9'))
                 {
                     /// 숫자 바운더리
                     valueSum = (short)(valueEnd - find);
@@ -238,7 +238,7 @@ namespace TORTEVIO.R
                     break;
                 }
 
-                tempBegin = valueEnd + 1;
+                tempBegin = valueEnd;
             }
 
             return true;
