@@ -1,7 +1,8 @@
 /*
  * Maps game IDs to sprites from the Shark_JP_Season000 package at slot 89 in four groups. Each
  * group has a half-open Begin/End range and a fixed kind offset that is applied after subtracting
- * Begin. Out-of-range IDs return null before Get is called.
+ * Begin; the Guardian group, whose IDs are not consecutive, finds its kind by name instead.
+ * Out-of-range IDs return null before Get is called.
  */
 #pragma warning disable 1591
 
@@ -57,8 +58,9 @@ namespace TORTEVIO.R
         {
             if (index < Begin_Guardian || index >= End_Guardian) return null;
 
-            // Guardian IDs 14020 to 31022 map to kind ID - 14020 + 3.
-            E e = (E)(index - Begin_Guardian + 3);
+            // Guardian IDs 14020 to 31022 are not consecutive (14020 to 14022, 25020 to 25022,
+            // 31020 to 31022), so the kind is found by name; an ID between them gives None.
+            E e = TORTEVIO.K.Shark_JP_Season000RSprites.GetByName("Guardian_" + index);
             return Get(e);
         }
 
