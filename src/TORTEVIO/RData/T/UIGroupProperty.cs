@@ -134,7 +134,7 @@ namespace TORTEVIO.RData.T
             if (key == "LeagueProperty")
                 return this.LeagueProperty .ToString();
             if (key == "Name")
-                return this.Name .ToString();
+                return this.Name ?? string.Empty;
             if (key == "SortingOrder")
                 return this.SortingOrder .ToString();
             if (key == "VisiblesAsSoonAsGameStartAtEditor")
