@@ -37,7 +37,7 @@ namespace TORTEVIO.SQL
         }
         public static int ComputeByteLength(long value)
         {
-            return KindToByteLength[1];
+            return KindToByteLength[3];
         }
         public static int ComputeByteLength(string value)
         {
