@@ -265,7 +265,7 @@ namespace TORTEVIO.Text
             }
             // The result starts after the nearest dot at or before cur+1. "Game.Player.Hp" against
             // "Game.Enemy" gives cur 4, dot 4 and the result "Player.Hp".
-            var result = toGet.LastIndexOf('.', cur+1);
+            var result = toGet.LastIndexOf('.', System.Math.Min(cur+1, toGet.Length-1));
             if(result == -1)
             {
                 return toGet.Substring(cur + 2);
