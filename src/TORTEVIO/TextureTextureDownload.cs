@@ -198,13 +198,13 @@ namespace TORTEVIO
 
                     // A failed download ends the coroutine and leaves the Image's current sprite
                     // in place.
-                    if (www == null || www.texture == null)
+                    tex = www == null ? null : www.texture;
+                    if (tex == null)
                     {
                         yield break;
                     }
 
-                    tex = www.texture;
-                    SaveTextureToFile(www.texture, mainPapupKind, lang, session);
+                    SaveTextureToFile(tex, mainPapupKind, lang, session);
                 }
             }
 
