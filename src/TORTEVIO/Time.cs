@@ -164,10 +164,10 @@ namespace TORTEVIO
         {
             System.DateTime R;
 
-            // With the UTC hour at 15 or less this returns today's 15:00 UTC, otherwise
+            // With the UTC hour below 15 this returns today's 15:00 UTC, otherwise
             // tomorrow's. For example, 10:00 gives 15:00 the same day and 20:00 gives 15:00 the
             // next day.
-            if (System.DateTime.UtcNow.Hour <= 15)
+            if (System.DateTime.UtcNow.Hour < 15)
                 R = System.DateTime.UtcNow.Date.AddHours(15);
             else
                 R = AdsResetTime().AddHours(15);
