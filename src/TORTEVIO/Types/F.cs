@@ -17,6 +17,7 @@ namespace TORTEVIO.Types
             if(accessType == MemberValueConfigs.AccessType.Int    ||
                accessType == MemberValueConfigs.AccessType.Long   ||
                accessType == MemberValueConfigs.AccessType.UInt   ||
+               accessType == MemberValueConfigs.AccessType.Float  ||
                accessType == MemberValueConfigs.AccessType.Enum)
             {
                 // Numeric kinds accept both Float and Integer tokens, so a JSON 3.0 still passes
