@@ -637,7 +637,7 @@ namespace TORTEVIO.UI.Controls
         #region IControl 구현부
         /// <summary>
         /// Hides the GrowItem template so that only clones are visible. It then places the header
-        /// so that its top edge meets the content's top edge, measured from a centered content
+        /// so that its top edge meets the content's top edge, measured from a top content
         /// pivot.
         /// </summary>
         protected override void Init_Inner()
@@ -652,10 +652,11 @@ namespace TORTEVIO.UI.Controls
                 switch (ScrollDirection)
                 {
                     case ScrollDirection.Vertical:
-                        // Example: content 600 high and a 100-high header give y = -50 + 300 =
-                        // 250. Reading ContentHeight here also records the starting content
-                        // height.
-                        y = -(FixedUpperItemHeight * 0.5f) + (ContentHeight * 0.5f);
+                        // Example: a 100-high header gives y = -50, as in
+                        // RecomputeScrollChildPosition. Reading ContentHeight here also records
+                        // the starting content height.
+                        _ = ContentHeight;
+                        y = -(FixedUpperItemHeight * 0.5f);
                         break;
                     default:
                         Debug.Log("구현 예정");
