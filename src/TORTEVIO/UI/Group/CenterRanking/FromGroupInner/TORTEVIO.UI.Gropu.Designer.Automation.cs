@@ -571,10 +571,10 @@ namespace TORTEVIO.UI.Group.Tutorial
                     }
                     else
                     {
-                        // Here scaleY is at least scaleX, so gap is 1 or more; 0.9 by 2.1 gives
-                        // gap about 2.33 and posGap 50 × (1 − gap), about −66.7, applied on the y
+                        // Here scaleY is at least scaleX, so gap is 1 or less; 0.9 by 2.1 gives
+                        // gap about 0.43 and posGap 50 × (1 − gap), about 28.6, applied on the y
                         // axis.
-                        var gap = scaleY / scaleX;
+                        var gap = scaleX / scaleY;
 
                         RectFocusLU.transform.localScale = new Vector3(1f, gap, 1f);
                         RectFocusLB.transform.localScale = new Vector3(gap, 1f, 1f);
