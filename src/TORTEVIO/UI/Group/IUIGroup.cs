@@ -365,15 +365,15 @@ namespace TORTEVIO.UI.Group
         /// <summary>
         /// When the state really changes, this removes the controller from the root child's
         /// Animator, so the manager's next completion check starts without leftover animation
-        /// progress. Setting the same state again leaves the controller in place. This step needs
-        /// GetRootGameObject to return an object.
+        /// progress. Setting the same state again leaves the controller in place. This step is
+        /// skipped when GetRootGameObject returns null.
         /// </summary>
         public void SetState(State rhs)
         {
             if (State != rhs)
             {
                 GameObject rootGameObject = GetRootGameObject();
-                Animator animator = rootGameObject.GetComponent<Animator>();
+                Animator animator = rootGameObject != null ? rootGameObject.GetComponent<Animator>() : null;
                 if (animator != null)
                 {
                     animator.runtimeAnimatorController = null;
