@@ -114,6 +114,7 @@ namespace TORTEVIO.UnityShare
             else
             {
                 GameObject.DontDestroyOnLoad(this.gameObject);
+                IVVBehaviourTemplete<T>._instatnce = this as T;
                 MgrStaticInit();
             }
         }
