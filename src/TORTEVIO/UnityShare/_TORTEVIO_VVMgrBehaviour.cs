@@ -127,10 +127,10 @@ namespace TORTEVIO.UnityShare
             {
                 var myGameObject = new GameObject()
                 {
-                    name = typeof(T).Name
+                    name = mgrName
                 };
 
-                T res = myGameObject.AddComponent<T>();
+                T res = myGameObject.AddComponent(myType) as T;
                 return res;
             }
         }
@@ -161,8 +161,9 @@ namespace TORTEVIO.UnityShare
             else
             {
                 GameObject.DontDestroyOnLoad(this.gameObject);
-                // MgrStaticInit looks the manager up by T's name, so this object becomes the
-                // instance only when its GameObject carries that name.
+                // This object takes the slot whatever its GameObject is named, so MgrStaticInit
+                // finds it cached and makes no second manager.
+                IIVVMgrBehaviourTemplete<T>._instatnce = this as T;
                 MgrStaticInit();
             }
         }
