@@ -266,6 +266,8 @@ namespace T.Global
             DeathSpawnLimit = Select(this.DeathSpawnLimit, client.DeathSpawnLimit);
             DeathHpMultyPerSpawn = Select(this.DeathHpMultyPerSpawn, client.DeathHpMultyPerSpawn);
 
+            CameraWidth = Select(this.CameraWidth, client.CameraWidth);
+            CameraHeight = Select(this.CameraHeight, client.CameraHeight);
             NetworkMode = Select(this.NetworkMode, client.NetworkMode);
             NetWorkAddress = Select(this.NetWorkAddress, client.NetWorkAddress);
             UserID = Select(this.UserID, client.UserID);
