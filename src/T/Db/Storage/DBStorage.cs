@@ -71,6 +71,7 @@ namespace T.Db.Storage
             this.Price = rhs.Price;
             this.ShowPriority = rhs.ShowPriority;
             this.ShowState = rhs.ShowState;
+            this.ShowMinutes = rhs.ShowMinutes;
             this.BeginDate = rhs.BeginDate;
             this.EndDate = rhs.EndDate;
             this.GooglePlayPayString = rhs.GooglePlayPayString;
