@@ -55,6 +55,7 @@ namespace T.Db.Equipment
 			this.Value 		= rhs.Value;
 			this.Level 		= rhs.Level;
 			this.Price 		= rhs.Price;
+			this._id 		= -1;
 		}
 
 		/// <summary>
