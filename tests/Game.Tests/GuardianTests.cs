@@ -150,6 +150,19 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void AServantsExpOfAWholeLevelDoesNotSpillIntoItsLevel()
+        {
+            const int servant = 9;
+            var guardians = UserData.Instance.GuardiansValue;
+            var kept = guardians.GetHaveCostume_2(servant);
+            guardians.SetServantLevel(servant, 2);
+            guardians.SetServantExp(servant, 100000);
+            var level = guardians.GetServantLevel(servant);
+            guardians.SetHaveCostume_2(servant, kept);
+            Assert.Equal(2, level);
+        }
+
+        [Fact]
         public void TheMimicsMagicStoneGoesToAnEmptySlotAndSellsForGoldThroughItsPrompt()
         {
             var storage = UserData.Instance.StorageValue;
