@@ -647,11 +647,10 @@ namespace TORTEVIO.R
 			if ((index < Begin_Chapter || End_Chapter <= index)) {
 				return null;
 			}
-			// The key is the fixed base plus the index, cast to the enum. For index 2 the value is
-			// 1953010745 + 2 = 1953010747. The cast does not check that the value names a declared
-			// member; an undeclared or unhandled value reaches Get's default and returns
-			// NotExistSprite.
-			TORTEVIO.K.UItest.E kind = (TORTEVIO.K.UItest.E)((int)1953010745 + index);
+			// The kind is looked up by name, since the members' values are hashes and not
+			// consecutive: index 2 gives Chapter_002. An unhandled kind reaches Get's default and
+			// returns NotExistSprite.
+			TORTEVIO.K.UItest.E kind = TORTEVIO.K.UItest.GetByName(string.Format("Chapter_{0:D3}", index));
 			// Out-of-range indices return null above, while in-range indices that Get does not
 			// handle return NotExistSprite, so callers see two different miss values.
 			return Get (kind);
@@ -690,9 +689,8 @@ namespace TORTEVIO.R
 			if ((index < Begin_MainTopGoodsBar || End_MainTopGoodsBar <= index)) {
 				return null;
 			}
-			// The base is negative, so for index 3 the value is -171689379 + 3 = -171689376; the
-			// sum stays within int range for every accepted index.
-			TORTEVIO.K.UItest.E kind = (TORTEVIO.K.UItest.E)((int)-171689379 + index);
+			// Looked up by name as in Get_Chapter: index 3 gives MainTopGoodsBar_003.
+			TORTEVIO.K.UItest.E kind = TORTEVIO.K.UItest.GetByName(string.Format("MainTopGoodsBar_{0:D3}", index));
 			return Get (kind);
 		}
 		/// Get WindowParts Sprites.
@@ -703,9 +701,8 @@ namespace TORTEVIO.R
 			if ((index < Begin_WindowParts || End_WindowParts <= index)) {
 				return null;
 			}
-			// For index 4 the value is -823299002 + 4 = -823298998, handed to Get as the
-			// WindowParts key.
-			TORTEVIO.K.UItest.E kind = (TORTEVIO.K.UItest.E)((int)-823299002 + index);
+			// Looked up by name as in Get_Chapter: index 4 gives WindowParts_004.
+			TORTEVIO.K.UItest.E kind = TORTEVIO.K.UItest.GetByName(string.Format("WindowParts_{0:D3}", index));
 			// The result is whatever Get returns for the formed key: the category sprite on a
 			// match, NotExistSprite otherwise.
 			return Get (kind);
