@@ -316,18 +316,16 @@ namespace TORTEVIO.R
 	    )
 	    {
 	        // Half-open check: Begin_Chapter is allowed and End_Chapter is not, so 1, 2 and 3
-	        // pass, while 0, 4 or any negative index returns null. The check runs before the
-	        // addition below, so a large index never reaches it. Adding int.MaxValue to the base
-	        // would otherwise wrap around in the default unchecked arithmetic.
+	        // pass, while 0, 4 or any negative index returns null.
 	        if (index < Begin_Chapter || index >= End_Chapter)
 	            return null;
 
-	        // The enum value is the base number plus the index, so indexes 1 to 3 give base+1 to
-	        // base+3. The cast accepts any int, and Get resolves the result through its switches,
-	        // returning NotExistSprite for a value that matches no case. Out-of-range input
-	        // therefore gives null, while an in-range index whose value has no case gives
-	        // NotExistSprite.
-	        var kind = (global::TORTEVIO.K.MainCharater.E) (1953010745 + index);
+	        // The kind is looked up by name, since the members' values are hashes and not
+	        // consecutive: indexes 1 to 3 give Chapter_001 to Chapter_003. Get resolves the result
+	        // through its switches, returning NotExistSprite for a kind that matches no case.
+	        // Out-of-range input therefore gives null, while an in-range index whose kind has no
+	        // case gives NotExistSprite.
+	        var kind = global::TORTEVIO.K.MainCharater.GetByName(string.Format("Chapter_{0:D3}", index));
 	        // The sprite and its fallback both come from Get; this method adds only the range
 	        // check and the index-to-kind step.
 	        return Get(kind);
@@ -383,9 +381,8 @@ namespace TORTEVIO.R
 	        if (index < Begin_MainTopGoodsBar || index >= End_MainTopGoodsBar)
 	            return null;
 
-	        // The base is negative and the cast takes the negative sum as it is. For example,
-	        // index 3 gives -171689379 + 3 = -171689376, which is far from int overflow.
-	        var kind = (global::TORTEVIO.K.MainCharater.E) (-171689379 + index);
+	        // Looked up by name as in Get_Chapter: index 3 gives MainTopGoodsBar_003.
+	        var kind = global::TORTEVIO.K.MainCharater.GetByName(string.Format("MainTopGoodsBar_{0:D3}", index));
 	        // Get finishes the lookup; this method has no fallback of its own beyond the null for
 	        // out-of-range indexes.
 	        return Get(kind);
@@ -404,9 +401,8 @@ namespace TORTEVIO.R
 	        if (index < Begin_WindowParts || index >= End_WindowParts)
 	            return null;
 
-	        // Index 1 gives -823299002 + 1 = -823299001, the smallest value this method can
-	        // produce. Index 4 gives -823299002 + 4 = -823298998, the largest.
-	        var kind = (global::TORTEVIO.K.MainCharater.E) (-823299002 + index);
+	        // Looked up by name as in Get_Chapter: index 4 gives WindowParts_004.
+	        var kind = global::TORTEVIO.K.MainCharater.GetByName(string.Format("WindowParts_{0:D3}", index));
 	        // The result is whatever Get returns for that value, which is NotExistSprite if no
 	        // case matches.
 	        return Get(kind);
