@@ -462,7 +462,7 @@ namespace TORTEVIO.UI
                         bool isPreendByAnimalStateInfo = false;
 
                         GameObject rootGameObj = theUIGroup.GetRootGameObject();
-                        Animator animation = rootGameObj.GetComponent<Animator>();
+                        Animator animation = rootGameObj != null ? rootGameObj.GetComponent<Animator>() : null;
                         if (animation == null)
                         {
                             isPreendByAnimalStateInfo = true;
@@ -517,7 +517,7 @@ namespace TORTEVIO.UI
                     {
                         bool notAnimation = false;
                         GameObject rootGameObj = theUIGroup.GetRootGameObject();
-                        Animator animation = rootGameObj.GetComponent<Animator>();
+                        Animator animation = rootGameObj != null ? rootGameObj.GetComponent<Animator>() : null;
                         if (animation == null || animation.runtimeAnimatorController == null)
                         {
                             notAnimation = true;
