@@ -871,10 +871,14 @@ public class ImageFontMaker : MonoBehaviour
             }
         }
 
-        // Only 'A' to 'Z' map to letters; for example, 'K' gives 10.
-        int intV = c - 'A';
+        // Lower case maps to its capital, and ',', '.' and '?' to their own glyphs; for example,
+        // 'K' gives 10. Any other character wraps to some letter.
+        int intV = _format.IndexOf(char.ToUpperInvariant(c));
+        if (intV >= 0)
+            return _uvps[intV];
+        intV = c - 'A';
 
-        return _uvps[gUVPositionAStartIndex + intV % 26];
+        return _uvps[gUVPositionAStartIndex + (intV % 26 + 26) % 26];
     }
 
     private static int gUVPositionExclamationIndex = -1;
