@@ -668,7 +668,7 @@ namespace MainUI
 
         /// <summary>
         /// Builds sprite-state arrays sized to the ButtonState count, each slot filled from the
-        /// sprite set for that state. Only slot 0 of the bulk states receives the LevelTen sprites.
+        /// sprite set for that state. Every slot of the bulk states receives the LevelTen sprites.
         /// The main button and every bulk button start with the disabled look, using the state in
         /// _stateIndex.
         /// </summary>
@@ -680,7 +680,8 @@ namespace MainUI
             Utl.Resource.SetStateButton(T.SubId.GetSpriteAtMainUI.UIStateButton__ButtonHire, (int)ButtonState.Hire, _disableStates, _enableStates);
             Utl.Resource.SetStateButton(T.SubId.GetSpriteAtLanveVio.UIStateButton__ButtonSkill, (int)ButtonState.Skill, _disableStates, _enableStates);
             Utl.Resource.SetStateButton(T.SubId.GetSpriteAtMainUI.UIStateButton__ButtonLevel, (int)ButtonState.Level, _disableStates, _enableStates);
-            Utl.Resource.SetStateButton(T.SubId.GetSpriteAtMainUI.UIStateButton__ButtonLevelTen, 0, _mulDisableStates, _mulEnableStates);
+            for (int i = 0; i < _mulBtns.Length; ++i)
+                Utl.Resource.SetStateButton(T.SubId.GetSpriteAtMainUI.UIStateButton__ButtonLevelTen, i, _mulDisableStates, _mulEnableStates);
             _enableState = _enableStates[_stateIndex];
             _disableState = _disableStates[_stateIndex];
             _button.spriteState = _disableState;
