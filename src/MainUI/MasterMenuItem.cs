@@ -446,7 +446,8 @@ namespace MainUI
             _button.spriteState = _disableState;
             _button.image.sprite = _disableState.highlightedSprite;
 
-            Utl.Resource.SetStateButton(SubId.GetSpriteAtMainUI.UIStateButton__ButtonLevelTen,0, _mulDisableStates,_mulEnableStates);
+            for (int i = 0; i < _mulBtns.Length; i++)
+                Utl.Resource.SetStateButton(SubId.GetSpriteAtMainUI.UIStateButton__ButtonLevelTen,i, _mulDisableStates,_mulEnableStates);
             for (int i = 0; i < (_mulBtns.Length-1); i++)
             {
                 _mulBtns[i].spriteState = _mulDisableStates[i];
