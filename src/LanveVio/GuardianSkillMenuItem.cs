@@ -738,9 +738,10 @@ namespace LanveVio
         }
       }
 
-      // The 10-level art goes into slot 0 of the multi tables, and the loop below reads these
+      // The 10-level art goes into every slot of the multi tables, and the loop below reads these
       // tables by button index.
-      Utl.Resource.SetStateButton(T.SubId.GetSpriteAtMainUI.UIStateButton__ButtonLevelTen, (int) ButtonState.ButtonSkill, _mulDisableStates, _mulEnableStates);
+      for(int i = 0; i < _mulBtns.Length; ++i)
+        Utl.Resource.SetStateButton(T.SubId.GetSpriteAtMainUI.UIStateButton__ButtonLevelTen, i, _mulDisableStates, _mulEnableStates);
 
       _enableState = _enableStates[_stateIndex];
       _disableState = _disableStates[_stateIndex];
