@@ -124,6 +124,20 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void ARatingWindowOpenedAgainTakesARatingAgain()
+        {
+            for (int i = 0; i < 2; i++)
+            {
+                StartedGame.Post(E.PopupUIRequest.GetFromPool(E.WindowType.EvaluationWindow, E.PopupUIRequest.OpenType.AddPopup));
+                var rating = Shown<LanveVio.EvaluationWindow>(E.WindowType.EvaluationWindow);
+                rating.Appraial(2);
+                Assert.StartsWith(R.Lang.Text(T.Lang.UI.Common.평가해주셔서_감사합니다), rating._message.text);
+                rating.OKBtn();
+                Assert.True(StartedGame.Until(() => !Window(E.WindowType.EvaluationWindow).activeSelf));
+            }
+        }
+
+        [Fact]
         public void EscapeClosesTheTopWindow()
         {
             var window = Options().gameObject;
