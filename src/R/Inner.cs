@@ -347,7 +347,9 @@ namespace R
         public static WWW SyncReadStreamAsset(string filePathFromStreamingAssetsFolder)
         {
             StringBuilder assetFullPath = new StringBuilder();
-            if (Application.platform == RuntimePlatform.WindowsEditor || Application.platform == RuntimePlatform.OSXEditor)
+            if (Application.platform == RuntimePlatform.WindowsEditor || Application.platform == RuntimePlatform.OSXEditor
+                || Application.platform == RuntimePlatform.WindowsPlayer || Application.platform == RuntimePlatform.OSXPlayer
+                || Application.platform == RuntimePlatform.LinuxPlayer || Application.platform == RuntimePlatform.IPhonePlayer)
             {
                 assetFullPath.Append("file://");
             }
