@@ -15,6 +15,9 @@ namespace Utl
 
             if (Application.platform == RuntimePlatform.WindowsEditor
                 || Application.platform == RuntimePlatform.OSXEditor
+                || Application.platform == RuntimePlatform.WindowsPlayer
+                || Application.platform == RuntimePlatform.OSXPlayer
+                || Application.platform == RuntimePlatform.LinuxPlayer
                 || Application.platform == RuntimePlatform.IPhonePlayer)
             {
                 filePath.Append("file://");
