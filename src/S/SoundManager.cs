@@ -915,9 +915,9 @@ namespace S
             int length = sounds.Length;
             for (int i = 0; i < length; ++i)
             {
-                // The first loaded object whose name contains the built name wins; with no match
+                // The loaded object whose name is the built name wins; with no match
                 // nothing is added, and every later entry of that list shifts off its enum index.
-                if (sounds[i].name.Contains(soundName))
+                if (sounds[i].name == soundName)
                 {
                     // Each clip gets its own GameObject kept across scene loads, so the sources
                     // survive scene changes.
