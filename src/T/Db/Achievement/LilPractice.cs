@@ -181,15 +181,15 @@ namespace T.Db.Achievement
             }
             else
             {
-                // Only positions present in both lists are copied, starting at index 1. With 4
-                // local values and 6 incoming, indices 1 to 3 are overwritten, while index 0 and
-                // the extra incoming entries are not. Count never changes. A null rhs.Value throws
-                // here.
+                // Every position present in both lists is copied, then the list is trimmed or
+                // extended to the incoming count. A null rhs.Value throws here.
                 int min = Math.Min(Value.Count, rhs.Value.Count);
-                for (int i = 1; i < min; i++)
+                for (int i = 0; i < min; i++)
                 {
                     Value[i] = rhs.Value[i];
                 }
+                if (Value.Count > min) Value.RemoveRange(min, Value.Count - min);
+                else Value.AddRange(rhs.Value.GetRange(min, rhs.Value.Count - min));
             }
             if (RewardAmount == null)
             {
@@ -198,10 +198,12 @@ namespace T.Db.Achievement
             else
             {
                 int min = Math.Min(RewardAmount.Count, rhs.RewardAmount.Count);
-                for (int i = 1; i < min; i++)
+                for (int i = 0; i < min; i++)
                 {
                     RewardAmount[i] = rhs.RewardAmount[i];
                 }
+                if (RewardAmount.Count > min) RewardAmount.RemoveRange(min, RewardAmount.Count - min);
+                else RewardAmount.AddRange(rhs.RewardAmount.GetRange(min, rhs.RewardAmount.Count - min));
             }
         }
         public override void GetDifferenceMemberNames(IBsData checkRaw)
@@ -370,8 +372,8 @@ namespace T.Db.Achievement
                 int min = Math.Min(Achievements.Count, rhs.Achievements.Count);
                 for(int i = 1; i < min; i++)
                 {
-                    // Achievement.Assign copies its own Value and RewardAmount lists in place from
-                    // index 1 as well, so index 0 inside each nested row is also left unchanged.
+                    // Achievement.Assign copies its own Value and RewardAmount lists in place, so
+                    // each nested row ends up with the incoming tiers.
                     Achievements[i].Assign(rhs.Achievements[i], AssignPolicy.Full);
                 }
             }
