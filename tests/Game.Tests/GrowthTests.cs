@@ -1,3 +1,4 @@
+using System.Linq;
 using UnityEngine;
 using Xunit;
 using GuardianType = T.Guardian.GuardianType;
@@ -65,6 +66,21 @@ namespace Game.Tests
             long gold = Storage.Gold;
             StartedGame.Post(E.AllGuardianLevelUpRequest.GetFromPool(1, E.AllGuardianLevelUpRequest.Type.LevelUp));
             Assert.True(StartedGame.Until(() => guardian.Level == level + 1));
+            Assert.True(Storage.Gold < gold, "gold " + gold + " -> " + Storage.Gold);
+        }
+
+        [Fact]
+        public void LevelUpAllOnGoldForEachLevelButNotTheirSumPaysForWhatItLevels()
+        {
+            Guardian(GuardianType.도로시, true);
+            Guardian(GuardianType.루시드, true);
+            var due = Enumerable.Range(1, (int)GuardianType.End - 1).Select(i => S.GameSystem.Guardian.Instance.GetGameData((GuardianType)i))
+                .Where(g => g != null && g.IsOpen && g.Level >= 1 && !g.IsMaxLevel() && !g.IsSkillLevel(g.Level)).ToList();
+            Assert.True(due.Count >= 2, "guardians due a level: " + due.Count);
+            var levels = due.ConvertAll(g => g.Level);
+            long gold = Storage.Gold = due.Max(g => g.Price(g.Level, 1)); // each one's level, not their sum
+            StartedGame.Post(E.AllGuardianLevelUpRequest.GetFromPool(1, E.AllGuardianLevelUpRequest.Type.LevelUp));
+            Assert.True(StartedGame.Until(() => Enumerable.Range(0, due.Count).Any(i => due[i].Level > levels[i])));
             Assert.True(Storage.Gold < gold, "gold " + gold + " -> " + Storage.Gold);
         }
 
