@@ -51,10 +51,14 @@ namespace Game.Tests
         public void ClosingTheLobbyBackgroundWindowKeepsTheChosenBackground()
         {
             var master = UserData.Instance.MasterValue;
-            int before = master.LobbyBg;
-            UI.G.LobbyBgId = before + 1;
+            var storage = UserData.Instance.StorageValue;
+            // the default background, else a guardian's, which the server sells for rubies where not owned yet
+            int chosen = master.LobbyBg == 0 ? Api.Id.AlbumGuardianBgResourceId((T.Guardian.GuardianType)2, 0) : 0;
+            storage.Ruby = System.Math.Max(storage.Ruby, 200);
+            StartedGame.BackUp();
+            UI.G.LobbyBgId = chosen;
             StartedGame.Post(E.ChangeLobbyBg.GetFromPool(true, UI.G.LobbyBgId));
-            Assert.True(StartedGame.Until(() => master.LobbyBg == before + 1));
+            Assert.True(StartedGame.Until(() => master.LobbyBg == chosen));
         }
 
         [Fact]
