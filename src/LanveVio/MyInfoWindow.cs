@@ -373,10 +373,11 @@ namespace LanveVio
         /// <summary>
         /// A missing or wrong-type response is turned into an Unknown result and ends in the error
         /// popup. On success, the field is reloaded from the server value. _isConnecting goes back
-        /// to Packet.End in both cases.
+        /// to Packet.End and _isSetComment to false in both cases.
         /// </summary>
         void SendComment(string s)
         {
+            _isSetComment = true;
             _isConnecting = Server.Instance.AddPacket(P.SetComment.Req.GetFromPool(s), resRaw =>
             {
                 var resData = resRaw as P.SetComment.Res;
@@ -396,6 +397,7 @@ namespace LanveVio
                         break;
                 }
                 _isConnecting = P.Packet.End;
+                _isSetComment = false;
             }, 3, 4000);
         }
 
