@@ -758,13 +758,18 @@ namespace LanveVio
             // the saved popup.
             if(ts.TotalSeconds > 60)
             {
-                // The callback requests the SavedSuccessFully popup whatever isSuccess is. The new
-                // timestamp is written without waiting for the callback.
+                // The callback requests the SavedSuccessFully popup and writes the new timestamp
+                // only when the backup succeeded; a failed one shows the error popup.
                 Melvania.Game.F.GameDataBackUp(Melvania.Game.F.SendStrategy.PullBackUp_CallBack, 0, delegate (bool isSuccess)
                 {
-                    Api.Events.AddEvent(E.ConfirmPopupRequest.GetFromPool(E.ConfirmPopupType.SavedSuccessFully));
+                    if (isSuccess)
+                    {
+                        Api.Disk.SetString(KEY, curTime.ToString());
+                        Api.Events.AddEvent(E.ConfirmPopupRequest.GetFromPool(E.ConfirmPopupType.SavedSuccessFully));
+                    }
+                    else
+                        Api.Events.AddEvent(E.ConfirmPopupRequest.GetFromPool(E.ConfirmPopupType.UnknownErr));
                 });
-                Api.Disk.SetString(KEY, curTime.ToString());
             }
             else
             {
