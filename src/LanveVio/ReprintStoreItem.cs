@@ -266,7 +266,7 @@ namespace LanveVio
 
                     if (spCos.UnitType == T.Unit.Type.마스터)
                     {
-                        infoText = R.Lang.Text(T.SubId.LangMasterCostume.Title, 1, spCos.CostumeIndex);
+                        infoText = R.Lang.Text(T.SubId.LangMasterCostume.Explain, 1, spCos.CostumeIndex);
                     }
                     else if (spCos.UnitType == T.Unit.Type.가디언)
                     {
