@@ -262,8 +262,9 @@ namespace LanveVio
             // sort click sends it.
             yield return Wait.Signal("LoadRankingFromServer");
 			SetDefaultPos();
-			// Stays 0 when the data set or its Ranks list is null, so no rows get data.
+			// Both stay 0 when the data set or its Ranks list is null, so no rows get data.
 			_max = 0;
+			_rankingDataCount = 0;
 
             if (_rType == RankingType.Stage)
             {
@@ -550,7 +551,7 @@ namespace LanveVio
                     {
                         for (int i = 0; i < _max; i++)
                         {
-                            if (_sData.Ranks[i].NickName == UserData.Instance.ServerValue.NickName)
+                            if (_sData.Ranks[i] != null && _sData.Ranks[i].NickName == UserData.Instance.ServerValue.NickName)
                             {
                                 pos = i;
                                 break;
@@ -567,7 +568,7 @@ namespace LanveVio
                     {
                         for (int i = 0; i < _max; i++)
                         {
-                            if (_mData.Ranks[i].NickName == UserData.Instance.ServerValue.NickName)
+                            if (_mData.Ranks[i] != null && _mData.Ranks[i].NickName == UserData.Instance.ServerValue.NickName)
                             {
                                 pos = i;
                                 break;
@@ -584,7 +585,7 @@ namespace LanveVio
                     {
                         for (int i = 0; i < _max; i++)
                         {
-                            if (_rData.Ranks[i].NickName == UserData.Instance.ServerValue.NickName)
+                            if (_rData.Ranks[i] != null && _rData.Ranks[i].NickName == UserData.Instance.ServerValue.NickName)
                             {
                                 pos = i;
                                 break;
