@@ -482,6 +482,14 @@ namespace LanveVio
         // 상위 랭킹을 스샷찍어 페이스북에 공유 
         public void ShareFacebook()
         {
+            StartCoroutine(CaptureAndShare());
+        }
+
+        // The frame buffer is read only once the frame has finished rendering.
+        IEnumerator CaptureAndShare()
+        {
+            yield return new WaitForEndOfFrame();
+
             // Creates a new RGB24 texture of C.ScWidth by C.ScHeight. ReadPixels fills it from the
             // active render target and Apply uploads it. The texture is left in
             // UI.G.FocusScreenshot for the Facebook window opened below.
