@@ -158,6 +158,20 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void ASaveThatNeverReachesTheServerSaysSoAndCanBeTriedAgain()
+        {
+            string before = C.Time.BeginTime.ToString(), address = C.BSServer.Url;
+            Api.Disk.SetString("SaveTime", before); // the last save is long past
+            var options = Options();
+            C.BSServer.Url = "http://127.0.0.1:1/"; // the backup alone is sent while the network is down
+            try { options.SaveData(); }
+            finally { C.BSServer.Url = address; }
+            Assert.True(StartedGame.Until(() => LanveVio.PopupUIConfirmCancel.PopupType == E.ConfirmPopupType.UnknownErr && GameObject.Find("ConfirmWindow") != null));
+            GameObject.Find("ConfirmWindow").GetComponent<LanveVio.YesNoWindow>().OKBtn();
+            Assert.Equal(before, Api.Disk.GetString("SaveTime", ""));
+        }
+
+        [Fact]
         public void ANewInstallOnTheSameAccountGetsItsBackUpAtLogin()
         {
             var ud = UserData.Instance;
