@@ -242,10 +242,10 @@ public class DataBase
 				// both cost nothing.
 				if (addLevel < 1) return 0;
 
-				int pay = 0;
+				long pay = 0;
 				for (int i = 1; i <= addLevel; i++)
 				{
-					int prices = (int)DataBase.Instance.MasterValue.Damage.Prices[level + i];
+					long prices = DataBase.Instance.MasterValue.Damage.Prices[level + i];
 					long discountPrice = (prices * discount) / 100;
 					if (discount > 0 && discountPrice < 1) discountPrice = 1;
 
@@ -254,7 +254,7 @@ public class DataBase
 
 				// A discount above 100 makes each term negative, so the total is floored at 0.
 				if (pay < 0) pay = 0;
-				return pay;
+				return (int)System.Math.Min(pay, int.MaxValue);
 			}
 		}
 	}
