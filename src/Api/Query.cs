@@ -383,8 +383,12 @@ namespace Api
             {
                 if (type == T.Guardian.GuardianType.선택안함)
                     return false;
+                if(UserData.Instance == null)
+                    return false;
 
                 var masterValue = UserData.Instance.MasterValue;
+                if(masterValue == null)
+                    return false;
 
                 // Three crew slots, the same range GuardianCrewIndex scans.
                 for (int i = 0; i < 3; i++)
