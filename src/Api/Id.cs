@@ -352,9 +352,10 @@ namespace Api {
 			return id;
 		}
 		/// <summary>
-		/// The encoded unit and costume come from the raid costume that GetRaidCostume returns for
-		/// the champion value. The grade-2 costume is used when GetRaidAccept for the season raid
-		/// is above 1, otherwise grade 1. Which digits are kept still follows subType's relate.
+		/// The champion value itself is encoded as the unit, as FromId reads it, and the costume
+		/// comes from the raid costume that GetRaidCostume returns for it. The grade-2 costume is
+		/// used when GetRaidAccept for the season raid is above 1, otherwise grade 1. Which digits
+		/// are kept still follows subType's relate.
 		/// </summary>
 		public static int UnitLoadResourceId(T.SubId.UnitLoadResource subType, T.Champion.Type championType, T.IdIndexType.UnitLoadResource indexType) {
 			T.Db.Guardian.Guardians guardians = (T.Db.Guardian.Guardians)T.BsData.Get(T.IBsData.Kind.Db_Guardian);
@@ -369,7 +370,7 @@ namespace Api {
             {
                 raidCostume = Melvania.Ask.Guardian.GetRaidCostume(guardians, (int)championType, T.Guardian.SpecialCostumeType.RaidGrade1);
             }
-            int Id = UnitLoadResourceId(subType, raidCostume.UnitIndex, raidCostume.CostumeIndex, indexType);
+            int Id = UnitLoadResourceId(subType, (int)championType, raidCostume.CostumeIndex, indexType);
 			return Id;
         }
 
