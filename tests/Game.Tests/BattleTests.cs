@@ -69,6 +69,27 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void TheMapCacheTakesTheBossHpWhenTheAreaMovesIntoTheBoss()
+        {
+            // The boss's foes may kill it before its area has settled; then the next boss is tried.
+            long cached = -1;
+            for (int attempt = 0; attempt < 3 && cached < 0; attempt++)
+            {
+                Assert.True(TapUntil(() => InBoss), "area " + Map.CurrentArea);
+                int bossArea = Map.CurrentArea;
+                StartedGame.Until(() => Map.CurrentArea != bossArea || !Api.Query.Map.IsStageOrAreaMoving());
+                if (Map.CurrentArea == bossArea)
+                    cached = Api.Cash.Map.적_최대_HP;
+            }
+            Assert.True(cached >= 0, "area " + Map.CurrentArea);
+            // A guardian change rebuilds every cache from the same state.
+            Api.Cash.Update(T.Cash.Type.Guardian_Update);
+            Assert.Equal((long)Api.Cash.Map.적_최대_HP, cached);
+            // The boss dies a frame after it has settled: its stage clear is left behind, not to the next test.
+            StartedGame.Until(() => !InBoss);
+        }
+
+        [Fact]
         public void GivingUpTheBossStepsBackOutOfItAndChallengingReturnsToIt()
         {
             var button = UnityEngine.Object.FindObjectOfType<MainUI.MainUIScene>()._cBtn;
