@@ -97,6 +97,25 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void FiftyDearHeroLevelsArePricedAboveOne()
+        {
+            // Late levels cost tens of millions of gold each, so fifty of them add up past an int.
+            var prices = DataBase.Instance.MasterValue.Damage.Prices;
+            var kept = prices.GetRange(1, 50);
+            try
+            {
+                for (int i = 1; i <= 50; i++)
+                    prices[i] = 50000000;
+                Assert.True(DataBase.Master.Damage.Price(0, 50, 0) > DataBase.Master.Damage.Price(0, 1, 0), "price " + DataBase.Master.Damage.Price(0, 50, 0));
+            }
+            finally
+            {
+                for (int i = 1; i <= 50; i++)
+                    prices[i] = kept[i - 1];
+            }
+        }
+
+        [Fact]
         public void AHeroSkillUpgradesForGoldOnceTheHeroReachesItsLevel()
         {
             var skill = S.Master.Instance.GetSkillGd(SkillKind.StrikeAttack);
