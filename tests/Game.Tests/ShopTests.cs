@@ -114,6 +114,18 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void AMailThatRanOutBeforeALiveOneLeavesTheLiveOneTheFirstPostRow()
+        {
+            // The post panel gives its row n the mail of display index n (MenuPanel.RemakePost).
+            var post = new T.Ud.Post();
+            Assert.True(Melvania.Ask.Msg.Add(post, T.Server.Msg.루비, T.Server.MsgPurpose.일간_출석_보상, T.Server.MsgExprirationKind.Day3, 100));
+            Assert.True(Melvania.Ask.Msg.Add(post, T.Server.Msg.루비, T.Server.MsgPurpose.일간_출석_보상, T.Server.MsgExprirationKind.Day3, 100));
+            post.SetMsgTakeTime(0, System.DateTime.UtcNow.AddDays(-4)); // the first one ran out a day ago
+            Melvania.Ask.Msg.RecomputeDisplayIndex(post);
+            Assert.Equal(1, Melvania.Ask.Msg.GetMsgDataIndexByDisplayIndex(0));
+        }
+
+        [Fact]
         public void WeeklyGoodsBoughtFromTheShopRowStartTheirWeek()
         {
             var server = UserData.Instance.ServerValue;
