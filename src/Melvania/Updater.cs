@@ -592,10 +592,9 @@ namespace Melvania
 
                 mapCash.적_최대_HP = regionDb.MaxEnemyHp;
 
-                // The boss test reads Api.Query.Stage.CurrentArea, while the region lookup above
-                // used mapUd.CurrentArea. Both have to name the same area for the boss reductions
-                // to match that region.
-                if (Api.Query.Stage.CurrentArea >= 10000000)
+                // The boss test reads the same area as the region lookup above, so the boss
+                // reductions match that region.
+                if (currentArea >= 10000000)
                 {
                     int decreaseBossHP = (int)Ask.Relic.GetValue(RelicType.DecreaseBossHP, DataBase.Instance.RelicsValue, relicsUd);
                     if (isActiveBuff_1)
