@@ -403,15 +403,15 @@ namespace Telranor.Storage {
 			}
 		}
 		/// <summary>
-		/// A slot holding the empty id is placed after any other slot. The check on x comes first,
-		/// so if both slots are empty the result is 1. A sort type that is neither Power nor Rank
+		/// A slot holding the empty id is placed after any other slot, and two empty slots are
+		/// equal. A sort type that is neither Power nor Rank
 		/// leaves the order at 0.
 		/// </summary>
 		public int Compare(int x, int y) {
 			xId = _data.GetInventory(x);
 			yId = _data.GetInventory(y);
 			if (xId == emptyId) {
-				return 1;
+				return yId == emptyId ? 0 : 1;
 			}
 			else if (yId == emptyId) {
 				return -1;
@@ -493,7 +493,7 @@ namespace Telranor.Storage {
 			xId = _data.GetSealedInventory(x);
 			yId = _data.GetSealedInventory(y);
 			if (xId == emptyId) {
-				return 1;
+				return yId == emptyId ? 0 : 1;
 			}
 			else if (yId == emptyId) {
 				return -1;
