@@ -27,7 +27,7 @@ namespace LanveVio
         /// </summary>
         public int Compare(int x, int y)
         {
-            if (x == 0) return -1;
+            if (x == 0) return y == 0 ? 0 : -1;
             if (y == 0) return 1;
 
             var reprintData = UserData.Instance.ReprintValue;
