@@ -193,7 +193,6 @@ namespace MainUI
 						Api.Events.AddEvent(E.RequestChangeSkillStone.GetFromPool(G.FocusPartyIndex,
 																		G.PartySkillId,
 																		E.RequestChangeSkillStone.Type.UnEquip));
-						Api.Events.AddEvent(E.ButtonClick.GetFromPool(ButtonClickType.EnableButton));
 					}
 					else
 					{
