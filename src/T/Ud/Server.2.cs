@@ -2061,10 +2061,7 @@ namespace T.Ud
         /// </summary>
         public bool IsParticipateOneCoupon(T.Server.OneTimeCoupon oneTimeCoupon)
         {
-            int flag = (int)Math.Pow(2, (double)((int)oneTimeCoupon - 1));
-            bool result = ((OneTimeCoupon & flag) != 0);
-
-            return result;
+            return Utl.Number.IsFlagTrue(OneTimeCoupon, (int)oneTimeCoupon);
         }
 
         public void SetOneTimeCoupon(T.Server.OneTimeCoupon oneTimeCoupon, bool rhs)

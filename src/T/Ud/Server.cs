@@ -1393,9 +1393,7 @@ namespace T.Ud
 		/// </summary>
 		public bool IsParticipateOneCoupon( T.Server.OneTimeCoupon oneTimeCoupon )
 		{
-			int flag = (int)Math.Pow( 2, (int)oneTimeCoupon - 1 ) ;
-			var isParticipate = ( 0 == ( this.OneTimeCoupon & flag ) ) == false ;
-			return isParticipate ;
+			return Utl.Number.IsFlagTrue( this.OneTimeCoupon, (int)oneTimeCoupon ) ;
 		}
 
 		/// <summary>
