@@ -346,20 +346,10 @@ namespace R
         // 깔은 플렛폼 상관없이 리소스 접근하게 해주는 함수
         public static WWW SyncReadStreamAsset(string filePathFromStreamingAssetsFolder)
         {
-            StringBuilder assetFullPath = new StringBuilder();
-            if (Application.platform == RuntimePlatform.WindowsEditor || Application.platform == RuntimePlatform.OSXEditor
-                || Application.platform == RuntimePlatform.WindowsPlayer || Application.platform == RuntimePlatform.OSXPlayer
-                || Application.platform == RuntimePlatform.LinuxPlayer || Application.platform == RuntimePlatform.IPhonePlayer)
-            {
-                assetFullPath.Append("file://");
-            }
-            assetFullPath.Append(Application.streamingAssetsPath + "/" + filePathFromStreamingAssetsFolder);
-            WWW www = new WWW(assetFullPath.ToString());
-            while (www.isDone == false);
-            // Returned only after the loop above has seen isDone, so the calling thread is blocked
-            // for the whole read. The caller owns the WWW and must dispose it, as
-            // IsExistStreamAsset does.
-            return www;
+            // Utl.IO reads the same path with the same file scheme. It returns only after the
+            // request is done, so the calling thread is blocked for the whole read. The caller
+            // owns the WWW and must dispose it, as IsExistStreamAsset does.
+            return global::Utl.IO.SyncReadStreamAsset(filePathFromStreamingAssetsFolder);
         }
 
         /// <summary>
