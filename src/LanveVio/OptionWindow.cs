@@ -178,15 +178,7 @@ namespace LanveVio
                 }
             }
 
-            // A saved language value of 10 or more selects toggle 1 instead; for example, a saved
-            // 12 turns on toggle 1. The saved value itself is left unchanged.
-            int curLang = (int)S.LocalDisk.Instance.OptionValue.SupportLanguge;
-            int usableLang = 10;
-            if (curLang >= usableLang)
-            {
-                curLang = 1;
-            }
-            Toggle curToggle = _langToggles[curLang];
+            Toggle curToggle = _langToggles[LanguageToggleIndex()];
             if (curToggle != null)
             {
                 curToggle.isOn = true;
@@ -581,16 +573,25 @@ namespace LanveVio
             }
         }
 
+        /// <summary>
+        /// The saved language value is the toggle index, but a value of 10 or more selects toggle
+        /// 1 instead; for example, a saved 12 turns on toggle 1. The saved value itself is left
+        /// unchanged.
+        /// </summary>
+        private int LanguageToggleIndex()
+        {
+            int curLang = (int)S.LocalDisk.Instance.OptionValue.SupportLanguge;
+            int usableLang = 10;
+            if (curLang >= usableLang)
+            {
+                curLang = 1;
+            }
+            return curLang;
+        }
+
         private void SetLanguageToggle()
         {
-            // The saved language value is used as the toggle index; a value of 10 or more selects
-            // toggle 1, as in Awake.
-            int curLanguage = (int)S.LocalDisk.Instance.OptionValue.SupportLanguge;
-            int usableLang = 10;
-            if (curLanguage >= usableLang)
-            {
-                curLanguage = 1;
-            }
+            int curLanguage = LanguageToggleIndex();
             if(!_langToggles[curLanguage].isOn)
             {
                 _langToggles[curLanguage].isOn = true;
