@@ -610,7 +610,6 @@ namespace S.GameSystem
                     bool isSuccess = false;
                     int iBegin = 1;
                     int iEnd = 31;
-                    long totalPrice = 0;
                     Telranor.Guardian.Guardian gDatum = null;
                     // Raises each open, hired helper not sitting on a skill level by one;
                     // each helper is paid for as it levels, so CanUpgrade sees the gold left.
@@ -634,8 +633,8 @@ namespace S.GameSystem
                         }
                     }
 
-                    //비용지불
-                    Storage.Instance.GameData.ChangeGold(-totalPrice, T.Storage.ChangeGoldKind.UpgradeGuardian);
+                    //비용지불: each helper was paid for in the loop, so no gold changes here
+                    Storage.Instance.GameData.ChangeGold(0, T.Storage.ChangeGoldKind.UpgradeGuardian);
 
                     if (isSuccess)
                     {

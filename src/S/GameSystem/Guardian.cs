@@ -221,7 +221,6 @@ namespace S.GameSystem
                     int start = 1;
                     int end = (int)T.Guardian.GuardianType.End;
                     Telranor.Guardian.Guardian guardian = null;
-                    long totalGold = 0;
 
                     if (e.LevelUpType == E.AllGuardianLevelUpRequest.Type.LevelUp)
                     {
@@ -329,9 +328,9 @@ namespace S.GameSystem
                         }
                     }
 
-                    // Each step was already charged inside the loop, so totalGold stays zero and
-                    // this call changes no gold.
-                    Storage.Instance.GameData.ChangeGold(-totalGold, T.Storage.ChangeGoldKind.UpgradeGuardian);
+                    // Each step was already charged inside the loop, so this call changes no gold;
+                    // it still posts the gold update, called even when nothing was upgraded.
+                    Storage.Instance.GameData.ChangeGold(0, T.Storage.ChangeGoldKind.UpgradeGuardian);
 
                     // Only one summary update is sent, and only if at least one guardian changed.
                     if(updated)
