@@ -146,8 +146,9 @@ namespace Game.Tests
         [Fact]
         public void TheStageClearBannerPlaysAndReportsComplete()
         {
-            // A boss's warning and cut-in, which set the state back as they end, are over first.
-            Func<bool> settled = () => Melvania.Timer.GetState() == T.Timer.State.Default && !Api.Query.Map.IsStageOrAreaMoving();
+            // A boss's warning and cut-in, which set the state back as they end, are over first, and no boss is on the
+            // field: its death sends the stage change, whose reply sets the state back in the frame that it lands.
+            Func<bool> settled = () => Melvania.Timer.GetState() == T.Timer.State.Default && !Api.Query.Map.IsStageOrAreaMoving() && !InBoss;
             Assert.True(StartedGame.Until(settled) || StartedGame.Until(settled), "state " + Melvania.Timer.GetState());
             StartedGame.Post(E.PlayResult.GetFromPool(E.PlayResult.Type.Clear));
             Assert.True(StartedGame.Until(() => Melvania.Timer.GetState() == T.Timer.State.PlayingCompleteOrTimeoutAnim));
