@@ -19,8 +19,8 @@ namespace TORTEVIO.Utl
         }
 
         /// <summary>
-        /// This overload returns whether parsing succeeded, not the parsed value, so the text
-        /// "false" yields true.
+        /// This overload returns the parsed value on success and the passed fallback on
+        /// failure.
         /// </summary>
         public static bool GetValueByText(string ori, bool lhs)
         {
@@ -28,10 +28,10 @@ namespace TORTEVIO.Utl
             bool isSuccess = bool.TryParse(ori, out value);
             if(!isSuccess)
             {
-                return isSuccess;
+                return lhs;
             }
             lhs=value;
-            return isSuccess;
+            return value;
         }
         public static short GetValueByText(string ori, short lhs)
         {
