@@ -69,10 +69,9 @@ namespace Telranor.Storage {
 			xId = _data.GetInventory (x);
 			yId = _data.GetInventory (y);
 
-			// Empty slots always sort last. Two empty slots compare as 1, which does not keep the
-			// ordering consistent.
+			// Empty slots always sort last. Two empty slots compare as equal.
 			if (xId == emptyId) {
-				return 1;
+				return yId == emptyId ? 0 : 1;
 			} else if (yId == emptyId) {
 				return -1;
 			}
