@@ -49,23 +49,22 @@ namespace Telranor.Storage {
 		}
 
 		/// <summary>
-		/// Counts correctly only when the list is in display order. Nothing here reorders
-		/// StoreItems itself (StoreSort is sorted instead), and the method returns 0 when every
-		/// item can be displayed.
+		/// Counts in display order (StoreSort), up to the first item that cannot be displayed,
+		/// and returns the full count when every item can be displayed.
 		/// </summary>
 		public int StoreDisplayCount () {
-			for (int i = 0; i < StoreItems.Count; ++i) {
-				if (this.StoreItems[i].CanDisplay == false) {
+			for (int i = 0; i < StoreSort.Count; ++i) {
+				if (this.GetStoreItemsByDisplayIndex (i).CanDisplay == false) {
 					return i;
 				}
 			}
-			return 0;
+			return StoreSort.Count;
 		}
 
 		private T.Storage.StoreItemType StoreItemDataToType (int itemData) {
 			int index = itemData / 100000;
-			// Empty slots (0) decode to type 0, so type 0 can match an empty slot.
-			if (index < 0 || index >= 37) {
+			// Empty slots (0) decode to None.
+			if (itemData == 0 || index < 0 || index >= 37) {
 				return T.Storage.StoreItemType.None;
 			}
 			return (T.Storage.StoreItemType) index;
@@ -230,8 +229,7 @@ namespace Telranor.Storage {
 				if (changeCount < 0 && item.HaveCount + changeCount < 0) {
 					return T.Storage.CanAddStoreItemResult.Failed_ItemCountMinus;
 				}
-				// An owned item can hold at most 9 copies; a new item is not checked against 9
-				// here.
+				// An item can hold at most 9 copies.
 				if (item.HaveCount + changeCount > 9) { // 보유 최대한도 초과, 9개가 최대임.
 					return T.Storage.CanAddStoreItemResult.Failed_OverflowItemCount;
 				}
@@ -239,6 +237,9 @@ namespace Telranor.Storage {
 			} else {
 				if (changeCount < 0) {
 					return T.Storage.CanAddStoreItemResult.Failed_ItemCountMinus;
+				}
+				if (changeCount > 9) {
+					return T.Storage.CanAddStoreItemResult.Failed_OverflowItemCount;
 				}
 			}
 
