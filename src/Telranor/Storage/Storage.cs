@@ -116,15 +116,15 @@ namespace Telranor.Storage
 
         public int StoreDisplayCount()
         {
-            // Walks StoreItems in enum order, not display order, and stops at the first entry
-            // whose CanDisplay is false, returning its index.
+            // Walks the items in display order and stops at the first entry whose CanDisplay is
+            // false, returning its index.
             for(int i = 0; i < StoreItems.Count; ++i)
             {
-                if(StoreItems[i].CanDisplay == false)
+                if(GetStoreItemsByDisplayIndex(i).CanDisplay == false)
                     return i;
             }
 
-            return 0;
+            return StoreItems.Count;
         }
 
         // 유저데터
