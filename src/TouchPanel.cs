@@ -22,7 +22,7 @@ public class TouchPanel : MonoBehaviour
 
 	void Update()
 	{
-		if (GameManager.Instance.GetIsTouch())
+		if (GameManager.Instance != null && GameManager.Instance.GetIsTouch())
 		{
 			int currFrameCount = Time.frameCount;
 			if (DownFrameCount + 2 <= currFrameCount)
