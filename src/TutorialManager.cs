@@ -135,7 +135,10 @@ public class TutorialManager : MonoBehaviour
                     // Awaken additionally requires that the 엔젤피그_보상_획득 achievement count is still
                     // zero.
                     if(UserData.Instance.AchievementsValue.GetAchievementCount(AchievementType.엔젤피그_보상_획득) > 0)
+                    {
+                        _tutorialType = TutorialType.None;
                         return;
+                    }
 
                     var key         = GetTutorialKey(_tutorialType);
                     var isRegisted  = Api.Disk.GetBool(key, false);
@@ -152,6 +155,7 @@ public class TutorialManager : MonoBehaviour
                 break;
                 // Types not listed never open on a stage clear.
                 default:
+                    _tutorialType = TutorialType.None;
                     return;
             }
         }
