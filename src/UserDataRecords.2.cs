@@ -329,25 +329,25 @@ public sealed class UserDataRecords : MonoBehaviour
 							switch (e.StoreItemType)
 							{
 								case T.Storage.StoreItemType.누르기:
-									if (Api.Query.Stage.IsBossRegion())
+									if (!Api.Query.Stage.IsBossRegion())
 										gUserRecord.AccUseRuby_PushSkillAtMonster(changedAmount);
 									else
 										gUserRecord.AccUseRuby_PushSkillAtBoss(changedAmount);
 									break;
 								case T.Storage.StoreItemType.자동_사냥:
-									if (Api.Query.Stage.IsBossRegion())
+									if (!Api.Query.Stage.IsBossRegion())
 										gUserRecord.AccUseRuby_AutoHuntSkillAtMonster(changedAmount);
 									else
 										gUserRecord.AccUseRuby_AutoHuntSkillAtBoss(changedAmount);
 									break;
 								case T.Storage.StoreItemType.쿨타임_초기화:
-									if (Api.Query.Stage.IsBossRegion())
+									if (!Api.Query.Stage.IsBossRegion())
 										gUserRecord.AccUseRuby_SkillResetSkillAtMonster(changedAmount);
 									else
 										gUserRecord.AccUseRuby_SkillResetSkillAtBoss(changedAmount);
 									break;
 								case T.Storage.StoreItemType.적_제거:
-									if (Api.Query.Stage.IsBossRegion())
+									if (!Api.Query.Stage.IsBossRegion())
 										gUserRecord.AccUseRuby_KillEnemySkillAtMonster(changedAmount);
 									else
 										gUserRecord.AccUseRuby_KillEnemySkillAtBoss(changedAmount);
