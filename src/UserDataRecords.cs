@@ -391,7 +391,6 @@ public sealed class UserDataRecords : MonoBehaviour {
                 switch ((T.Storage.ChangeGoldKind)e.ChangeKind) {
                     case T.Storage.ChangeGoldKind.BuyGold: {
                         UserDataRecords.gUserRecord.AccAcquireGold_GoldCharge(amount);
-                        UserDataRecords.gUserRecord.AccUseRuby_GoldCharge(amount);
                     } break;
                     case T.Storage.ChangeGoldKind.DestoryEnemy: {
                         UserDataRecords.gUserRecord.AccAcquireGold_Hunt(amount);
