@@ -406,9 +406,8 @@ namespace Utl
 
         public static bool KoreaTimeIsThursday(DateTime utcCurrent)
         {
-            // Uses the UTC date shifted by nine hours, so this checks the Korean weekday of
-            // midnight UTC.
-            DateTime koreaTime = utcCurrent.Date.AddHours(9);
+            // Uses the UTC time shifted by nine hours, so this checks the current Korean weekday.
+            DateTime koreaTime = utcCurrent.AddHours(9);
             return koreaTime.DayOfWeek == DayOfWeek.Thursday;
         }
 
@@ -427,16 +426,14 @@ namespace Utl
 
             DateTime originalDateTime = utcCurrent.Date.AddHours(15);
             DateTime shiftedOriginalDateTime = originalDateTime.AddDays(shift);
-            // The current time is shifted by the same amount, so the boundary test keeps its
-            // position within the day.
-            DateTime shiftedCurrent = utcCurrent.AddDays(shift);
             DateTime smallerDateTime = shiftedOriginalDateTime.AddHours(-24.0);
             if (utcPrevious.Ticks < smallerDateTime.Ticks)
             {
                 return true;
             }
 
-            if (utcPrevious.Ticks < shiftedOriginalDateTime.Ticks && shiftedCurrent.Ticks >= shiftedOriginalDateTime.Ticks)
+            // The boundary test compares the unshifted current time against the shifted boundary.
+            if (utcPrevious.Ticks < shiftedOriginalDateTime.Ticks && utcCurrent.Ticks >= shiftedOriginalDateTime.Ticks)
             {
                 return true;
             }
