@@ -121,7 +121,7 @@ namespace Utl
         {
             T instance = UnityEngine.Object.FindObjectOfType<T>();
             Dev.Assert(instance == null, "이미 존재 한다.");
-            parant.AddComponent<T>();
+            instance = parant.AddComponent<T>();
 
             return instance;
         }
@@ -451,7 +451,7 @@ namespace Utl
         //한국시간 기준 금요일입니까?
         public static bool KoreaTimeIsFriday(DateTime utcCurrent)
         {
-            DateTime korea = utcCurrent.Date.AddHours(9.0);
+            DateTime korea = utcCurrent.AddHours(9.0);
             return korea.DayOfWeek == DayOfWeek.Friday;
         }
 
