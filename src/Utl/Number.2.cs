@@ -224,7 +224,7 @@ namespace Utl
                                 /// </summary>
                                 public static int NumberLength(int num)
                                 {
-                                    int divide = 1;
+                                    long divide = 1;
                                     int i = 0;
                                    while(num >= divide)
                                    {
