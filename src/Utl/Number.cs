@@ -258,7 +258,7 @@ namespace Utl
         {
             // Counts how many powers of ten fit at or below num. For example, 345 passes 1, 10 and
             // 100, giving 3. For 0 or a negative number the loop never runs and the result is 0.
-            int n = 1;
+            long n = 1;
             int i = 0;
             while (num >= n)
             {
