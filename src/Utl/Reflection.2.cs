@@ -44,6 +44,10 @@ namespace Utl
                     {
                         return null;
                     }
+                    catch(IndexOutOfRangeException)
+                    {
+                        return null;
+                    }
                 }
                 else if (instance is Array)
                 {
@@ -91,6 +95,7 @@ namespace Utl
                         (instance as IList)[index] = value;
                     }
                     catch (ArgumentOutOfRangeException) { }
+                    catch (IndexOutOfRangeException) { }
                 }
                 else if (instance is Array)
                 {
