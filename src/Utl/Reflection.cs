@@ -55,6 +55,10 @@ namespace Utl
 				{
 					return null;
 				}
+				catch (IndexOutOfRangeException)
+				{
+					return null;
+				}
 			}
 			// A member holding neither a list nor an array, or a null value, yields null.
 			if (!(list is Array))
@@ -104,6 +108,9 @@ namespace Utl
 					catch (ArgumentOutOfRangeException)
 					{
 					}
+					catch (IndexOutOfRangeException)
+					{
+					}
 				}
 				else if (list is Array)
 				{
@@ -122,7 +129,10 @@ namespace Utl
 				{
 					if (propertyInfo != null)
 					{
-						propertyInfo.SetValue(obj, list, null);
+						if (propertyInfo.CanWrite)
+						{
+							propertyInfo.SetValue(obj, list, null);
+						}
 						return;
 					}
 					if (fieldInfo != null)
