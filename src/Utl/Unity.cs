@@ -57,7 +57,7 @@ namespace Utl
 			{
 				int middle = i + (j - i) / 2;
 
-				int compared_value = name.CompareTo(gameObjects[middle].name);
+				int compared_value = name.CompareTo((gameObjects[middle] != null) ? gameObjects[middle].name : string.Empty);
 
 				if (compared_value < 0)
 				{
