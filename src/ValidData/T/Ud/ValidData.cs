@@ -129,11 +129,11 @@ Type orginalType = dataValue.GetType();
 
 Type attachType = null;
 
-// Generic element types go to the array check types; a generic list is tested again just below,
-// and when it is, the list branch overwrites this choice.
-if (Melvania.CSharp.BaseType(orginalType) == typeof(System.Array) && Melvania.CSharp.IsGenericType(orginalType))
+// An array goes to the array check type of its element type; the list branch below classifies only
+// generic lists, so it keeps this choice.
+if (Melvania.CSharp.BaseType(orginalType) == typeof(System.Array))
 	{
-	var targetValueType = orginalType.GetGenericArguments()[0];
+	var targetValueType = orginalType.GetElementType();
 	if (targetValueType == typeof(string))
 	{
 		attachType = typeof(ValidTypes.StringArrayCheck);
