@@ -94,12 +94,12 @@ public sealed class  ValidTypes
 		public int EndLength = int.MaxValue;
 
 		/// <summary>
-		/// The value is cast to List&lt;long&gt;, not to a list of bool. A list of any other type
-		/// fails here as if it were null.
+		/// The value is cast to the non-generic IList, so a list of bool or of long is accepted.
+		/// A value that is not a list fails here as if it were null.
 		/// </summary>
 		public override Result Check (object valueRaw, string className, string displayName)
 		{
-			var val = valueRaw as List<long>;
+			var val = valueRaw as System.Collections.IList;
 			if (val == null) return new Result (string.Format ("{0}의 {1}는 null 입니다", className, displayName));
 			// The limit is inclusive. Exactly EndLength items pass, and only Count > EndLength
 			// fails, whatever the message text says.
@@ -120,13 +120,14 @@ public sealed class  ValidTypes
 
 		public override Result Check (object valueRaw, string className, string displayName)
 		{
-			// The value is cast to long[], so any other array type is reported as null.
-			var val = valueRaw as long[];
+			// The value is cast to System.Array, so a bool or long array is accepted and a
+			// non-array is reported as null.
+			var val = valueRaw as System.Array;
 			if (val == null) return new Result (string.Format ("{0}의 {1}는 null 입니다", className, displayName));
 			if (val.Length > EndLength) return new Result (string.Format ("{0}의 {1}의 컨테이너 길이({2})은 최대 길이({3}) 보다 같거나 큽니다.", className, displayName, val.Length, EndLength));
 			for (int i = 0; i < val.Length; i++)
 			{
-				var result = CheckWithIndex (val [i], className, displayName, i);
+				var result = CheckWithIndex (val.GetValue (i), className, displayName, i);
 				if (result.ErrorCode != ErrorCode.Success) return result;
 			}
 			return new Result ();
@@ -250,11 +251,12 @@ public sealed class  ValidTypes
 
 		/// <summary>
 		/// Compares by number through Convert.ToInt32, so any enum type with a matching value
-		/// counts as valid. It throws if _validEnums has not been built, and it overflows for
-		/// values outside the int range.
+		/// counts as valid. It builds _validEnums from the type of e on first use, and it
+		/// overflows for values outside the int range.
 		/// </summary>
 		public bool IsValid (Enum e)
 		{
+			if (_validEnums == null) MakeValidEnum (e);
 			for (int i = 0; i < _validEnums.Count; i++)
 			{
 				if (Convert.ToInt32 (e) == Convert.ToInt32 (_validEnums [i]))
