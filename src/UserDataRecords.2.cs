@@ -422,7 +422,6 @@ public sealed class UserDataRecords : MonoBehaviour
 				{
 					case T.Storage.ChangeGoldKind.BuyGold:
 						gUserRecord.AccAcquireGold_GoldCharge(changedAmount);
-						gUserRecord.AccUseRuby_GoldCharge(changedAmount);
 						break;
 					case T.Storage.ChangeGoldKind.DestoryEnemy:
 						gUserRecord.AccAcquireGold_Hunt(changedAmount);
