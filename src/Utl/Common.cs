@@ -467,10 +467,8 @@ namespace Utl
                 offsetDays -= 7;
             offsetDays += ((int)DayOfWeek.Friday - (int)srcKorea.DayOfWeek);
 
-            // fixedKorea is that Friday at 15:00 of the DateTime clock. srcFixedKorea is
-            // utcCurrent moved back by the same number of days, keeping its time of day.
+            // fixedKorea is that Friday at 15:00 of the DateTime clock.
             DateTime fixedKorea = utcCurrent.Date.AddHours(15.0).AddDays(offsetDays);
-            DateTime srcFixedKorea = utcCurrent.AddDays(offsetDays);
 
             // A previous time before the Thursday 15:00 that precedes the cutoff by 24 hours
             // counts as passed outright.
@@ -479,9 +477,8 @@ namespace Utl
                 return true;
 
             // Otherwise, a previous time inside the 24 hours before the cutoff counts only when
-            // the shifted current time is at or after the cutoff, that is, when utcCurrent's time
-            // of day is 15:00 or later.
-            if (utcPrevious.Ticks < fixedKorea.Ticks && srcFixedKorea.Ticks >= fixedKorea.Ticks)
+            // utcCurrent is at or after the cutoff.
+            if (utcPrevious.Ticks < fixedKorea.Ticks && utcCurrent.Ticks >= fixedKorea.Ticks)
                 return true;
 
             return false;
