@@ -33,9 +33,9 @@ public sealed class Unity
         while (start <= end)
         {
             int mid = start + ((end - start) / 2);
-            // Entries are read without null checks, so a null element hit during the search
-            // throws. When names repeat, any one of the matches may be returned.
-            int result = name.CompareTo(gameObjects[mid].name);
+            // A null element reads as an empty name, as it sorts. When names repeat, any one of
+            // the matches may be returned.
+            int result = name.CompareTo(gameObjects[mid] == null ? string.Empty : gameObjects[mid].name);
             if (result < 0)
             {
                 end = mid - 1;
