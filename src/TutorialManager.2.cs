@@ -173,6 +173,7 @@ public class TutorialManager : MonoBehaviour
 				break;
 			// Types not listed above never open from an event.
 			default:
+				_tutorialType = E.TutorialType.None;
 				return;
 			}
 		}
