@@ -108,7 +108,7 @@ namespace Utl
                 // A null container has nothing to write back, so the member is left unchanged.
                 if (instance != null)
                 {
-                    if (propertyInfo != null) propertyInfo.SetValue(obj, instance, null);
+                    if (propertyInfo != null && propertyInfo.CanWrite) propertyInfo.SetValue(obj, instance, null);
                     else if (fieldInfo != null) fieldInfo.SetValue(obj, instance);
                 }
             }
