@@ -23,7 +23,9 @@ namespace Utl
 		public static WWW SyncReadStreamAsset( string filePathFromStreamingAssetsFolder )
 		{
 			StringBuilder builder = new StringBuilder();
-			if ( Application.platform == RuntimePlatform.WindowsEditor || Application.platform == RuntimePlatform.OSXEditor )
+			if ( Application.platform == RuntimePlatform.WindowsEditor || Application.platform == RuntimePlatform.OSXEditor
+				|| Application.platform == RuntimePlatform.WindowsPlayer || Application.platform == RuntimePlatform.OSXPlayer
+				|| Application.platform == RuntimePlatform.LinuxPlayer )
 				builder.Append("file://");
 			builder.Append(Application.streamingAssetsPath + "/" + filePathFromStreamingAssetsFolder);
 
