@@ -98,6 +98,29 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void AGoldRefillCountsItsGoldAsGoldAndNotAsRubiesSpent()
+        {
+            var storage = S.Storage.Instance.GameData;
+            var records = UserDataRecords.gUserRecord;
+            int price = storage.GetStoreItem(T.Storage.StoreItemType.골드_충전).Price;
+            long gold = Storage.Gold, refill = storage.MaxStorageGold(Storage.GoldStorageLevel);
+            Storage.Gold = 0; // setup: room for the whole refill, and its rubies on both sides
+            Storage.Ruby += price;
+            var record = _game.Server.Record(global::G.UserId, "Storage");
+            record["Ruby"] = ((int?)record["Ruby"] ?? 0) + price;
+            int acquired = records.AcquireGold_GoldCharge, spent = records.UseRuby_GoldCharge;
+            Object.FindObjectOfType<MainUI.MainUIScene>().GoldChargeWindow();
+            GameObject window = null;
+            Assert.True(StartedGame.Until(() => (window = GameObject.Find("ChargeGoldWindow")) != null && window.activeSelf));
+            Frames(10);
+            window.GetComponent<LanveVio.ChargeGoldWindow>().BuyBtn();
+            Assert.True(StartedGame.Until(() => Storage.Gold == refill && records.AcquireGold_GoldCharge == acquired + refill));
+            Frames(5);
+            Assert.InRange(records.UseRuby_GoldCharge, spent, spent + price);
+            Storage.Gold = gold;
+        }
+
+        [Fact]
         public void AnAdThatIsNotWatchedGivesNoReward()
         {
             int count = UserData.Instance.ServerValue.FreeAdsCount, ruby = Storage.Ruby;
