@@ -30,7 +30,7 @@ namespace TORTEVIO.UnityShare
         private void Awake()
         {
             // The using block disposes the Scope even if VV_Awake throws.
-            using (new Scope(ScopeKind.Unity_Awake, ((UnityEngine.Object)gameObject).name))
+            using (new Scope(ScopeKind.Unity_Awake, gameObject.name))
             {
                 VV_Awake();
             }

@@ -33,7 +33,7 @@ namespace TORTEVIO.UnityShare
         //
         private void Awake()
         {
-            using (new Scope(ScopeKind.Unity_Awake, ((UnityEngine.Object)gameObject).name))
+            using (new Scope(ScopeKind.Unity_Awake, gameObject.name))
             {
                 VV_Awake();
             }
@@ -41,7 +41,7 @@ namespace TORTEVIO.UnityShare
         private void Start()
         {
             // Start runs once, after Awake and before the component's first Update.
-            using (new Scope(ScopeKind.Unity_Start, ((UnityEngine.Object)gameObject).name))
+            using (new Scope(ScopeKind.Unity_Start, gameObject.name))
             {
                 VV_Start();
             }
@@ -49,7 +49,7 @@ namespace TORTEVIO.UnityShare
 
         private void Update()
         {
-            using (new Scope(ScopeKind.Unity_Update, ((UnityEngine.Object)gameObject).name))
+            using (new Scope(ScopeKind.Unity_Update, gameObject.name))
             {
                 VV_Update();
             }
@@ -57,7 +57,7 @@ namespace TORTEVIO.UnityShare
 
         private void OnGUI()
         {
-            using (new Scope(ScopeKind.Unity_OnGUI, ((UnityEngine.Object)gameObject).name))
+            using (new Scope(ScopeKind.Unity_OnGUI, gameObject.name))
             {
                 VV_OnGUI();
             }

@@ -34,21 +34,21 @@ namespace TORTEVIO.UnityShare
         //
         private void Awake()
         {
-            using (new Scope(ScopeKind.Unity_Awake, ((UnityEngine.Object)gameObject).name))
+            using (new Scope(ScopeKind.Unity_Awake, gameObject.name))
             {
                 VV_Awake();
             }
         }
         private void Update()
         {
-            using (new Scope(ScopeKind.Unity_Update, ((UnityEngine.Object)gameObject).name))
+            using (new Scope(ScopeKind.Unity_Update, gameObject.name))
             {
                 VV_Update();
             }
         }
         private void LateUpdate()
         {
-            using (new Scope(ScopeKind.Unity_LateUpdate, ((UnityEngine.Object)gameObject).name))
+            using (new Scope(ScopeKind.Unity_LateUpdate, gameObject.name))
             {
                 VV_LateUpdate();
             }

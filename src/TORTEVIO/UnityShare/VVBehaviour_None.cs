@@ -21,7 +21,7 @@ namespace TORTEVIO.UnityShare
         //
         private void Awake()
         {
-            using (new Scope(ScopeKind.Unity_Awake, ((UnityEngine.Object)gameObject).name))
+            using (new Scope(ScopeKind.Unity_Awake, gameObject.name))
             {
                 AwakeInit();
             }

@@ -34,7 +34,7 @@ namespace TORTEVIO.UnityShare
         //
         private void Start()
         {
-            using (new Scope(ScopeKind.Unity_Start, ((UnityEngine.Object)gameObject).name))
+            using (new Scope(ScopeKind.Unity_Start, gameObject.name))
             {
                 VV_Start();
             }

@@ -34,7 +34,7 @@ namespace TORTEVIO.UnityShare
         //
         private IEnumerator Start()
         {
-            using (new Scope(ScopeKind.Unity_Start, ((UnityEngine.Object)gameObject).name))
+            using (new Scope(ScopeKind.Unity_Start, gameObject.name))
             {
                 // The Scope stays open across every frame in which VV_Start yields, and is
                 // disposed only when that enumerator finishes and Start resumes past it.

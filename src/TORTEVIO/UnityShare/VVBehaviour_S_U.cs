@@ -35,14 +35,14 @@ namespace TORTEVIO.UnityShare
         //
         private void Start()
         {
-            using (new Scope(ScopeKind.Unity_Start, ((UnityEngine.Object)gameObject).name))
+            using (new Scope(ScopeKind.Unity_Start, gameObject.name))
             {
                 VV_Start();
             }
         }
         private void Update()
         {
-            using (new Scope(ScopeKind.Unity_Update, ((UnityEngine.Object)gameObject).name))
+            using (new Scope(ScopeKind.Unity_Update, gameObject.name))
             {
                 VV_Update();
             }

@@ -33,7 +33,7 @@ namespace TORTEVIO.UnityShare
         //
         private void Update()
         {
-            using (new Scope(ScopeKind.Unity_Update, ((UnityEngine.Object)gameObject).name))
+            using (new Scope(ScopeKind.Unity_Update, gameObject.name))
             {
                 VV_Update();
             }

@@ -34,14 +34,14 @@ namespace TORTEVIO.UnityShare
         //
         private void Update()
         {
-            using (new Scope(ScopeKind.Unity_Update, ((UnityEngine.Object)gameObject).name))
+            using (new Scope(ScopeKind.Unity_Update, gameObject.name))
             {
                 VV_Update();
             }
         }
         private void LateUpdate()
         {
-            using (new Scope(ScopeKind.Unity_LateUpdate, ((UnityEngine.Object)gameObject).name))
+            using (new Scope(ScopeKind.Unity_LateUpdate, gameObject.name))
             {
                 VV_LateUpdate();
             }

@@ -170,7 +170,7 @@ namespace TORTEVIO.UnityShare
 
         private void Awake()
         {
-            using (new Scope(ScopeKind.Unity_Awake, ((UnityEngine.Object)gameObject).name))
+            using (new Scope(ScopeKind.Unity_Awake, gameObject.name))
             {
                 VV_Awake();
                 OnRegisteLister();
@@ -178,7 +178,7 @@ namespace TORTEVIO.UnityShare
         }
         private void Start()
         {
-            using (new Scope(ScopeKind.Unity_Start, ((UnityEngine.Object)gameObject).name))
+            using (new Scope(ScopeKind.Unity_Start, gameObject.name))
             {
                 VV_Start();
             }
@@ -191,7 +191,7 @@ namespace TORTEVIO.UnityShare
 
         private void OnValidate()
         {
-            using (new Scope(ScopeKind.Unity_Validate, ((UnityEngine.Object)gameObject).name))
+            using (new Scope(ScopeKind.Unity_Validate, gameObject.name))
             {
                 VV_Validate();
             }
