@@ -518,7 +518,7 @@ namespace Utl
             // true.
             DateTime serTime = serverUd.DeadlineCashReward_2;
             // 하루 지나야 함.
-            if (TORTEVIO.Time.IsDayPassed((int)C.Rank.GameNormUtcOffset, serTime, curDt))
+            if (TORTEVIO.Time.IsDayPassed(C.Rank.GameNormUtcOffset, serTime, curDt))
             {
                 // Elapsed time counts from DeadlineCashReward_1, the same value whose equality
                 // with C.Time.BeginTime returned NotBuyItem earlier.
@@ -560,7 +560,7 @@ namespace Utl
             }
             DateTime serTime = serverUd.DeadlineCashReward_5;
             // 하루 지나야 함.
-            if (TORTEVIO.Time.IsDayPassed((int)C.Rank.GameNormUtcOffset, serTime, curDt))
+            if (TORTEVIO.Time.IsDayPassed(C.Rank.GameNormUtcOffset, serTime, curDt))
             {
                 TimeSpan runningTime = curDt - serverUd.DeadlineCashReward_4;
 

@@ -1621,7 +1621,7 @@ namespace T.Ud {
         }
         // Out-of-range reads return 0, the value every item gets in the constructor. For indexes
         // 30 and above, any two records therefore compare equal.
-        return (int)(0);
+        return 0;
     }
     /// <summary>
     /// Writes an owned store item by zero-based position. An index outside 0 to 29 is ignored

@@ -230,7 +230,7 @@ namespace TORTEVIO.R
                     }
                 }
 
-                info.AddInfo(paramInfo, (short)valueSum);
+                info.AddInfo(paramInfo, valueSum);
 
                 // The value reached the end of the name, so parsing is done.
                 if (valueEnd == spriteName.Length)

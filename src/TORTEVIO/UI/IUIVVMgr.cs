@@ -285,7 +285,7 @@ namespace TORTEVIO.UI
         /// Sized by Enum.Group.End. RegisteGroup writes directly into it, so its index must be
         /// below that size.
         /// </summary>
-        protected TORTEVIO.UI.Group.IUIGroup[] _groups = new TORTEVIO.UI.Group.IUIGroup[(int)Enum.Group.End];
+        protected TORTEVIO.UI.Group.IUIGroup[] _groups = new TORTEVIO.UI.Group.IUIGroup[Enum.Group.End];
 
         public void RegisteGroup(int groupIndex, TORTEVIO.UI.Group.IUIGroup group)
         {
@@ -309,7 +309,7 @@ namespace TORTEVIO.UI
             {
                 UILeagueProperty[] backup = LeagueProperties;
 
-                LeagueProperties = new UILeagueProperty[(int)Enum.League.End];
+                LeagueProperties = new UILeagueProperty[Enum.League.End];
 
                 for (int index = 0; index < LeagueProperties.Length; index++)
                 {
@@ -346,9 +346,9 @@ namespace TORTEVIO.UI
         {
             // Any wrong length, including null, resizes the array and overwrites every slot with
             // defaultValue, existing entries included.
-            if (value == null || value.Length != (int)Enum.Group.End)
+            if (value == null || value.Length != Enum.Group.End)
             {
-                Array.Resize(ref value, (int)Enum.Group.End);
+                Array.Resize(ref value, Enum.Group.End);
                 for (int index = 0; index < value.Length; index++)
                 {
                     value[index] = defaultValue;
@@ -358,7 +358,7 @@ namespace TORTEVIO.UI
 
         private bool IsValidLeagueProperties()
         {
-            if (LeagueProperties == null || LeagueProperties.Length != (int)Enum.League.End)
+            if (LeagueProperties == null || LeagueProperties.Length != Enum.League.End)
                 return false;
 
             for (int i = 0; i < LeagueProperties.Length; i++)
