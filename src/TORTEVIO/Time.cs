@@ -167,10 +167,10 @@ namespace TORTEVIO
             // With the UTC hour below 15 this returns today's 15:00 UTC, otherwise
             // tomorrow's. For example, 10:00 gives 15:00 the same day and 20:00 gives 15:00 the
             // next day.
-            if (System.DateTime.UtcNow.Hour < 15)
-                R = System.DateTime.UtcNow.Date.AddHours(15);
+            if (System.DateTime.UtcNow.Hour < C.UtcAddTime)
+                R = System.DateTime.UtcNow.Date.AddHours(C.UtcAddTime);
             else
-                R = AdsResetTime().AddHours(15);
+                R = AdsResetTime().AddHours(C.UtcAddTime);
 
             return R;
         }
