@@ -49,64 +49,64 @@ namespace Utl
 			return (T)Convert.ChangeType(result, typeof(T));
 		}
 
-		public static T MinusNumber<T>(T genericNumber, object addValue) where T : struct, IComparable, IFormattable, IConvertible
+		public static T MinusNumber<T>(T genericNumber, object minusValue) where T : struct, IComparable, IFormattable, IConvertible
 		{
 			object result = null;
 
 			if (typeof(T) == typeof(int))
 			{
 				int value = Convert.ToInt32(genericNumber);
-				value -= Convert.ToInt32(addValue);
+				value -= Convert.ToInt32(minusValue);
 				result = value;
 			}
 			else if (typeof(T) == typeof(long))
 			{
 				long value = Convert.ToInt64(genericNumber);
-				value -= Convert.ToInt64(addValue);
+				value -= Convert.ToInt64(minusValue);
 				result = value;
 			}
 			else if (typeof(T) == typeof(float))
 			{
 				float value = (float)Convert.ToDouble(genericNumber);
-				value -= (float)Convert.ToDouble(addValue);
+				value -= (float)Convert.ToDouble(minusValue);
 				result = value;
 			}
 			else if (typeof(T) == typeof(double))
 			{
 				double value = Convert.ToDouble(genericNumber);
-				value -= Convert.ToDouble(addValue);
+				value -= Convert.ToDouble(minusValue);
 				result = value;
 			}
 
 			return (T)Convert.ChangeType(result, typeof(T));
 		}
 
-		public static T MulNumber<T>(T genericNumber, object addValue) where T : struct, IComparable, IFormattable, IConvertible
+		public static T MulNumber<T>(T genericNumber, object mulValue) where T : struct, IComparable, IFormattable, IConvertible
 		{
 			object result = null;
 
 			if (typeof(T) == typeof(int))
 			{
 				int value = Convert.ToInt32(genericNumber);
-				value *= Convert.ToInt32(addValue);
+				value *= Convert.ToInt32(mulValue);
 				result = value;
 			}
 			else if (typeof(T) == typeof(long))
 			{
 				long value = Convert.ToInt64(genericNumber);
-				value *= Convert.ToInt64(addValue);
+				value *= Convert.ToInt64(mulValue);
 				result = value;
 			}
 			else if (typeof(T) == typeof(float))
 			{
 				float value = (float)Convert.ToDouble(genericNumber);
-				value *= (float)Convert.ToDouble(addValue);
+				value *= (float)Convert.ToDouble(mulValue);
 				result = value;
 			}
 			else if (typeof(T) == typeof(double))
 			{
 				double value = Convert.ToDouble(genericNumber);
-				value *= Convert.ToDouble(addValue);
+				value *= Convert.ToDouble(mulValue);
 				result = value;
 			}
 
@@ -118,32 +118,32 @@ namespace Utl
 		/// is -3. Dividing by zero throws for those types, while float and double give Infinity or
 		/// NaN.
 		/// </summary>
-		public static T DivNumber<T>(T genericNumber, object addValue) where T : struct, IComparable, IFormattable, IConvertible
+		public static T DivNumber<T>(T genericNumber, object divValue) where T : struct, IComparable, IFormattable, IConvertible
 		{
 			object result = null;
 
 			if (typeof(T) == typeof(int))
 			{
 				int value = Convert.ToInt32(genericNumber);
-				value /= Convert.ToInt32(addValue);
+				value /= Convert.ToInt32(divValue);
 				result = value;
 			}
 			else if (typeof(T) == typeof(long))
 			{
 				long value = Convert.ToInt64(genericNumber);
-				value /= Convert.ToInt64(addValue);
+				value /= Convert.ToInt64(divValue);
 				result = value;
 			}
 			else if (typeof(T) == typeof(float))
 			{
 				float value = (float)Convert.ToDouble(genericNumber);
-				value /= (float)Convert.ToDouble(addValue);
+				value /= (float)Convert.ToDouble(divValue);
 				result = value;
 			}
 			else if (typeof(T) == typeof(double))
 			{
 				double value = Convert.ToDouble(genericNumber);
-				value /= Convert.ToDouble(addValue);
+				value /= Convert.ToDouble(divValue);
 				result = value;
 			}
 

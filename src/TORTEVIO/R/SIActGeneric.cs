@@ -209,17 +209,17 @@ namespace TORTEVIO.R
                     return false;
                 }
 
-                short valueSum = 0;
+                short valueLength = 0;
 
 
                 // For a value that starts with a digit, this records the value's length in
                 // characters. In "Key_ActiveState_12", the type spans indices 4 to 14, the value
-                // starts at 16, and the name has length 18, so valueSum is 2. A value that does
+                // starts at 16, and the name has length 18, so valueLength is 2. A value that does
                 // not start with a digit keeps 0.
                 if ((find < spriteName.Length) && (spriteName[find] >= '0') && (spriteName[find] <= '9'))
                 {
                     /// 숫자 바운더리
-                    valueSum = (short)(valueEnd - find);
+                    valueLength = (short)(valueEnd - find);
                 }
                 else
                 {
@@ -230,7 +230,7 @@ namespace TORTEVIO.R
                     }
                 }
 
-                info.AddInfo(paramInfo, valueSum);
+                info.AddInfo(paramInfo, valueLength);
 
                 // The value reached the end of the name, so parsing is done.
                 if (valueEnd == spriteName.Length)

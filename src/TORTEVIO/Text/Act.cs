@@ -226,8 +226,8 @@ namespace TORTEVIO.Text
             {
                 var curChar = text[curIndex];
                 var curText = curChar.ToString();
-                var isErr   = int.TryParse(curText, out var val);
-                if(isErr)
+                var isDigit = int.TryParse(curText, out var val);
+                if(isDigit)
                 {
                     curIndex--;
                 }
@@ -280,8 +280,8 @@ namespace TORTEVIO.Text
             {
                 return endChar.ToString();
             }
-            char endString = text[text.Length-1];
-            if(endString == endChar)
+            char lastChar = text[text.Length-1];
+            if(lastChar == endChar)
             {
                 return text;
             }
