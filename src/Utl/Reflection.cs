@@ -30,13 +30,13 @@ namespace Utl
 			return list;
 		}
 
-		public static object GetValue(MemberInfo memberInfo, object obj, int index = -2147483648)
+		public static object GetValue(MemberInfo memberInfo, object obj, int index = int.MinValue)
 		{
 			PropertyInfo propertyInfo = memberInfo as PropertyInfo;
 			FieldInfo fieldInfo = memberInfo as FieldInfo;
 			// With the sentinel, the whole member value is returned, or null if the member is
 			// neither a field nor a property.
-			if (index == -2147483648)
+			if (index == int.MinValue)
 			{
 				return (propertyInfo == null) ? ((fieldInfo == null) ? null : fieldInfo.GetValue(obj)) : propertyInfo.GetValue(obj, null);
 			}
@@ -75,13 +75,13 @@ namespace Utl
 			}
 		}
 
-		public static void SetValue(MemberInfo memberInfo, object obj, object value, int index = -2147483648)
+		public static void SetValue(MemberInfo memberInfo, object obj, object value, int index = int.MinValue)
 		{
 			PropertyInfo propertyInfo = memberInfo as PropertyInfo;
 			FieldInfo fieldInfo = memberInfo as FieldInfo;
 			// With the sentinel, the whole member is replaced. A member that is neither a field
 			// nor a property is left untouched.
-			if (index == -2147483648)
+			if (index == int.MinValue)
 			{
 				if (propertyInfo != null)
 				{

@@ -326,7 +326,7 @@ public static readonly ValidTypes.EnumCheck Type = new ValidTypes.EnumCheck { In
 /// <summary>
 /// count
 /// </summary>
-public static readonly ValidTypes.LongCheck Count = new ValidTypes.LongCheck { MinValue = 0, MaxValue = 9223372036854775807 };
+public static readonly ValidTypes.LongCheck Count = new ValidTypes.LongCheck { MinValue = 0, MaxValue = long.MaxValue };
 
 /// <summary>
 /// step
@@ -349,7 +349,7 @@ public static readonly ValidTypes.EnumCheck Type = new ValidTypes.EnumCheck { In
 /// <summary>
 /// count
 /// </summary>
-public static readonly ValidTypes.LongCheck Count = new ValidTypes.LongCheck { MinValue = 0, MaxValue = 9223372036854775807 };
+public static readonly ValidTypes.LongCheck Count = new ValidTypes.LongCheck { MinValue = 0, MaxValue = long.MaxValue };
 
 /// <summary>
 /// complete
