@@ -451,14 +451,14 @@ namespace Utl
         //한국시간 기준 금요일입니까?
         public static bool KoreaTimeIsFriday(DateTime utcCurrent)
         {
-            DateTime korea = utcCurrent.AddHours(9.0);
+            DateTime korea = utcCurrent.AddHours(C.Time.KoreaUtcTime);
             return korea.DayOfWeek == DayOfWeek.Friday;
         }
 
         // 기준 시간 일주일이 지났는가? (기준 시간 : 한국 시간 '금요일 오후 3시')
         public static bool KoreaTimeOneWeekPassed(DateTime utcPrevious, DateTime utcCurrent)
         {
-            DateTime srcKorea = utcCurrent.Date.AddHours(9.0);
+            DateTime srcKorea = utcCurrent.Date.AddHours(C.Time.KoreaUtcTime);
             int offsetDays = 0;
 
             // offsetDays steps back to the most recent Friday, or stays 0 on a Friday. Wednesday
