@@ -451,14 +451,14 @@ namespace Utl
         //한국시간 기준 금요일입니까?
         public static bool KoreaTimeIsFriday(DateTime utcCurrent)
         {
-            DateTime korea = utcCurrent.AddHours(9.0);
+            DateTime korea = utcCurrent.AddHours(C.Time.KoreaUtcTime);
             return korea.DayOfWeek == DayOfWeek.Friday;
         }
 
         // 기준 시간 일주일이 지났는가? (기준 시간 : 한국 시간 '금요일 오후 3시')
         public static bool KoreaTimeOneWeekPassed(DateTime utcPrevious, DateTime utcCurrent)
         {
-            DateTime srcKorea = utcCurrent.Date.AddHours(9.0);
+            DateTime srcKorea = utcCurrent.Date.AddHours(C.Time.KoreaUtcTime);
             int offsetDays = 0;
 
             // offsetDays steps back to the most recent Friday, or stays 0 on a Friday. Wednesday
@@ -518,7 +518,7 @@ namespace Utl
             // true.
             DateTime serTime = serverUd.DeadlineCashReward_2;
             // 하루 지나야 함.
-            if (TORTEVIO.Time.IsDayPassed((int)C.Rank.GameNormUtcOffset, serTime, curDt))
+            if (TORTEVIO.Time.IsDayPassed(C.Rank.GameNormUtcOffset, serTime, curDt))
             {
                 // Elapsed time counts from DeadlineCashReward_1, the same value whose equality
                 // with C.Time.BeginTime returned NotBuyItem earlier.
@@ -560,7 +560,7 @@ namespace Utl
             }
             DateTime serTime = serverUd.DeadlineCashReward_5;
             // 하루 지나야 함.
-            if (TORTEVIO.Time.IsDayPassed((int)C.Rank.GameNormUtcOffset, serTime, curDt))
+            if (TORTEVIO.Time.IsDayPassed(C.Rank.GameNormUtcOffset, serTime, curDt))
             {
                 TimeSpan runningTime = curDt - serverUd.DeadlineCashReward_4;
 
