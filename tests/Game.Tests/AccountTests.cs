@@ -6,7 +6,7 @@ using Xunit;
 
 namespace Game.Tests
 {
-    /// <summary>Jobs 1 to 5: the version prompt, sign-in, nickname, log out and account link. Each test leaves the game signed in and playing.</summary>
+    /// <summary>The version prompt, sign-in, nickname, log out and account link. Each test leaves the game signed in and playing.</summary>
     [Collection("game")]
     public class AccountTests
     {

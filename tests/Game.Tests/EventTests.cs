@@ -5,7 +5,7 @@ using Xunit;
 
 namespace Game.Tests
 {
-    /// <summary>Job 35: the event shop, the bingo board and the day's attendance.</summary>
+    /// <summary>The event shop, the bingo board and the day's attendance.</summary>
     [Collection("game")]
     public class EventTests
     {

@@ -6,7 +6,7 @@ using GuardianType = T.Guardian.GuardianType;
 
 namespace Game.Tests
 {
-    /// <summary>Jobs 9 to 13, 20 and 23: hiring and levelling guardians, a guardian's rebirth level and transcendence,
+    /// <summary>Hiring and levelling guardians, a guardian's rebirth level and transcendence,
     /// awakening, magic stones, costumes, the party and servants, through their windows, against the server stand-in's
     /// record.</summary>
     [Collection("game")]

@@ -3,7 +3,7 @@ using Xunit;
 
 namespace Game.Tests
 {
-    /// <summary>Jobs 14 to 19, 21 and 22: the hero's boosts, blessings, magic stick, relics, rebirth, alchemy and storage, paid for on the server.</summary>
+    /// <summary>The hero's boosts, blessings, magic stick, relics, rebirth, alchemy and storage, paid for on the server.</summary>
     [Collection("game")]
     public class HeroTests
     {

@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Game.Tests
 {
-    /// <summary>Jobs 33 and 34: the day's mini-game plays and their price, the coin store, the exploration window's first opening.</summary>
+    /// <summary>The day's mini-game plays and their price, the coin store, the exploration window's first opening.</summary>
     [Collection("game")]
     public class MiniGameTests
     {

@@ -5,7 +5,7 @@ using Xunit;
 
 namespace Game.Tests
 {
-    /// <summary>Jobs 36 to 38: missions and achievements, story, album.</summary>
+    /// <summary>Missions and achievements, story, album.</summary>
     [Collection("game")]
     public class MissionTests
     {

@@ -5,7 +5,7 @@ using Xunit;
 
 namespace Game.Tests
 {
-    /// <summary>Jobs 8 and 31 to 34: the boss challenge, raids, the returning dungeon, mini-games and exploration.</summary>
+    /// <summary>The boss challenge, raids, the returning dungeon, mini-games and exploration.</summary>
     [Collection("game")]
     public class ModeTests
     {

@@ -6,7 +6,7 @@ using Xunit;
 
 namespace Game.Tests
 {
-    /// <summary>Job 48: every window and menu opens by the code's own path and closes again, with no exception.</summary>
+    /// <summary>Every window and menu opens by the code's own path and closes again, with no exception.</summary>
     [Collection("game")]
     public class NavigationTests
     {

@@ -5,7 +5,7 @@ using Xunit;
 
 namespace Game.Tests
 {
-    /// <summary>Jobs 42, 43 and 47: options and language, saving to the server and the resume check, the dev panel's server address.</summary>
+    /// <summary>Options and language, saving to the server and the resume check, the dev panel's server address.</summary>
     [Collection("game")]
     public class OptionTests
     {

@@ -4,7 +4,7 @@ using Xunit;
 
 namespace Game.Tests
 {
-    /// <summary>Jobs 24 to 30: mail, coupon, ruby shop, in-app purchase, gacha, ad rewards, idle gold and the monthly pass.</summary>
+    /// <summary>Mail, coupon, ruby shop, in-app purchase, gacha, ad rewards, idle gold and the monthly pass.</summary>
     [Collection("game")]
     public class ShopTests
     {

@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Game.Tests
 {
-    /// <summary>Jobs 39 to 41: rankings and other players' details, profile, lobby background.</summary>
+    /// <summary>Rankings and other players' details, profile, lobby background.</summary>
     [Collection("game")]
     public class SocialTests
     {

@@ -6,7 +6,7 @@ using Step = TORTEVIO.Tutorial.Tutorial;
 
 namespace Game.Tests
 {
-    /// <summary>Jobs 44 to 46: tutorials and guides, community links, anti-cheat.</summary>
+    /// <summary>Tutorials and guides, community links, anti-cheat.</summary>
     [Collection("game")]
     public class TutorialTests
     {
