@@ -53,7 +53,7 @@ namespace Game.Tests
             var master = UserData.Instance.MasterValue;
             var storage = UserData.Instance.StorageValue;
             // the default background, else a guardian's, which the server sells for rubies where not owned yet
-            int chosen = master.LobbyBg == 0 ? Api.Id.AlbumGuardianBgResourceId((T.Guardian.GuardianType)2, 0) : 0;
+            int chosen = master.LobbyBg == 0 ? Api.Id.AlbumGuardianBgResourceId(T.Guardian.GuardianType.루시드, 0) : 0;
             storage.Ruby = System.Math.Max(storage.Ruby, 200);
             StartedGame.BackUp();
             UI.G.LobbyBgId = chosen;

@@ -108,7 +108,7 @@ namespace Game.Tests
             Give(0, 50, 0);
             for (int play = 1; play <= 4; play++)
             {
-                Assert.Equal("0", PlayMine());
+                Assert.Equal(((int)T.Server.Err.Success).ToString(), PlayMine());
                 Window<LanveVio.MiniGameResultWindow>("MiniGameResultWindow");
                 Assert.Equal(play, Melvania.Ask.User.GetMiniGameCount(Server, T.Server.MiniGame.Mine));
                 Assert.Equal(play < 4 ? 50 : 0, UserData.Instance.StorageValue.Ruby);
@@ -146,7 +146,7 @@ namespace Game.Tests
             store.GetComponentsInChildren<LanveVio.MiniGameStoreItem>().First(r => r._priceText.text == "100").ButtonClick();
             Window<LanveVio.BuyMultipleWindow>("BuyMultipleWindow").OKBtn();
             Assert.Equal(T.Server.Msg.마력_결정, UI.G.FocusSubStoreItemInfo.MsgType);
-            Assert.Equal("0", Answer("BuyMiniGameItem"));
+            Assert.Equal(((int)T.Server.Err.Success).ToString(), Answer("BuyMiniGameItem"));
             Assert.True(StartedGame.Until(() => Server.MiniGameMoney == 900), "the coins were not taken");
             Assert.Equal(900, (int)Record("Server")["MiniGameMoney"]);
             Assert.Equal(mail + 1, Melvania.Ask.Msg.Count(UserData.Instance.PostValue));

@@ -86,7 +86,7 @@ namespace Game.Tests
             SubContents().RaidBtn((int)T.Server.RaidType.SeasonRaid);
             Window<LanveVio.RaidWindow>("RaidWindow").RaidJoin();
             Confirm();
-            Assert.Equal("0", Answer("StartRaid_v2"));
+            Assert.Equal(((int)T.Server.Err.Success).ToString(), Answer("StartRaid_v2"));
             Assert.True(StartedGame.Until(() => Api.Query.Stage.IsRaidStage), "no raid stage");
         }
 
@@ -106,7 +106,7 @@ namespace Game.Tests
         {
             EnterRaid();
             Quit();
-            Assert.Equal("0", Answer("ResultRaid"));
+            Assert.Equal(((int)T.Server.Err.Success).ToString(), Answer("ResultRaid"));
             Assert.True(StartedGame.Until(() => UI.G.RaidResult[0]));
             Window<LanveVio.RaidResultWindow>("RaidResultWindow");
             CloseAll();
@@ -120,12 +120,12 @@ namespace Game.Tests
             EnterRaid(); // the day's first entry is free
             Assert.Equal(1, UserData.Server.RaidAccept);
             Quit();
-            Assert.Equal("0", Answer("ResultRaid"));
+            Assert.Equal(((int)T.Server.Err.Success).ToString(), Answer("ResultRaid"));
             // The raid window comes back with the result: its daily row is done.
             var daily = Window<LanveVio.RaidWindow>("RaidWindow").GetComponentsInChildren<RaidRewardItem>().Single(r => r._type == T.Map.RaidRewardType.Daily);
             Assert.Equal("1", daily._current.text);
             daily.ButtonClick();
-            Assert.Equal("0", Answer("RewardRaid"));
+            Assert.Equal(((int)T.Server.Err.Success).ToString(), Answer("RewardRaid"));
             Assert.True(StartedGame.Until(() => UserData.Instance.ServerValue.RaidDailyReset));
             CloseAll();
         }
@@ -138,7 +138,7 @@ namespace Game.Tests
             Assert.Equal(2, UserData.Server.RaidAccept);
             Assert.Equal(0, UserData.Instance.StorageValue.GetAllRuby());
             Quit();
-            Assert.Equal("0", Answer("ResultRaid"));
+            Assert.Equal(((int)T.Server.Err.Success).ToString(), Answer("ResultRaid"));
             CloseAll();
         }
 
@@ -181,7 +181,7 @@ namespace Game.Tests
             Window<LanveVio.ReprintListWindow>("ReprintListWindow")._reprintBanner.ButtonClick();
             Window<LanveVio.ReprintWindow>("ReprintWindow").ReprintJoin();
             Confirm();
-            Assert.Equal("0", Answer("StartReprint"));
+            Assert.Equal(((int)T.Server.Err.Success).ToString(), Answer("StartReprint"));
             Assert.True(StartedGame.Until(() => Api.Query.Stage.IsReprintStage), "no reprint stage");
         }
 
@@ -203,7 +203,7 @@ namespace Game.Tests
             Assert.Equal(2, UserData.Server.ReprintAccept);
             // The clear's answer brings the rubies left after the entry.
             StartedGame.Post(E.ReprintAcceptRequest.GetFromPool(E.ReprintAcceptRequest.RequestKind.ClearReprint));
-            Assert.Equal("0", Answer("ResultReprint"));
+            Assert.Equal(((int)T.Server.Err.Success).ToString(), Answer("ResultReprint"));
             Assert.True(StartedGame.Until(() => UserData.Instance.StorageValue.GetAllRuby() == 0));
             Window<LanveVio.ReprintWindow>("ReprintWindow");
             CloseAll();
@@ -216,13 +216,13 @@ namespace Game.Tests
             EnterReprint();
             // The kill of the boss on its last area asks for the clear (S/Map.cs).
             StartedGame.Post(E.ReprintAcceptRequest.GetFromPool(E.ReprintAcceptRequest.RequestKind.ClearReprint));
-            Assert.Equal("0", Answer("ResultReprint"));
+            Assert.Equal(((int)T.Server.Err.Success).ToString(), Answer("ResultReprint"));
             var window = Window<LanveVio.ReprintWindow>("ReprintWindow");
             int level = Melvania.Ask.ReprintDungeon.GetFirstClearLevel(reprint, 1);
             Assert.True(level > 0);
             // The level's row shows its mission done.
             window.GetComponentsInChildren<LanveVio.ReprintMissionItem>().First(r => r._goal.text == "1" && r._current.text == "1").ButtonClick();
-            Assert.Equal("0", Answer("RewardReprintLevel"));
+            Assert.Equal(((int)T.Server.Err.Success).ToString(), Answer("RewardReprintLevel"));
             Assert.True(StartedGame.Until(() => Melvania.Ask.ReprintDungeon.GetRewardLevel(reprint, 1, level)));
 
             // The row, its reward taken, sends no more: its request again is refused.
@@ -243,7 +243,7 @@ namespace Game.Tests
             Assert.True(StartedGame.Until(() => game._info.text == "1"), "the obstacle was not jumped");
             game.CloseBtn();
             Confirm();
-            Assert.Equal("0", Answer("ResultMiniGame"));
+            Assert.Equal(((int)T.Server.Err.Success).ToString(), Answer("ResultMiniGame"));
             Window<LanveVio.MiniGameResultWindow>("MiniGameResultWindow");
             Assert.Equal(T.Server.MiniGame.Runner, UI.G.MiniGameType);
             Assert.Equal(coins + 1, UserData.Instance.ServerValue.MiniGameMoney);
@@ -300,7 +300,7 @@ namespace Game.Tests
             }
             window.StartExploration(); // with fewer than five servants it asks first
             Confirm();
-            Assert.Equal("0", Answer("Advanture"));
+            Assert.Equal(((int)T.Server.Err.Success).ToString(), Answer("Advanture"));
             Assert.True(StartedGame.Until(() => Melvania.Ask.Adventure.MakeAdventureInfoFromServerUd(T.Server.AdventureKind.Level1, server).Count == 2), "both servants did not go");
 
             window = OpenExploration(); // the start closed it
@@ -309,7 +309,7 @@ namespace Game.Tests
             lock (_answers) _answers.Clear();
             StartedGame.Post(E.PopupConfirm.GetFromPool(E.PopupConfirmState.Confirm, E.ConfirmPopupType.ExplorationComplete));
             Assert.Equal((int)T.Server.Err.FailAdvanture + " FailAdvanture", Answer("Advanture"));
-            Assert.NotEqual(0, server.GetAdventureServantInfo(1));
+            Assert.NotEqual(0, server.GetAdventureServantInfo((int)T.Server.AdventureKind.Level1));
             CloseAll();
         }
     }

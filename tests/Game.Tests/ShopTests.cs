@@ -255,7 +255,7 @@ namespace Game.Tests
             Object.FindObjectOfType<MainUI.MenuWindow>().ReceiveAllMsg(); // the list is rebuilt only on a claim or a coupon (MenuPanel), so the new mail has no row yet
             Assert.True(StartedGame.Until(() => S.Storage.Instance.GameData.GetStoreItem(T.Storage.StoreItemType.각성_물약_10_퍼센트).HaveCount == potions + 1));
             Assert.Equal(0, UserData.Server.TotalMessageCount);
-            Assert.Contains(_game.Server.Record(global::G.UserId, "Storage").Properties(), p => p.Name.StartsWith("OwnStoreItem") && (int)p.Value == 1100000 + potions + 1);
+            Assert.Contains(_game.Server.Record(global::G.UserId, "Storage").Properties(), p => p.Name.StartsWith("OwnStoreItem") && (int)p.Value == (int)T.Storage.StoreItemType.각성_물약_10_퍼센트 * 100000 + potions + 1);
             Menu(MainUI.MenuType.Post, false);
         }
     }

@@ -198,14 +198,14 @@ namespace Game.Tests
         {
             var storage = UserData.Instance.StorageValue;
             var state = UserData.Instance.CostumeStateValue;
-            int ruby = storage.Ruby, paid = storage.PayedRuby, owned = state.GetCostumeBg(2);
-            UI.G.SelectedLobbyBgId = Api.Id.AlbumGuardianBgResourceId((T.Guardian.GuardianType)2, 3, true);
+            int ruby = storage.Ruby, paid = storage.PayedRuby, owned = state.GetCostumeBg((int)T.Guardian.GuardianType.루시드);
+            UI.G.SelectedLobbyBgId = Api.Id.AlbumGuardianBgResourceId(T.Guardian.GuardianType.루시드, 3, true);
             storage.Ruby = 100; storage.PayedRuby = 0; // less than the 300 of a costume's background
             StartedGame.Post(E.PopupUIRequest.GetFromPool(E.WindowType.UnEquipWindow));
             GetWindow<LanveVio.UnEquipWindow>("UnEquipWindow").BuyBtn();
             GetWindow<LanveVio.PopupWindow>("NotEnoughRubyWindow");
             Assert.False(Sent("ChangeLobbyBg"));
-            Assert.Equal(owned, state.GetCostumeBg(2));
+            Assert.Equal(owned, state.GetCostumeBg((int)T.Guardian.GuardianType.루시드));
             Assert.Equal(100, storage.Ruby);
             Close("NotEnoughRubyWindow");
             if (GameObject.Find("UnEquipWindow") != null && GameObject.Find("UnEquipWindow").activeSelf)
