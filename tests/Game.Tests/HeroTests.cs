@@ -39,8 +39,7 @@ namespace Game.Tests
         {
             GameObject prompt = null;
             Assert.True(StartedGame.Until(() => (prompt = GameObject.Find(name)) != null), name + " not shown; open: " + string.Join(",", System.Linq.Enumerable.Select(System.Linq.Enumerable.Where(Object.FindObjectOfType<LanveVio.LanveVioScene>()._popupWindows, w => w.activeSelf), w => w.name)) + " " + LanveVio.PopupUIConfirmCancel.PopupType);
-            var window = prompt.GetComponent<LanveVio.PopupWindow>();
-            window.OKBtn();
+            prompt.GetComponent<LanveVio.PopupWindow>().OKBtn();
             StartedGame.Until(() => !prompt.activeSelf, 45);
             if (prompt.activeSelf)
                 StartedGame.Post(E.PopupUIRequest.GetFromPool(E.PopupUIRequest.CloseType.PressUI));
@@ -166,7 +165,7 @@ namespace Game.Tests
             Confirm(E.ConfirmPopupType.SummonRelic);
             Assert.True(StartedGame.Until(() => Melvania.Ask.Relic.HasCount(relics) == open + 1));
             Assert.Equal(0, Storage.Venus);
-            var shown = GameObject.Find("RelicWindow");
+            GameObject shown = null;
             Assert.True(StartedGame.Until(() => (shown = GameObject.Find("RelicWindow")) != null));
             StartedGame.Post(E.PopupUIRequest.GetFromPool(E.PopupUIRequest.CloseType.PressUI));
             Assert.True(StartedGame.Until(() => !shown.activeSelf));

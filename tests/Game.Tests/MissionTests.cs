@@ -181,8 +181,7 @@ namespace Game.Tests
             Assert.True(StartedGame.Until(() => (detail = GameObject.Find("AlbumDetailWindow")) != null));
             Frames(10);
             // The guardian's first costume: its title, explanation and story, none the language file's out-of-range text.
-            var window = detail.GetComponent<LanveVio.AlbumDetailWindow>();
-            Assert.Equal(R.Lang.Text(T.SubId.LangGuardianCostume.Title, (int)T.Guardian.GuardianType.시그룬, 0), window._nameText.text);
+            Assert.Equal(R.Lang.Text(T.SubId.LangGuardianCostume.Title, (int)T.Guardian.GuardianType.시그룬, 0), detail.GetComponent<LanveVio.AlbumDetailWindow>()._nameText.text);
             Assert.DoesNotContain(detail.GetComponentsInChildren<UnityEngine.UI.Text>(), t => t.text.StartsWith("Lang"));
             Close(detail);
             Close(album);

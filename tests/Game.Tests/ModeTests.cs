@@ -22,7 +22,7 @@ namespace Game.Tests
         void Give(string part, string field, object value)
         {
             _game.Server.Record(global::G.UserId, part)[field] = Newtonsoft.Json.Linq.JToken.FromObject(value);
-            object ud = part == "Server" ? (object)UserData.Instance.ServerValue : UserData.Instance.StorageValue;
+            object ud = part == "Server" ? UserData.Instance.ServerValue : UserData.Instance.StorageValue;
             ud.GetType().GetProperty(field).SetValue(ud, value);
         }
 

@@ -101,8 +101,7 @@ namespace Game.Tests
         public void ASignalSentBeforeItsWaitIsNotLost()
         {
             Api.Process.SendSignal("test signal");
-            var wait = Wait.Signal("test signal");
-            Assert.False(wait.keepWaiting);
+            Assert.False(Wait.Signal("test signal").keepWaiting);
             Assert.True(Wait.Signal("never sent").keepWaiting);
         }
 

@@ -197,8 +197,8 @@ namespace Game.Tests
             try
             {
                 var banner = Object.FindObjectOfType<LobbyBanner>();
-                var field = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
-                System.Func<string, object> state = name => typeof(LobbyBanner).GetField(name, field).GetValue(banner);
+                var flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+                System.Func<string, object> state = name => typeof(LobbyBanner).GetField(name, flags).GetValue(banner);
                 int gacha = Api.Id.ToId(T.SubId.GetSpriteAtExtend.UIPanelList__BannerGacha, 41);
                 // Its arrows turn the banner the shorter way (left from lobby banners 0 to 2, round to the last gacha
                 // banner; right from 3 and 4) until one of the four gacha banners has settled in the centre.

@@ -174,9 +174,9 @@ namespace Game.Tests
             try
             {
                 var panel = System.Array.Find(Object.FindObjectOfType<GameLobby.LobbyBgSelectWindow>()._panels, p => p._selectType == GameLobby.BgSelectType.Lobby);
-                var field = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
-                var ids = (List<int>)typeof(GameLobby.LobbyBgSelectPanel).GetField("_bgIds", field).GetValue(panel);
-                System.Func<int> owned = () => (int)typeof(GameLobby.LobbyBgSelectPanel).GetField("_count", field).GetValue(panel);
+                var flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+                var ids = (List<int>)typeof(GameLobby.LobbyBgSelectPanel).GetField("_bgIds", flags).GetValue(panel);
+                System.Func<int> owned = () => (int)typeof(GameLobby.LobbyBgSelectPanel).GetField("_count", flags).GetValue(panel);
                 Object.FindObjectOfType<GameLobby.GameLobbyScene>().ShowBgChangeWindow(true);
                 int slot = ids.FindIndex(id => !Melvania.Game.F.GetHaveCostumeBg(state, id)), bgId = ids[slot], count = owned();
                 panel.SelectLobbyBg(slot);
