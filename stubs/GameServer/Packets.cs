@@ -1163,10 +1163,6 @@ internal sealed class Packets
     }
 
     /// <summary>
-    /// A season raid's daily (1) or season (2) reward, once a day or a season: RaidDailyReset and RaidSeasonReward
-    /// say it is taken. A servant raid's flags are packed into RaidTapCount, which the record does not keep.
-    /// </summary>
-    /// <summary>
     /// A returning dungeon cleared on the key that StartReprint gave (season x 100 + level), which it spends: the
     /// season's info (Melvania.Ask.ReprintDungeon: costume flag x 10000 + highest level cleared x 100 + clears, at
     /// most 99) takes the level and one clear more.
@@ -1205,6 +1201,10 @@ internal sealed class Packets
         return res;
     }
 
+    /// <summary>
+    /// A season raid's daily (1) or season (2) reward, once a day or a season: RaidDailyReset and RaidSeasonReward
+    /// say it is taken. A servant raid's flags are packed into RaidTapCount, which the record does not keep.
+    /// </summary>
     private static JObject RewardRaid(User user, JObject req, JObject res, JObject ud)
     {
         int type = (int)req["RewardType"];
@@ -1698,7 +1698,7 @@ internal sealed class Packets
         else
         {
             now = held;
-            // the client keeps an equipped 전설마석 with its lock digit set, any other stone without (Guardian.cs:546)
+            // the client keeps an equipped 전설마석 with its lock digit set, any other stone without (S.GameSystem.Guardian, on an Equip answer)
             guardians[key] = type == 2 ? id + ((id / 100000 % 10 == 3 ? 1 : 0) - locked) * 1000000 : EmptyStone;
         }
         res["InventoryIndex"] = slot;
@@ -1846,7 +1846,6 @@ internal sealed class Packets
         return res;
     }
 
-    /// <summary>The first slot of the inventory (of its current size) that holds the id.</summary>
     /// <summary>The OwnStoreItem slot (0 to 29) that holds a store item type (0: an empty slot), or 30 when none does.</summary>
     private static int StoreSlot(JObject storage, int type)
     {
@@ -1856,6 +1855,7 @@ internal sealed class Packets
         return i;
     }
 
+    /// <summary>The first slot of the inventory (of its current size) that holds the id.</summary>
     private static int Slot(JObject storage, int id)
     {
         for (int i = 0, size = Int(storage, "CurrentInventorySize", 30); i < size && i < 100; i++)
