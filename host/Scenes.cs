@@ -142,7 +142,7 @@ static class Scenes
     /// <summary>What a window's scene object holds beyond the blank fill: its panels, rows and the arrays the code indexes.</summary>
     static void Window(GameObject window)
     {
-        var w = window.GetComponent(gGame.GetType("LanveVio.PopupWindow")).GetType().FullName;
+        var script = window.GetComponent(gGame.GetType("LanveVio.PopupWindow")).GetType().FullName;
         switch (window.name)
         {
             case "MainStoryWindow":
@@ -169,7 +169,7 @@ static class Scenes
                 Slots(window, "_menuBtns", 4); Slots(window, "_subMenuBtns", 3); Slots(window, "_newIcons", 4);
                 Slots(window, "_daily", 2); Slots(window, "_limit", 2); Slots(window, "_transcendence", 2); Slots(window, "_missionPoint", 1);
                 Slots(window, "_amounts", 3); Slots(window, "_icons", 3);
-                Counter(window, w, "_rubyText", MainUI.TextType.Ruby);
+                Counter(window, script, "_rubyText", MainUI.TextType.Ruby);
                 // One achievement panel for each MissionTypes menu up to CultivateDetail.
                 Slots(window, "_panels", 8, "LanveVio.AchievementPanel", (panel, i) =>
                 {
@@ -260,7 +260,7 @@ static class Scenes
             case "StoryWindow":
                 Slots(window, "_charactorsPos", 2); Slots(window, "_namePos", 2); Slots(window, "_shadows", 2);
                 Slots(window, "_charactors", 2); Slots(window, "_faces", 2); Slots(window, "_name", 2);
-                Linked(window, w, "_arrow");
+                Linked(window, script, "_arrow");
                 break;
             case "SubContentsWindow":
                 Slots(window, "_gagePanels", 2);
@@ -295,8 +295,8 @@ static class Scenes
                 break;
             case "AlbumDetailWindow":
                 Sized(window, "_subBtns", Enum.GetNames(typeof(LanveVio.AlbumDetailWindow.ViewType)).Length);
-                Linked(window, w, "_unitScript");
-                Linked(window, w, "_monsterScript");
+                Linked(window, script, "_unitScript");
+                Linked(window, script, "_monsterScript");
                 break;
             case "AlbumWindow":
                 // Tabs 0 to 3 of the guardian album, 4 and 5 of the servant album; a button panel for each album.
@@ -353,21 +353,21 @@ static class Scenes
                 Sized(window, "_ilenoarSprites", 3);
                 break;
             case "ChargeGoldWindow":
-                Counter(window, w, "_gold", MainUI.TextType.Gold);
+                Counter(window, script, "_gold", MainUI.TextType.Gold);
                 break;
             case "GameEventWindow":
                 // The season's window (EventWindow). GameEventWindow and GameEventWindow3 page between two menus, the event's
                 // page and the event shop (GameEventWindow's with a row for each item, 코스튬_쿠폰 to 골드_10만);
                 // AniversityWindow shows one panel, GameEventWindow2 none.
-                if (w == "GameEventWindow2")
+                if (script == "GameEventWindow2")
                     break;
-                Panels(window, w == "AniversityWindow" ? new[] { Panel(window, "LanveVio.PopupPanel") } : new[] { Panel(window, "LanveVio.PopupPanel"), Panel(window, "LanveVio.PopupPanel") });
-                for (int i = 0; w == "GameEventWindow" && i < 13; i++)
+                Panels(window, script == "AniversityWindow" ? new[] { Panel(window, "LanveVio.PopupPanel") } : new[] { Panel(window, "LanveVio.PopupPanel"), Panel(window, "LanveVio.PopupPanel") });
+                for (int i = 0; script == "GameEventWindow" && i < 13; i++)
                     Place(Child(window.GetComponent<LanveVio.PopupWindow>()._panels[1].gameObject, "EventListItem"), "LanveVio.EventListItem");
                 break;
             case "GuardianInfoWindow":
-                Counter(window, w, "_goldText", MainUI.TextType.Gold);
-                Counter(window, w, "_rubyText", MainUI.TextType.Ruby);
+                Counter(window, script, "_goldText", MainUI.TextType.Gold);
+                Counter(window, script, "_rubyText", MainUI.TextType.Ruby);
                 Sized(window, "_sortBtns", Enum.GetNames(typeof(LanveVio.GuardianInfoWindow.ButtonState)).Length);
                 Sized(window, "_sealedSortBtns", Enum.GetNames(typeof(LanveVio.GuardianInfoWindow.ButtonState)).Length);
                 Sized(window, "_menuBtns", 4);
@@ -685,9 +685,9 @@ static class Scenes
     }
 
     /// <summary>A MainUIText field of a window: the label of the counter of the given type.</summary>
-    static void Counter(GameObject window, string w, string field, MainUI.TextType type)
+    static void Counter(GameObject window, string script, string field, MainUI.TextType type)
     {
-        var label = Linked(window, w, field);
+        var label = Linked(window, script, field);
         Place(label, "UnityEngine.UI.Text");
         label.GetComponent<MainUI.MainUIText>()._type = type;
     }
