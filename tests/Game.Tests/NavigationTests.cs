@@ -6,7 +6,7 @@ using Xunit;
 
 namespace Game.Tests
 {
-    /// <summary>Job 48: every window and menu opens by the code's own path and closes again, with no exception.</summary>
+    /// <summary>Every window and menu opens by the code's own path and closes again, with no exception.</summary>
     [Collection("game")]
     public class NavigationTests
     {
@@ -35,9 +35,9 @@ namespace Game.Tests
             ["AlbumWindow"] = () => UI.G.FocusAlbumType = UI.AlbumType.Guardian,
             ["AttendRewardWindow"] = () => UserData.Instance.ServerValue.AttendPosition = Math.Max(1, UserData.Instance.ServerValue.AttendPosition),
             ["BuyMultipleWindow"] = () => UI.G.FocusSubStoreItemInfo = new T.Bs.GameStoreInfo { MsgType = T.Server.Msg.이미르_포션, Count = 1, Price = 100 },
-            ["CostumeWindow"] = () => UI.G.FocusUnitId = Api.Query.Guardian.GetGameData((T.Guardian.GuardianType)1).UnitId(),
+            ["CostumeWindow"] = () => UI.G.FocusUnitId = Api.Query.Guardian.GetGameData(T.Guardian.GuardianType.시그룬).UnitId(),
             ["FacebookWindow"] = () => UI.G.FocusScreenshot = new Texture2D((int)C.ScWidth, (int)C.ScHeight, TextureFormat.RGB24, false),
-            ["GuardianInfoWindow"] = () => UI.G.FocusUnitId = Api.Query.Guardian.GetGameData((T.Guardian.GuardianType)1).UnitId(),
+            ["GuardianInfoWindow"] = () => UI.G.FocusUnitId = Api.Query.Guardian.GetGameData(T.Guardian.GuardianType.시그룬).UnitId(),
             ["RelicWindow"] = () => UI.G.FocusRelicType = T.Relic.RelicType.MasterPercentDamageUp,
             ["ReprintWindow"] = () => G.ReprintDungeon.Season = 1,
             ["TutorialWindow"] = () => TutorialManager.TutorialType = E.TutorialType.Rebirth,

@@ -4,7 +4,7 @@ using Xunit;
 
 namespace Game.Tests
 {
-    /// <summary>Jobs 24 to 30: mail, coupon, ruby shop, in-app purchase, gacha, ad rewards, idle gold and the monthly pass.</summary>
+    /// <summary>Mail, coupon, ruby shop, in-app purchase, gacha, ad rewards, idle gold and the monthly pass.</summary>
     [Collection("game")]
     public class ShopTests
     {
@@ -197,8 +197,8 @@ namespace Game.Tests
             try
             {
                 var banner = Object.FindObjectOfType<LobbyBanner>();
-                var field = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
-                System.Func<string, object> state = name => typeof(LobbyBanner).GetField(name, field).GetValue(banner);
+                var flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+                System.Func<string, object> state = name => typeof(LobbyBanner).GetField(name, flags).GetValue(banner);
                 int gacha = Api.Id.ToId(T.SubId.GetSpriteAtExtend.UIPanelList__BannerGacha, 41);
                 // Its arrows turn the banner the shorter way (left from lobby banners 0 to 2, round to the last gacha
                 // banner; right from 3 and 4) until one of the four gacha banners has settled in the centre.
@@ -255,7 +255,7 @@ namespace Game.Tests
             Object.FindObjectOfType<MainUI.MenuWindow>().ReceiveAllMsg(); // the list is rebuilt only on a claim or a coupon (MenuPanel), so the new mail has no row yet
             Assert.True(StartedGame.Until(() => S.Storage.Instance.GameData.GetStoreItem(T.Storage.StoreItemType.각성_물약_10_퍼센트).HaveCount == potions + 1));
             Assert.Equal(0, UserData.Server.TotalMessageCount);
-            Assert.Contains(_game.Server.Record(global::G.UserId, "Storage").Properties(), p => p.Name.StartsWith("OwnStoreItem") && (int)p.Value == 1100000 + potions + 1);
+            Assert.Contains(_game.Server.Record(global::G.UserId, "Storage").Properties(), p => p.Name.StartsWith("OwnStoreItem") && (int)p.Value == (int)T.Storage.StoreItemType.각성_물약_10_퍼센트 * 100000 + potions + 1);
             Menu(MainUI.MenuType.Post, false);
         }
     }

@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Game.Tests
 {
-    /// <summary>Jobs 39 to 41: rankings and other players' details, profile, lobby background.</summary>
+    /// <summary>Rankings and other players' details, profile, lobby background.</summary>
     [Collection("game")]
     public class SocialTests
     {
@@ -174,9 +174,9 @@ namespace Game.Tests
             try
             {
                 var panel = System.Array.Find(Object.FindObjectOfType<GameLobby.LobbyBgSelectWindow>()._panels, p => p._selectType == GameLobby.BgSelectType.Lobby);
-                var field = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
-                var ids = (List<int>)typeof(GameLobby.LobbyBgSelectPanel).GetField("_bgIds", field).GetValue(panel);
-                System.Func<int> owned = () => (int)typeof(GameLobby.LobbyBgSelectPanel).GetField("_count", field).GetValue(panel);
+                var flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+                var ids = (List<int>)typeof(GameLobby.LobbyBgSelectPanel).GetField("_bgIds", flags).GetValue(panel);
+                System.Func<int> owned = () => (int)typeof(GameLobby.LobbyBgSelectPanel).GetField("_count", flags).GetValue(panel);
                 Object.FindObjectOfType<GameLobby.GameLobbyScene>().ShowBgChangeWindow(true);
                 int slot = ids.FindIndex(id => !Melvania.Game.F.GetHaveCostumeBg(state, id)), bgId = ids[slot], count = owned();
                 panel.SelectLobbyBg(slot);
@@ -198,14 +198,14 @@ namespace Game.Tests
         {
             var storage = UserData.Instance.StorageValue;
             var state = UserData.Instance.CostumeStateValue;
-            int ruby = storage.Ruby, paid = storage.PayedRuby, owned = state.GetCostumeBg(2);
-            UI.G.SelectedLobbyBgId = Api.Id.AlbumGuardianBgResourceId((T.Guardian.GuardianType)2, 3, true);
+            int ruby = storage.Ruby, paid = storage.PayedRuby, owned = state.GetCostumeBg((int)T.Guardian.GuardianType.루시드);
+            UI.G.SelectedLobbyBgId = Api.Id.AlbumGuardianBgResourceId(T.Guardian.GuardianType.루시드, 3, true);
             storage.Ruby = 100; storage.PayedRuby = 0; // less than the 300 of a costume's background
             StartedGame.Post(E.PopupUIRequest.GetFromPool(E.WindowType.UnEquipWindow));
             GetWindow<LanveVio.UnEquipWindow>("UnEquipWindow").BuyBtn();
             GetWindow<LanveVio.PopupWindow>("NotEnoughRubyWindow");
             Assert.False(Sent("ChangeLobbyBg"));
-            Assert.Equal(owned, state.GetCostumeBg(2));
+            Assert.Equal(owned, state.GetCostumeBg((int)T.Guardian.GuardianType.루시드));
             Assert.Equal(100, storage.Ruby);
             Close("NotEnoughRubyWindow");
             if (GameObject.Find("UnEquipWindow") != null && GameObject.Find("UnEquipWindow").activeSelf)
