@@ -1331,14 +1331,14 @@ public class C
     /// </summary>
     public sealed class Adventure
     {
-        public static readonly int[] AdventureTime = Table(10, i => i * 3600);
-        public static readonly int[] SuccessPercent = Table(10, i => 80 - i * 5);
-        public static readonly int[] AdventureSuccessExp = Table(10, i => i * 100);
-        public static readonly int[] GetSummonStonePercent = Table(10, i => i * 5);
-        public static readonly int[] GetRunePercent = Table(10, i => i * 5);
-        public static readonly int[] GetRareBoxPercent = Table(10, i => i * 2);
-        public static readonly int[] GetMinReinforcementCount = Table(10, i => i * 10);
-        public static readonly int[] GetMaxReinforcementCount = Table(10, i => i * 20);
+        public static readonly int[] AdventureTime = Table((int)global::T.Server.AdventureKind.End, i => i * 3600);
+        public static readonly int[] SuccessPercent = Table((int)global::T.Server.AdventureKind.End, i => 80 - i * 5);
+        public static readonly int[] AdventureSuccessExp = Table((int)global::T.Server.AdventureKind.End, i => i * 100);
+        public static readonly int[] GetSummonStonePercent = Table((int)global::T.Server.AdventureKind.End, i => i * 5);
+        public static readonly int[] GetRunePercent = Table((int)global::T.Server.AdventureKind.End, i => i * 5);
+        public static readonly int[] GetRareBoxPercent = Table((int)global::T.Server.AdventureKind.End, i => i * 2);
+        public static readonly int[] GetMinReinforcementCount = Table((int)global::T.Server.AdventureKind.End, i => i * 10);
+        public static readonly int[] GetMaxReinforcementCount = Table((int)global::T.Server.AdventureKind.End, i => i * 20);
         /// <summary>
         /// Added success percent per number of servants owned, 0 to Servant.Count.
         /// </summary>
