@@ -107,7 +107,7 @@ namespace LanveVio
 			Api.Disk.SetBool("IsIncRunnerGameCount", true);
 			PlayerPrefs.Save();
 
-			_playTime = 60f;
+			_playTime = C.Game.MaxMiniGameTime;
 			_obstacleTime = Delay;
 			_jumped = false;
 			_badCount = 0;
