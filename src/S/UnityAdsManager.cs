@@ -45,7 +45,7 @@ namespace S
     public sealed class ShowAds
     {
         /// <summary>
-        /// Whether the shown ad is watched to its end; false stands for a skipped ad (tests set it).
+        /// Whether the shown ad is watched to its end; false stands for a skipped ad.
         /// </summary>
         public bool WatchedToEnd = true;
 
