@@ -238,17 +238,17 @@ namespace LanveVio
         {
             bool bNew = false;
             // The first button shows its new icon if any of the four guardian album flags stored on
-            // disk (keys 6 to 9, as AlbumWindow reads them) is set.
-            bNew |= Api.Disk.GetBool(C.Ui.NewIconDiskKey[6], false);
-            bNew |= Api.Disk.GetBool(C.Ui.NewIconDiskKey[7], false);
-            bNew |= Api.Disk.GetBool(C.Ui.NewIconDiskKey[8], false);
-            bNew |= Api.Disk.GetBool(C.Ui.NewIconDiskKey[9], false);
+            // disk (AlbumGuardian to AlbumStory, as AlbumWindow reads them) is set.
+            bNew |= Api.Disk.GetBool(C.Ui.NewIconDiskKey[(int)E.SetNewIcon.TargetType.AlbumGuardian], false);
+            bNew |= Api.Disk.GetBool(C.Ui.NewIconDiskKey[(int)E.SetNewIcon.TargetType.AlbumAwaken], false);
+            bNew |= Api.Disk.GetBool(C.Ui.NewIconDiskKey[(int)E.SetNewIcon.TargetType.AlbumLimit], false);
+            bNew |= Api.Disk.GetBool(C.Ui.NewIconDiskKey[(int)E.SetNewIcon.TargetType.AlbumStory], false);
             _newIcons[0].enabled = bNew;
 
             bNew = false;
-            // The second button covers the two servant album flags (keys 10 and 11) in the same way.
-            bNew |= Api.Disk.GetBool(C.Ui.NewIconDiskKey[10], false);
-            bNew |= Api.Disk.GetBool(C.Ui.NewIconDiskKey[11], false);
+            // The second button covers the two servant album flags (AlbumPet and AlbumAwakenPet) in the same way.
+            bNew |= Api.Disk.GetBool(C.Ui.NewIconDiskKey[(int)E.SetNewIcon.TargetType.AlbumPet], false);
+            bNew |= Api.Disk.GetBool(C.Ui.NewIconDiskKey[(int)E.SetNewIcon.TargetType.AlbumAwakenPet], false);
             _newIcons[1].enabled = bNew;
 
 
