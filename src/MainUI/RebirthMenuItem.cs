@@ -72,7 +72,7 @@ namespace MainUI
 
         protected override void SetButtonEnable()
         {
-			SetButtonState (Api.Query.Master.MasterLevel >= 200);
+			SetButtonState (Api.Query.Master.MasterLevel >= C.Master.RebirthLevel);
         }
 
 		void SetText()
