@@ -111,7 +111,7 @@ namespace Telranor.SkillStorage
             if (kind == T.SkillStorage.ChangeInventoryKind.AddItem
               || kind == T.SkillStorage.ChangeInventoryKind.UnEquipItem)
             {
-                for (int i = 0; i < 100; ++i)
+                for (int i = 0; i < C.SkillStone.InventoryCount; ++i)
                 {
                     // Takes the first empty slot in scan order and stops, so one call fills one
                     // slot. Removal below likewise clears only the first slot holding the id and
@@ -125,7 +125,7 @@ namespace Telranor.SkillStorage
             }
             else if (kind == T.SkillStorage.ChangeInventoryKind.UseItem)
             {
-                for (int i = 0; i < 100; ++i)
+                for (int i = 0; i < C.SkillStone.InventoryCount; ++i)
                 {
                     if (Ud.GetInventory(i) == sealedStoneId)
                     {
