@@ -78,7 +78,7 @@ public sealed class UserDataRecords : MonoBehaviour {
 	/// </summary>
 	private IEnumerator RegisteGameObejctEvent() {
 		for ( ; ; ) {
-			if ((int)Melvania.Starter.GetStartStep() >= (int)Melvania.StartStep.InitializeManagers) {
+			if (Melvania.Starter.GetStartStep() >= Melvania.StartStep.InitializeManagers) {
 				break;
 			}
 			yield return null;

@@ -41,7 +41,7 @@ namespace MainUI
                 })
                 .Registe<E.EndSendPacket>(e =>
                 {
-                    if ((int)Melvania.Starter.GetStartStep() < (int)Melvania.StartStep.Step10_WaitLoadingPanelToInGame)
+                    if (Melvania.Starter.GetStartStep() < Melvania.StartStep.Step10_WaitLoadingPanelToInGame)
                         return;
 
                     var server = UserData.Instance.ServerValue;
