@@ -12,7 +12,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
-using Szxs = T.Server.Err;
+using Err = T.Server.Err;
 using Bs = Melvania;
 using Gd = Telranor;
 using System.Security.Cryptography;
@@ -99,12 +99,12 @@ namespace S
                 if(res == null)
                 {
                     res = new P.UpgradeCostume.Res();
-                    res.Result = Szxs.Unknown;
+                    res.Result = Err.Unknown;
                 }
 
                 switch (res.Result)
                 {
-                    case Szxs.Success:
+                    case Err.Success:
                         {
                             if (res.CurrentFreeRuby != -1)
                             {
@@ -129,7 +129,7 @@ namespace S
                         }
                         break;
 
-                    case Szxs.NotEnoughRuby:
+                    case Err.NotEnoughRuby:
                         {
                             //루비가 부족합니다. 창
                             Api.Events.AddEvent(E.PopupUIRequest.GetFromPool(E.WindowType.NotEnoughRubyWindow, E.PopupUIRequest.OpenType.AddPopup));
@@ -137,7 +137,7 @@ namespace S
                         }
                         break;
 
-                    case Szxs.InvalidReqValue:
+                    case Err.InvalidReqValue:
                         {
                             Api.Events.AddEvent(E.ConfirmPopupRequest.GetFromPool(E.ConfirmPopupType.InvalidReq));
                         }
@@ -168,12 +168,12 @@ namespace S
                 if (res == null)
                 {
                     res = new P.ChangeLobbyBg.Res();
-                    res.Result = Szxs.Unknown;
+                    res.Result = Err.Unknown;
                 }
 
                 switch (res.Result)
                 {
-                    case Szxs.Success:
+                    case Err.Success:
                         {
                             // The background is stored only when the unit index and the bg info
                             // both came back. bgId is then split into a sub id, a guardian type
