@@ -17,7 +17,6 @@ using T.Db.Relic;
 using T.Relic;
 using T.Storage;
 using T.Ud;
-using VarIntU = ValidData;
 using T.Map;
 using T.Server;
 using T;
@@ -335,7 +334,7 @@ public class DataBase
 			T.Db.Guardian.Guardians guardians = database.GuardiansValue;
 
 			long pay = 0;
-			int curMaxLevel = VarIntU.T.Ud.Guardian.SkillLevels.MaxValue;
+			int curMaxLevel = ValidData.T.Ud.Guardian.SkillLevels.MaxValue;
 			if (skillLevel + addLevel > curMaxLevel) addLevel = curMaxLevel - skillLevel;
 			for (int i = 1; i <= addLevel; i++)
 			{

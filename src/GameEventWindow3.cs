@@ -10,7 +10,6 @@
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
-using TileData = T;
 using Bs = Melvania;
 using LanveVio;
 using SubId = T.SubId;
@@ -58,8 +57,8 @@ public class GameEventWindow3 : PopupWindow
     /// each id back into a background subtype, guardian type and costume index.
     /// </summary>
     private static readonly int[] _eventAlbumIds = new int[] {
-        Api.Id.AlbumGuardianBgResourceId(TileData.Guardian.GuardianType.루시퍼,2,true),//2
-        Api.Id.AlbumGuardianBgResourceId(TileData.Guardian.GuardianType.파라켈,2,true),//7
+        Api.Id.AlbumGuardianBgResourceId(T.Guardian.GuardianType.루시퍼,2,true),//2
+        Api.Id.AlbumGuardianBgResourceId(T.Guardian.GuardianType.파라켈,2,true),//7
     };
 
     /// <summary>
@@ -216,7 +215,7 @@ public class GameEventWindow3 : PopupWindow
         var focus = 0;
         _engrave.enabled = false;
         _icon.sprite = R.UI.Sprite(Api.Id.ToId(SubId.GetSpriteAtMainUI.UIPanelList__IconGuardian, T.Guardian.GuardianType.소냐, 5, false));
-        _frame.sprite = R.UI.Sprite(Utl.Resource.Icon.GetFrameId(TileData.Storage.Equip.일반마석));
+        _frame.sprite = R.UI.Sprite(Utl.Resource.Icon.GetFrameId(T.Storage.Equip.일반마석));
         _title.text = R.Lang.Text(T.Lang.UI.XMasEvent.소냐의_게임팩_수집);
         // focus is 0 here, so the bar value is always 0.
         _expBar.value = focus * 1.0f ;
@@ -297,7 +296,7 @@ public class GameEventWindow3 : PopupWindow
         // Shown as "count / limit", for example "3 / 10".
         _limitText.text = string.Format("{0} / {1}", count, limit);
 
-        var canOpenGacha = Bs.Ask.Gacha.CanOpenGacha(server, TileData.Server.GachaType.EventGacha, 1);
+        var canOpenGacha = Bs.Ask.Gacha.CanOpenGacha(server, T.Server.GachaType.EventGacha, 1);
         if (canOpenGacha)
             _gachaPriceText.text = Bs.Ask.Server.EventItemPrice(Bs.Ask.Server.EventType.마력_결정).ToString();
         else
@@ -391,7 +390,7 @@ public class GameEventWindow3 : PopupWindow
     {
         // The focus gacha type is set before the count window is requested, so it is set when the
         // window opens.
-        UI.G.FocusGachaType = TileData.Server.GachaType.EventGacha;
+        UI.G.FocusGachaType = T.Server.GachaType.EventGacha;
         Api.Events.AddEvent(E.ButtonClick.GetFromPool(ButtonClickType.EnableButton));
         Api.Events.AddEvent(E.PopupUIRequest.GetFromPool(E.WindowType.GachaCountWindow, E.PopupUIRequest.OpenType.AddPopup));
     }

@@ -24,7 +24,6 @@ using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 namespace LanveVio
 {
-    using DB = T;
     /// <summary>
     /// Popup whose menu panels come from the inherited _panels array. Each panel i is paired with
     /// _texts[i], _menuBtns[i] and the menu sprite states at index i, so these arrays must be kept
@@ -199,7 +198,7 @@ namespace LanveVio
                     }
                     else if (e.Type == T.Cash.Type.Guardian_ChangeRebirthLevel && _data != null && (int)_data.Rank >= 4)
                     {
-                        _rank.sprite = R.UI.Sprite(Api.Id.ToId(DB.SubId.GetSpriteAtLanveVio.UIPanelList__IconWake, (int)_data.Rank));
+                        _rank.sprite = R.UI.Sprite(Api.Id.ToId(T.SubId.GetSpriteAtLanveVio.UIPanelList__IconWake, (int)_data.Rank));
                     }
                 }
             });
@@ -222,9 +221,9 @@ namespace LanveVio
                             int maxLevel = 0;
                             switch (type)
                             {
-                                case DB.Storage.Equip.일반마석: maxLevel = 3000; break;
-                                case DB.Storage.Equip.고급마석: maxLevel = 4500; break;
-                                case DB.Storage.Equip.전설마석: maxLevel = 6000; break;
+                                case T.Storage.Equip.일반마석: maxLevel = 3000; break;
+                                case T.Storage.Equip.고급마석: maxLevel = 4500; break;
+                                case T.Storage.Equip.전설마석: maxLevel = 6000; break;
                             }
 
                             if (level < maxLevel)
@@ -290,7 +289,7 @@ namespace LanveVio
                 if (_loadComplete)
                 {
                     // Only stage updates of kind Clear or ForceDevMove redraw the equipment icon.
-                    if (e.RemakeStageKind == DB.Map.Stage.RemakeStageKind.Clear || e.RemakeStageKind == DB.Map.Stage.RemakeStageKind.ForceDevMove)
+                    if (e.RemakeStageKind == T.Map.Stage.RemakeStageKind.Clear || e.RemakeStageKind == T.Map.Stage.RemakeStageKind.ForceDevMove)
                     {
                         SetEquipment();
                     }
@@ -371,8 +370,8 @@ namespace LanveVio
 
             UI.G.GuardianEquipId = _data.MagicStoneId;
             UI.G.GuardianSealedId = _data.SealedStoneId;
-            _name.text = R.Lang.Text(DB.SubId.LangGuardian.Name, (int)_data.Type);
-            _rank.sprite = R.UI.Sprite(Api.Id.ToId(DB.SubId.GetSpriteAtLanveVio.UIPanelList__IconWake, (int)_data.Rank));
+            _name.text = R.Lang.Text(T.SubId.LangGuardian.Name, (int)_data.Type);
+            _rank.sprite = R.UI.Sprite(Api.Id.ToId(T.SubId.GetSpriteAtLanveVio.UIPanelList__IconWake, (int)_data.Rank));
 
             int spriteId = -1;
             // Maps each race to the icon of its matching TotalDPSUp relic type. A race not listed
@@ -625,11 +624,11 @@ namespace LanveVio
         protected override void SetButtonImage()
         {
             SpriteState enable = _leftBtn.spriteState;
-            Utl.Resource.SetButton(DB.SubId.GetSpriteAtLanveVio.UIButton__ButtonLeft, ref enable);
+            Utl.Resource.SetButton(T.SubId.GetSpriteAtLanveVio.UIButton__ButtonLeft, ref enable);
             _leftBtn.spriteState = enable;
             _leftBtn.image.sprite = enable.highlightedSprite;
 
-            Utl.Resource.SetButton(DB.SubId.GetSpriteAtLanveVio.UIButton__ButtonRight, ref enable);
+            Utl.Resource.SetButton(T.SubId.GetSpriteAtLanveVio.UIButton__ButtonRight, ref enable);
             _rightBtn.spriteState = enable;
             _rightBtn.image.sprite = enable.highlightedSprite;
 
@@ -638,8 +637,8 @@ namespace LanveVio
             int size = Utl.Common.EnumRange<ButtonState>().End;
             _sortEnableStates = new SpriteState[size];
             _sortDisableStates = new SpriteState[size];
-            Utl.Resource.SetStateButton(DB.SubId.GetSpriteAtMainUI.UIStateButton__SortItem, 0, _sortDisableStates, _sortEnableStates);
-            Utl.Resource.SetStateButton(DB.SubId.GetSpriteAtMainUI.UIStateButton__SortGrade, 1, _sortDisableStates, _sortEnableStates);
+            Utl.Resource.SetStateButton(T.SubId.GetSpriteAtMainUI.UIStateButton__SortItem, 0, _sortDisableStates, _sortEnableStates);
+            Utl.Resource.SetStateButton(T.SubId.GetSpriteAtMainUI.UIStateButton__SortGrade, 1, _sortDisableStates, _sortEnableStates);
 
             for (int i = 0; i < size; i++)
             {
@@ -651,8 +650,8 @@ namespace LanveVio
 
             _sealedSortEnableStates = new SpriteState[size];
             _sealedSortDisableStates = new SpriteState[size];
-            Utl.Resource.SetStateButton(DB.SubId.GetSpriteAtMainUI.UIStateButton__SortStandard, 0, _sealedSortDisableStates, _sealedSortEnableStates);
-            Utl.Resource.SetStateButton(DB.SubId.GetSpriteAtMainUI.UIStateButton__SortGrade, 1, _sealedSortDisableStates, _sealedSortEnableStates);
+            Utl.Resource.SetStateButton(T.SubId.GetSpriteAtMainUI.UIStateButton__SortStandard, 0, _sealedSortDisableStates, _sealedSortEnableStates);
+            Utl.Resource.SetStateButton(T.SubId.GetSpriteAtMainUI.UIStateButton__SortGrade, 1, _sealedSortDisableStates, _sealedSortEnableStates);
 
             for (int i = 0; i < size; i++)
             {
@@ -666,10 +665,10 @@ namespace LanveVio
             _enableStates = new SpriteState[size];
             _disableStates = new SpriteState[size];
 
-            Utl.Resource.SetStateButton(DB.SubId.GetSpriteAtLanveVio.UIStateButton__ButtonGuardianSkill, 0, _disableStates, _enableStates);
-            Utl.Resource.SetStateButton(DB.SubId.GetSpriteAtLanveVio.UIStateButton__ButtonMagicStone, 1, _disableStates, _enableStates);
-            Utl.Resource.SetStateButton(DB.SubId.GetSpriteAtMainUI.UIStateButton__ButtonSeal, 2, _disableStates, _enableStates);
-            Utl.Resource.SetStateButton(DB.SubId.GetSpriteAtExtend.UIStateButton__ButtonCos, 3, _disableStates, _enableStates);
+            Utl.Resource.SetStateButton(T.SubId.GetSpriteAtLanveVio.UIStateButton__ButtonGuardianSkill, 0, _disableStates, _enableStates);
+            Utl.Resource.SetStateButton(T.SubId.GetSpriteAtLanveVio.UIStateButton__ButtonMagicStone, 1, _disableStates, _enableStates);
+            Utl.Resource.SetStateButton(T.SubId.GetSpriteAtMainUI.UIStateButton__ButtonSeal, 2, _disableStates, _enableStates);
+            Utl.Resource.SetStateButton(T.SubId.GetSpriteAtExtend.UIStateButton__ButtonCos, 3, _disableStates, _enableStates);
 
             for (int i = 0; i < size; i++)
             {

@@ -16,7 +16,6 @@ using Api;
 
 namespace LanveVio
 {
-    using SaveLoad = S;
     public class MiniGameWindow : PopupWindow
     {
         /// <summary>
@@ -230,7 +229,7 @@ namespace LanveVio
             printRuby = C.MiniGame.MiniGameAccept[miniGameCount] * G.MiniGamePrice;
             _btnTexts[index].text = printRuby.ToString("n0");
             // The cost is negated because CanChangeRuby is given the change to the ruby balance.
-            return SaveLoad.Storage.Instance.GameData.CanChangeRuby(-printRuby);
+            return S.Storage.Instance.GameData.CanChangeRuby(-printRuby);
         }
 
         /// <summary>
