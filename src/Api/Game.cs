@@ -2,7 +2,6 @@
  * Saves global and user data to disk and flushes PlayerPrefs when the application quits, and
  * defines the login providers the game distinguishes.
  */
-using Ws3 = Melvania;
 using Bs = Melvania;
 using T = T;
 using Api = Api;

@@ -13,7 +13,7 @@ using UnityEngine;
 
 using UI;
 
-using VAK = TORTEVIO.App.K;
+using K = TORTEVIO.App.K;
 using SMT = T.Achievement.SeasonMissionType;
 using ACT = TORTEVIO.App.Act;
 using AchievementType = T.Achievement.AchievementType;
@@ -428,7 +428,7 @@ namespace LanveVio
                                 // is always shown.
                                 if(missionKind == SMT.레이드_일반_코스튬)
                                 {
-                                    if(ACT.Publisher == VAK.Publisher.CalmeRix)
+                                    if(ACT.Publisher == K.Publisher.CalmeRix)
                                         obj.SetActive(UI.G.SeasonMission < 8);
                                     else
                                         obj.SetActive(false);
@@ -484,7 +484,7 @@ namespace LanveVio
                             SMT missionKind = (SMT)(i + 1);
                             if(missionKind == SMT.레이드_일반_코스튬)
                             {
-                                if(ACT.Publisher == VAK.Publisher.CalmeRix)
+                                if(ACT.Publisher == K.Publisher.CalmeRix)
                                     _listItems[i].gameObject.SetActive(UI.G.SeasonMission < 8);
                                 else
                                     _listItems[i].gameObject.SetActive(false);

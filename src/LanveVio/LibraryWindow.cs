@@ -6,7 +6,7 @@
  * threshold. Button handlers only set focus values and queue events.
  */
 using U = UserData;
-using E2 = TORTEVIO.App.K;
+using K = TORTEVIO.App.K;
 using Bs = Melvania;
 using VV = TORTEVIO;
 using UnityEngine;
