@@ -388,11 +388,11 @@ namespace Melvania
             }
 
             // masterCash
-            T.Db.Guardian.Guardian helios = guardianDb.GuardianInfo[31];
-            // The variable helios holds entry 31 and is passed as the data for 티타니아's 한여름_밤의_꿈.
+            T.Db.Guardian.Guardian titania = guardianDb.GuardianInfo[31];
+            // The variable titania holds entry 31 and is passed as the data for 티타니아's 한여름_밤의_꿈.
             // When that skill is active, a share of the final damage of each 요정-race guardian goes
             // to flat master attack.
-            double trinityHarmony = Ask.Guardian.GetSkillValue(GuardianSkillType.한여름_밤의_꿈, GuardianType.티타니아, guardiansUd, helios);
+            double trinityHarmony = Ask.Guardian.GetSkillValue(GuardianSkillType.한여름_밤의_꿈, GuardianType.티타니아, guardiansUd, titania);
             if (trinityHarmony > 0)
             {
                 for (int i = (int)GuardianType.시그룬; i < (int)GuardianType.End; ++i)
@@ -993,8 +993,8 @@ namespace Melvania
 
                 guardiansCash.모든_가디언의_순수_데미지 += guardianCash_.최종_데미지;
             }
-            T.Db.Guardian.Guardian helios = guardianDb.GuardianInfo[31];
-            double trinityHarmony = Ask.Guardian.GetSkillValue(GuardianSkillType.한여름_밤의_꿈, GuardianType.티타니아, guardiansUd, helios);
+            T.Db.Guardian.Guardian titania = guardianDb.GuardianInfo[31];
+            double trinityHarmony = Ask.Guardian.GetSkillValue(GuardianSkillType.한여름_밤의_꿈, GuardianType.티타니아, guardiansUd, titania);
             if (trinityHarmony > 0)
             {
                 for (int i = (int)GuardianType.시그룬; i < (int)GuardianType.End; ++i)
