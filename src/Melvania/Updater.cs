@@ -388,7 +388,7 @@ namespace Melvania
             }
 
             // masterCash
-            T.Db.Guardian.Guardian titania = guardianDb.GuardianInfo[31];
+            T.Db.Guardian.Guardian titania = guardianDb.GuardianInfo[(int)GuardianType.티타니아];
             // The variable titania holds entry 31 and is passed as the data for 티타니아's 한여름_밤의_꿈.
             // When that skill is active, a share of the final damage of each 요정-race guardian goes
             // to flat master attack.
@@ -419,7 +419,7 @@ namespace Melvania
             // id 38 클레어
             // 클레어 스킬
             // 305 : 희망의 노래 : 클레어 | 가디언 레벨의 20% + 10
-            T.Db.Guardian.Guardian clair = DataBase.Instance.GuardiansValue.GuardianInfo[38];
+            T.Db.Guardian.Guardian clair = DataBase.Instance.GuardiansValue.GuardianInfo[(int)GuardianType.클레어];
             double clairDps = Ask.Guardian.GetSkillValue(GuardianSkillType.희망의_노래, GuardianType.클레어, guardiansUd, clair);
             if (clairDps > 0)
             {
@@ -529,7 +529,7 @@ namespace Melvania
                     decreaseBossHP += Ask.Buff.GetValue(BuffKind.BossHPDecrease);
                 }
                 var guardians = DataBase.Instance.GuardiansValue;
-                var miho = guardians.GuardianInfo[37];
+                var miho = guardians.GuardianInfo[(int)GuardianType.미호];
                 // This reads the 미호 skill from the UserData singleton, not from any parameter.
                 // 영혼_흡수 removes a further percentage of the unreduced HP.
                 var mihoUlt = Ask.Guardian.GetSkillValue(GuardianSkillType.영혼_흡수, GuardianType.미호, UserData.Instance.GuardiansValue, miho);
@@ -602,7 +602,7 @@ namespace Melvania
                         decreaseBossHP += Ask.Buff.GetValue(BuffKind.BossHPDecrease);
                     }
                     var guardians = DataBase.Instance.GuardiansValue;
-                    var miho = guardians.GuardianInfo[37];
+                    var miho = guardians.GuardianInfo[(int)GuardianType.미호];
                     var mihoUlt = Ask.Guardian.GetSkillValue(GuardianSkillType.영혼_흡수, GuardianType.미호, UserData.Instance.GuardiansValue, miho);
                     long addHP = 0;
                     if (mihoUlt > 0)
@@ -993,7 +993,7 @@ namespace Melvania
 
                 guardiansCash.모든_가디언의_순수_데미지 += guardianCash_.최종_데미지;
             }
-            T.Db.Guardian.Guardian titania = guardianDb.GuardianInfo[31];
+            T.Db.Guardian.Guardian titania = guardianDb.GuardianInfo[(int)GuardianType.티타니아];
             double trinityHarmony = Ask.Guardian.GetSkillValue(GuardianSkillType.한여름_밤의_꿈, GuardianType.티타니아, guardiansUd, titania);
             if (trinityHarmony > 0)
             {
@@ -1026,7 +1026,7 @@ namespace Melvania
             // id 38 클레어
             // 클레어 스킬
             // 305 : 희망의 노래 : 클레어 | 가디언 레벨의 20% + 10
-            T.Db.Guardian.Guardian clair = DataBase.Instance.GuardiansValue.GuardianInfo[38];
+            T.Db.Guardian.Guardian clair = DataBase.Instance.GuardiansValue.GuardianInfo[(int)GuardianType.클레어];
             double clairDps = Ask.Guardian.GetSkillValue(GuardianSkillType.희망의_노래, GuardianType.클레어, guardiansUd, clair);
             if (clairDps > 0)
             {
