@@ -110,9 +110,9 @@ namespace LanveVio
 
       // The background sprite is chosen by the slot index, which gives each slot its own base
       // image.
-      var ush = Api.Id.ToId(T.SubId.GetSpriteAtLanveVio.UIPanelList__BaseCrew,
+      var spriteId = Api.Id.ToId(T.SubId.GetSpriteAtLanveVio.UIPanelList__BaseCrew,
                             _itemIndex);
-      _backGround.sprite = R.UI.Sprite(ush);
+      _backGround.sprite = R.UI.Sprite(spriteId);
     }
 
     protected override void SetButtonEnable()

@@ -120,8 +120,8 @@ namespace Melvania
 				{
 					return 0;
 				}
-				long something = (AdventureServantInfo / Utl.Number.Pow(1000, servantIndex)) % 1000;
-				return something;
+				long rawData = (AdventureServantInfo / Utl.Number.Pow(1000, servantIndex)) % 1000;
+				return rawData;
 			}
 			/// <summary>
 			/// Writes into the first empty slot and returns the new value, leaving the other slots
