@@ -268,16 +268,16 @@ namespace LanveVio
                 int dpsBonusPercentByC = Melvania.Ask.Guardian.AddDpsByHaveCostumeGuardian(UserDataGuardian, userDataMaster); // 가디언 코스튬
                 int dpsBonusPercentByS = Melvania.Ask.Guardian.AddDpsByHaveAwakenServant(UserDataGuardian); // 서번트
                 int dpsBonusPercentByE = Melvania.Ask.Guardian.GuardiansEquipEngrave(UserDataGuardian);
-                // Despite the name, this sum already holds the 클레어 share, because that share was
+                // This sum already holds the 클레어 share, because that share was
                 // added to dpsBonusPercentByG above.
-                int totalDpsPercentWithoutClear = dpsBonusPercentByR + dpsBonusPercentByG + dpsBonusPercentByC + dpsBonusPercentByS + dpsBonusPercentByE;
+                int totalDpsPercentWithoutBlessing = dpsBonusPercentByR + dpsBonusPercentByG + dpsBonusPercentByC + dpsBonusPercentByS + dpsBonusPercentByE;
                 int dpsBonusPercentByB = (int)Melvania.Ask.Blessing.GetValue(userDataMaster, T.Master.BlessingKind.TotalDpsIncrease); // 축
                 // The warp bonus is not part of any DPS sum; it is only printed in parentheses on
                 // the warp line.
                 float dropBonusPercentByB = (float)Melvania.Ask.Blessing.GetValue(userDataMaster, T.Master.BlessingKind.WarpRateUp); // 축
                 // Relic, guardian, costume, servant and engrave shares plus the blessing share
                 // give the Total DPS Bonus row.
-                int totalDpsPercent = totalDpsPercentWithoutClear + dpsBonusPercentByB;
+                int totalDpsPercent = totalDpsPercentWithoutBlessing + dpsBonusPercentByB;
                 // The four format rows are relic, guardian, costume and servant, each shown as a
                 // localized name followed by a percent.
                 _dpsBonus.text = Utl.Common.StringFormat(DpsBonusFormat, Melvania.Game.F.GetRelicText(T.SubId.LangRelic.Name, T.Relic.RelicType.None), dpsBonusPercentByR, R.Lang.Text(T.Lang.UI.GuideExplain.가디언), dpsBonusPercentByG, 
