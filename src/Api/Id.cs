@@ -502,7 +502,7 @@ namespace Api {
 			// Sub-type 1 packs unit × 100 + BgIndex, so BgIndex must stay below 100. Example: unit
 			// 7 with BgIndex 2 gives 702.
 			int stageId = (raidCostume.UnitIndex * 100) + raidCostume.BgIndex;
-			return ToId(T.Id.MainType.StageLoadResource, (int)1, stageId);
+			return ToId(T.Id.MainType.StageLoadResource, 1, stageId);
 		}
 
 		public static int StageResourceId(T.Death.Type type) {
@@ -548,7 +548,7 @@ namespace Api {
 				raidCostume = Melvania.Ask.Guardian.GetRaidCostume(guardians, type, T.Guardian.SpecialCostumeType.RaidGrade2);
 			}
 			int stageId = (raidCostume.UnitIndex * 100) + raidCostume.BgIndex;
-			return ToId(T.Id.MainType.BgLoadResource, (int)1, stageId);
+			return ToId(T.Id.MainType.BgLoadResource, 1, stageId);
 		}
 
 		public static int BgResourceId(T.Death.Type type) {
@@ -637,7 +637,7 @@ namespace Api {
 		#region UIPanel
 		public static int ToId(T.SubId.UIPanel subType) {
 			// Panels carry no index, so the index field is always 0.
-			return ToId(T.Id.MainType.UIPanel, (int)subType, (int)0);
+			return ToId(T.Id.MainType.UIPanel, (int)subType, 0);
 		}
 		public static void FromId(int id, out T.SubId.UIPanel subType) {
 			subType = (T.SubId.UIPanel)IdToSubTypeIndex(id);
