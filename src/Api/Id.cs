@@ -570,7 +570,7 @@ namespace Api {
 
 			// Sub-type 4 with gType × 1000 + costume × 10 + (have ? 0 : 1). Example: gType 5,
 			// costume 3, not owned gives 5031.
-			return ToId(T.Id.MainType.BgLoadResource, 4, value);
+			return ToId(T.Id.MainType.BgLoadResource, (int)T.SubId.BgLoadResource.AlbumGuardianBg, value);
 		}
 
 		/// <summary>
@@ -595,7 +595,7 @@ namespace Api {
 
 		public static int ComicStoryBgResourceId(int bgIndex) {
 			// Comic story backgrounds use sub-type 5 with the raw background index.
-			return ToId(T.Id.MainType.BgLoadResource, 5, bgIndex);
+			return ToId(T.Id.MainType.BgLoadResource, (int)T.SubId.BgLoadResource.ComicStoryBg, bgIndex);
 		}
 
 		/// <summary>
