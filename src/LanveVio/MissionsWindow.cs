@@ -10,7 +10,6 @@
 using UnityEngine;
 using UnityEngine.UI;
 
-using S = System;
 
 namespace LanveVio
 {
