@@ -17,17 +17,14 @@ namespace E {
         public int CurrentStage;
         public bool IsFinish;
 
-        /// <summary>
-        /// The first parameter is named remakeAreaKind but sets RemakeStageKind.
-        /// </summary>
         public static UpdateStageStatus GetFromPool(
-            T.Map.Stage.RemakeStageKind remakeAreaKind,
+            T.Map.Stage.RemakeStageKind remakeStageKind,
             int beforeStage,
             int currentStage,
             bool isFinish
         ) {
             var res = Events.Pool.GetFromPool<UpdateStageStatus>(E.Header.UpdateStageStatus);
-            res.RemakeStageKind = remakeAreaKind;
+            res.RemakeStageKind = remakeStageKind;
             res.IsFinish = isFinish;
             res.BeforeStage = beforeStage;
             res.CurrentStage = currentStage;
