@@ -171,7 +171,7 @@ namespace Api {
 		public static T.Id.SubProperty GetSubProperty(T.Id.MainType mainType, int subTypeIndex) {
 			// Two-level table: the outer level is indexed by main type value and the inner level
 			// by sub-type index.
-			T.Id.SubProperty property = T.Id.SubProperties.PropertyList[(int)mainType][(int)subTypeIndex];
+			T.Id.SubProperty property = T.Id.SubProperties.PropertyList[(int)mainType][subTypeIndex];
 			return property;
 		}
 		#endregion Properties

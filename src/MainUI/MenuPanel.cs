@@ -1019,7 +1019,7 @@ namespace MainUI
 			if ( this._spCostumeList.Count > 0 ) this._spCostumeList.Sort(_spCostumeCompaerer);
 			
 			if( this._menuItems.Count == 0 ) {
-				Int32	_ct		= ( Int32 )this._content.transform.childCount ;
+				Int32	_ct		= this._content.transform.childCount ;
 				// Builds at least as many entries as there are existing children, so surplus
 				// prefab children are adopted and hidden instead of left unmanaged.
 				Int32	_max	= Mathf.Max( _len, _ct ) ;

@@ -508,7 +508,7 @@ namespace S
 			// truncate the product toward zero before the integer division by 100.
 			long pure_damage = base_damage + (long)((double)base_damage * (double)normal_per_damage) / 100 + additional_damage; 
 			long relic_up_damage = pure_damage + ( (pure_damage * relic_per_damage) / 100 ); 
-			long allin_applied_damage = (long)relic_up_damage + ((relic_up_damage * (long)allin_skill_per_damage) / 100);
+			long allin_applied_damage = relic_up_damage + ((relic_up_damage * allin_skill_per_damage) / 100);
 			long normal_tap = allin_applied_damage; 
 			long critical_tap = allin_applied_damage + ( (allin_applied_damage * critical_per_damage) / 100); 
 			// The strike count adds the StrikeAttack skill value, the relic count bonus truncated

@@ -1026,7 +1026,7 @@ namespace S
                     int randomValue;
                     do
                     {
-                        randomValue = Random.Range((int)CostumeVoiceRandMax / 6, (int)CostumeVoiceRandMax);
+                        randomValue = Random.Range(CostumeVoiceRandMax / 6, CostumeVoiceRandMax);
                     } while (_voiceIndex == randomValue);
 
                     // 순정에서는 보이스가 인덱스1까지만 있어서, 나머지 인덱스는 0번 인덱스로 강제 서정해서, 인덱스1일 때 재생함.
