@@ -237,14 +237,14 @@ namespace R
 		}
 
 		/// <summary>
-		/// Decodes the unit sub-type, unit index, index type and grape, then maps them through the
+		/// Decodes the unit sub-type, unit index, index type and costume index, then maps them through the
 		/// cached GetUnitPath. When isSync is true it loads straight from Resources into syncSprite
 		/// and returns null. Otherwise syncSprite is left untouched and the caller gets an async
 		/// request.
 		/// </summary>
 		public static ResourceRequest UnitSpriteRequest(int id, ref Sprite syncSprite, bool isSync = false)
 		{
-			Api.Id.FromId(id, out T.SubId.UnitLoadResource type, out int unitIndex, out T.IdIndexType.UnitLoadResource indexType, out int grape);
+			Api.Id.FromId(id, out T.SubId.UnitLoadResource type, out int unitIndex, out T.IdIndexType.UnitLoadResource indexType, out int costumeIndex);
 			T.Id.SubProperty sub = Api.Id.GetSubProperty(type, T.Id.MainType.UnitLoadResource);
 			Type pathType = sub.ResourcePathType;
 			string resPath = null;
@@ -267,11 +267,11 @@ namespace R
 				case T.SubId.UnitLoadResource.PopupLargeGuardian:
 				case T.SubId.UnitLoadResource.PopupLargeStory:
 				case T.SubId.UnitLoadResource.PopupLargeMBoss:
-				// Only this group forwards grape as the costume index.
-				case T.SubId.UnitLoadResource.PopupLargeMBossHigh: resPath = GetUnitPath(pathType, type, unitIndex, grape, (int)indexType); break;
+				// Only this group forwards costumeIndex.
+				case T.SubId.UnitLoadResource.PopupLargeMBossHigh: resPath = GetUnitPath(pathType, type, unitIndex, costumeIndex, (int)indexType); break;
 				case T.SubId.UnitLoadResource.MapMonster:
 				// The remaining two groups pass costume 0, so their cache keys never vary by
-				// grape.
+				// costumeIndex.
 				case T.SubId.UnitLoadResource.MapMimic: resPath = GetUnitPath(pathType, type, unitIndex, 0, (int)indexType); break;
 				case T.SubId.UnitLoadResource.MapChampion:
 				case T.SubId.UnitLoadResource.MapDeath:
