@@ -103,7 +103,7 @@ namespace Telranor.Guardian
 
                     if (Melvania.Ask.Equip.IsValidEquipId(id))
                     {
-                        Api.Id.FromId(id, out GuardianSkillType ret_type, out int ret_level, out bool ret_isLekley);
+                        Api.Id.FromId(id, out GuardianSkillType ret_type, out int ret_level, out bool ret_isLock);
                         T.Db.Guardian.GuardianSkillDatas dataBase = DataBase.Instance.GuardiansValue.GetSkillInfo(ret_type);
                         retVal = dataBase.GetMaxValue() * 0.1 * ret_level;
                     }
