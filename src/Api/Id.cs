@@ -171,7 +171,7 @@ namespace Api {
 		public static T.Id.SubProperty GetSubProperty(T.Id.MainType mainType, int subTypeIndex) {
 			// Two-level table: the outer level is indexed by main type value and the inner level
 			// by sub-type index.
-			T.Id.SubProperty property = T.Id.SubProperties.PropertyList[(int)mainType][(int)subTypeIndex];
+			T.Id.SubProperty property = T.Id.SubProperties.PropertyList[(int)mainType][subTypeIndex];
 			return property;
 		}
 		#endregion Properties
@@ -502,7 +502,7 @@ namespace Api {
 			// Sub-type 1 packs unit × 100 + BgIndex, so BgIndex must stay below 100. Example: unit
 			// 7 with BgIndex 2 gives 702.
 			int stageId = (raidCostume.UnitIndex * 100) + raidCostume.BgIndex;
-			return ToId(T.Id.MainType.StageLoadResource, (int)1, stageId);
+			return ToId(T.Id.MainType.StageLoadResource, 1, stageId);
 		}
 
 		public static int StageResourceId(T.Death.Type type) {
@@ -548,7 +548,7 @@ namespace Api {
 				raidCostume = Melvania.Ask.Guardian.GetRaidCostume(guardians, type, T.Guardian.SpecialCostumeType.RaidGrade2);
 			}
 			int stageId = (raidCostume.UnitIndex * 100) + raidCostume.BgIndex;
-			return ToId(T.Id.MainType.BgLoadResource, (int)1, stageId);
+			return ToId(T.Id.MainType.BgLoadResource, 1, stageId);
 		}
 
 		public static int BgResourceId(T.Death.Type type) {
@@ -570,7 +570,7 @@ namespace Api {
 
 			// Sub-type 4 with gType × 1000 + costume × 10 + (have ? 0 : 1). Example: gType 5,
 			// costume 3, not owned gives 5031.
-			return ToId(T.Id.MainType.BgLoadResource, 4, value);
+			return ToId(T.Id.MainType.BgLoadResource, (int)T.SubId.BgLoadResource.AlbumGuardianBg, value);
 		}
 
 		/// <summary>
@@ -595,7 +595,7 @@ namespace Api {
 
 		public static int ComicStoryBgResourceId(int bgIndex) {
 			// Comic story backgrounds use sub-type 5 with the raw background index.
-			return ToId(T.Id.MainType.BgLoadResource, 5, bgIndex);
+			return ToId(T.Id.MainType.BgLoadResource, (int)T.SubId.BgLoadResource.ComicStoryBg, bgIndex);
 		}
 
 		/// <summary>
@@ -637,7 +637,7 @@ namespace Api {
 		#region UIPanel
 		public static int ToId(T.SubId.UIPanel subType) {
 			// Panels carry no index, so the index field is always 0.
-			return ToId(T.Id.MainType.UIPanel, (int)subType, (int)0);
+			return ToId(T.Id.MainType.UIPanel, (int)subType, 0);
 		}
 		public static void FromId(int id, out T.SubId.UIPanel subType) {
 			subType = (T.SubId.UIPanel)IdToSubTypeIndex(id);
