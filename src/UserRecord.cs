@@ -8,7 +8,7 @@ public UserRecord() { }
 /// UserRecord holds counters that only grow by adding values. The user id is the key, and
 /// AccumulateAll and Assign do not touch it.
 /// </summary>
-[Fake.DataAnnotations.Key]
+[System.ComponentModel.DataAnnotations.Key]
 public string UserId { get; set; }
 
 //획득

@@ -10,7 +10,7 @@ using T.Server;
 using T.Bs;
 using T.Guardian;
 using Newtonsoft.Json;
-using Fake.DataAnnotations;
+using System.ComponentModel.DataAnnotations;
 
 namespace T
 {

@@ -8,7 +8,7 @@
  * MyRankingInfo.
  */
 using System;
-using Fake.DataAnnotations;
+using System.ComponentModel.DataAnnotations;
 
 namespace T { namespace Ranking {
 

@@ -1,4 +1,4 @@
-using Fake.DataAnnotations;
+using System.ComponentModel.DataAnnotations;
 
 namespace T
 {

@@ -25,7 +25,7 @@ namespace T.Ranking
         /// <summary>
         /// UserId is the record key, so two profiles with the same UserId are the same record.
         /// </summary>
-        [Fake.DataAnnotations.Key]
+        [System.ComponentModel.DataAnnotations.Key]
         public string UserId { get; set; }
         public T.Bs.RankingType RankingType { get; set; }
         public string Nickname { get; set; }

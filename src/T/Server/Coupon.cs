@@ -19,7 +19,7 @@ namespace T.Server
             UseUserId5 = String.Empty;
         }
 
-        [Fake.DataAnnotations.Key]
+        [System.ComponentModel.DataAnnotations.Key]
         public string CouponText { get; set; }
         public OneTimeCoupon Type { get; set; }
         public string UseUserId { get; set; }

@@ -1,5 +1,5 @@
 using System;
-using Fake.DataAnnotations;
+using System.ComponentModel.DataAnnotations;
 
 namespace T.Server
 {

@@ -8,7 +8,7 @@ namespace T.Server
 {
     public sealed class Payment
     {
-        [Fake.DataAnnotations.Key]
+        [System.ComponentModel.DataAnnotations.Key]
         public string orderId { get; set; }
         public string UserId { get; set; }
         public string packageName { get; set; }

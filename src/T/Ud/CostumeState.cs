@@ -204,7 +204,7 @@ namespace T.Ud
         /// OnlyClientSync policies, GetChangeDatas drops it when unchanged, and SetChangeDatas
         /// casts whatever JSON value arrives under that name to string.
         /// </summary>
-        [Fake.DataAnnotations.Key]
+        [System.ComponentModel.DataAnnotations.Key]
         public string UserId { get; set; }
 
         /// <summary>

@@ -6,7 +6,7 @@
  * on companion n must pick the property by its suffix, and every group has to grow together when a
  * companion is added. Nothing here reads or changes values after construction.
  */
-using Fake.DataAnnotations;
+using System.ComponentModel.DataAnnotations;
 
 namespace T.Ud
 {
@@ -645,7 +645,7 @@ namespace T.Ud
         }
 
         /// <summary>
-        /// [Key], from Fake.DataAnnotations, marks UserId as the record's key. It is the only
+        /// [Key], from System.ComponentModel.DataAnnotations, marks UserId as the record's key. It is the only
         /// attribute on any property here, so the other values have no key or validation markers.
         /// </summary>
         [Key]

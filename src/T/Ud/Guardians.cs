@@ -883,10 +883,10 @@ namespace T.Ud
 		}
 
 		/// <summary>
-		/// UserId is marked with Fake.DataAnnotations.Key, which makes it the record's key field.
+		/// UserId is marked with System.ComponentModel.DataAnnotations.Key, which makes it the record's key field.
 		/// Every other property is per-slot data.
 		/// </summary>
-		[Fake.DataAnnotations.Key]
+		[System.ComponentModel.DataAnnotations.Key]
 		public string UserId { get; set; }
 		/// <summary>
 		/// Level1 and the other LevelN properties are plain auto-properties that store whatever is

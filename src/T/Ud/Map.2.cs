@@ -11,7 +11,7 @@ namespace T.Ud
     /// </summary>
     public sealed class Map : IBsData
     {
-        [Fake.DataAnnotations.Key]
+        [System.ComponentModel.DataAnnotations.Key]
         public string UserId { get; set; }
         /// <summary>
         /// Area and stage are held as ObscuredInt so their values are not kept in memory as plain

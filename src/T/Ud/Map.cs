@@ -7,7 +7,7 @@
  * and queues a forced stage and area move event when any progress field differs.
  */
 using CodeStage.AntiCheat.ObscuredTypes;
-using Fake.DataAnnotations;
+using System.ComponentModel.DataAnnotations;
 using Api;
 using T.Guardian;
 using Newtonsoft.Json.Linq;

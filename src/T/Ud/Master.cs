@@ -11,7 +11,7 @@
 using System;
 using System.Collections.Generic;
 using CodeStage.AntiCheat.ObscuredTypes;
-using Fake.DataAnnotations;
+using System.ComponentModel.DataAnnotations;
 using T.Bs;
 using UnityEngine;
 

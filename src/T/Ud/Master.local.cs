@@ -1,7 +1,7 @@
 using System;
 using CodeStage.AntiCheat.ObscuredTypes;
 using Newtonsoft.Json.Linq;
-using Fake.DataAnnotations;
+using System.ComponentModel.DataAnnotations;
 
 namespace T.Ud
 {

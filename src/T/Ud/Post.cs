@@ -8,7 +8,7 @@
  * whose deadline has passed, the deadline being the take time plus the lifetime coded in the id.
  */
 using System;
-using Fake.DataAnnotations;
+using System.ComponentModel.DataAnnotations;
 using Newtonsoft.Json.Linq;
 
 namespace T.Ud
@@ -236,7 +236,7 @@ namespace T.Ud
 
 
         /// <summary>
-        /// UserId carries the Key attribute from Fake.DataAnnotations. It is also the only property
+        /// UserId carries the Key attribute from System.ComponentModel.DataAnnotations. It is also the only property
         /// Assign copies under OnlyClientSync, while every slot property is copied only under Full
         /// or OnlyServerSync.
         /// </summary>

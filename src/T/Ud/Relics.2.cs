@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using UnityEngine;
 using Newtonsoft.Json.Linq;
 using System;
-using Fake.DataAnnotations;
+using System.ComponentModel.DataAnnotations;
 
 /// <summary>
 /// 유물 업그레이드 레벨

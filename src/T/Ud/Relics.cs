@@ -77,7 +77,7 @@ namespace T.Ud
         /// UserId carries the Key attribute and is the one non-level field. Assign copies it only
         /// under Full or OnlyClientSync, so a server-only sync never replaces it.
         /// </summary>
-        [Fake.DataAnnotations.Key]
+        [System.ComponentModel.DataAnnotations.Key]
         public string UserId { get; set; }
         /// <summary>
         /// LevelN holds the level of relic number N as used by GetLevel and SetLevel. Nothing in

@@ -102,7 +102,7 @@ public sealed  class Reprint   : IBsData {
     }
 
     // 키
-    [Fake.DataAnnotations.Key]public string UserId { get; set; }// 유저
+    [System.ComponentModel.DataAnnotations.Key]public string UserId { get; set; }// 유저
     /// <summary>
     /// Plain int with no range check anywhere in this class. Assign moves it only under Full or
     /// OnlyServerSync, and SetChangeDatas overwrites it whenever the incoming JSON holds a

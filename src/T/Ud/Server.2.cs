@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using C = T.Constant;
-using Fake.DataAnnotations;
+using System.ComponentModel.DataAnnotations;
 using T.Option;
 
 namespace T.Ud

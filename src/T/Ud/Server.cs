@@ -15,7 +15,7 @@ using Utl;
 using static C;
 using T;
 using T.Ud;
-using Fake.DataAnnotations;
+using System.ComponentModel.DataAnnotations;
 
 namespace T.Ud
 {

@@ -9,7 +9,7 @@
  * setters map a zero-based index onto the numbered properties so callers can loop over slots
  * instead of naming each one.
  */
-using Fake.DataAnnotations;
+using System.ComponentModel.DataAnnotations;
 using Newtonsoft.Json.Linq;
 using System;
 using System.Collections.Generic;

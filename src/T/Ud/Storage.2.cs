@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using Fake.DataAnnotations;
+using System.ComponentModel.DataAnnotations;
 using CodeStage.AntiCheat.ObscuredTypes;
 using Newtonsoft.Json.Linq;
 using C = C.Storage;

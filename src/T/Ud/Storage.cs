@@ -13,7 +13,7 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics.CodeAnalysis;
 using T.Bs;
-using Fake.DataAnnotations;
+using System.ComponentModel.DataAnnotations;
 using Api;
 using T.Storage;
 namespace T.Ud {
@@ -259,7 +259,7 @@ namespace T.Ud {
 
     }
     /// <summary>
-    /// UserId carries the [Key] attribute from the imported Fake.DataAnnotations namespace. Unlike
+    /// UserId carries the [Key] attribute from the imported System.ComponentModel.DataAnnotations namespace. Unlike
     /// the balances it is an ordinary auto-property, and Assign copies it only under the Full or
     /// OnlyClientSync policy, together with Gold.
     /// </summary>

@@ -11,7 +11,7 @@
  */
 using System;
 using System.Collections.Generic;
-using Fake.DataAnnotations;
+using System.ComponentModel.DataAnnotations;
 using Newtonsoft.Json.Linq;
 using T.Bs;
 using T.Server;

@@ -1,4 +1,4 @@
-using Fake.DataAnnotations;
+using System.ComponentModel.DataAnnotations;
 using System;
 using System.Collections.Generic;
 

@@ -136,13 +136,3 @@ namespace T.Db.Equipment
 		}
 	}
 }
-#if SERVER
-#else
-namespace Fake.DataAnnotations
-{
-	public sealed class KeyAttribute : Attribute
-	{
-		public KeyAttribute() { }
-	}
-}
-#endif

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Fake;
-using Fake.DataAnnotations;
+using System.ComponentModel.DataAnnotations;
 using T;
 
 namespace T.Db.Map

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using T;
 using Fake;
-using Fake.DataAnnotations;
+using System.ComponentModel.DataAnnotations;
 
 namespace T.Db.Master
 {

@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using Fake.DataAnnotations;
+using System.ComponentModel.DataAnnotations;
 
 namespace T.Db.Relic
 {
