@@ -329,8 +329,10 @@ namespace R
 			/// </summary>
 			public static SpriteContainer GetSpriteContainer( T.Id.MainType getSpriteMainType )
 			{
-				// Main types other than the two sprite ones return null.
+				// None, the overloads' default, means MainUI; other main types than the two sprite
+				// ones return null.
 				switch ( getSpriteMainType ) {
+					case T.Id.MainType.None:
 					case T.Id.MainType.GetSpriteAtMainUI:
 					return MainUI.MainUISprites.Instance;
 					case T.Id.MainType.GetSpriteAtLanveVio:
@@ -362,8 +364,8 @@ namespace R
 			}
 			public static Sprite GetSprite( Enum subType, string prifix, T.Id.MainType getSpriteMainType )
 			{
-				// If the main type is not a sprite type, the container is null and FindSprite
-				// throws.
+				// If the main type is neither None nor a sprite type, the container is null and
+				// FindSprite throws.
 				var spriteName = subType.ToString() + prifix;
 				var container = GetSpriteContainer( getSpriteMainType );
 				return container.FindSprite( spriteName );

@@ -36,13 +36,14 @@ namespace R
                 Max    
             }
             /// <summary>
-            /// Only the three GetSpriteAt main types map to a container, and any other value yields
-            /// null. Callers of the GetSprite overloads must therefore pass one of these three.
+            /// Only the three GetSpriteAt main types map to a container, plus None, the overloads'
+            /// default, which means MainUI; any other value yields null.
             /// </summary>
             public static SpriteContainer GetSpriteContainer(MainType getSpriteMainType)
             {
                 switch (getSpriteMainType)
                 {
+                    case MainType.None:
                     case MainType.GetSpriteAtMainUI: return MainUI.MainUISprites.Instance;
                     case MainType.GetSpriteAtLanveVio: return LanveVio.LanveVioSprite.Instance;
                     case MainType.GetSpriteAtExtend: return ExtendSprite.Instance;
