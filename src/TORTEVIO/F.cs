@@ -24,7 +24,7 @@ namespace TORTEVIO
 				return atlas;
 			}
 
-			public static void SetSprite(ISpriteAtlas atlas, UnityEngine.Sprite lhs, int index0, GetSpriteFromAtlasInfo info)
+			public static void SetSprite(ISpriteAtlas atlas, ref UnityEngine.Sprite lhs, int index0, GetSpriteFromAtlasInfo info)
 			{
 				// Load starts only from state None, so an atlas that is already loading is not
 				// restarted.

@@ -179,31 +179,31 @@ namespace TORTEVIO.R
 				/// Built once when the class loads and shared by every SetAlbumFrame call.
 				/// </summary>
 				private static TORTEVIO.SpriteAtlas.T.GetSpriteFromAtlasInfo s_AlbumFrame_0 = new TORTEVIO.SpriteAtlas.T.GetSpriteFromAtlasInfo("AlbumFrame_", 10, 17, 5);
-				public static void SetAlbumFrame(UnityEngine.Sprite lhs, global::T.Guardian.Grade grade)
+				public static void SetAlbumFrame(ref UnityEngine.Sprite lhs, global::T.Guardian.Grade grade)
 				{
 					// 12124 is the same id that SpriteAtlas.T.Common passes to its base, so this
 					// reads that atlas.
 					var atlas = TORTEVIO.SpriteAtlas.F.GetByIndex(12124);
 					// The grade's integer value is used as the sprite index within the atlas.
-					TORTEVIO.SpriteAtlas.F.SetSprite(atlas, lhs, (int)grade, s_AlbumFrame_0);
+					TORTEVIO.SpriteAtlas.F.SetSprite(atlas, ref lhs, (int)grade, s_AlbumFrame_0);
 				}
 
 				private static TORTEVIO.SpriteAtlas.T.GetSpriteFromAtlasInfo s_AwakenGage_0 = new TORTEVIO.SpriteAtlas.T.GetSpriteFromAtlasInfo("AlbumFrame_", 10, 17, 5);
-				public static void SetAwakenGage(UnityEngine.Sprite lhs, K.AwakenGage gage)
+				public static void SetAwakenGage(ref UnityEngine.Sprite lhs, K.AwakenGage gage)
 				{
 					var atlas = TORTEVIO.SpriteAtlas.F.GetByIndex(12124);
-					TORTEVIO.SpriteAtlas.F.SetSprite(atlas, lhs, (int)gage, s_AwakenGage_0);
+					TORTEVIO.SpriteAtlas.F.SetSprite(atlas, ref lhs, (int)gage, s_AwakenGage_0);
 				}
 			}
 
 			public static class Crew
 			{
 				private static TORTEVIO.SpriteAtlas.T.GetSpriteFromAtlasInfo s_Crew_0 = new TORTEVIO.SpriteAtlas.T.GetSpriteFromAtlasInfo("Crew_", 10, 17, 5);
-				public static void SetCrew(UnityEngine.Sprite lhs, int index)
+				public static void SetCrew(ref UnityEngine.Sprite lhs, int index)
 				{
 					// 10212 matches the id SpriteAtlas.T.Crew passes to its base.
 					var atlas = TORTEVIO.SpriteAtlas.F.GetByIndex(10212);
-					TORTEVIO.SpriteAtlas.F.SetSprite(atlas, lhs, index, s_Crew_0);
+					TORTEVIO.SpriteAtlas.F.SetSprite(atlas, ref lhs, index, s_Crew_0);
 				}
 			}
 		}
