@@ -290,10 +290,9 @@ public class SpriteRuntimeData : System.IEquatable<SpriteRuntimeData>
 		SpriteName = spriteName;
 		GroupHash = groupHash;
 
-		ResetValues();
-
 		// Clearing the cached info makes the getter look it up again with the new name and group.
 		_spriteRuntimeInfo = null;
+		ResetValues();
 		if(SpriteRuntimeInfo != null)
 		{
 			for(int cc=0; cc<SpriteRuntimeInfo.EndParamType; ++cc)
