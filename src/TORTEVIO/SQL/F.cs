@@ -64,8 +64,9 @@ namespace TORTEVIO.SQL
                 int length = bytes[index++];
                 int h1 = bytes[index++];
                 int h2 = bytes[index++];
-                // The match key is the sum of the two hash bytes, so hash bytes 3 and 4 give 7.
-                int h = h1 + h2;
+                // The two hash bytes are the short hash, low byte first as BitConverter reads the
+                // value, so hash bytes 3 and 4 give 0x0403.
+                int h = (short)(h1 | (h2 << 8));
                 if( type == K.NoSearchType.Int && h == hash)
                 {
                     result = System.BitConverter.ToInt32(bytes, index);
