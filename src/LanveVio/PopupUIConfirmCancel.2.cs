@@ -584,15 +584,13 @@ public class PopupUIConfirmCancel : MonoBehaviour
             case T.Storage.StoreItemType.쿨타임_초기화:
                 if (Api.Query.Master.CanUseSkillCoolTimeReset == T.Result.Storage.Success)
                 {
-                    // All six master skill flags are set before the price is paid, so they stay
-                    // set even when the ruby check fails.
-                    for (int i = 0; i < 6; ++i)
-                    {
-                        G.CanUseMasterSkill[i] = true;
-                    }
-
                     if (storeItem.UsePrice() == true)
                     {
+                        for (int i = 0; i < 6; ++i)
+                        {
+                            G.CanUseMasterSkill[i] = true;
+                        }
+
                         Api.Events.AddEvent(E.CoolTimeReset.GetFromPool(E.CoolTimeReset.EventType.Request));
                         Api.Events.AddEvent(E.ButtonClick.GetFromPool(ButtonClickType.EnableButton));
                     }
