@@ -125,7 +125,7 @@ namespace LanveVio
 			case E.ConvertType.SummonPotion:
 				potionId = Api.Id.ToId(T.SubId.GetSpriteAtLanveVio.UIPanelList__IconBienes, 59);
 				iconId = Api.Id.ToId(T.SubId.GetSpriteAtLanveVio.UIPanelList__IconBienes, 13);
-				_message.text = Utl.Common.StringFormat(R.Lang.Text(T.Lang.UI.Common.소환_게이지를_코스튬_쿠폰으로_교환하시겠습니까), percent / 10, percent % 10);
+				_message.text = R.Lang.Text(T.Lang.UI.Common.소환_포션을_고급_소환_포션으로_교환하시겠습니까);
 				_count.text = string.Empty;
 
 				_beforeLevel.text = Utl.Common.StringFormat("{0}<color=#E0DD00FF><size=\"7\"> </size><size=\"20\">{1}</size></color>"
