@@ -157,8 +157,8 @@ namespace LanveVio
 		}
 
 		/// <summary>
-		/// Only the four listed types post the convert request, always with 0 as the second
-		/// argument; any other type just closes the window.
+		/// The four gauge types post the convert request with 0 as the second argument, and the
+		/// summon potion one exchange, as the window shows; any other type just closes the window.
 		/// </summary>
 		public override void OKBtn()
 		{
@@ -174,6 +174,9 @@ namespace LanveVio
 			case E.ConvertType.StarPiece:
 			case E.ConvertType.CostumePiece:
 				Api.Events.AddEvent(E.ConvertAwakeGage.GetFromPool(UI.G.FocusConvertType, 0));
+				break;
+			case E.ConvertType.SummonPotion:
+				Api.Events.AddEvent(E.ConvertAwakeGage.GetFromPool(UI.G.FocusConvertType, 1));
 				break;
 			}
 			CloseBtn();

@@ -296,6 +296,25 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void TheConversionWindowAsksForAndTradesTenSummonPotionsForAHighOne()
+        {
+            var game = S.Storage.Instance.GameData;
+            var low = T.Storage.StoreItemType.소환_물약_1_퍼센트;
+            var high = T.Storage.StoreItemType.소환_물약_10_퍼센트;
+            game.ChangeStoreHaveItem(low, 12 - game.GetStoreItem(low).HaveCount);
+            StartedGame.BackUp();
+            int highs = game.GetStoreItem(high).HaveCount;
+            UI.G.FocusConvertType = E.ConvertType.SummonPotion;
+            var window = Open<LanveVio.ConversionGageWindow>(E.WindowType.ConversionGageWindow);
+            Assert.Equal(R.Lang.Text(T.Lang.UI.Common.소환_포션을_고급_소환_포션으로_교환하시겠습니까), window._message.text);
+            window.OKBtn();
+            Assert.True(StartedGame.Until(() => game.GetStoreItem(high).HaveCount == highs + 1));
+            Assert.Equal(2, game.GetStoreItem(low).HaveCount);
+            Refused("ConfirmWindow");
+            CloseAll();
+        }
+
+        [Fact]
         public void TheQuantityWindowExtractsAMagicCrystalFromEachHundredYimirPotions()
         {
             var server = UserData.Instance.ServerValue;
