@@ -389,11 +389,11 @@ namespace LanveVio
                         {
                             if (_sData != null)
                             {
-                                if (_sData.Ranks[i] == null)
+                                if (i >= _rankingDataCount)
                                 {
                                     _max -= 1;
                                 }
-                                else if (i >= _sData.Ranks.Count)
+                                else if (_sData.Ranks[i] == null)
                                 {
                                     _max -= 1;
                                 }
@@ -408,11 +408,11 @@ namespace LanveVio
                         {
                             if (_mData != null)
                             {
-                                if (_mData.Ranks[i] == null)
+                                if (i >= _rankingDataCount)
                                 {
                                     _max -= 1;
                                 }
-                                else if (i >= _mData.Ranks.Count)
+                                else if (_mData.Ranks[i] == null)
                                 {
                                     _max -= 1;
                                 }
@@ -427,11 +427,11 @@ namespace LanveVio
                         {
                             if (_rData != null)
                             {
-                                if (_rData.Ranks[i] == null)
+                                if (i >= _rankingDataCount)
                                 {
                                     _max -= 1;
                                 }
-                                else if (i >= _rData.Ranks.Count)
+                                else if (_rData.Ranks[i] == null)
                                 {
                                     _max -= 1;
                                 }
@@ -465,7 +465,11 @@ namespace LanveVio
                         _listItems[i].gameObject.SetActive(true);
                         _listItems[i].SetRankingType(_rType);
                         _listItems[i].SetRankingViewType(_vType);
-                        if (_rType == RankingType.Stage)
+                        if (i >= _rankingDataCount)
+                        {
+                            _max -= 1;
+                        }
+                        else if (_rType == RankingType.Stage)
                         {
                             _listItems[i].SetData(_sData.Ranks[i]);
                         }
@@ -512,7 +516,7 @@ namespace LanveVio
                     _listItems[_max].SetBannerActive(true);
                     _listItems[_max].gameObject.SetActive(true);
                 }
-                catch (System.IndexOutOfRangeException)
+                catch (System.ArgumentOutOfRangeException)
                 {
                 }
             }
