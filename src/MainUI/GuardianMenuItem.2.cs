@@ -452,13 +452,16 @@ namespace MainUI
             _enableStates = new UnityEngine.UI.SpriteState[end];
             _disableStates = new UnityEngine.UI.SpriteState[end];
 
-            // One state slot per ButtonState; the x10 sprite set is loaded only into slot 0 of the
+            // One state slot per ButtonState; the x10 sprite set is loaded into every slot of the
             // multi arrays.
             Utl.Resource.SetStateButton(T.SubId.GetSpriteAtMainUI.UIStateButton__ButtonHire, (int)ButtonState.Hire, _disableStates, _enableStates);
             Utl.Resource.SetStateButton(T.SubId.GetSpriteAtMainUI.UIStateButton__ButtonSkill, (int)ButtonState.Skill, _disableStates, _enableStates);
             Utl.Resource.SetStateButton(T.SubId.GetSpriteAtMainUI.UIStateButton__ButtonLevel, (int)ButtonState.Level, _disableStates, _enableStates);
 
-            Utl.Resource.SetStateButton(T.SubId.GetSpriteAtMainUI.UIStateButton__ButtonLevelTen, 0, _mulDisableStates, _mulEnableStates);
+            for (int i = 0; i < _mulBtns.Length; i++)
+            {
+                Utl.Resource.SetStateButton(T.SubId.GetSpriteAtMainUI.UIStateButton__ButtonLevelTen, i, _mulDisableStates, _mulEnableStates);
+            }
 
             _enableState = _enableStates[_stateIndex];
             _disableState = _disableStates[_stateIndex];
