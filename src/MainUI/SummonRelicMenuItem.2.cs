@@ -74,10 +74,10 @@ namespace MainUI
 
         public override void SetLangaugeText()
         {
+            _maxLevel = R.Lang.Text(Lang.UI.Common.최고_레벨);
+
             SetMenu();
             SetSummonRelicMenu();
-
-            _maxLevel = R.Lang.Text(Lang.UI.Common.최고_레벨);
 
             _langSetting = true;
         }
