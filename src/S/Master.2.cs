@@ -744,21 +744,21 @@ namespace S
         }
 
         /// <summary>
-        /// The cost uses the requested addLevel, priced before clamping, while the level gain is
-        /// clamped to the max.
+        /// The level gain is clamped to the max before the cost is priced, so the charge covers
+        /// only the levels granted.
         /// </summary>
         private void MasterLevelUpResponse(int addLevel)
         {
             if (this.CanMasterLevelUp(addLevel))
             {
-                var cost = DataBase.Master.Damage.Price(this.GameData.Ud.Level, addLevel,
-                (int)Melvania.Ask.Relic.GetValue(T.Relic.RelicType.MasterPriceDown, DataBase.Instance.RelicsValue, UserData.Instance.RelicsValue));
-                Storage.Instance.GameData.ChangeGold(-cost, T.Storage.ChangeGoldKind.UpgradeMasterSkill);
-
                 var level = this.GameData.Ud.Level + addLevel;
                 var maxLevel = DataBase.Master.Damage.MaxLevel();
                 if (level > maxLevel)
                     addLevel = maxLevel - this.GameData.Ud.Level;
+
+                var cost = DataBase.Master.Damage.Price(this.GameData.Ud.Level, addLevel,
+                (int)Melvania.Ask.Relic.GetValue(T.Relic.RelicType.MasterPriceDown, DataBase.Instance.RelicsValue, UserData.Instance.RelicsValue));
+                Storage.Instance.GameData.ChangeGold(-cost, T.Storage.ChangeGoldKind.UpgradeMasterSkill);
 
                 this.GameData.Ud.Level += addLevel;
 
