@@ -147,12 +147,9 @@ namespace LanveVio
             string fakeText = string.Empty;
             F.SetAlbumDetail(unitType, unitIndex, _costumeIndex, ref rank, ref name, ref detail, ref fakeText);
 
-            // Servants show the extra text in both text fields.
-            if (G.FocusAlbumType == AlbumType.Servant)
-            {
-                _fakeText.text = fakeText;
-                _storyText.text = fakeText;
-            }
+            // Both text fields show the extra text.
+            _fakeText.text = fakeText;
+            _storyText.text = fakeText;
             _rank.text = rank;
             _nameText.text = name;
             _detail.text = detail;
