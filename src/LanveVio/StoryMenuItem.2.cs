@@ -115,10 +115,10 @@ namespace LanveVio
 		{
 			var mainCount = DataBase.Story.GetMainPart().Films.Length;
 			// Icons exist only for main chapter indices, so higher indices are clamped to the last
-			// main icon; this clamps _index itself, which later unlock and reward checks also
-			// read.
-			if(_index > mainCount - 1){_index = mainCount - 1;}
-			int pictureIndex = Api.Id.ToId(T.SubId.GetSpriteAtLanveVio.UIPanelList__IconStory, _index);
+			// main icon; _index itself stays for the unlock and reward checks.
+			int iconIndex = _index;
+			if(iconIndex > mainCount - 1){iconIndex = mainCount - 1;}
+			int pictureIndex = Api.Id.ToId(T.SubId.GetSpriteAtLanveVio.UIPanelList__IconStory, iconIndex);
 			_icon.sprite = R.UI.Sprite(pictureIndex);
 		}
 
