@@ -108,12 +108,13 @@ namespace LanveVio
             SetMenu();
             var infoText = Melvania.Game.F.GetRelicText(SubId.LangRelic.Explain, _data.Type);
             // Levels past the value table use its last entry: level 30 with 21 values reads index
-            // 20. The clamp also lowers _level, after SetMenu has already drawn the level text.
-            if (_level >= _data.Db.Values.Count)
+            // 20. Only the read index is clamped, so _level keeps the level that is shown.
+            var valueIndex = _level;
+            if (valueIndex >= _data.Db.Values.Count)
             {
-                _level = _data.Db.Values.Count - 1;
+                valueIndex = _data.Db.Values.Count - 1;
             }
-            var infoString = Common.StringFormat(infoText,_data.Db.Values[_level]);
+            var infoString = Common.StringFormat(infoText,_data.Db.Values[valueIndex]);
             _infoText.text = infoString;
         }
     }

@@ -75,6 +75,28 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void APlayersRelicPastItsValueTableKeepsItsLevelWhenItsTextsAreRedrawn()
+        {
+            UI.G.UserDetail = new T.Ranking.UserDetail { UserId = G.UserId };
+            StartedGame.Post(E.PopupUIRequest.GetFromPool(E.WindowType.UserDetailWindow));
+            var panel = GetWindow<LanveVio.UserDetailWindow>("UserDetailWindow").gameObject.GetComponentsInChildren<LanveVio.UserDetailRelicPanel>(true)[0];
+            Assert.True(StartedGame.Until(() => panel.Setting));
+            var type = C.Relic.AlignRelics[0];
+            int level = Api.Query.Relic.GetRelic(type).Db.Values.Count + 5;
+            UI.G.UserDetail.SetRelicLevel(type, level);
+            panel.Setting = false;
+            panel.IsInit = false;
+            Api.Process.SendSignal("LoadUserDetailFromServer"); // the details again, as the window hands them on
+            Assert.True(StartedGame.Until(() => panel.Setting));
+            var item = panel.gameObject.GetComponentsInChildren<LanveVio.UserDetailRelicItem>(true)[0];
+            Assert.Equal(level.ToString(), item._levelText.text);
+            panel._langSetting = false; // as a change of language marks it
+            EngineLoop.Frames(5);
+            Assert.Equal(level.ToString(), item._levelText.text);
+            Close("UserDetailWindow");
+        }
+
+        [Fact]
         public void TheRankingsBannerOpensTheRaidWindow()
         {
             StartedGame.Post(E.PopupUIRequest.GetFromPool(E.WindowType.RankingWindow));
