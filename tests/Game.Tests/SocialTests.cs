@@ -230,6 +230,7 @@ namespace Game.Tests
             Assert.Equal(owned, state.GetCostumeBg((int)T.Guardian.GuardianType.루시드));
             Assert.Equal(100, storage.Ruby);
             Close("NotEnoughRubyWindow");
+            EngineLoop.Frames(10); // the window under the notice comes back first
             if (GameObject.Find("UnEquipWindow") != null && GameObject.Find("UnEquipWindow").activeSelf)
                 Close("UnEquipWindow");
             storage.Ruby = ruby; storage.PayedRuby = paid;
