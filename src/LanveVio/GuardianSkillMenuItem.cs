@@ -62,7 +62,7 @@ namespace LanveVio
     private int[] _mulPrices;
 
     /// <summary>
-    /// _preIndex is the state last applied to the button (-1 before any) and _stateIndex the one wanted;
+    /// _preIndex is the state last applied to the button and _stateIndex the one wanted;
     /// ButtonPressed also reads _preIndex, so a long press works only on a learned skill.
     /// </summary>
     private int _preIndex;
@@ -99,7 +99,7 @@ namespace LanveVio
     {
       base.Awake();
 
-      _preIndex = -1;
+      _preIndex = 0;
       _stateIndex = (int) ButtonState.ButtonUnlock;
 
       _mulInteractables = new bool[_mulBtns.Length];
@@ -743,6 +743,7 @@ namespace LanveVio
       for(int i = 0; i < _mulBtns.Length; ++i)
         Utl.Resource.SetStateButton(T.SubId.GetSpriteAtMainUI.UIStateButton__ButtonLevelTen, i, _mulDisableStates, _mulEnableStates);
 
+      _preIndex = _stateIndex;
       _enableState = _enableStates[_stateIndex];
       _disableState = _disableStates[_stateIndex];
 
