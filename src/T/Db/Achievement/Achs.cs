@@ -158,20 +158,24 @@ namespace T.Db.Achievement
 			else
 			{	int	n = Math.Min( Missions.Count, rhs.Missions.Count );
 				// Each existing entry is updated in place through its own Assign, so outside
-				// references to the entries stay valid. Entry 0 and any entries beyond the shorter
-				// list keep their current data.
+				// references to the entries stay valid. Entry 0 (the None type's row) and entries
+				// beyond a shorter incoming list keep their current data; incoming entries beyond
+				// this list are appended.
 				for( int i = 1 ; i < n ; i++ ) Missions[i].Assign( rhs.Missions[i] );
+				Missions.AddRange( rhs.Missions.GetRange( n, rhs.Missions.Count - n ) );
 			}
 			if( Achievements == null ) Achievements = rhs.Achievements;
 			else
 			{	int	n = Math.Min( Achievements.Count, rhs.Achievements.Count );
 				for( int i = 1 ; i < n ; i++ ) Achievements[i].Assign( rhs.Achievements[i] );
+				Achievements.AddRange( rhs.Achievements.GetRange( n, rhs.Achievements.Count - n ) );
 			}
 
 			if( Transcendences == null ) Transcendences = rhs.Transcendences;
 			else
 			{	int	n = Math.Min( Transcendences.Count, rhs.Transcendences.Count );
 				for( int i = 1 ; i < n ; i++ ) Transcendences[i].Assign( rhs.Transcendences[i] );
+				Transcendences.AddRange( rhs.Transcendences.GetRange( n, rhs.Transcendences.Count - n ) );
 			}
 		}
 

@@ -346,8 +346,9 @@ namespace T.Db.Achievement
             Achs rhs = rhsRaw as Achs;
 
             // All four lists follow one rule. A null local list adopts rhs's list by reference.
-            // Otherwise, rows at shared positions from 1 upward are assigned in place, and row 0,
-            // surplus rows and the list length stay as they were.
+            // Otherwise, rows at shared positions from 1 upward are assigned in place, row 0 (the
+            // None type's row) and surplus local rows stay as they were, and incoming rows beyond
+            // the local list are appended.
             if (Missions == null)
             {
                 Missions = rhs.Missions;
@@ -361,6 +362,7 @@ namespace T.Db.Achievement
                     // overwritten, so outside references to them see the new values.
                     Missions[i].Assign(rhs.Missions[i], AssignPolicy.Full);
                 }
+                Missions.AddRange(rhs.Missions.GetRange(min, rhs.Missions.Count - min));
             }
 
             if (Achievements == null)
@@ -376,6 +378,7 @@ namespace T.Db.Achievement
                     // each nested row ends up with the incoming tiers.
                     Achievements[i].Assign(rhs.Achievements[i], AssignPolicy.Full);
                 }
+                Achievements.AddRange(rhs.Achievements.GetRange(min, rhs.Achievements.Count - min));
             }
 
             if (Transcendences == null)
@@ -391,6 +394,7 @@ namespace T.Db.Achievement
                     // up matching rhs apart from row 0.
                     Transcendences[i].Assign(rhs.Transcendences[i], AssignPolicy.Full);
                 }
+                Transcendences.AddRange(rhs.Transcendences.GetRange(min, rhs.Transcendences.Count - min));
             }
 
             if (Challenges == null)
@@ -406,6 +410,7 @@ namespace T.Db.Achievement
                     // not matter, because each touches only its own list.
                     Challenges[i].Assign(rhs.Challenges[i], AssignPolicy.Full);
                 }
+                Challenges.AddRange(rhs.Challenges.GetRange(min, rhs.Challenges.Count - min));
             }
         }
         public override void GetDifferenceMemberNames(IBsData checkRaw)
