@@ -48,9 +48,6 @@ namespace LanveVio
 				SetButtonEnable();
 			}).EndRegiste();
 				
-			// Sprite states are loaded here, after SetData/EndSetting may already have run, so the
-			// sprites set earlier can be replaced by the disabled look until the next
-			// SetButtonEnable.
 			SetButtonImage();			
 		}
 
@@ -96,6 +93,9 @@ namespace LanveVio
 			Utl.Resource.SetStateButton(T.SubId.GetSpriteAtLanveVio.UIStateButton__ButtonReward, ref _rewardDisableState, ref _rewardEnableState);
 			_rewardBtn.spriteState = _rewardDisableState;
 			_rewardBtn.image.sprite = _rewardDisableState.highlightedSprite;
+
+			// Reapplies the state now that the sprites exist, since EndSetting can run before Start.
+			SetButtonEnable();
 		}
 
 		public void SetMenu()
