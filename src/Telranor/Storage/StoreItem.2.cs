@@ -122,6 +122,9 @@ namespace Telranor.Storage {
 				// them.
 				case T.Storage.StorePayMethods.Cash:
 					return false;
+				// A free offer has nothing to charge, as CanUse already said.
+				case T.Storage.StorePayMethods.Free:
+					return true;
 			}
 
 			return false;

@@ -120,7 +120,9 @@ namespace Telranor.Storage {
 				// Cash offers are never settled here and always report false.
 				case T.Storage.StorePayMethods.Cash:
 					return false;
+				// A free offer has nothing to charge, as CanUse already said.
 				case T.Storage.StorePayMethods.None:
+					return true;
 				default:
 					return false;
 			}
