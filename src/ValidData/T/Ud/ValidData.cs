@@ -254,9 +254,9 @@ continue;
 }
 
 ValidTypes.ICheck validData = validObject as ValidTypes.ICheck;
-// The stored check object has to be exactly the selected check type; a subclass or a different
-// check is reported as a mismatch and skipped.
-if (null == validData || validData.GetType() != attachType)
+// The stored check object has to be the selected check type or a subclass of it, such as
+// InventoryListCheck for a list of ints; a different check is reported as a mismatch and skipped.
+if (null == validData || !attachType.IsInstanceOfType(validData))
 {
 validResult.AddWarning(string.Format("{0}의 {1}의 타입({2})은 이어야 한다. 하지만 실제 타입은 ({3})이다"
 , instanceName
