@@ -124,8 +124,8 @@ namespace T.Db.Map
         }
 
         /// <summary>
-        /// When the list already exists, overlapping positions are overwritten and extra rhs
-        /// entries are appended.
+        /// When a list (AttachGuardian, Element) already exists, overlapping positions are
+        /// overwritten and extra rhs entries are appended.
         /// </summary>
         public override void Assign(IBsData rhsRaw)
         {
@@ -149,6 +149,22 @@ namespace T.Db.Map
                 for (int i = bWork; i < rhs.AttachGuardian.Count; ++i)
                 {
                     this.AttachGuardian.Add(rhs.AttachGuardian[i]);
+                }
+            }
+            if (this.Element == null)
+            {
+                this.Element = rhs.Element;
+            }
+            else
+            {
+                int bWork = Math.Min(this.Element.Count, rhs.Element.Count);
+                for (int i = 0; i < bWork; ++i)
+                {
+                    this.Element[i] = rhs.Element[i];
+                }
+                for (int i = bWork; i < rhs.Element.Count; ++i)
+                {
+                    this.Element.Add(rhs.Element[i]);
                 }
             }
         }

@@ -53,9 +53,9 @@ namespace T.Db.Map
 
 			var rhs = rhsRaw as Enemy;
 
-            // Index and eType are always copied. AttachGuardian is adopted by reference when null.
-            // Otherwise entries are overwritten in place and the list keeps its own length: extra
-            // source entries are not appended, and surplus local entries remain.
+            // Index and eType are always copied. AttachGuardian and Element are adopted by reference
+            // when null. Otherwise entries are overwritten in place and the list keeps its own
+            // length: extra source entries are not appended, and surplus local entries remain.
             Index = rhs.Index;
             eType = rhs.eType;     
             _id = -1;
@@ -71,6 +71,18 @@ namespace T.Db.Map
                     AttachGuardian[i] = rhs.AttachGuardian[i];
                 }
 			}
+            if(Element == null)
+            {
+                Element = rhs.Element;
+            }
+            else
+            {
+                var maxSize = Math.Min(Element.Count, rhs.Element.Count) ;
+                for (int i = 0; i < maxSize; ++i)
+                {
+                    Element[i] = rhs.Element[i];
+                }
+            }
 
 			
         }
