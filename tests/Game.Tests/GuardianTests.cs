@@ -103,6 +103,14 @@ namespace Game.Tests
             guardians["Rank" + type] = (int)T.Guardian.Grade.Gold;
             guardians["RebirthLevel" + type] = 1000;
             UserData.Instance.ServerValue.TranscendenceStone = 10000;
+            // Five other guardians are Platinum already: the price follows their count.
+            var others = Enumerable.Range(31, 5).ToArray();
+            var ranks = others.Select(t => UserData.Instance.GuardiansValue.GetRank(t)).ToArray();
+            foreach (var t in others)
+            {
+                UserData.Instance.GuardiansValue.SetRank(t, T.Guardian.Grade.Platinum);
+                guardians["Rank" + t] = (int)T.Guardian.Grade.Platinum;
+            }
             UI.G.FocusUnitId = guardian.UnitId();
             UI.G.FocusUnitUpgradeType = UI.UnitUpgradeType.GuardianTrans;
 
@@ -114,11 +122,18 @@ namespace Game.Tests
             Assert.Equal(0, guardian.TranscendenceGrade);
 
             Record("Server")["TranscendenceStone"] = 10000;
-            Window<LanveVio.TranscendenceWindow>(E.WindowType.TranscendenceWindow).OKBtn();
+            var paid = Window<LanveVio.TranscendenceWindow>(E.WindowType.TranscendenceWindow);
+            paid.OKBtn();
             Assert.True(StartedGame.Until(() => guardian.TranscendenceGrade == 1));
             Assert.Equal(T.Guardian.Grade.Platinum, guardian.Rank);
             Assert.True(UserData.Instance.ServerValue.TranscendenceStone < 10000);
+            Assert.Equal((10000 - UserData.Instance.ServerValue.TranscendenceStone).ToString("n0"), paid._price.text);
             CloseAnimation(); // a Gold guardian turns Platinum with the awakening's animation
+            for (int i = 0; i < others.Length; i++)
+            {
+                UserData.Instance.GuardiansValue.SetRank(others[i], ranks[i]);
+                guardians["Rank" + others[i]] = (int)ranks[i];
+            }
         }
 
         /// <summary>Closes the awakening's animation window that a grade change opens.</summary>
