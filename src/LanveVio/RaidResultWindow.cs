@@ -68,8 +68,9 @@ namespace LanveVio
             base.OpenWinodw();
 
             _damage = UserData.Instance.MasterValue.RaidDamage;
-            // The raid counts as cleared when the damage reaches or exceeds the boss HP.
-            _clear = _damage >= DataBase.Instance.CommonValue.RaidBossHP;
+            // The raid counts as cleared when the damage reaches or exceeds its boss HP: a season
+            // raid's, or the servant raid's for every other raid, as S.Master records the clear.
+            _clear = _damage >= (UI.G.FocusRaidType == T.Server.RaidType.SeasonRaid ? DataBase.Instance.CommonValue.RaidBossHP : DataBase.Instance.CommonValue.ServantRaidBossHP);
             var tapCount = S.Master.RaidTapCount;
             if (_clear)
             {
