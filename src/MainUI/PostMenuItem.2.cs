@@ -8,13 +8,14 @@ namespace MainUI
         int _data = -1;
 
         /// <summary>
-        /// Last shown countdown parts; -1 forces the first draw.
+        /// Last shown countdown parts; -1, set again by SetData, forces the first draw for each message.
         /// </summary>
         int _day = -1, _hours = -1, _minute = -1;
 
         public void SetData(int data)
         {
             _data = data;
+            _day = _hours = _minute = -1;
             _interactable = true;
         }
 

@@ -21,7 +21,8 @@ namespace MainUI
 		//View
 		int _day = -1;
 		/// <summary>
-		/// These cached parts, like _day, start at -1 so the first pass always writes the label.
+		/// These cached parts, like _day, start at -1, and SetData sets them back to -1, so the first
+		/// pass for each message always writes the label.
 		/// </summary>
 		int _hours = -1;
 		int _minute = -1;
@@ -29,6 +30,7 @@ namespace MainUI
         public void SetData(int data)
         {
 			_data = data;
+			_day = _hours = _minute = -1;
             // Any row given data becomes claimable; ButtonClick still checks inventory room first.
             _interactable = true;
 		}

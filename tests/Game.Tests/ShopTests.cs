@@ -93,6 +93,36 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void APostRowGivenTheNextMailShowsThatMailsTimeLeft()
+        {
+            var post = UserData.Instance.PostValue;
+            var mails = new T.Ud.Post(); // three mails, oldest first, with 6 days, 19 hours and 6 days left
+            var kinds = new[] { T.Server.MsgExprirationKind.Week1, T.Server.MsgExprirationKind.Day1, T.Server.MsgExprirationKind.Week1 };
+            var ages = new[] { 10, 5, 1 };
+            for (int i = 0; i < 3; i++)
+            {
+                Assert.True(Melvania.Ask.Msg.Add(mails, T.Server.Msg.루비, T.Server.MsgPurpose.일간_출석_보상, kinds[i], 100));
+                mails.SetMsgTakeTime(i, System.DateTime.UtcNow.AddHours(-ages[i]));
+            }
+            UserData.Instance.PostValue = mails;
+            try
+            {
+                var row = Menu(MainUI.MenuType.Post, true).GetComponentsInChildren<MainUI.PostMenuItem>()[0];
+                Assert.True(StartedGame.Until(() => row._levelText.text == "6 Day"), row._levelText.text);
+                mails.SetMsgTakeTime(0, System.DateTime.UtcNow.AddDays(-8)); // the top mail runs out and the row takes the next one
+                Assert.True(StartedGame.Until(() => row._levelText.text.StartsWith("18")), row._levelText.text);
+                mails.SetMsgTakeTime(1, System.DateTime.UtcNow.AddDays(-2));
+                Assert.True(StartedGame.Until(() => row._levelText.text == "6 Day"), row._levelText.text);
+            }
+            finally
+            {
+                UserData.Instance.PostValue = post;
+                StartedGame.Post(E.UpdateStorageStatus.GetFromPool(T.Storage.UpdateStorageKind.ChangeMsg, 0, 0, T.Storage.StoreItemType.None));
+                Menu(MainUI.MenuType.Post, false);
+            }
+        }
+
+        [Fact]
         public void ASpecialCostumeBoughtForAPieceArrivesByMailAndIsClaimed()
         {
             var server = UserData.Instance.ServerValue;
