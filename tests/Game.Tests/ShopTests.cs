@@ -107,7 +107,10 @@ namespace Game.Tests
             UserData.Instance.PostValue = mails;
             try
             {
-                var row = Menu(MainUI.MenuType.Post, true).GetComponentsInChildren<MainUI.PostMenuItem>()[0];
+                var panel = Menu(MainUI.MenuType.Post, true);
+                StartedGame.Post(E.UpdateStorageStatus.GetFromPool(T.Storage.UpdateStorageKind.ChangeMsg, 0, 0, T.Storage.StoreItemType.None));
+                MainUI.PostMenuItem row = null;
+                Assert.True(StartedGame.Until(() => (row = panel.GetComponentInChildren<MainUI.PostMenuItem>()) != null));
                 Assert.True(StartedGame.Until(() => row._levelText.text == "6 Day"), row._levelText.text);
                 mails.SetMsgTakeTime(0, System.DateTime.UtcNow.AddDays(-8)); // the top mail runs out and the row takes the next one
                 Assert.True(StartedGame.Until(() => row._levelText.text.StartsWith("18")), row._levelText.text);
